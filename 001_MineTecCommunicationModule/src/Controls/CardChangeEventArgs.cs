@@ -1,0 +1,13 @@
+using System;
+using MineTec.CommunicationBLL;
+using System.Windows.Forms;
+
+namespace MineTec.CommunicationModule.Controls
+{
+    public class CardChangeEventArgs : EventArgs
+    {
+        public bool IsAdd { get; set; }
+
+        public ContactCard Card { get; set; }
+    }
+}

@@ -1,0 +1,123 @@
+/*
+ * Shows one download task as a name label, a percentage label and a ProgressODoom bar. The
+ * constructor stores the ID and name. The Load handler fills the name label and builds the bar
+ * inside Pan_Processer. After that, each write to TaskProcess updates both the percentage text and
+ * the bar value.
+ */
+namespace MineTec.CommunicationModule.Controls
+{
+    using Minetec.BaseUI.BaseControl;
+    using ProgressODoom;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class DownLoadTasker : UserControl
+    {
+        /// <summary>
+        /// Created together with the control, but ShowWaitingBar styles it and places it into
+        /// Pan_Processer only during Load, so it cannot be seen before then.
+        /// </summary>
+        private ProgressBarEx bar = new ProgressBarEx();
+        public string TaskName { get; private set; }
+        public string TaskID { get; private set; }
+        /// <summary>
+        /// Set-only, so callers can push progress but cannot read it back. The value is shown with
+        /// a percent sign, for example 45 becomes "45%".
+        /// </summary>
+        public int TaskProcess { set {
+                Lab_Percnet.Text = value.ToString()+"%";
+                bar.Value = value;
+            } }
+
+        public DownLoadTasker(string taskID,string taskName)
+        {
+            this.InitializeComponent();
+            this.TaskID = taskID;
+            this.TaskName = taskName;
+            this.Load += new EventHandler(this.DownLoadTasker_Load);
+        }
+
+        private void DownLoadTasker_Load(object sender, EventArgs e)
+        {
+            this.Lab_Name.Text = this.TaskName;
+            this.ShowWaitingBar(this.Pan_Processer);
+        }
+
+        /// <summary>
+        /// Configures a smooth, metal-painted bar with a range of 0–100. It sizes the bar to cover
+        /// the given container exactly, then starts its animation from 0.
+        /// </summary>
+        private void ShowWaitingBar(Control control)
+        {
+            PlainBackgroundPainter painter = new PlainBackgroundPainter();
+            PlainBorderPainter painter2 = new PlainBorderPainter();
+            MetalProgressPainter painter3 = new MetalProgressPainter();
+            painter2.Style = PlainBorderPainter.PlainBorderStyle.Sunken;
+            painter3.Color = Color.SkyBlue;
+            this.bar.BackgroundPainter = painter;
+            this.bar.BorderPainter = painter2;
+            this.bar.ProgressPainter = painter3;
+            this.bar.ProgressType = ProgressType.Smooth;
+            this.bar.MarqueeSpeed = 10;
+            this.bar.MarqueeStep = 1;
+            this.bar.Maximum = 100;
+            this.bar.Minimum = 0;
+            control.Controls.Add(this.bar);
+            this.bar.Top = 0;
+            this.bar.Left = 0;
+            this.bar.Height = control.Height;
+            this.bar.Width = control.Width;
+            this.bar.Value = 0;
+            this.bar.StartAnimation();
+        }
+
+        private IContainer components;
+        private Panel Pan_Processer;
+        private DZLable Lab_Percnet;
+        private DZLable Lab_Name;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.Pan_Processer = new Panel();
+            this.Lab_Name = new DZLable();
+            this.Lab_Percnet = new DZLable();
+            base.SuspendLayout();
+            this.Pan_Processer.Location = new Point(8, 6);
+            this.Pan_Processer.Name = "Pan_Processer";
+            this.Pan_Processer.Size = new Size(200, 20);
+            this.Pan_Processer.TabIndex = 0;
+            this.Lab_Name.AutoSize = true;
+            this.Lab_Name.Font = new Font("微软雅黑", 9f);
+            this.Lab_Name.Location = new Point(5, 30);
+            this.Lab_Name.Name = "Lab_Name";
+            this.Lab_Name.Size = new Size(0, 0x11);
+            this.Lab_Name.TabIndex = 2;
+            this.Lab_Percnet.AutoSize = true;
+            this.Lab_Percnet.Font = new Font("微软雅黑", 9f);
+            this.Lab_Percnet.Location = new Point(0xd5, 7);
+            this.Lab_Percnet.Name = "Lab_Percnet";
+            this.Lab_Percnet.Size = new Size(0x1a, 0x11);
+            this.Lab_Percnet.TabIndex = 1;
+            this.Lab_Percnet.Text = "0%";
+            base.AutoScaleMode = AutoScaleMode.None;
+            base.Controls.Add(this.Lab_Name);
+            base.Controls.Add(this.Lab_Percnet);
+            base.Controls.Add(this.Pan_Processer);
+            base.Name = "DownLoadTasker";
+            base.Size = new Size(0xfc, 0x34);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,423 @@
+using Minetec.BaseUI;
+using Minetec.BaseUI.BaseControl;
+using Minetec.BaseUI.BaseForm;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CompanyModel;
+using MineTec.ShellBLL;
+using MineTec.WeiXinModel.ClientModel;
+using WeldeRio.Utility;
+using WeldeRio.Utility.Model;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MineTec.CommunicationModule
+{
+	public class TeamUserForm : DZFormNew
+	{
+		private Conversation _conversation;
+
+		private WeiXinClientInFo clientInfo;
+
+		private string userIDs = string.Empty;
+
+		private string userNames = string.Empty;
+
+		private IContainer components;
+
+		private BorderPanel Pan_Main;
+
+		private DZLable Lab_Owner;
+
+		private FlowLayoutPanel Fpan;
+
+		private DZButton Btn_Add;
+
+		private DZButton Btn_Cancel;
+
+		private DZButton Btn_OK;
+
+		private DZButton Btn_Quit;
+
+		private DZButton Btn_Break;
+
+		private FlowLayoutPanel flowLayoutPanel1;
+
+		private DZScroller dzScroller1;
+
+		public TeamUserForm(Conversation conversation)
+		{
+			_conversation = conversation;
+			InitializeComponent();
+			Btn_OK.Click += Btn_OK_Click;
+			Btn_Cancel.Click += Btn_Cancel_Click;
+			Btn_Add.Click += Btn_Add_Click;
+			Btn_Break.Click += Btn_Break_Click;
+			Btn_Quit.Click += Btn_Quit_Click;
+			dzScroller1.Content = Fpan;
+			init();
+		}
+
+		private void Btn_Quit_Click(object sender, EventArgs e)
+		{
+			if (DZMessageBox.Show("是否确定要退出协作组?", "退出协作", MessageBoxButtons.YesNo, false) == DialogResult.Yes)
+			{
+				quitTeamwork(isBreak: false);
+				base.Close();
+			}
+		}
+
+		private void Btn_Break_Click(object sender, EventArgs e)
+		{
+			if (DZMessageBox.Show("是否确定要解散协作组?", "退出协作", MessageBoxButtons.YesNo, false) == DialogResult.Yes)
+			{
+				quitTeamwork(isBreak: true);
+				base.Close();
+			}
+		}
+
+		private void quitTeamwork(bool isBreak)
+		{
+			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			Dictionary<string, string> dictionary = new Dictionary<string, string>();
+			dictionary.Add("OpenID", _conversation.ClientID);
+			dictionary.Add("UserID", ShellBllGlobal.User.UserID);
+			dictionary.Add("UserName", ShellBllGlobal.User.UserName);
+			if (isBreak)
+			{
+				dictionary.Add("TeamUserID", string.Empty);
+				dictionary.Add("TeamUserName", string.Empty);
+			}
+			else
+			{
+				dictionary.Add("TeamUserID", ShellBllGlobal.User.UserID);
+				dictionary.Add("TeamUserName", ShellBllGlobal.User.UserName);
+			}
+			RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
+			if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+			{
+				DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
+			}
+		}
+
+		private void Btn_Cancel_Click(object sender, EventArgs e)
+		{
+			base.Close();
+		}
+
+		private void Btn_OK_Click(object sender, EventArgs e)
+		{
+			if (userNames.EndsWith(","))
+			{
+				userNames = userNames.Substring(0, userNames.Length - 1);
+			}
+			if (userNames.StartsWith(","))
+			{
+				userNames = userNames.Substring(1, userNames.Length - 1);
+			}
+			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			if (_conversation.UserIDList != userIDs)
+			{
+				Dictionary<string, string> dictionary = new Dictionary<string, string>();
+				dictionary.Add("OpenID", _conversation.ClientID);
+				dictionary.Add("UserID", ShellBllGlobal.User.UserID);
+				dictionary.Add("UserName", ShellBllGlobal.User.UserName);
+				dictionary.Add("TeamUserID", userIDs);
+				dictionary.Add("TeamUserName", userNames);
+				RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
+				if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+				{
+					DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
+				}
+			}
+			base.Close();
+		}
+
+		private void init()
+		{
+			clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			Lab_Owner.Text = string.Format("协作列表");
+			Btn_Quit.Visible = false;
+			Btn_Break.Visible = false;
+			Btn_OK.Visible = false;
+			if (clientInfo.LastUserID == ShellBllGlobal.User.UserID || _conversation.UserID == ShellBllGlobal.User.UserID || ShellBllGlobal.IsAdmin())
+			{
+				Btn_Break.Visible = true;
+				Btn_OK.Visible = true;
+				Btn_Add.Visible = true;
+				UserCard.CanRemove = true;
+			}
+			string text = (_conversation.ConversationState == ConversationState.Ready) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
+			if (text.Contains(ShellBllGlobal.User.UserID))
+			{
+				Btn_Quit.Visible = true;
+			}
+			Fpan.Controls.Clear();
+			string[] array = text.Split(',');
+			string[] array2 = array;
+			foreach (string text2 in array2)
+			{
+				if (!string.IsNullOrEmpty(text2))
+				{
+					addUserCard(text2);
+				}
+			}
+			Fpan.Controls.Add(Btn_Add);
+			userIDs = text;
+			foreach (Control control in Fpan.Controls)
+			{
+				if (control is UserCard)
+				{
+					UserCard userCard = control as UserCard;
+					userNames = userNames + userCard.UserName + ",";
+				}
+			}
+		}
+
+		private bool isTeamworkOwner()
+		{
+			return clientInfo.LastUserID == ShellBllGlobal.User.UserID || ShellBllGlobal.IsAdmin() || _conversation.UserID == ShellBllGlobal.User.UserID;
+		}
+
+		private void addUserCard(string userID)
+		{
+			UserInFo userInFo = ShellBllGlobal.AllUserList.Find((UserInFo n) => n.UserID == userID);
+			if (userInFo != null)
+			{
+				UserCard userCard = new UserCard(userInFo.UserID, userInFo.UserName, userInFo.HeadImgUrl);
+				userCard.Margin = new Padding(0, 5, 5, 0);
+				if (isTeamworkOwner())
+				{
+					userCard.Btn_Remove.Click += Btn_Remove_Click;
+				}
+				Fpan.Controls.Add(userCard);
+			}
+		}
+
+		private void Btn_Add_Click(object sender, EventArgs e)
+		{
+			UserSelectForm userSelectForm = new UserSelectForm(show: true, isSelectSelf: false, userIDs, -1, isOnlyUp: false);
+			userSelectForm.IsMutiSelect = true;
+			if (userSelectForm.ShowDialog(this) == DialogResult.OK)
+			{
+				string[] array = userSelectForm.UserIDs.Split(',');
+				string[] array2 = array;
+				foreach (string userID in array2)
+				{
+					addUserCard(userID);
+				}
+				Fpan.Controls.Add(Btn_Add);
+				userIDs = userIDs + "," + userSelectForm.UserIDs;
+				userNames = string.Empty;
+				foreach (Control control in Fpan.Controls)
+				{
+					if (control is UserCard)
+					{
+						UserCard userCard = control as UserCard;
+						userNames = userNames + userCard.UserName + ",";
+					}
+				}
+			}
+		}
+
+		private void Btn_Remove_Click(object sender, EventArgs e)
+		{
+			UserCard userCard = (sender as Control).Parent as UserCard;
+			Fpan.Controls.Remove(userCard);
+			userIDs = userIDs.Replace(userCard.UserID + ",", "").Replace(userCard.UserID, "");
+			userNames = userNames.Replace(userCard.UserName + ",", "");
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(TeamUserForm));
+			Pan_Main = new Minetec.BaseUI.BaseControl.BorderPanel();
+			dzScroller1 = new Minetec.BaseUI.BaseControl.DZScroller();
+			Btn_Cancel = new Minetec.BaseUI.BaseControl.DZButton();
+			flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+			Btn_Break = new Minetec.BaseUI.BaseControl.DZButton();
+			Btn_Quit = new Minetec.BaseUI.BaseControl.DZButton();
+			Btn_OK = new Minetec.BaseUI.BaseControl.DZButton();
+			Fpan = new System.Windows.Forms.FlowLayoutPanel();
+			Btn_Add = new Minetec.BaseUI.BaseControl.DZButton();
+			Lab_Owner = new Minetec.BaseUI.BaseControl.DZLable();
+			((System.Windows.Forms.Control)Pan_Main).SuspendLayout();
+			((System.Windows.Forms.Control)flowLayoutPanel1).SuspendLayout();
+			((System.Windows.Forms.Control)Fpan).SuspendLayout();
+			((System.Windows.Forms.Control)this).SuspendLayout();
+			((System.Windows.Forms.ButtonBase)Btn_Close).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.Control)Btn_Close).Location = new System.Drawing.Point(335, 4);
+			((System.Windows.Forms.Control)Btn_Close).Size = new System.Drawing.Size(22, 22);
+			((System.Windows.Forms.ButtonBase)Btn_Min).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.Control)Btn_Min).Location = new System.Drawing.Point(232, 4);
+			((System.Windows.Forms.ButtonBase)Btn_Max).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.Control)Btn_Max).Location = new System.Drawing.Point(270, 4);
+			((System.Windows.Forms.Control)Lab_Title).Size = new System.Drawing.Size(56, 17);
+			((System.Windows.Forms.Control)Lab_Title).Text = "协作成员";
+			((System.Windows.Forms.Control)Pan_Main).BackColor = System.Drawing.Color.White;
+			Pan_Main.BackgroundColor = System.Drawing.Color.Empty;
+			Pan_Main.BorderColor = System.Drawing.Color.Black;
+			Pan_Main.BorderThicknessString = "1, 1, 1, 1";
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)dzScroller1);
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)Btn_Cancel);
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)flowLayoutPanel1);
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)Btn_OK);
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)Fpan);
+			((System.Windows.Forms.Control)Pan_Main).Controls.Add((System.Windows.Forms.Control)(object)Lab_Owner);
+			((System.Windows.Forms.Control)Pan_Main).Location = new System.Drawing.Point(0, 28);
+			((System.Windows.Forms.Control)Pan_Main).Name = "Pan_Main";
+			((System.Windows.Forms.Control)Pan_Main).Padding = new System.Windows.Forms.Padding(1);
+			((System.Windows.Forms.Control)Pan_Main).Size = new System.Drawing.Size(360, 362);
+			((System.Windows.Forms.Control)Pan_Main).TabIndex = 5;
+			((System.Windows.Forms.Control)dzScroller1).BackColor = System.Drawing.Color.Transparent;
+			dzScroller1.BackgroundColor = System.Drawing.Color.Empty;
+			dzScroller1.BorderColor = System.Drawing.Color.Black;
+			((DZScroller)(object)dzScroller1).Content = null;
+			((System.Windows.Forms.Control)dzScroller1).Location = new System.Drawing.Point(13, 36);
+			((System.Windows.Forms.Control)dzScroller1).Margin = new System.Windows.Forms.Padding(0);
+			((System.Windows.Forms.Control)dzScroller1).Name = "dzScroller1";
+			((System.Windows.Forms.Control)dzScroller1).Size = new System.Drawing.Size(340, 279);
+			((System.Windows.Forms.Control)dzScroller1).TabIndex = 1;
+			((System.Windows.Forms.Control)Btn_Cancel).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			Btn_Cancel.BackColor = System.Drawing.Color.FromArgb(0, 168, 255);
+			((System.Windows.Forms.ButtonBase)Btn_Cancel).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.ButtonBase)Btn_Cancel).FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			((System.Windows.Forms.Control)Btn_Cancel).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Btn_Cancel.ForeColor = System.Drawing.Color.White;
+			Btn_Cancel.IsSelected = false;
+			((System.Windows.Forms.Control)Btn_Cancel).Location = new System.Drawing.Point(278, 325);
+			Btn_Cancel.MouseHoverBackground = null;
+			Btn_Cancel.MousePressedBackground = null;
+			((System.Windows.Forms.Control)Btn_Cancel).Name = "Btn_Cancel";
+			((System.Windows.Forms.Control)Btn_Cancel).Size = new System.Drawing.Size(70, 25);
+			((System.Windows.Forms.Control)Btn_Cancel).TabIndex = 39;
+			((System.Windows.Forms.Control)Btn_Cancel).TabStop = false;
+			((System.Windows.Forms.Control)Btn_Cancel).Text = "取消";
+			((System.Windows.Forms.ButtonBase)Btn_Cancel).UseVisualStyleBackColor = false;
+			((System.Windows.Forms.Control)flowLayoutPanel1).Controls.Add((System.Windows.Forms.Control)(object)Btn_Break);
+			((System.Windows.Forms.Control)flowLayoutPanel1).Controls.Add((System.Windows.Forms.Control)(object)Btn_Quit);
+			((System.Windows.Forms.Control)flowLayoutPanel1).Location = new System.Drawing.Point(12, 322);
+			((System.Windows.Forms.Control)flowLayoutPanel1).Name = "flowLayoutPanel1";
+			((System.Windows.Forms.Control)flowLayoutPanel1).Size = new System.Drawing.Size(155, 36);
+			((System.Windows.Forms.Control)flowLayoutPanel1).TabIndex = 42;
+			((System.Windows.Forms.Control)Btn_Break).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+			Btn_Break.BackColor = System.Drawing.Color.FromArgb(251, 87, 87);
+			((System.Windows.Forms.ButtonBase)Btn_Break).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.ButtonBase)Btn_Break).FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			((System.Windows.Forms.Control)Btn_Break).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Btn_Break.ForeColor = System.Drawing.Color.White;
+			Btn_Break.IsSelected = false;
+			((System.Windows.Forms.Control)Btn_Break).Location = new System.Drawing.Point(3, 3);
+			Btn_Break.MouseHoverBackground = null;
+			Btn_Break.MousePressedBackground = null;
+			((System.Windows.Forms.Control)Btn_Break).Name = "Btn_Break";
+			((System.Windows.Forms.Control)Btn_Break).Size = new System.Drawing.Size(70, 25);
+			((System.Windows.Forms.Control)Btn_Break).TabIndex = 41;
+			((System.Windows.Forms.Control)Btn_Break).TabStop = false;
+			((System.Windows.Forms.Control)Btn_Break).Text = "解散";
+			((System.Windows.Forms.ButtonBase)Btn_Break).UseVisualStyleBackColor = false;
+			((System.Windows.Forms.Control)Btn_Quit).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
+			Btn_Quit.BackColor = System.Drawing.Color.FromArgb(251, 87, 87);
+			((System.Windows.Forms.ButtonBase)Btn_Quit).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.ButtonBase)Btn_Quit).FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			((System.Windows.Forms.Control)Btn_Quit).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Btn_Quit.ForeColor = System.Drawing.Color.White;
+			Btn_Quit.IsSelected = false;
+			((System.Windows.Forms.Control)Btn_Quit).Location = new System.Drawing.Point(79, 3);
+			Btn_Quit.MouseHoverBackground = null;
+			Btn_Quit.MousePressedBackground = null;
+			((System.Windows.Forms.Control)Btn_Quit).Name = "Btn_Quit";
+			((System.Windows.Forms.Control)Btn_Quit).Size = new System.Drawing.Size(70, 25);
+			((System.Windows.Forms.Control)Btn_Quit).TabIndex = 40;
+			((System.Windows.Forms.Control)Btn_Quit).TabStop = false;
+			((System.Windows.Forms.Control)Btn_Quit).Text = "退出";
+			((System.Windows.Forms.ButtonBase)Btn_Quit).UseVisualStyleBackColor = false;
+			((System.Windows.Forms.Control)Btn_OK).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			Btn_OK.BackColor = System.Drawing.Color.FromArgb(0, 168, 255);
+			((System.Windows.Forms.ButtonBase)Btn_OK).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.ButtonBase)Btn_OK).FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			((System.Windows.Forms.Control)Btn_OK).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Btn_OK.ForeColor = System.Drawing.Color.White;
+			Btn_OK.IsSelected = false;
+			((System.Windows.Forms.Control)Btn_OK).Location = new System.Drawing.Point(201, 325);
+			Btn_OK.MouseHoverBackground = null;
+			Btn_OK.MousePressedBackground = null;
+			((System.Windows.Forms.Control)Btn_OK).Name = "Btn_OK";
+			((System.Windows.Forms.Control)Btn_OK).Size = new System.Drawing.Size(70, 25);
+			((System.Windows.Forms.Control)Btn_OK).TabIndex = 38;
+			((System.Windows.Forms.Control)Btn_OK).TabStop = false;
+			((System.Windows.Forms.Control)Btn_OK).Text = "确定";
+			((System.Windows.Forms.ButtonBase)Btn_OK).UseVisualStyleBackColor = false;
+			((System.Windows.Forms.Control)Fpan).AutoSize = true;
+			Fpan.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			((System.Windows.Forms.Control)Fpan).Controls.Add((System.Windows.Forms.Control)(object)Btn_Add);
+			((System.Windows.Forms.Control)Fpan).Location = new System.Drawing.Point(0, 36);
+			((System.Windows.Forms.Control)Fpan).MaximumSize = new System.Drawing.Size(340, 10000);
+			((System.Windows.Forms.Control)Fpan).Name = "Fpan";
+			((System.Windows.Forms.Control)Fpan).Padding = new System.Windows.Forms.Padding(5, 5, 0, 0);
+			((System.Windows.Forms.Control)Fpan).Size = new System.Drawing.Size(70, 70);
+			((System.Windows.Forms.Control)Fpan).TabIndex = 1;
+			((System.Windows.Forms.Control)Btn_Add).BackColor = System.Drawing.Color.Transparent;
+			((System.Windows.Forms.Control)Btn_Add).BackgroundImage = (System.Drawing.Image)componentResourceManager.GetObject("Btn_Add.BackgroundImage");
+			((System.Windows.Forms.Control)Btn_Add).BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			((System.Windows.Forms.ButtonBase)Btn_Add).FlatAppearance.BorderSize = 0;
+			((System.Windows.Forms.ButtonBase)Btn_Add).FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			((System.Windows.Forms.Control)Btn_Add).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Btn_Add.IsSelected = false;
+			((System.Windows.Forms.Control)Btn_Add).Location = new System.Drawing.Point(5, 10);
+			((System.Windows.Forms.Control)Btn_Add).Margin = new System.Windows.Forms.Padding(0, 5, 5, 0);
+			Btn_Add.MouseHoverBackground = null;
+			Btn_Add.MousePressedBackground = null;
+			((System.Windows.Forms.Control)Btn_Add).Name = "Btn_Add";
+			((System.Windows.Forms.Control)Btn_Add).Size = new System.Drawing.Size(60, 60);
+			((System.Windows.Forms.Control)Btn_Add).TabIndex = 0;
+			((System.Windows.Forms.Control)Btn_Add).TabStop = false;
+			((System.Windows.Forms.ButtonBase)Btn_Add).UseVisualStyleBackColor = false;
+			((System.Windows.Forms.Control)Lab_Owner).AutoSize = true;
+			Lab_Owner.BorderColor = System.Drawing.Color.Empty;
+			((System.Windows.Forms.Control)Lab_Owner).Font = new System.Drawing.Font("微软雅黑", 9f);
+			Lab_Owner.IsRight = false;
+			((System.Windows.Forms.Control)Lab_Owner).Location = new System.Drawing.Point(16, 11);
+			((System.Windows.Forms.Control)Lab_Owner).Name = "Lab_Owner";
+			((System.Windows.Forms.Control)Lab_Owner).Size = new System.Drawing.Size(60, 17);
+			((System.Windows.Forms.Control)Lab_Owner).TabIndex = 0;
+			((System.Windows.Forms.Control)Lab_Owner).Text = "dzLable1";
+			((Form)this).AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			((System.Windows.Forms.Control)this).BackColor = System.Drawing.Color.FromArgb(62, 62, 64);
+			((Form)this).ClientSize = new System.Drawing.Size(360, 390);
+			((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Pan_Main);
+			base.DZStyle = DZFormStyle.CloseButton;
+			base.DZTitle = "协作成员";
+			((System.Windows.Forms.Control)this).Name = "TeamUserForm";
+			((Form)this).Opacity = 1.0;
+			((Form)this).ShowInTaskbar = false;
+			((System.Windows.Forms.Control)this).Text = "协作成员";
+			((System.Windows.Forms.Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)Btn_Min, 0);
+			((System.Windows.Forms.Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)Btn_Max, 0);
+			((System.Windows.Forms.Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)Btn_Close, 0);
+			((System.Windows.Forms.Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)Lab_Title, 0);
+			((System.Windows.Forms.Control)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)Pan_Main, 0);
+			((System.Windows.Forms.Control)Pan_Main).ResumeLayout(false);
+			((System.Windows.Forms.Control)Pan_Main).PerformLayout();
+			((System.Windows.Forms.Control)flowLayoutPanel1).ResumeLayout(false);
+			((System.Windows.Forms.Control)Fpan).ResumeLayout(false);
+			((System.Windows.Forms.Control)this).ResumeLayout(false);
+			((System.Windows.Forms.Control)this).PerformLayout();
+		}
+	}
+}

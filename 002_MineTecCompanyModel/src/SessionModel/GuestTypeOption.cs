@@ -1,0 +1,37 @@
+namespace MineTec.CompanyModel.SessionModel
+{
+    /// <summary>
+    /// 访客类型选项
+    /// </summary>
+    public enum GuestTypeOption
+    {
+        /// <summary>
+        /// 默认之前默认
+        /// </summary>
+        Default,
+        /// <summary>
+        /// 微信客户
+        /// </summary>
+        WeiXin,
+        /// <summary>
+        /// 微信Web客户
+        /// </summary>
+        WeiXinWeb,
+        /// <summary>
+        /// QQ客户
+        /// </summary>
+        QQ,
+        /// <summary>
+        /// Web客户
+        /// </summary>
+        Web,
+        /// <summary>
+        /// APP客户
+        /// </summary>
+        App,
+        /// <summary>
+        /// 小程序
+        /// </summary>
+        SmallApp
+    }
+}

@@ -1,0 +1,10 @@
+namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
+{
+    public enum SendMassFilterOption
+    {
+        Group,
+        ClientList,
+        Filter,
+        All
+    }
+}

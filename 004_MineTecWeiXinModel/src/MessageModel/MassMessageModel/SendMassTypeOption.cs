@@ -1,0 +1,7 @@
+namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
+{
+    public enum SendMassTypeOption {
+        SendMass,
+        TimeMass
+    }
+}

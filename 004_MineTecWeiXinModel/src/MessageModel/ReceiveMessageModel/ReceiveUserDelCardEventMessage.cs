@@ -1,0 +1,43 @@
+using System.Xml.Serialization;
+using WeldeRio.Utility;
+
+namespace MineTec.WeiXinModel.MessageModel.ReceiveMessageModel
+{
+    #region 用户删除卡券事件推送
+    /// <summary>
+    /// 用户删除卡券事件推送
+    /// </summary>
+    public class ReceiveUserDelCardEventMessage : ReceiveMessageBase
+    {
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ReceiveUserDelCardEventMessage()
+            : base()
+        {
+            Event = EventTypeOption.user_del_card;
+            CardId = string.Empty;
+            UserCardCode = string.Empty;
+        }
+
+        /// <summary>
+        /// 事件类型（user_del_card）
+        /// </summary>
+        [FieldAttribute(Name = "事件类型", Order = 4)]
+        public EventTypeOption Event { get; set; }
+
+        /// <summary>
+        /// 卡片ID
+        /// </summary>
+        [FieldAttribute(Name = "卡片ID", Order = 5)]
+        public string CardId { get; set; }
+
+        /// <summary>
+        /// 卡券Code码
+        /// </summary>
+        [FieldAttribute(Name = "用户卡片编号", Order = 6)]
+        public string UserCardCode { get; set; }
+    }
+
+    #endregion
+}

@@ -1,0 +1,11 @@
+namespace MineTec.WeiXinModel.MessageModel.TemplateMessageModel
+{
+    public enum SendTemplateMessageStatus
+    {
+        Loser,
+        Sending,
+        Ok,
+        UserBlock,
+        SystemFailed
+    }
+}

@@ -1,0 +1,9 @@
+namespace MineTec.WeiXinModel.MessageModel.TemplateMessageModel
+{
+    public enum SendTemplateMessageType
+    {
+        Session,
+        Auto,
+        Mass
+    }
+}

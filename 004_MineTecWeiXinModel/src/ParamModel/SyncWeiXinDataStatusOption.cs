@@ -1,0 +1,11 @@
+namespace MineTec.WeiXinModel.ParamModel
+{
+    public enum SyncWeiXinDataStatusOption
+    {
+        Not,
+        Wait,
+        Syncing,
+        Ok,
+        Error
+    }
+}

@@ -1,0 +1,15 @@
+namespace MineTec.WeiXinModel.ParamModel
+{
+    public enum SyncWeiXinDataTypeOption
+    {
+        Client,
+        ImageMasterial,
+        VoiceMasterial,
+        VideoMasterial,
+        NewsMasterial,
+        ClientGroup,
+        TemplateMessage,
+        QrcodeData,
+        QrcodeTemplateData,
+    }
+}

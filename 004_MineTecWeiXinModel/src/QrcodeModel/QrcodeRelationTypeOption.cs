@@ -1,0 +1,8 @@
+namespace MineTec.WeiXinModel.QrcodeModel
+{
+    public enum QrcodeRelationTypeOption
+    {
+        Default,
+        Guest
+    }
+}

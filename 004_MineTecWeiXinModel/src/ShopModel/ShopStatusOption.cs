@@ -1,0 +1,11 @@
+namespace MineTec.WeiXinModel.ShopModel
+{
+    public enum ShopStatusOption
+    {
+        Default,
+        Error,
+        Checking,
+        CheckOk,
+        CheckBack
+    }
+}

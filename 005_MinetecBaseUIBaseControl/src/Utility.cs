@@ -1,0 +1,40 @@
+/*
+ * Makes a single-colour silhouette of an image, which the buttons use to recolour their icons by
+ * state.
+ */
+using System.Drawing;
+using System.IO;
+using System.Drawing.Imaging;
+
+namespace Minetec.BaseUI.BaseControl
+{
+    public static class Utility
+    {
+        /// <summary>
+        /// The input must be a Bitmap; a PNG round-trip yields a new bitmap to edit, leaving the
+        /// input untouched. Every pixel with any alpha takes the colour's RGB but keeps its own
+        /// alpha, so soft edges stay soft.
+        /// </summary>
+        public static Image SetForegroundColor(Image image, Color color)
+        {
+            Bitmap bitmap = image as Bitmap;
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bitmap.Save(ms, ImageFormat.Png);
+                Bitmap result = (Bitmap)Image.FromStream(ms);
+                for (int i = 0; i < result.Width; i++)
+                {
+                    for (int j = 0; j < result.Height; j++)
+                    {
+                        Color c = result.GetPixel(i, j);
+                        if (c.A > 0)
+                        {
+                            result.SetPixel(i, j, Color.FromArgb(c.A, color.R, color.G, color.B));
+                        }
+                    }
+                }
+                return result;
+            }
+        }
+    }
+}

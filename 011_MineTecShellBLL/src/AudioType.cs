@@ -1,0 +1,10 @@
+namespace MineTec.ShellBLL
+{
+	public enum AudioType
+	{
+		NewMsg,
+		NewContact,
+		NewSysMsg,
+		Error
+	}
+}

@@ -1,0 +1,59 @@
+using System;
+using WeldeRio.Utility;
+using WeldeRio.Utility.ConvertEntity;
+using WeldeRio.Utility.Model;
+using Newtonsoft.Json;
+
+namespace MineTec.ShellBLL.Manager
+{
+	public class UserDataManage
+	{
+		public static bool SetPassword(string Password)
+		{
+			bool result = false;
+			try
+			{
+				string requestUriString = FileHelper.UrlCombine(ShellBllGlobal.WebDomin, "/API/UserDataAPI/SetPassword");
+				string content = new RequestParamModel
+				{
+					Token = ShellBllGlobal.GetAccessToken(),
+					Content = global::WeldeRio.Utility.SecretKeyCoding.AES.Encrypt(Password)
+				}.ToEncode(0);
+				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
+				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+				{
+					result = true;
+				}
+			}
+			catch (Exception e)
+			{
+				MyException.Record(e);
+			}
+			return result;
+		}
+
+		public static PagingResult GetUserLogRecord(int Year, PagingParam PagParam)
+		{
+			PagingResult pagingResult = new PagingResult();
+			try
+			{
+				string requestUriString = FileHelper.UrlCombine(ShellBllGlobal.WebDomin, "/API/UserDataAPI/SetPassword");
+				string content = new RequestParamModel
+				{
+					Token = ShellBllGlobal.GetAccessToken(),
+					Content = PagParam.ToEncode(0)
+				}.ToEncode(0);
+				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
+				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+				{
+					pagingResult.ToDecode(requestResultParam.ResultParam.Result, 0);
+				}
+			}
+			catch (Exception e)
+			{
+				MyException.Record(e);
+			}
+			return pagingResult;
+		}
+	}
+}

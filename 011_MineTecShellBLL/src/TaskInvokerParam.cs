@@ -1,0 +1,4 @@
+namespace MineTec.ShellBLL
+{
+	public delegate void TaskInvokerParam(object obj);
+}
