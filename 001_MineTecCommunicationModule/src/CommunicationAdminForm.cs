@@ -3,30 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseForm;
-using BaseUIMain.BaseFrom;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationBLL.Model;
-using MineTec.CommunicationBLL.Impl;
 using System.Drawing;
 using MineTec.ShellBLL;
 using WeldeRio.Utility;
-using MineTec.ShellBLL.Frm;
-using WeldeRio.UtilityServices;
 using System.Runtime.InteropServices;
-using MineTec.CommunicationBLL.Public;
-using MineTec.CommunicationModule.Frm;
-using MineTec.CommonModel;
-using MineTec.CommunicationModule.Config;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.BaseUI.BaseControl;
-using MineTec.SiteAccess.Bussiness;
-using MineTec.MainSelfModule.Frm;
-using MineTec.ShellBLL.Frm.Advance;
-using MineTec.CommunicationModule.Frm.ExpandManage;
-using MineTec.CommonModel.Common;
-using MineTec.SiteAccess.Frm;
 using System.Threading.Tasks;
-using MineTec.SiteAccess.Manage;
 
 namespace MineTec.CommunicationModule
 {

@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using MineTec.ShellBLL;
-using MineTec.CommunicationModule.SearchBox;
-using MineTec.CommunicationModule.ClientUC;
 using MineTec.CompanyModel.ConfigModel;
 using MineTec.CommunicationModule.ReplyForms;
 using MineTec.CommunicationBLL.Model;
@@ -19,10 +17,8 @@ using MineTec.CompanyModel.SessionModel;
 using Minetec.BaseUI.BaseForm;
 using Minetec.BaseUI.BaseControl;
 using MineTec.ReportModel.FilterParam;
-using Minetec.BaseUI.BaseControl.Page;
 using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
-using Minetec.BaseUI.BaseControl.SearchBox;
 using Minetec.BaseUI.BaseControl.Cmb;
 
 namespace MineTec.CommunicationModule

@@ -10,13 +10,9 @@ using Minetec.BaseUI.BaseControl.Cmb;
 using WeldeRio.Utility.ConvertEntity;
 using System.Linq;
 using MineTec.CommunicationModule.Controls;
-using Minetec.BaseUI.BaseControl.SearchBox;
 using MineTec.CompanyModel.ConfigModel;
-using MineTec.CommunicationBLL.Interface;
 using Minetec.BaseUI.BaseControl;
 using System.Drawing;
-using MineTec.CompanyModel.CompanyModel.FunctionModel;
-using MineTec.ShellBLL.Entity;
 using MineTec.CommunicationBLL;
 using System.Runtime.InteropServices;
 

@@ -5,7 +5,6 @@ using MineTec.CompanyModel;
 using MineTec.ReportModel;
 using MineTec.ShellBLL;
 using ProgressODoom;
-using ProgressODoom.CommunicationTool;
 using WeldeRio.Utility;
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,3 @@
-using Minetec.BaseUI.BaseDelegate;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule.Controls;

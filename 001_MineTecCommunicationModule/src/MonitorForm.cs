@@ -16,7 +16,7 @@ using MineTec.WeiXinModel.MessageModel.ReceiveMessageModel;
 using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility;
 using MineTec.WeiXinModel;
-using MineTec.BaseUI.BaseControl.SearchBox;
+using static MineTec.BaseUI.BaseControl.SearchBox;
 using MineTec.CommunicationModule.RealTimeData;
 namespace MineTec.CommunicationModule
 {

@@ -4,21 +4,16 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Minetec.BaseUI.BaseControl.DZGroupList;
+using static Minetec.BaseUI.BaseControl.DZGroupList;
 using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationBLL;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.ShellModel;
-using MineTec.CompanyModel.ShellModel.SetOptionAttributes;
-using MineTec.CompanyModel.SystemConfig;
 using MineTec.ShellBLL;
 using MineTec.ShellBLL.Manager;
 using WeldeRio.Utility;
 using WeldeRio.Utility.DataBase;
-using WeldeRio.Utility.IO;
-using WeldeRio.Utility.Web;
 
 namespace MineTec.CommunicationModule{
 	public partial class SettingForm:DZSettingForm {

@@ -4,16 +4,6 @@ using Minetec.BaseUI.BaseControl.Cmb;
 using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule.Controls;
-using MineTec.CommunicationModule.MessageList;
-using MineTec.CommunicationModule.MessageList.Data;
-using MineTec.CommunicationModule.MessageList.Data.SysMsg;
-using MineTec.CommunicationModule.MessageList.Item;
-using MineTec.CompanyModel.Modle;
-using MineTec.ReportModel.Model;
-using MineTec.ShellBLL.Utility;
-using MineTec.WeiXinModel.Controls.Msg;
-using MineTec.WeiXinModel.Model;
-using MineTec.WeiXinModel.WXUser;
 using ProgressODoom;
 using System;
 using System.Collections.Generic;
@@ -23,7 +13,6 @@ using System.Web;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using WeldeRio.Utility;
-using MineTec.CommunicationModule.DiaForm.SessionTypeEdit;
 
 namespace MineTec.CommunicationModule
 {

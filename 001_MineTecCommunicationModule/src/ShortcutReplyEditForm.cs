@@ -1,8 +1,6 @@
 using Minetec.BaseUI.BaseForm;
-using MineTec.CommunicationBLL.BLL;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel;
-using MineTec.ReportModel.FileReceive;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using MineTec.CommunicationModule.Controls;
-using MineTec.CommunicationBLL.Exception;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.ShellBLL;

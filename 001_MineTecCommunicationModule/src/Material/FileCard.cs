@@ -7,7 +7,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Minetec.BaseUI.BaseHandle;
 using WeldeRio.Utility;
 using MineTec.WeiXinModel.MaterialModel;
 using WeldeRio.Utility.ConvertEntity;

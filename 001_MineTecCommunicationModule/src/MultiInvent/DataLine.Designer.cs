@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Minetec.BaseUI;
 using Minetec.BaseUI.BaseControl;
 using MineTec.CommunicationBLL.Manage;
-using MineTec.ReportModel.BLL;
 
 
 namespace MineTec.CommunicationModule.MultiInvent

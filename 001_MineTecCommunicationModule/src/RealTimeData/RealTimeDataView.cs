@@ -23,7 +23,6 @@ using MineTec.CompanyModel.SessionModel;
 using WeldeRio.Utility.ConvertEntity;
 using System.Drawing;
 using Newtonsoft.Json;
-using MineTec.WeiXinModel.Statistics.Real;
 using System.Threading;
 
 namespace MineTec.CommunicationModule.RealTimeData

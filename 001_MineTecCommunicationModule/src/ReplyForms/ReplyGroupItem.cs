@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Drawing.Text;
-using Minetec.BaseUI.Function;
 using MineTec.CompanyModel.SessionModel;
 
 namespace MineTec.CommunicationModule.ReplyForms

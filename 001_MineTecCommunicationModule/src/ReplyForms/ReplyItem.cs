@@ -8,8 +8,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using Minetec.BaseUI.Controls;
-using Minetec.BaseUI.Function;
 using MineTec.CompanyModel.SessionModel;
 
 namespace MineTec.CommunicationModule.ReplyForms

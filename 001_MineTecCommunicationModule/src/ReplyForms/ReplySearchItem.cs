@@ -9,7 +9,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
-using Minetec.BaseUI.Function;
 using MineTec.CompanyModel.SessionModel;
 
 

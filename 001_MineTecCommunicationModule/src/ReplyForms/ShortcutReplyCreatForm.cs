@@ -11,7 +11,6 @@ using MineTec.CommunicationModule.Controls;
 using MineTec.ShellBLL;
 using MineTec.CompanyModel;
 using WeldeRio.Utility;
-using WeldeRio.Utility.DotNetCode;
 
 namespace MineTec.CommunicationModule.ReplyForms
 {

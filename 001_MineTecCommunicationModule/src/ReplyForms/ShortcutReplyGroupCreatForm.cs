@@ -5,7 +5,6 @@ using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseForm;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
-using MineTec.CommunicationBLL.SessionBLL;
 
 namespace MineTec.CommunicationModule.ReplyForms
 {
