@@ -50,7 +50,7 @@ namespace MineTec.CommunicationModule.MassInvent
         /// One reply picker is reused for the panel's lifetime. It is hidden rather than closed, so
         /// its Deactivate and ReplyOptionEvent subscriptions stay attached.
         /// </summary>
-        ReplyForm _replyForm = new ReplyForm();
+        ReplyForms.ReplyForm _replyForm = new ReplyForms.ReplyForm();
         public MassInventPanel()
         {
             // Must come first, because every statement below configures a control or subscribes to
@@ -1459,7 +1459,7 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private void InitializeComponent()
         {
-            this.borderPanel2 = new DZ_BorderPanelFactory().Create();
+            this.borderPanel2 = new BorderPanel();
         }
         #endregion
     }
