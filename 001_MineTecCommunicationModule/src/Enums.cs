@@ -133,4 +133,30 @@ namespace MineTec.CommunicationModule
         /// </summary>
         OnlyUser
     }
+
+    /// <summary>
+    /// 同事的在线状态（ContactGroupInfo.GroupState 的取值）
+    /// </summary>
+    public enum UserState
+    {
+        /// <summary>
+        /// 在线
+        /// </summary>
+        Online = 0,
+
+        /// <summary>
+        /// 离开
+        /// </summary>
+        Away = 1,
+
+        /// <summary>
+        /// 忙碌
+        /// </summary>
+        Busy = 2,
+
+        /// <summary>
+        /// 离线
+        /// </summary>
+        Offline = 3
+    }
 }

@@ -114,7 +114,7 @@ namespace MineTec.CommunicationModule
                 bool isshow=false; 
                 switch (item.GroupState)
                 {
-                    case (int)UserState.online:
+                    case (int)UserState.Online:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowOnline && _stateFilter.ShowPCState;
@@ -124,7 +124,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowOnline && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.away:
+                    case (int)UserState.Away:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowAway && _stateFilter.ShowPCState;
@@ -134,7 +134,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowAway && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.busy:
+                    case (int)UserState.Busy:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowBusy && _stateFilter.ShowPCState;
@@ -144,7 +144,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowBusy && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.offline:
+                    case (int)UserState.Offline:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowOffline && _stateFilter.ShowPCState;
