@@ -80,6 +80,10 @@ namespace MineTec.CompanyModel
         /// <summary>
         /// 微商城Web服务
         /// </summary>
-        WCS
+        WCS,
+        /// <summary>
+        /// 电话坐席服务
+        /// </summary>
+        TelephoneStation
     }
 }

@@ -22,6 +22,10 @@ namespace MineTec.WeiXinModel
         Unknown = 11,
         File = 12,
         MiniprogramPage = 13,
-        SmallAppButton = 14
+        SmallAppButton = 14,
+        /// <summary>
+        /// 卡券
+        /// </summary>
+        Cards = 15
     }
 }

@@ -32,6 +32,14 @@ namespace MineTec.CompanyModel.ParamModel
         /// <summary>
         /// 新版小程序（需要有原来的AppCode）
         /// </summary>
-        SmallApp
+        SmallApp,
+        /// <summary>
+        /// 企业微信
+        /// </summary>
+        EnterpriseWeiXin,
+        /// <summary>
+        /// QQ公众号
+        /// </summary>
+        QQ
     }
 }

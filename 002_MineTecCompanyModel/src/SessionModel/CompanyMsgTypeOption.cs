@@ -36,6 +36,10 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         /// 小程序卡片
         /// </summary>
-        Miniprogrampage
+        Miniprogrampage,
+        /// <summary>
+        /// 卡券消息
+        /// </summary>
+        Card
     }
 }

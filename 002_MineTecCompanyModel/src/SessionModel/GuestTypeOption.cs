@@ -32,6 +32,22 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         /// 小程序
         /// </summary>
-        SmallApp
+        SmallApp,
+        /// <summary>
+        /// 邮件客户
+        /// </summary>
+        Email,
+        /// <summary>
+        /// 互动平台客户
+        /// </summary>
+        Interact,
+        /// <summary>
+        /// 公共电话客户
+        /// </summary>
+        PublicTelephone,
+        /// <summary>
+        /// 短信客户
+        /// </summary>
+        Short
     }
 }

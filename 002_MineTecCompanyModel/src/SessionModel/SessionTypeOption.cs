@@ -36,6 +36,22 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         /// 小程序插件
         /// </summary>
-        SmallAppPlugin
+        SmallAppPlugin,
+        /// <summary>
+        /// 互动平台客户（未关注）
+        /// </summary>
+        Interact,
+        /// <summary>
+        /// 邮件客户
+        /// </summary>
+        Email,
+        /// <summary>
+        /// 公共电话客户
+        /// </summary>
+        PublicTelephone,
+        /// <summary>
+        /// 短信客户
+        /// </summary>
+        Short
     }
 }
