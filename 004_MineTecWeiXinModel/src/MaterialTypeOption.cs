@@ -23,9 +23,6 @@ namespace MineTec.WeiXinModel
         File = 12,
         MiniprogramPage = 13,
         SmallAppButton = 14,
-        /// <summary>
-        /// 卡券
-        /// </summary>
-        Cards = 15
+        Cards = 15 /* 卡券 */
     }
 }

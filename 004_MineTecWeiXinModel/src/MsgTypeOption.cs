@@ -57,30 +57,12 @@ namespace MineTec.WeiXinModel
         TemplateMessage = 1019,    /* 模板消息 */
         EnterTempSession = 1020,   /* 进入临时会话 */
         KFCloseSession = 1021,    /* 关闭多客服会话 */
-        KFSwitchSession = 1022,   /* 多客服转接会话 */,
-        /// <summary>
-        /// 订单创建
-        /// </summary>
-        OrderCreated = 1023,
-        /// <summary>
-        /// 订单支付
-        /// </summary>
-        OrderPayed = 1024,
-        /// <summary>
-        /// 订单签收
-        /// </summary>
-        OrderReceived = 1025,
-        /// <summary>
-        /// 订单发货
-        /// </summary>
-        OrderExpressed = 1026,
-        /// <summary>
-        /// 订单评价
-        /// </summary>
-        OrderCommented = 1027,
-        /// <summary>
-        /// 订单取消
-        /// </summary>
-        OrderCanceled = 1028
+        KFSwitchSession = 1022,   /* 多客服转接会话 */
+        OrderCreated = 1023, /* 订单创建 */
+        OrderPayed = 1024, /* 订单支付 */
+        OrderReceived = 1025, /* 订单签收 */
+        OrderExpressed = 1026, /* 订单发货 */
+        OrderCommented = 1027, /* 订单评价 */
+        OrderCanceled = 1028, /* 订单取消 */
     }
 }

@@ -31,13 +31,7 @@ namespace MineTec.WeiXinModel
         Menu_Pic_Photo_OR_Album = 106,
         Menu_Pic_WeiXin = 107,
         Menu_Location_Select = 108,
-        /// <summary>
-        /// 邀请必达消息
-        /// </summary>
-        InviteMustSendMsg = 14,
-        /// <summary>
-        /// 邀请事前提醒
-        /// </summary>
-        InviteShiQianTiXing = 15
+        InviteMustSendMsg = 14, /* 邀请必达消息 */
+        InviteShiQianTiXing = 15 /* 邀请事前提醒 */
     }
 }
