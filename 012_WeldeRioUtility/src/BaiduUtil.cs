@@ -7,6 +7,7 @@
  * yields nothing. Each public method records and swallows exceptions, returning null, an empty
  * string or a default-filled object, so callers must test the result rather than catch errors.
  */
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Util;
 using System;
 using System.Collections.Generic;

@@ -15,6 +15,14 @@ namespace WeldeRio.Utility
 	/// </summary>
 	public static class ConvertUtil
 	{
+		/// <summary>
+		/// 按分隔符拆分字符串(去掉空项)
+		/// </summary>
+		public static System.Collections.Generic.IEnumerable<string> ToSplit(this string Value, char Separator)
+		{
+			return (Value ?? string.Empty).Split(new char[] { Separator }, StringSplitOptions.RemoveEmptyEntries);
+		}
+
 		#region 枚举值
 		/// <summary>
 		/// 获取枚举类型值

@@ -1,5 +1,5 @@
 using System;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 
 namespace WeldeRio.Utility
 {

@@ -5,13 +5,22 @@ namespace WeldeRio.Utility
     /// <summary>
     /// 字段标记特性
     /// </summary>
-    [System.AttributeUsage(System.AttributeTargets.Property, Inherited = false, AllowMultiple = true)]
+    [System.AttributeUsage(System.AttributeTargets.Property | System.AttributeTargets.Field, Inherited = false, AllowMultiple = true)]
     public sealed class FieldAttribute : System.Attribute
     {
         /// <summary>
         /// 显示名称
         /// </summary>
         public string Name
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// 别名
+        /// </summary>
+        public string Alias
         {
             get;
             set;

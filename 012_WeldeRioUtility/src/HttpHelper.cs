@@ -362,6 +362,11 @@ namespace WeldeRio.Utility
             return Result;
         }
 
+        public static HttpRequestResultParam Post(string Url)
+        {
+            return Post(Url, string.Empty);
+        }
+
         public static HttpRequestResultParam Post(string Url, byte[] ByteContent, int TimeOut = 0)
         {
             HttpRequestResultParam Result = new HttpRequestResultParam();
@@ -528,6 +533,22 @@ namespace WeldeRio.Utility
                 }
             }
             return false;
+        }
+
+        /// <summary>
+        /// 下载进度显示方式
+        /// </summary>
+        public enum ProgressBarType
+        {
+            /// <summary>
+            /// 不显示进度
+            /// </summary>
+            NoProgressBar = 0
+        }
+
+        public static bool DownloadFile(this string Url, string FilePath, ProgressBarType BarType)
+        {
+            return DownloadFile(Url, FilePath);
         }
 
         public static bool DownloadFile(string Url, string FilePath, string Data, int TimeOut = 0)

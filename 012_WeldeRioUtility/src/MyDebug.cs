@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.FileUtil;
 
 namespace WeldeRio.Utility

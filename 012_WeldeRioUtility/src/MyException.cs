@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.FileUtil;
 
 namespace WeldeRio.Utility
@@ -24,7 +24,7 @@ namespace WeldeRio.Utility
         /// 异常记录
         /// </summary>
         /// <param name="ex">异常</param>
-        public static void Record(Exception ex)
+        public static void Record(this Exception ex)
         {
             if (ex != null)
             {

@@ -1,5 +1,5 @@
 using System;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.FileUtil;
 
 namespace WeldeRio.Utility

@@ -30,6 +30,54 @@ namespace WeldeRio.Utility.DataBase
         public ObjectTypeOption TableType { get; set; }
 
         /// <summary>
+        /// 单表预计数据量
+        /// </summary>
+        public DBCountInOneTable CountInOneTable { get; set; }
+
+        /// <summary>
+        /// 表的拆分方式
+        /// </summary>
+        public DbTableSetType TableSetType { get; set; }
+
+        /// <summary>
+        /// 主从库模式
+        /// </summary>
+        public DbModeOption DbMode { get; set; }
+
+        /// <summary>
+        /// 连接方式
+        /// </summary>
+        public ConnectionType Connection { get; set; }
+
+        public DbTableSetAttribute(DBCountInOneTable CountInOneTable)
+        {
+            this.Versions = 1;
+            this.CountInOneTable = CountInOneTable;
+            this.TableType = ObjectTypeOption.DataTable;
+        }
+
+        public DbTableSetAttribute(DbTableSetType TableSetType)
+        {
+            this.Versions = 1;
+            this.TableSetType = TableSetType;
+            this.TableType = ObjectTypeOption.DataTable;
+        }
+
+        public DbTableSetAttribute(DbModeOption DbMode)
+        {
+            this.Versions = 1;
+            this.DbMode = DbMode;
+            this.TableType = ObjectTypeOption.DataTable;
+        }
+
+        public DbTableSetAttribute(ConnectionType Connection)
+        {
+            this.Versions = 1;
+            this.Connection = Connection;
+            this.TableType = ObjectTypeOption.DataTable;
+        }
+
+        /// <summary>
         /// 创建表需要的参数
         /// </summary>
         /// <param name="TableAlias">表别名</param>

@@ -4,7 +4,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Text;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 
 namespace WeldeRio.Utility.DataBase
 {
@@ -817,7 +817,7 @@ namespace WeldeRio.Utility.DataBase
             try
             {
                 Key = MakeNewKey(SuperiorKey).ToString();
-                Key = ConvertEntity.ConvertUtil.CoveringPositionStart(Key, PositionValue, Length);
+                Key = ConvertUtil.CoveringPositionStart(Key, PositionValue, Length);
             }catch(Exception ex)
             {
                 MyException.Record(ex);

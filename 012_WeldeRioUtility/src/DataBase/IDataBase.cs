@@ -4,14 +4,10 @@ using System.Data.Common;
 using System.Reflection;
 using System.Text;
 using System.Data;
-using WeldeRio.Utility.DbType;
-using WeldeRio.Utility.DataBase.SQLite;
-using WeldeRio.Utility.DataBase.Files;
 using System.IO;
 using System.Collections.Concurrent;
 using System.Web.Script.Serialization;
-using ConvertEntity;
-using ExpressionToSql;
+using WeldeRio.Utility.ConvertEntity;
 using System.Linq.Expressions;
 
 namespace WeldeRio.Utility.DataBase
@@ -37,18 +33,18 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 数据库名称
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DataBaseName { get; set; }
 
         /// <summary>
         /// 数据库连接有格式
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DataBaseConnectionFormat { get; protected set; }
         /// <summary>
         /// 数据库路径
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DataBasePath { get; set; }
 
         private string _DataBaseFolderPath = string.Empty;
@@ -56,7 +52,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 数据库文件夹路径
         /// </summary>
-         [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+         [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DataBaseFolderPath {
             get { 
                 if(string.IsNullOrEmpty(_DataBaseFolderPath))
@@ -75,7 +71,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 数据库容量大小
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public int DataBaseSize {
             get
             {
@@ -96,7 +92,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 数据库最大容量
         /// </summary>
-         [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+         [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public int DataBaseMaxSize
         {
             get
@@ -120,7 +116,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// App系统表映射
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public Dictionary<string, TableParamModel> AppTableParamInFos { get; protected set; }
         /// <summary>
         /// 数据库系统表映射
@@ -133,17 +129,17 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 数据库消息
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DataBaseMessage { get; set; }
         /// <summary>
         /// 用户名
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string UserID { get; set; }
         /// <summary>
         ///密码
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string Password { get; set; }
         #endregion
 
@@ -163,13 +159,13 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 自增加Sql语名
         /// </summary>
-         [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+         [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string IntergerQuerySQL {get; protected set;}
 
         /// <summary>
         /// 实体类类名空间
         /// </summary>
-         [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+         [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public string DbCustomTableSetTypeFullName { get; set; }
 
         protected object LockInitDataBase = new object();
@@ -625,13 +621,13 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 缓存表JSON序列
         /// </summary>
-        [Field(NotToConvert =NotToConvertOption.NotToBoth)]
+        [Field(NotToConvert =NotToConvertOption.NotToDataBase | NotToConvertOption.NotToJson)]
         public Dictionary<string, List<SQLExecuteNonQueryModel>> QuerySQLList { get; set; }
 
         /// <summary>
         /// 表数据是否有变化
         /// </summary>
-         [Field(NotToConvert = NotToConvertOption.NotToBoth)]
+         [Field(NotToConvert = NotToConvertOption.NotToDataBase | NotToConvertOption.NotToJson)]
         public Dictionary<string, bool> TableDataChangeStatus { get; set; }
 
         /// <summary>
@@ -1377,7 +1373,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 缓存数据库存操作时长
         /// </summary>
-        [Field(NotToConvert=NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert=NotToConvertOption.NotToDataBase)]
         public int CommandTimeout=30;
         /// <summary>
         /// 缓存数据库锁集合
@@ -1411,12 +1407,12 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 记录执行后台任务时间
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         protected DateTime AutoHandlerTime { get; set; }
         /// <summary>
         /// 是否进行后台任务
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         public bool AutoHandlerStatus { get; private set; }
         /// <summary>
         /// 后台任务锁
@@ -1455,7 +1451,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 是否正在纪录表操作日志
         /// </summary>
-        [Field(NotToConvert = NotToConvertOption.ConvertJsonString)]
+        [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
         protected bool RecordTableOperationLogStatus = false;
 
         /// <summary>

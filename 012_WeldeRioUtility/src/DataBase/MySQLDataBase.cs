@@ -431,18 +431,18 @@ namespace WeldeRio.Utility.DataBase
                         string length = Row["CHARACTER_MAXIMUM_LENGTH"].ToString();
                         if (!string.IsNullOrEmpty(length))
                         {
-                            FieldInFo.DbLength = ConvertEntity.ToInt(length);
+                            FieldInFo.DbLength = ConvertEntity.ConvertEntity.ToInt(length);
                         }
                         else
                         {
                             length = Row["NUMERIC_PRECISION"].ToString();
                             if (!string.IsNullOrEmpty(length))
                             {
-                                FieldInFo.DbLength = ConvertEntity.ToInt(length);
+                                FieldInFo.DbLength = ConvertEntity.ConvertEntity.ToInt(length);
                                 length = Row["NUMERIC_SCALE"].ToString();
                                 if (!string.IsNullOrEmpty(length))
                                 {
-                                    FieldInFo.DbScale = ConvertEntity.ToInt(length);
+                                    FieldInFo.DbScale = ConvertEntity.ConvertEntity.ToInt(length);
                                 }
                             }
                         }

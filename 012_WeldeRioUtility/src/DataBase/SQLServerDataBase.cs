@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Text;
 using System.IO;
 using System.Reflection;
-using WeldeRio.Utility.Db;
 
 namespace WeldeRio.Utility.DataBase
 {
@@ -64,7 +63,7 @@ namespace WeldeRio.Utility.DataBase
             Boolean Status = false;
             try
             {
-                this.LockManage.LockFlagEnter(this.LockDataBaseOperation);
+                LockManage.LockFlagEnter(this.LockDataBaseOperation);
                 //----
                 if (this.Open())
                 {
@@ -85,7 +84,7 @@ namespace WeldeRio.Utility.DataBase
             }
             finally
             {
-                this.LockManage.LockFlagExit(this.LockDataBaseOperation);
+                LockManage.LockFlagExit(this.LockDataBaseOperation);
             }
             return Status;
         }
@@ -369,7 +368,7 @@ namespace WeldeRio.Utility.DataBase
                         fieldInfo.ID = Convert.ToInt32(dr["CID"].ToString());
                         fieldInfo.Name = dr["Name"].ToString();
                         fieldInfo.DbType = dr["Type"].ToString().ToUpper();
-                        fieldInfo.DbLength = ConvertEntity.ToInt(dr["Length"].ToString());
+                        fieldInfo.DbLength = ConvertEntity.ConvertEntity.ToInt(dr["Length"].ToString());
                         fieldInfo.AllowDBNull = (dr["NotNull"].ToString() == "0") ? false : true;
                         fieldInfo.DefaultValue = dr["DefaultValue"].ToString();
                         if (!String.IsNullOrEmpty(fieldInfo.DefaultValue))
@@ -979,7 +978,7 @@ namespace WeldeRio.Utility.DataBase
                 DbLockModel DBLock = this.GetDbLock(SQLQueryType.SELECT);
                 try
                 {
-                    this.LockManage.LockFlagEnter(DBLock);
+                    LockManage.LockFlagEnter(DBLock);
 
                     DBLock.Status = true;
 
@@ -1025,7 +1024,7 @@ namespace WeldeRio.Utility.DataBase
                 finally
                 {
                     DBLock.Status = false;
-                    this.LockManage.LockFlagExit(DBLock);
+                    LockManage.LockFlagExit(DBLock);
                 }
             }
             return result;
@@ -1094,7 +1093,7 @@ namespace WeldeRio.Utility.DataBase
                 DbLockModel DBLocker = this.GetDbLock(SQLQueryType.SELECT);
                 try
                 {
-                    this.LockManage.LockFlagEnter(DBLocker);
+                    LockManage.LockFlagEnter(DBLocker);
                     DBLocker.Status = true;
 
                     this.Open();
@@ -1129,7 +1128,7 @@ namespace WeldeRio.Utility.DataBase
                 finally
                 {
                     DBLocker.Status = false;
-                    this.LockManage.LockFlagExit(DBLocker);
+                    LockManage.LockFlagExit(DBLocker);
                 }
             }
             return table;
@@ -1187,7 +1186,7 @@ namespace WeldeRio.Utility.DataBase
 
                 try
                 {
-                    this.LockManage.LockFlagEnter(DBLocker);
+                    LockManage.LockFlagEnter(DBLocker);
 
                     DBLocker.Status = true;
                     this.Open();
@@ -1232,7 +1231,7 @@ namespace WeldeRio.Utility.DataBase
                 finally
                 {
                     DBLocker.Status = false;
-                    this.LockManage.LockFlagExit(DBLocker);
+                    LockManage.LockFlagExit(DBLocker);
                 }
             }
             return result;
@@ -1248,7 +1247,7 @@ namespace WeldeRio.Utility.DataBase
 
                 try
                 {
-                    this.LockManage.LockFlagEnter(DBLocker);
+                    LockManage.LockFlagEnter(DBLocker);
 
                     if (SqlList != null && SqlList.Count > 0)
                     {
@@ -1318,7 +1317,7 @@ namespace WeldeRio.Utility.DataBase
                 {
                     DBLocker.Status = false;
 
-                    this.LockManage.LockFlagExit(DBLocker);
+                    LockManage.LockFlagExit(DBLocker);
                 }
             }
             return result;

@@ -502,7 +502,7 @@ namespace WeldeRio.Utility.DataBase
                         {
                             string TempLength = TempField.DbType.Substring(TempField.DbType.IndexOf("("));
                             TempLength = TempLength.Replace("(", "").Replace(")", "");
-                            TempField.DbLength = ConvertEntity.ToInt(TempLength);
+                            TempField.DbLength = ConvertEntity.ConvertEntity.ToInt(TempLength);
                             TempField.DbType = TempField.DbType.Substring(0, TempField.DbType.IndexOf("("));
                         }
                         TempField.AllowDBNull = Row["NotNull"].ToString() == "0" ? true : false;

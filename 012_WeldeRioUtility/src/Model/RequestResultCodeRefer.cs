@@ -88,6 +88,21 @@ namespace WeldeRio.Utility.Model
         /// <summary>
         /// 未找到应用ID -13
         /// </summary>
-        AppIDError = -13
+        AppIDError = -13,
+
+        /// <summary>
+        /// 用户已下线(被强制下线) -20
+        /// </summary>
+        UserOffline = -20,
+
+        /// <summary>
+        /// 请求未能完成(网络或服务器无响应) -21
+        /// </summary>
+        RequestFailed = -21,
+
+        /// <summary>
+        /// 用户关系受限(不能再向该用户发送消息) -22
+        /// </summary>
+        用户关系受限 = -22
     }
 }

@@ -66,15 +66,15 @@ namespace WeldeRio.Utility.OfficeUtil
                 {
                     for (int i = 0; i < Workbook.NumberOfSheets; i++)
                     {
-                        HSSFSheet baseSheet = Workbook.GetSheetAt(i);
+                        HSSFSheet baseSheet = (HSSFSheet)Workbook.GetSheetAt(i);
                         ExcelSheet Sheet = new ExcelSheet(Workbook, baseSheet.Sheet, i, Workbook.GetSheetName(i));                        
                         for (int j = 0; j < Sheet.LastRowNum; j++)
                         {
-                            HSSFRow baseRow = Sheet.GetRow(j);
+                            HSSFRow baseRow = (HSSFRow)Sheet.GetRow(j);
                             ExcelRow Row = new ExcelRow(Sheet, baseRow.RowRecord, j);
                             for (int k = 0; k < baseRow.LastCellNum; k++)
                             {
-                                HSSFCell baseCell = baseRow.GetCell(k);
+                                HSSFCell baseCell = (HSSFCell)baseRow.GetCell(k);
                                 ExcelCell Cell = new ExcelCell(Row, baseCell.CellValueRecord, k);
                                 Row.Cells.Add(Cell);
                             }

@@ -60,7 +60,7 @@ namespace WeldeRio.Utility.OfficeUtil
             }
             while (this.Cells.Count <= Index)
             {
-                HSSFCell cellInterface = this.CreateCell(this.Cells.Count);
+                HSSFCell cellInterface = (HSSFCell)this.CreateCell(this.Cells.Count);
                 ExcelCell cell = new ExcelCell(this, cellInterface.CellValueRecord, this.Cells.Count);
                 this.Cells.Add(cell);
             }

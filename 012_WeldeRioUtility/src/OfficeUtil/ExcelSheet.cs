@@ -51,7 +51,7 @@ namespace WeldeRio.Utility.OfficeUtil
             this.SheetName = SheetName;
             this.Rows = new List<ExcelRow>();
         }
-        public ExcelSheet(ExcelWorkbook Workbook, Sheet Sheet, int SheetIndex, string SheetName)
+        public ExcelSheet(ExcelWorkbook Workbook, InternalSheet Sheet, int SheetIndex, string SheetName)
             : base(Workbook, Sheet)
         {
             BaseWorkbook = Workbook;
@@ -71,7 +71,7 @@ namespace WeldeRio.Utility.OfficeUtil
             }
             while (this.Rows.Count <= Index)
             {
-                HSSFRow rowValue = this.CreateRow(this.Rows.Count);
+                HSSFRow rowValue = (HSSFRow)this.CreateRow(this.Rows.Count);
                 ExcelRow row = new ExcelRow(this, rowValue.RowRecord, this.Rows.Count);
                 Rows.Add(row);
             }

@@ -186,7 +186,7 @@ namespace WeldeRio.Utility.OfficeUtil
         {
             this.Sheets = new List<ExcelSheet>();
         }
-        public ExcelWorkbook(NPOI.HSSF.Model.Workbook book) : base(book)
+        public ExcelWorkbook(NPOI.HSSF.Model.InternalWorkbook book) : base(book)
         {
             this.Sheets = new List<ExcelSheet>();
         }
@@ -224,7 +224,7 @@ namespace WeldeRio.Utility.OfficeUtil
             while (Sheets.Count <= Index)
             {
                 string SheetName = "Sheet" + Sheets.Count.ToString();
-                var CSheet = base.CreateSheet(SheetName);
+                var CSheet = (HSSFSheet)base.CreateSheet(SheetName);
                 ExcelSheet csheet = new ExcelSheet(this, CSheet.Sheet, Sheets.Count, SheetName);
                 Sheets.Add(csheet);
             }

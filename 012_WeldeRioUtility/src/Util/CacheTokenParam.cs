@@ -1,4 +1,3 @@
-using WeldeRio.Utility.Sec;
 using System;
 
 namespace WeldeRio.Utility.Util

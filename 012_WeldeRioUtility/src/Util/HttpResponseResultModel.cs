@@ -1,5 +1,5 @@
 using System.Net;
-using ConvertEntity;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Model;
 
 namespace WeldeRio.Utility.Util

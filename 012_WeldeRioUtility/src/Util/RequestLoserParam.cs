@@ -17,21 +17,21 @@ namespace WeldeRio.Utility.Util
 
 
 
-        [Util.Field(Name = "域名", Order = 1)]
+        [Field(Name = "域名", Order = 1)]
         public string DomainUrl
         {
             get;
             set;
         }
 
-        [Util.Field(Name = "失败次数", Order = 2)]
+        [Field(Name = "失败次数", Order = 2)]
         public int LoserCount
         {
             get;
             set;
         }
 
-        [Util.Field(Name = "最后失败时间", Order = 3)]
+        [Field(Name = "最后失败时间", Order = 3)]
         public DateTime LastLoserTime
         {
             get;
