@@ -52,7 +52,7 @@ namespace MineTec.CompanyModel
         /// <summary>
         /// 域名(非数据库字段)
         /// </summary>
-        [FieldAttribute(Name = "Domain", Order = 5, NotToConvert = NotToConvertOption.Not)]
+        [FieldAttribute(Name = "Domain", Order = 5, NotToConvert = NotToConvertOption.NotToDataBase)]
         public DomainModel Domain { get; set; }
     }
 }

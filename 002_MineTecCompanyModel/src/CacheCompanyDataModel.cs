@@ -90,7 +90,7 @@ namespace MineTec.CompanyModel
     {
         public CompanyInformParam()
         {
-            this.TickTime = 0; this.InformType = CompanyInformTypeOption.Defalut; this.Action = ActionOption.Query; this.ParamContent = string.Empty; this.UserID = string.Empty;
+            this.TickTime = 0; this.InformType = CompanyInformTypeOption.Defalut; this.Action = ActionOption.Select; this.ParamContent = string.Empty; this.UserID = string.Empty;
         }
         [Field(Name = "TickTime", Order = 1)]
         public long TickTime { get; set; }

@@ -81,7 +81,7 @@ namespace MineTec.CompanyModel
         /// <summary>
         /// 详细记录
         /// </summary>
-        [FieldAttribute(Name = "详细记录", Order = 9, NotToConvert = NotToConvertOption.Not)]
+        [FieldAttribute(Name = "详细记录", Order = 9, NotToConvert = NotToConvertOption.NotToDataBase)]
         public List<CompanyDayUseRecord> DetailRecord { get; set; }
     }
 }

@@ -37,7 +37,7 @@ namespace MineTec.CompanyModel
         [Field(Name="排序", Order=7)]
         public int OrderIndex { get; set; }
 
-        [Field(Name="功能列表", Order=8, NotToConvert=NotToConvertOption.WebApi)]
+        [Field(Name="功能列表", Order=8, NotToConvert=NotToConvertOption.NotToDataBase)]
         public List<FuncInFo> FuncList { get; set; }
     }
 }

@@ -51,7 +51,7 @@ namespace MineTec.CompanyModel
         [Field(Name="数量", Order=10)]
         public int Number { get; set; }
 
-        [Field(Name="功能选项分组列表", Order=11, NotToConvert=NotToConvertOption.WebApi)]
+        [Field(Name="功能选项分组列表", Order=11, NotToConvert=NotToConvertOption.NotToDataBase)]
         public List<FuncOptionGroupInFo> FuncOptionGroupList { get; set; }
     }
 }

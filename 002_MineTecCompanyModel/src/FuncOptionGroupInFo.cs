@@ -29,7 +29,7 @@ namespace MineTec.CompanyModel
         [Field(Name="顺序", Order=5)]
         public int OrderIndex { get; set; }
 
-        [Field(Name="功能选项列表", Order=6, NotToConvert=NotToConvertOption.WebApi)]
+        [Field(Name="功能选项列表", Order=6, NotToConvert=NotToConvertOption.NotToDataBase)]
         public List<FuncOptionInFo> FuncOptionList { get; set; }
     }
 }

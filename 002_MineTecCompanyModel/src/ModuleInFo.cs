@@ -32,7 +32,7 @@ namespace MineTec.CompanyModel
         [Field(Name="数量", Order=6)]
         public int Number { get; set; }
 
-        [Field(Name="功能列表", Order=7, NotToConvert=NotToConvertOption.WebApi)]
+        [Field(Name="功能列表", Order=7, NotToConvert=NotToConvertOption.NotToDataBase)]
         public List<FuncInFo> FuncList { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace MineTec.CompanyModel
         public UserLogRecord()
         {
             this.ID = string.Empty; this.UserID = string.Empty; this.UserName = string.Empty; this.LoginTiem = DateTime.Now;
-            this.ExitTime = DateTime.Now; this.ClientAppName = ClientAppNameOption.Unknown; this.ClientAppType = ClientAppTypeOption.Client;
+            this.ExitTime = DateTime.Now; this.ClientAppName = ClientAppNameOption.Unknown; this.ClientAppType = ClientAppTypeOption.PC;
             this.IP = string.Empty; this.Mac = string.Empty; this.ActionLogList = new List<UserActionRecord>();
         }
 
@@ -91,13 +91,13 @@ namespace MineTec.CompanyModel
         /// <summary>
         /// 最后一次操作信息
         /// </summary>
-        [Field(Name = "最后一次操作信息", Order = 13, NotToConvert = NotToConvertOption.Not)]
+        [Field(Name = "最后一次操作信息", Order = 13, NotToConvert = NotToConvertOption.NotToDataBase)]
         public UserActionRecord LastActionRecord { get; set; }
 
         /// <summary>
         /// 操作记录
         /// </summary>
-        [Field(Name = "操作记录", Order = 14, NotToConvert = NotToConvertOption.Not)]
+        [Field(Name = "操作记录", Order = 14, NotToConvert = NotToConvertOption.NotToDataBase)]
         public List<UserActionRecord> ActionLogList { get; set; }
 
     }

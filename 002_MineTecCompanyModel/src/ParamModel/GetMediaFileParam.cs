@@ -13,7 +13,7 @@ namespace MineTec.CompanyModel.ParamModel
             CompanyID = string.Empty;
             MediaID = string.Empty;
             MediaFormat = string.Empty;
-            MediaType = MediaFileTypeOption.Unknown;
+            MediaType = MediaFileTypeOption.Other;
             Year = 0;
             Month = 0;
         }

@@ -826,7 +826,7 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         /// 域名Code
         /// </summary>
-        [Field(Name = "域名Code", Order = 13, NotToConvert = NotToConvertOption.Client)]
+        [Field(Name = "域名Code", Order = 13, NotToConvert = NotToConvertOption.NotToDataBase)]
         public String DomainCode { get; set; }
 
         /// <summary>

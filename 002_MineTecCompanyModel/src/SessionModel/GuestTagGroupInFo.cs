@@ -75,7 +75,7 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         ///     会话标签
         /// </summary>
-        [Field(Name = GuestTagGroupInFoConstant.VALUE_GuestTagList, Order = 8, NotToConvert = NotToConvertOption.Array)]
+        [Field(Name = GuestTagGroupInFoConstant.VALUE_GuestTagList, Order = 8, NotToConvert = NotToConvertOption.NotToDataBase)]
         public List<GuestTagInFo> GuestTagList { get; set; }
 
         #endregion

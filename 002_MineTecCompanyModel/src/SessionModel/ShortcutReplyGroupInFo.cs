@@ -63,7 +63,7 @@ namespace MineTec.CompanyModel.SessionModel
         /// <summary>
         ///     内容
         /// </summary>
-        [Field(Name = "内容", Order = 7, NotToConvert = NotToConvertOption.DB)]
+        [Field(Name = "内容", Order = 7, NotToConvert = NotToConvertOption.NotToDataBase)]
         public List<ShortcutReplyInFo> ShortcutReplyList { get; set; }
 
         #endregion

@@ -247,7 +247,7 @@ namespace MineTec.WeiXinModel.MessageModel
         /// <summary>
         /// 消息记录
         /// </summary>
-        [Field(Name = "消息", Order = 33, NotToConvert = NotToConvertOption.ToString)]
+        [Field(Name = "消息", Order = 33, NotToConvert = NotToConvertOption.NotToDataBase)]
         public List<WeiXinHistoryMessageInFo> MessageList { get; set; }
 
         /// <summary>

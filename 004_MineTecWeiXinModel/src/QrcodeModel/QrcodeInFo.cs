@@ -196,19 +196,19 @@ namespace MineTec.WeiXinModel.QrcodeModel
         /// <summary>
         /// 自动回复
         /// </summary>
-        [Field(Name = "自动回复", Order = 24, NotToConvert = NotToConvertOption.Use)]
+        [Field(Name = "自动回复", Order = 24, NotToConvert = NotToConvertOption.NotToDataBase)]
         public ResponseMessageConfig ResponseMessage { get; set; }
 
         /// <summary>
         /// 关联标签名称
         /// </summary>
-        [Field(Name = "关联标签名称", Order = 25, NotToConvert = NotToConvertOption.Use)]
+        [Field(Name = "关联标签名称", Order = 25, NotToConvert = NotToConvertOption.NotToDataBase)]
         public string RelationGroupTitle { get; set; }
 
         /// <summary>
         /// 建立人名称
         /// </summary>
-        [Field(Name = "建立人名称", Order = 26, NotToConvert = NotToConvertOption.Use)]
+        [Field(Name = "建立人名称", Order = 26, NotToConvert = NotToConvertOption.NotToDataBase)]
         public string CreateUserName { get; set; }
 
         /// <summary>
