@@ -51,7 +51,7 @@ namespace MineTec.CommunicationModule.Controls
         private Image img_Subscrib = global::MineTec.CommunicationModule.Properties.Resources.Btn_Subscrib;
         private Image img_UnSubscrib = global::MineTec.CommunicationModule.Properties.Resources.Btn_UnSubscrib;
         private IContainer components;
-        private Panel Pan_Pic;
+        protected Panel Pan_Pic;
         private DZLable Lab_Name;
         private DZLable Lab_SubscribeKeyRemark;
         private DZLable Lab_Address;
@@ -91,7 +91,7 @@ namespace MineTec.CommunicationModule.Controls
         private Panel Btn_Update;
         private DZLable Lab_Q;
         private DZLable Lab_LastUser;
-        private DZImgButton Btn_SetLastUser;
+        protected DZImgButton Btn_SetLastUser;
         private LinkLabel Btn_ViewTag;
         /// <summary>
         /// One ToolTip shared by the address label and every tag label that UpdateTag creates.
