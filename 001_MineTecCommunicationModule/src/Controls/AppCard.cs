@@ -122,7 +122,7 @@ namespace MineTec.CommunicationModule.Controls
                         else
                         {
                             var type = Model.WeiXinMPType;
-                            if (type == WeiXinMPConfigTypeOption.MiniProgram)
+                            if (type == WeiXinMPConfigTypeOption.SmallApp)
                             {
                                 _headImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                             }

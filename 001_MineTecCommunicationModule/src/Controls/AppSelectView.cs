@@ -44,7 +44,7 @@ namespace MineTec.CommunicationModule.Controls {
             this.AppList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
             // Keeps only accounts with Normal status and drops the 小程序 type, so that type's header
             // never gets cards and is never added to the panel.
-            this.AppList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x=>x.WeiXinMPStatus==WeiXinMPStatusConfigOption.Normal&&x.WeiXinMPType!=WeiXinMPConfigTypeOption.小程序);
+            this.AppList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x=>x.WeiXinMPStatus==WeiXinMPStatusConfigOption.Open&&x.WeiXinMPType!=WeiXinMPConfigTypeOption.SmallApp);
             this.Load += AppSelectView_Load;
             this.searchBox.Search += SearchBox_Search;
             this.Btn_ViewChange.Click += Btn_ViewChange_Click;
@@ -54,12 +54,12 @@ namespace MineTec.CommunicationModule.Controls {
         }
 
         private void initData() {
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.服务号, "服务号");
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.认证服务号, "认证服务号");
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.订阅号, "订阅号");
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.认证订阅号, "认证订阅号");
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.企业号, "企业号");
-            AppTypeDic.Add(WeiXinMPConfigTypeOption.小程序, "小程序");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.Serve, "服务号");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.ServeCertified, "认证服务号");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.Subscribe, "订阅号");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.SubscribeCertified, "认证订阅号");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.EnterpriseWeiXin, "企业号");
+            AppTypeDic.Add(WeiXinMPConfigTypeOption.SmallApp, "小程序");
         }
 
         /// <summary>

@@ -477,7 +477,7 @@ namespace MineTec.CommunicationModule.Controls
             string users = string.Empty;
             // Team members come from the conversation while it is Accepted or WaitFor, and from
             // the stored visitor record in every other state.
-            if (_conversation.ConversationState == ConversationState.Accepted || _conversation.ConversationState == ConversationState.WaitFor)
+            if (_conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others)
             {
                 users = _conversation.UserIDList;
             }
@@ -860,7 +860,7 @@ namespace MineTec.CommunicationModule.Controls
 
             Btn_Set.Visible = _conversation.CanSetConversationInfo;
             // The team button shows only in the Accepted, WaitFor and Waitting states.
-            Btn_ViewTeam.Visible = _conversation.ConversationState == ConversationState.Accepted || _conversation.ConversationState == ConversationState.WaitFor || _conversation.ConversationState == ConversationState.Waitting;
+            Btn_ViewTeam.Visible = _conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others || _conversation.ConversationState == ConversationState.Waitting;
         }
 
         /// <summary>
@@ -903,10 +903,10 @@ namespace MineTec.CommunicationModule.Controls
                             // small-app type, and a general one for the rest.
                             switch (_conversation.SessionType)
                             {
-                                case SessionTypeOption.WeiXinMobile:
+                                case SessionTypeOption.WeiXinWebApp:
                                     _headImg = new Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
-                                case SessionTypeOption.WeiXinSmallApp:
+                                case SessionTypeOption.SmallApp:
                                     _headImg = new Bitmap(Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
@@ -977,26 +977,26 @@ namespace MineTec.CommunicationModule.Controls
             {
                 case VisitorType.None:
                     return null;
-                case VisitorType.InvitedAndVisit:
+                case VisitorType.Visit:
                     return Resources.来访;
-                case VisitorType.InvitedOnly:
+                case VisitorType.Invent:
                     return Resources.邀请;
-                case VisitorType.MissingBack:
+                case VisitorType.Back:
                     return Resources.退回;
-                case VisitorType.NewVisitor:
+                case VisitorType.First:
                     return Resources.首次;
-                case VisitorType.Recaption:
+                case VisitorType.Replace:
                     return Resources.代接;
-                case VisitorType.Record:
+                case VisitorType.LeaveMessage:
                     return Resources.留言;
-                case VisitorType.Wasted:
+                case VisitorType.Miss:
                     return Resources.错失;
-                case VisitorType.Chat:
+                case VisitorType.Valid:
                     return Resources.有效;
-                case VisitorType.HadCancelSubscribe:
+                case VisitorType.Invalid:
                     // The unsubscribed case uses a different badge for the mobile session type
                     // than for all the others.
-                    if (_conversation.SessionType == SessionTypeOption.WeiXinMobile)
+                    if (_conversation.SessionType == SessionTypeOption.WeiXinWebApp)
                     {
                         return Resources.未关注;
                     }
@@ -1004,11 +1004,11 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         return Resources.取关;
                     }
-                case VisitorType.Visit:
+                case VisitorType.OnlyVisit:
                     return Resources.仅访问;
-                case VisitorType.NoAnswer:
+                case VisitorType.NoRespond:
                     return Resources.未应答;
-                case VisitorType.NoChat:
+                case VisitorType.NoContact:
                     return Resources.未沟通;
                 default:
                     return null;
@@ -1162,7 +1162,7 @@ namespace MineTec.CommunicationModule.Controls
             Btn_Accept.Visible = _conversation.CanAccept;
             // The accept button reads "接待" for an Invite conversation and "邀请" in every other
             // state.
-            Btn_Accept.Text = _conversation.ConversationState == ConversationState.Invite ? "接待" : "邀请";
+            Btn_Accept.Text = _conversation.ConversationState == ConversationState.Online ? "接待" : "邀请";
 
             string reason;
             string buttonInfo;
@@ -1234,12 +1234,12 @@ namespace MineTec.CommunicationModule.Controls
             {
                 MsgEditer.AppID = _conversation.AppID;
                 MsgEditer.SetInputFocus();
-                MsgEditer.IsSmallAppMode=_conversation.SessionType==SessionTypeOption.WeiXinSmallApp||_conversation.SessionType==SessionTypeOption.WeiXinSmallService;
+                MsgEditer.IsSmallAppMode=_conversation.SessionType==SessionTypeOption.SmallApp||_conversation.SessionType==SessionTypeOption.SmallAppPlugin;
                 MsgEditer.IsTemplateOnly = false;
 
                 // Templates are offered only for service and subscription accounts; the small-app
                 // check below may override this.
-                if (weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.ServiceApp && weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe)
+                if (weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Serve && weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe)
                 {
                     MsgEditer.IsShowTemplate = false;
                 }
@@ -1278,7 +1278,7 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         MsgEditer.IsShowTemplate = true;
                     }
-                    if (_conversation.ConversationState == ConversationState.Accepted || _conversation.ConversationState == ConversationState.WaitFor)
+                    if (_conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others)
                     {
                         MsgEditer.IsShowTemplate = true;
                     }
@@ -1317,7 +1317,7 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         private void setExtandZoneState()
         {
-            this._clientInfoView.CanSetUser = _conversation.ConversationState != ConversationState.Accepted && _conversation.ConversationState != ConversationState.WaitFor;
+            this._clientInfoView.CanSetUser = _conversation.ConversationState != ConversationState.Doing && _conversation.ConversationState != ConversationState.Others;
         }
 
 
@@ -1632,7 +1632,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     });
                     break;
-                case MessageEditResultType.Media:
+                case MessageEditResultType.Material:
                     // Media: a single MediaInfo takes priority; otherwise each entry in MediaInfos
                     // is sent in order.
                     if (MsgEditer.EditResult.MediaInfo != null)
@@ -1669,8 +1669,8 @@ namespace MineTec.CommunicationModule.Controls
         {
             switch (mediaInfo.MaterialType)
             {
-                case MaterialTypeOption.UploadImg:
-                case MaterialTypeOption.ServiceImg:
+                case MaterialTypeOption.image:
+                case MaterialTypeOption.image:
                     WeiXinMaterialInFo ImgMediaInfo = mediaInfo;
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertLinkImg(ImgMediaInfo.Content, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
@@ -1683,7 +1683,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     });
                     break;
-                case MaterialTypeOption.ServiceVoice:
+                case MaterialTypeOption.voice:
                     WeiXinMaterialInFo voiceMediaInfo = mediaInfo;
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertVoice(ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
@@ -1696,7 +1696,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     });
                     break;
-                case MaterialTypeOption.News:
+                case MaterialTypeOption.news:
                     WeiXinMaterialInFo newsMediaInfo = mediaInfo;
                     // The article echo uses the editor's HTML preview, so it must be read before
                     // the Clear below.
@@ -1713,7 +1713,7 @@ namespace MineTec.CommunicationModule.Controls
                     });
                     break;
 
-                case MaterialTypeOption.ServiceCard:
+                case MaterialTypeOption.Cards:
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertMinApp(ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
                     Task.DoAsyncTask(() =>
@@ -1725,7 +1725,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     });
                     break;
-                case MaterialTypeOption.ServiceFile:
+                case MaterialTypeOption.File:
                     WeiXinMaterialInFo fileMediaInfo = mediaInfo;
                     // The file name shown is the material name joined with its format.
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertFile(fileMediaInfo.Name + fileMediaInfo.MaterialFormat, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
@@ -1739,7 +1739,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     });
                     break;
-                case MaterialTypeOption.ServiceVideo:
+                case MaterialTypeOption.video:
                     WeiXinMaterialInFo videoMediaInfo = mediaInfo;
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertVideo(ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
@@ -1927,7 +1927,7 @@ namespace MineTec.CommunicationModule.Controls
                 return false;
             }
             // Small-app sessions may not include the platform's own article domain.
-            if (_conversation.SessionType == SessionTypeOption.WeiXinSmallApp && text.Contains("https://mp.weixin.qq.com"))
+            if (_conversation.SessionType == SessionTypeOption.SmallApp && text.Contains("https://mp.weixin.qq.com"))
             {
                 DZMessageBox.Show("链接中无法包含微信域名,请重试", "提示", MessageBoxButtons.OK, false);
                 return false;
@@ -1994,7 +1994,7 @@ namespace MineTec.CommunicationModule.Controls
                         if (
                             ShellBllGlobal.UserFriendList.Exists(n => n.UserID == item.UserID)&&
                             !currentExistUserIDList.Exists(n => n == item.UserID)&&
-                            item.UserOnlineStatus==UserOnlineStatusOption.Online)
+                            item.UserOnlineStatus==UserOnlineStatusOption.OnLine)
                         {
                             currentExistUserIDList.Add(item.UserID);
                         }
@@ -2138,7 +2138,7 @@ namespace MineTec.CommunicationModule.Controls
                 param.Add("TeamUserName", ShellBllGlobal.User.UserName + "," + usform.UserNames);
                 RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", param, _conversation.AppID);
                 // A non-OK result shows the server's text; the post runs on the calling thread.
-                if (result.ResultCodeRefer != RequestResultCodeRefer.OK)
+                if (result.ResultCodeRefer != RequestResultCodeRefer.Ok)
                 {
                     DZMessageBox.Show(result.Result, "", MessageBoxButtons.OK, false);
                 }
@@ -2172,7 +2172,7 @@ namespace MineTec.CommunicationModule.Controls
                 param.Add("TeamUserName", ShellBllGlobal.User.UserName);
             }
             RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", param, _conversation.AppID);
-            if (result.ResultCodeRefer != RequestResultCodeRefer.OK)
+            if (result.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 DZMessageBox.Show(result.Result, "", MessageBoxButtons.OK, false);
             }
@@ -2185,7 +2185,7 @@ namespace MineTec.CommunicationModule.Controls
         private List<SessionTitleInFo> GetSortedSessionTitleList(SessionTitleTypeOption type)
         {
             SortedList<int, SessionTitleInFo> pos = new SortedList<int, SessionTitleInFo>();
-            foreach (var item in sessionTitleList.FindAll(x => x.TitleType == type || x.TitleType == SessionTitleTypeOption.None))
+            foreach (var item in sessionTitleList.FindAll(x => x.TitleType == type || x.TitleType == SessionTitleTypeOption.Share))
             {
                 // A clashing index is moved past the current maximum and written back into the
                 // cached item: indexes 1, 3, 3 become 1, 3, 4. Only titles already added are
@@ -2207,7 +2207,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             Menu_BackSession.Tag = "Remark";
             Menu_BackSession.Items.Clear();
-            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.Remark))
+            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.SessionRemark))
             {
                 ToolStripMenuItem m = new ToolStripMenuItem(item.Title);
                 m.ToolTipText = item.Content;
@@ -2316,7 +2316,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             Menu_BackSession.Tag = "Close";
             Menu_BackSession.Items.Clear();
-            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.Close))
+            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.CloseSession))
             {
                 ToolStripMenuItem m = new ToolStripMenuItem(item.Title);
                 m.ToolTipText = item.Content;
@@ -2340,7 +2340,7 @@ namespace MineTec.CommunicationModule.Controls
             Menu_BackSession.Tag = "Back";
             Menu_BackSession.Items.Clear();
 
-            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.Back))
+            foreach (var item in GetSortedSessionTitleList(SessionTitleTypeOption.BackSession))
             {
                 ToolStripMenuItem m = new ToolStripMenuItem(item.Title);
                 m.ToolTipText = item.Content;
@@ -2570,7 +2570,7 @@ namespace MineTec.CommunicationModule.Controls
                     return;
                 }
                 string downloadKey = string.Empty;
-                if (msgInfo.ActionType == ActionTypeOption.Receive)
+                if (msgInfo.ActionType == ActionTypeOption.ReceiveMessage)
                 {
                     ReceiveVideoMessageRecordModel receiveInfo = msgInfo.Content.ToEntity<ReceiveVideoMessageRecordModel>();
                     downloadKey = receiveInfo.VideoID;
@@ -2637,7 +2637,7 @@ namespace MineTec.CommunicationModule.Controls
             Task.DoAsyncTask(() =>
             {
                 RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Find", qrCodeID, _conversation.AppID);
-                if (result.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     qrinfo = new QrcodeInFo();
                     qrinfo.ToDecode<QrcodeInFo>(result.Result);

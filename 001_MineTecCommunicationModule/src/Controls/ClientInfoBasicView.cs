@@ -141,17 +141,17 @@ namespace MineTec.CommunicationModule.Controls
             {
                 case VisitorType.None: return null;
                 case VisitorType.Visit: return Properties.Resources.来访;
-                case VisitorType.Invite: return Properties.Resources.邀请;
+                case VisitorType.Invent: return Properties.Resources.邀请;
                 case VisitorType.Back: return Properties.Resources.退回;
                 case VisitorType.First: return Properties.Resources.首次;
-                case VisitorType.DaiJie: return Properties.Resources.代接;
-                case VisitorType.LiuYan: return Properties.Resources.留言;
-                case VisitorType.CuoShi: return Properties.Resources.错失;
-                case VisitorType.Effective: return Properties.Resources.有效;
-                case VisitorType.UnSubscribe: return clientInfo.Block ? Properties.Resources.取关 : Properties.Resources.未关注;//取关的实质体现在 Block==true 属性中
-                case VisitorType.JustLook: return Properties.Resources.仅访问;
-                case VisitorType.NoAnswered: return Properties.Resources.未应答;
-                case VisitorType.NoCommunicate: return Properties.Resources.未沟通;
+                case VisitorType.Replace: return Properties.Resources.代接;
+                case VisitorType.LeaveMessage: return Properties.Resources.留言;
+                case VisitorType.Miss: return Properties.Resources.错失;
+                case VisitorType.Valid: return Properties.Resources.有效;
+                case VisitorType.Invalid: return clientInfo.Block ? Properties.Resources.取关 : Properties.Resources.未关注;//取关的实质体现在 Block==true 属性中
+                case VisitorType.OnlyVisit: return Properties.Resources.仅访问;
+                case VisitorType.NoRespond: return Properties.Resources.未应答;
+                case VisitorType.NoContact: return Properties.Resources.未沟通;
             }
 
             // Reached for any type not listed in the switch; that client then shows no badge.
@@ -235,10 +235,10 @@ namespace MineTec.CommunicationModule.Controls
 
                             switch (conversation.SessionType)
                             {
-                                case SessionTypeOption.WebApp:
+                                case SessionTypeOption.WeiXinWebApp:
                                     _headImg = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
-                                case SessionTypeOption.SmallProgram:
+                                case SessionTypeOption.SmallApp:
                                     _headImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:

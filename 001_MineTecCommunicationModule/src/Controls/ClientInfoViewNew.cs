@@ -305,10 +305,10 @@ namespace MineTec.CommunicationModule.Controls
                             // picture; every other session type gets the generic one.
                             switch (conversation.SessionType)
                             {
-                                case MineTec.CompanyModel.SessionModel.SessionTypeOption.访客_网页端:
+                                case MineTec.CompanyModel.SessionModel.SessionTypeOption.Web:
                                     _headImg = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
-                                case MineTec.CompanyModel.SessionModel.SessionTypeOption.访客_小程序端:
+                                case MineTec.CompanyModel.SessionModel.SessionTypeOption.SmallApp:
                                     _headImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
@@ -368,35 +368,35 @@ namespace MineTec.CommunicationModule.Controls
             Conversation conversation = new Conversation(clientInfo, appID);
             switch (conversation.VisitorType)
             {
-                case VisitorType.未知:
+                case VisitorType.None:
                     return null;
-                case VisitorType.来访:
+                case VisitorType.Visit:
                     return Properties.Resources.来访;
-                case VisitorType.邀请:
+                case VisitorType.Invent:
                     return Properties.Resources.邀请;
-                case VisitorType.退回:
+                case VisitorType.Back:
                     return Properties.Resources.退回;
-                case VisitorType.待接:
+                case VisitorType.First:
                     return Properties.Resources.首次;
-                case VisitorType.代接:
+                case VisitorType.Replace:
                     return Properties.Resources.代接;
-                case VisitorType.留言:
+                case VisitorType.LeaveMessage:
                     return Properties.Resources.留言;
-                case VisitorType.错失:
+                case VisitorType.Miss:
                     return Properties.Resources.错失;
-                case VisitorType.有效:
+                case VisitorType.Valid:
                     return Properties.Resources.有效;
                 // When Block is false, the badge depends on the account type. The type tested
                 // below gets none, other types get 未关注, and a missing config gets none. When Block
                 // is true, the 取关 badge is shown.
-                case VisitorType.取关:
+                case VisitorType.Invalid:
                     //熊宝贝APP没有关注一说
                     if (!_clientInfo.Block)
                     {
                         WeiXinMPConfigInFo configinfo = WeiXinInfoManager.CreateInstance().GetWeixinInfo(_appID);
                         if (configinfo != null)
                         {
-                            if (configinfo.WeiXinMPType == WeiXinMPConfigTypeOption.熊宝贝)
+                            if (configinfo.WeiXinMPType == WeiXinMPConfigTypeOption.Unknown)
                             {
                                 return null;
                             }
@@ -414,11 +414,11 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         return Properties.Resources.取关;
                     }
-                case VisitorType.仅访问:
+                case VisitorType.OnlyVisit:
                     return Properties.Resources.仅访问;
-                case VisitorType.未应答:
+                case VisitorType.NoRespond:
                     return Properties.Resources.未应答;
-                case VisitorType.未沟通:
+                case VisitorType.NoContact:
                     return Properties.Resources.未沟通;
                 default:
                     return null;
@@ -433,7 +433,7 @@ namespace MineTec.CommunicationModule.Controls
             // Uses the same VisitorType classification as getClientTagImage, with a new
             // Conversation built for each call.
             Conversation conversation = new Conversation(clientInfo, appID);
-            return conversation.VisitorType == VisitorType.取关;
+            return conversation.VisitorType == VisitorType.Invalid;
         }
 
         #region 界面绘制函数

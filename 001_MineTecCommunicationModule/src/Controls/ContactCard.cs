@@ -135,10 +135,10 @@ namespace MineTec.CommunicationModule.Controls
             this._clientTagImg = this.getClientTagImage();
             switch (_conversation.SessionType)
             {
-                case SessionTypeOption.WeixinWebApp:
+                case SessionTypeOption.WeiXinWebApp:
                     this._sessionTypeImg = global::MineTec.CommunicationModule.Properties.Resources.SessionType_WeixinWebApp;
                     break;
-                case SessionTypeOption.SmallAPP:
+                case SessionTypeOption.SmallApp:
                     this._sessionTypeImg = global::MineTec.CommunicationModule.Properties.Resources.SessionType_SmallApp;
                     break;
                 default :
@@ -148,7 +148,7 @@ namespace MineTec.CommunicationModule.Controls
             this.setClientPhoto();
             if (_conversation.NotResponseCount > 0)
             {
-                if (_conversation.ConversationState == ConversationState.Talking || _conversation.ConversationState == ConversationState.CanTalk)
+                if (_conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others)
                 {
                     this.startCount();
                 }
@@ -184,7 +184,7 @@ namespace MineTec.CommunicationModule.Controls
 
         void CommunicationForm_MouseMoveHere(object sender, EventArgs e)
         {
-            if (_conversation.ConversationState == ConversationState.Talking || _conversation.ConversationState == ConversationState.CanTalk && !string.IsNullOrEmpty(_conversation.UserIDList) && _conversation.UserIDList.Contains(ShellBllGlobal.User.UserID))
+            if (_conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others && !string.IsNullOrEmpty(_conversation.UserIDList) && _conversation.UserIDList.Contains(ShellBllGlobal.User.UserID))
             {
                 if (_conversation.IsUnRead && isSelected)
                 {
@@ -197,7 +197,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             if (this._timeCounter == null && _conversation.NotResponseCount > 0)
             {
-                if (_conversation.ConversationState == ConversationState.Talking || _conversation.ConversationState == ConversationState.CanTalk)
+                if (_conversation.ConversationState == ConversationState.Doing || _conversation.ConversationState == ConversationState.Others)
                 {
                     startCountTime = DateTime.Now;
                     _timeCounter = new System.Timers.Timer();
@@ -212,7 +212,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             if (_timeCounter != null)
             {
-                if (_conversation.NotResponseCount == 0 || _conversation.ConversationState == ConversationState.End)
+                if (_conversation.NotResponseCount == 0 || _conversation.ConversationState == ConversationState.History)
                 {
                     _timeCounter.Stop();
                     _timeCounter.Dispose();
@@ -240,11 +240,11 @@ namespace MineTec.CommunicationModule.Controls
             {
                 WeiXinHistoryMessageInFo message = new WeiXinHistoryMessageInFo();
                 message.ToDecode<WeiXinHistoryMessageInFo>(item.MessageContent, CodingTypeOption.DataContractJson);
-                if (message.ActionType == ActionTypeOption.NewPlusNumber && message.UserID != ShellBllGlobal.User.UserID)
+                if (message.ActionType == ActionTypeOption.InformMessage && message.UserID != ShellBllGlobal.User.UserID)
                 {
                     hasNewPlusNumber = true;
                 }
-                if (hasNewPlusNumber && this._conversation.ConversationState == ConversationState.Talking)
+                if (hasNewPlusNumber && this._conversation.ConversationState == ConversationState.Doing)
                 {
                     ShellBllGlobal.AddCacheCommand("Shell", "showModuleNotify", "CommunicationModule");
                 }
@@ -266,7 +266,7 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 ChatFormContainer.TryAddNotify(this._conversation);
                 this.startCount();
-                if (this._conversation.ConversationState == ConversationState.Talking)
+                if (this._conversation.ConversationState == ConversationState.Doing)
                 {
                     ShellBllGlobal.AddCacheCommand("Shell", "showModuleNotify", "CommunicationModule");
                 }
@@ -276,10 +276,10 @@ namespace MineTec.CommunicationModule.Controls
         {
             foreach (var item in e.NewMessages)
             {
-                if (item.MsgActionType == MsgActionTypeOption.Action)
+                if (item.MsgActionType == MsgActionTypeOption.SystemMessage)
                 {
                     WeiXinHistoryMessageInFo message = item.MessageContent.ToDecode<WeiXinHistoryMessageInFo>(CodingTypeOption.DataContractJson);
-                    if (message.ActionType == ActionTypeOption.NewPlusNumber && message.UserID != ShellBllGlobal.User.UserID)
+                    if (message.ActionType == ActionTypeOption.InformMessage && message.UserID != ShellBllGlobal.User.UserID)
                     {
                         Task.RunOnControlThread(this, () =>
                         {
@@ -298,7 +298,7 @@ namespace MineTec.CommunicationModule.Controls
 
         void Conversation_StateChanged(object sender, EventArgs e)
         {
-            if (_conversation.ConversationState == ConversationState.End)
+            if (_conversation.ConversationState == ConversationState.History)
             {
                 Task.RunOnControlThread(this, () =>
                 {
@@ -329,7 +329,7 @@ namespace MineTec.CommunicationModule.Controls
 
         public void SetMenu()
         {
-            if (_conversation.ConversationState == ConversationState.Talking || _conversation.IsMyTeamConversation)
+            if (_conversation.ConversationState == ConversationState.Doing || _conversation.IsMyTeamConversation)
             {
                 this.ContextMenuStrip = CardMenu;
                 CardMenu.ItemClicked -= new System.Windows.Forms.ToolStripItemClickedEventHandler(CardMenu_ItemClicked);
@@ -396,24 +396,24 @@ namespace MineTec.CommunicationModule.Controls
             {
                 case VisitorType.None:
                     return null;
-                case VisitorType.LookAt:
+                case VisitorType.Visit:
                     return global::MineTec.CommunicationModule.Properties.Resources.来访;
-                case VisitorType.Invite:
+                case VisitorType.Invent:
                     return global::MineTec.CommunicationModule.Properties.Resources.邀请;
                 case VisitorType.Back:
                     return global::MineTec.CommunicationModule.Properties.Resources.退回;
-                case VisitorType.Frist:
+                case VisitorType.First:
                     return global::MineTec.CommunicationModule.Properties.Resources.首次;
-                case VisitorType.Busy:
+                case VisitorType.Replace:
                     return global::MineTec.CommunicationModule.Properties.Resources.代接;
-                case VisitorType.Message:
+                case VisitorType.LeaveMessage:
                     return global::MineTec.CommunicationModule.Properties.Resources.留言;
                 case VisitorType.Miss:
                     return global::MineTec.CommunicationModule.Properties.Resources.错失;
                 case VisitorType.Valid:
                     return global::MineTec.CommunicationModule.Properties.Resources.有效;
-                case VisitorType.Unsubscribe:
-                    if (_conversation.SessionType == SessionTypeOption.WeixinWebApp)
+                case VisitorType.Invalid:
+                    if (_conversation.SessionType == SessionTypeOption.WeiXinWebApp)
                     {
                         return global::MineTec.CommunicationModule.Properties.Resources.未关注;
                     }
@@ -423,9 +423,9 @@ namespace MineTec.CommunicationModule.Controls
                     }
                 case VisitorType.OnlyVisit:
                     return global::MineTec.CommunicationModule.Properties.Resources.仅访问;
-                case VisitorType.CanTalkUnanswered:
+                case VisitorType.NoRespond:
                     return global::MineTec.CommunicationModule.Properties.Resources.未应答;
-                case VisitorType.CanTalkUntalked:
+                case VisitorType.NoContact:
                     return global::MineTec.CommunicationModule.Properties.Resources.未沟通;
                 default:
                     return null;
@@ -452,10 +452,10 @@ namespace MineTec.CommunicationModule.Controls
                         {
                             switch (this._conversation.SessionType)
                             {
-                                case SessionTypeOption.WeixinWebApp:
+                                case SessionTypeOption.WeiXinWebApp:
                                     _headImg = new System.Drawing.Bitmap(global::MineTec.CommunicationModule.Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
-                                case SessionTypeOption.SmallAPP:
+                                case SessionTypeOption.SmallApp:
                                     _headImg = new System.Drawing.Bitmap(global::MineTec.CommunicationModule.Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
@@ -616,7 +616,7 @@ namespace MineTec.CommunicationModule.Controls
                 userFlag = 22;
                 e.Graphics.DrawImage(global::MineTec.CommunicationModule.Properties.Resources.teamwork, 54, 30, 18, 14);
             }
-            else if (!string.IsNullOrEmpty(_conversation.UserID) && this._conversation.ConversationState == ConversationState.End)
+            else if (!string.IsNullOrEmpty(_conversation.UserID) && this._conversation.ConversationState == ConversationState.History)
             {
                 userFlag = 22;
                 if (!string.IsNullOrEmpty(this._conversation.UserIDList))
@@ -674,7 +674,7 @@ namespace MineTec.CommunicationModule.Controls
                     size = e.Graphics.MeasureString(lastTimeString, new System.Drawing.Font("微软雅黑", 9F));
                     e.Graphics.DrawString(lastTimeString, new System.Drawing.Font("微软雅黑", 9F), new System.Drawing.SolidBrush(System.Drawing.Color.Red), Width - 10 - size.Width + 2, 8);
                 }
-                if (_conversation.NotResponseCount > 0 && _conversation.SessionStatus != SessionStatusOption.Transfering)
+                if (_conversation.NotResponseCount > 0 && _conversation.SessionStatus != SessionStatusOption.TransferSession)
                 {
                     e.Graphics.DrawImage(global::MineTec.CommunicationModule.Properties.Resources.NotifySmall, Width - 21 - 10, 23);
                     lastTimeString = _conversation.NotResponseCount.ToString();
@@ -762,11 +762,11 @@ namespace MineTec.CommunicationModule.Controls
         private void drawBtnText(System.Drawing.Graphics g)
         {
             string message = string.Empty;
-            if (_conversation.ConversationState == ConversationState.Wait)
+            if (_conversation.ConversationState == ConversationState.Waitting)
             {
                 message = "接待";
             }
-            else if (_conversation.ConversationState == ConversationState.Invite)
+            else if (_conversation.ConversationState == ConversationState.Online)
             {
                 message = "邀请";
             }

@@ -193,7 +193,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             ConversationState state = _conversation.ConversationState;
 
-            if(state == ConversationState.Talking)
+            if(state == ConversationState.Doing)
             {
                 this.ContextMenuStrip = CardMenu;
             }
@@ -248,27 +248,27 @@ namespace MineTec.CommunicationModule.Controls
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.来访;
                     break;
 
-                case VisitorType.Invite:
+                case VisitorType.Invent:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.邀请;
                     break;
 
-                case VisitorType.Return:
+                case VisitorType.Back:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.退回;
                     break;
 
-                case VisitorType.FirstTime:
+                case VisitorType.First:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.首次;
                     break;
 
-                case VisitorType.Agency:
+                case VisitorType.Replace:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.代接;
                     break;
 
-                case VisitorType.Mail:
+                case VisitorType.LeaveMessage:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.留言;
                     break;
 
-                case VisitorType.Loss:
+                case VisitorType.Miss:
                     Pic_Tag.Image = global::MineTec.CommunicationModule.Properties.Resources.错失;
                     break;
 

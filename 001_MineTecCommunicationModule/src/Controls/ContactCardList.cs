@@ -58,7 +58,7 @@ namespace MineTec.CommunicationModule.Controls
 
         /// <summary>
         /// Compared against each conversation's ConversationState or OldState in isInGroup. isReady
-        /// ignores conversation events while it is ConversationState.空闲.
+        /// ignores conversation events while it is ConversationState.History.
         /// </summary>
         public ConversationState GroupType;
         public string GroupUserID;
@@ -278,10 +278,10 @@ namespace MineTec.CommunicationModule.Controls
             foreach (var item in e.Conversations)
             {
                 var toRemove = findConversation(item.ClientID);
-                // A card whose conversation is in ConversationState.接待 stays in the list, so
+                // A card whose conversation is in ConversationState.Doing stays in the list, so
                 // removing a recent contact never hides a conversation that is currently being
                 // served.
-                if (toRemove != null && toRemove.ConversationState != ConversationState.接待)
+                if (toRemove != null && toRemove.ConversationState != ConversationState.Doing)
                 {
                     Task.RunOnControlThread(this, () => { RemoveContact(toRemove); });
                 }
@@ -386,7 +386,7 @@ namespace MineTec.CommunicationModule.Controls
 
             // isRemove makes isInGroup also match conversations that have just left the group,
             // such as a customer-group conversation whose OldState was the group and whose state
-            // is now ConversationState.空闲.
+            // is now ConversationState.History.
             var toRemoveList = e.Conversations.FindAll(n => isInGroup(n, false, true));
 
             if (toRemoveList != null && toRemoveList.Count > 0)
@@ -457,9 +457,9 @@ namespace MineTec.CommunicationModule.Controls
             foreach (var conversation in conversations)
             {
                 // A card is kept when the conversation is a recent contact, is in
-                // ConversationState.接待, or lists the signed-in user in UserIDList.
+                // ConversationState.Doing, or lists the signed-in user in UserIDList.
                 if (ConversationCenter.Instance.IsInRecentContactList(conversation.ClientID) ||
-                    conversation.ConversationState == ConversationState.接待 || isMyTeamwork(conversation))
+                    conversation.ConversationState == ConversationState.Doing || isMyTeamwork(conversation))
                 {
                     // isExist is evaluated now, but the add or update runs later from the queue.
                     // An existing card is refreshed and moved to panel index 0.
@@ -514,27 +514,27 @@ namespace MineTec.CommunicationModule.Controls
                 return conversation.OldState == GroupType;
             }
             // For a customer group during removal, a conversation belongs only if it came from
-            // this group and is now ConversationState.空闲.
-            if (GroupType == ConversationState.客户组 & isRemove)
+            // this group and is now ConversationState.History.
+            if (GroupType == ConversationState.Others & isRemove)
             {
-                return conversation.OldState == GroupType && conversation.ConversationState == ConversationState.空闲;
+                return conversation.OldState == GroupType && conversation.ConversationState == ConversationState.History;
             }
 
             // With no GroupUserID, the group takes any friend's conversation in the group state.
             // Otherwise it takes only conversations whose UserID equals GroupUserID.
-            if (GroupType == ConversationState.客户组)
+            if (GroupType == ConversationState.Others)
             {
                 return (string.IsNullOrEmpty(GroupUserID) && UserManager.Instance.IsMyFriend(conversation.UserID) &&
                         conversation.ConversationState == GroupType) ||
                        (conversation.UserID == GroupUserID && conversation.ConversationState == GroupType);
             }
 
-            // The ConversationState.接待 list also shows conversations in ConversationState.客户组 that
+            // The ConversationState.Doing list also shows conversations in ConversationState.Others that
             // list the signed-in user in UserIDList. During removal, it also matches a
             // conversation flagged IsNewRemoveFromTeamwork.
-            if (GroupType == ConversationState.接待)
+            if (GroupType == ConversationState.Doing)
             {
-                if (conversation.ConversationState == ConversationState.客户组)
+                if (conversation.ConversationState == ConversationState.Others)
                 {
                     return (!string.IsNullOrEmpty(conversation.UserIDList) &&
                             conversation.UserIDList.Contains(ShellBllGlobal.User.UserID)) ||
@@ -542,7 +542,7 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 // On removal, an idle conversation matches only if it still lists the signed-in
                 // user, so that card is taken out of the 接待 list.
-                if (conversation.ConversationState == ConversationState.空闲 & isRemove)
+                if (conversation.ConversationState == ConversationState.History & isRemove)
                 {
                     return (!string.IsNullOrEmpty(conversation.UserIDList) &&
                             conversation.UserIDList.Contains(ShellBllGlobal.User.UserID));
@@ -635,10 +635,10 @@ namespace MineTec.CommunicationModule.Controls
         /// <returns></returns>
         private bool isReady()
         {
-            // False while GroupType is ConversationState.空闲, or while a recent-contact list has
+            // False while GroupType is ConversationState.History, or while a recent-contact list has
             // not loaded yet. The three ConversationCenter conversation handlers drop their events
             // in that case.
-            if (GroupType == ConversationState.空闲 || (IsShowRecentContact && !_isRecentContactLoaded))
+            if (GroupType == ConversationState.History || (IsShowRecentContact && !_isRecentContactLoaded))
             {
                 return false;
             }
@@ -662,18 +662,18 @@ namespace MineTec.CommunicationModule.Controls
             {
                 return;
             }
-            // ConversationState.通知 conversations pop up only when the user setting
+            // ConversationState.Online conversations pop up only when the user setting
             // IsShowOnlineNotify is on.
-            if (conversation.ConversationState == ConversationState.通知)
+            if (conversation.ConversationState == ConversationState.Online)
             {
                 if (ShellBllGlobal.GetUserSetting().IsShowOnlineNotify)
                     NotifyFormManager.CreatNotify(conversation);
             }
-            else if (conversation.ConversationState == ConversationState.接待)
+            else if (conversation.ConversationState == ConversationState.Doing)
             {
                 // 由接待变为正在接待,发送一个接待点通知
                 var transferSysMsg =
-                    conversation.MessageList.FindLast(n => n.ActionType == ActionTypeOption.接待通知);
+                    conversation.MessageList.FindLast(n => n.ActionType == ActionTypeOption.InformMessage);
                 // Uses the most recent 接待通知 action message. If its MsgKey equals "backsession"
                 // ignoring case, the pop-up carries that message's Content; otherwise the standard
                 // conversation pop-up is used.
@@ -699,10 +699,10 @@ namespace MineTec.CommunicationModule.Controls
         /// <param name="conversation"></param>
         private void nofifyForShell(Conversation conversation)
         {
-            // Only ConversationState.待接待 and ConversationState.接待 cards queue the shell's module
+            // Only ConversationState.Waitting and ConversationState.Doing cards queue the shell's module
             // alert; other states raise none.
-            if (conversation.ConversationState == ConversationState.待接待 ||
-                conversation.ConversationState == ConversationState.接待)
+            if (conversation.ConversationState == ConversationState.Waitting ||
+                conversation.ConversationState == ConversationState.Doing)
             {
                 ShellBllGlobal.AddCacheCommand("Shell", "showModuleNotify", "CommunicationModule");
             }
@@ -720,9 +720,9 @@ namespace MineTec.CommunicationModule.Controls
         /// <param name="conversation"></param>
         private void monitorConversationMessage(Conversation conversation)
         {
-            // For a conversation in ConversationState.接待, the collapsed-group badge is shown once
+            // For a conversation in ConversationState.Doing, the collapsed-group badge is shown once
             // now and again on every later client message.
-            if (conversation.ConversationState == ConversationState.接待)
+            if (conversation.ConversationState == ConversationState.Doing)
             {
                 ShowNotify();
                 conversation.GotNewClientMessage += Conversation_GotNewClientMessage;
@@ -822,10 +822,10 @@ namespace MineTec.CommunicationModule.Controls
             {
                 return exist;
             }
-            // In the ConversationState.待接待 list, a conversation the user may not accept is still
+            // In the ConversationState.Waitting list, a conversation the user may not accept is still
             // shown when it comes from a friend and the user may view friends. Otherwise null is
             // returned and no card is made.
-            if (GroupType == ConversationState.待接待)
+            if (GroupType == ConversationState.Waitting)
             {
                 if (!AuthMange.CanAccepContact(conversation.FromUserID))
                 {
@@ -834,9 +834,9 @@ namespace MineTec.CommunicationModule.Controls
                         return null;
                 }
             }
-            // ConversationState.通知 cards need the invite permission for FromUserID, unless the
+            // ConversationState.Online cards need the invite permission for FromUserID, unless the
             // conversation's UserID is the signed-in user.
-            if (GroupType == ConversationState.通知)
+            if (GroupType == ConversationState.Online)
             {
                 if (!AuthMange.CanInventOnlineContact(conversation.FromUserID) &&
                     conversation.UserID != ShellBllGlobal.User.UserID)
@@ -847,7 +847,7 @@ namespace MineTec.CommunicationModule.Controls
             // and the header reads 105. Other group types have no limit.
             if (CList.Count > MaxDisplayCard)
             {
-                if (GroupType == ConversationState.待接待 || GroupType == ConversationState.通知)
+                if (GroupType == ConversationState.Waitting || GroupType == ConversationState.Online)
                 {
                     if (
                         !_cacheConversations.Exists(
@@ -886,7 +886,7 @@ namespace MineTec.CommunicationModule.Controls
             item.SetMenu();
             // Only 待接待 and customer-group lists grow with their cards while expanded. Other lists
             // keep their height and rely on the scrollbar.
-            if (GroupType == ConversationState.待接待 || GroupType == ConversationState.客户组)
+            if (GroupType == ConversationState.Waitting || GroupType == ConversationState.Others)
             {
                 if (IsExpand)
                 {
@@ -895,7 +895,7 @@ namespace MineTec.CommunicationModule.Controls
             }
             // Alerts run after the card is in place: a pop-up if IsDealNotify is set, the shell
             // command for waiting or active conversations, and the message watcher for
-            // ConversationState.接待.
+            // ConversationState.Doing.
             notifyNewContact(conversation);
             nofifyForShell(conversation);
             monitorConversationMessage(conversation);
@@ -1027,9 +1027,9 @@ namespace MineTec.CommunicationModule.Controls
                     Lab_ContactCount.Text = (CList.Count + _cacheConversations.Count).ToString();
                 Pan_ContactCards.Controls.Add(item);
                 item.SetMenu();
-                // Grows only when the conversation itself is in ConversationState.待接待 and the list
+                // Grows only when the conversation itself is in ConversationState.Waitting and the list
                 // is expanded.
-                if (conversation.ConversationState == ConversationState.待接待 && IsExpand)
+                if (conversation.ConversationState == ConversationState.Waitting && IsExpand)
                 {
                     Height += 54;
                 }
@@ -1198,7 +1198,7 @@ namespace MineTec.CommunicationModule.Controls
             // GroupState.
             this.group = group;
             GroupUserID = group.ID;
-            GroupType = ConversationState.客户组;
+            GroupType = ConversationState.Others;
             Btn_ContactTitle.Text = group.Name;
             Tag = group;
 
@@ -1317,7 +1317,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             // The badge appears only on the 接待 list while it is collapsed to its 30-pixel header
             // height, the height UnShowContent sets. ShowContent hides it again.
-            if (GroupType == ConversationState.接待 && Height == 30)
+            if (GroupType == ConversationState.Doing && Height == 30)
             {
                 Pan_Notify.Visible = true;
                 Pan_Notify.BringToFront();

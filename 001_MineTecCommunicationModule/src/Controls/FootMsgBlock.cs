@@ -114,7 +114,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("  ");
-            if (msg.ActionType == ActionTypeOption.Send)
+            if (msg.ActionType == ActionTypeOption.SendMessage)
             {
                 sb.Append(msg.UserName);
                 sb.Append("(客服)：");
@@ -127,43 +127,43 @@ namespace MineTec.CommunicationModule.Controls
 
             switch (msg.MsgType)
             {
-                case MsgTypeOption.Text:
+                case MsgTypeOption.text:
                     sb.Append(msg.Content);
                     break;
-                case MsgTypeOption.Image:
+                case MsgTypeOption.image:
                     sb.Append("发送了一张图片");
                     break;
-                case MsgTypeOption.Voice:
+                case MsgTypeOption.voice:
                     sb.Append("发送了一段语音");
                     break;
-                case MsgTypeOption.Video:
+                case MsgTypeOption.video:
                     sb.Append("发送了一段视频");
                     break;
-                case MsgTypeOption.Location:
+                case MsgTypeOption.location:
                     sb.Append("发送了一个地理位置");
                     break;
-                case MsgTypeOption.Link:
+                case MsgTypeOption.link:
                     sb.Append("发送了一个链接");
                     break;
-                case MsgTypeOption.New:
+                case MsgTypeOption.news:
                     sb.Append("发送了一个图文");
                     break;
-                case MsgTypeOption.Music:
+                case MsgTypeOption.music:
                     sb.Append("发送了一个音乐");
                     break;
-                case MsgTypeOption.Thumb:
+                case MsgTypeOption.thumb:
                     sb.Append("发送了一个缩略图");
                     break;
-                case MsgTypeOption.SmallVideo:
+                case MsgTypeOption.shortvideo:
                     sb.Append("发送了一个小视频");
                     break;
-                case MsgTypeOption.Card:
+                case MsgTypeOption.wxcard:
                     sb.Append("发送了一个微信卡卷");
                     break;
                 case MsgTypeOption.RedPacket:
                     sb.Append("发送了一个红包");
                     break;
-                case MsgTypeOption.TranSFERS:
+                case MsgTypeOption.transfer_customer_service:
                     sb.Append("发送了一个微信红包");
                     break;
                 default:

@@ -133,7 +133,7 @@ namespace MineTec.CommunicationModule.Controls
             // it. A status not listed here keeps Lab_State's designer text.
             switch (model.Status)
             {
-                case AutoInviteGuestStatusOption.Failed:
+                case AutoInviteGuestStatusOption.Lose:
                     this.Lab_State.Text = "失败";
                     this.Btn_Send.Enabled = false;
                     break;
@@ -141,18 +141,18 @@ namespace MineTec.CommunicationModule.Controls
                     this.Lab_State.Text = "发送中";
                     this.Btn_Send.Enabled = false;
                     break;
-                case AutoInviteGuestStatusOption.Succeed:
+                case AutoInviteGuestStatusOption.Ok:
                     this.Lab_State.Text = "完成";
                     this.Btn_Send.Enabled = false;
                     break;
-                case AutoInviteGuestStatusOption.Waiting:
+                case AutoInviteGuestStatusOption.Wait:
                     this.Lab_State.Text = "等待";
                     break;
                 case AutoInviteGuestStatusOption.Cancel:
                     this.Lab_State.Text = "取消";
                     this.Btn_Send.Enabled = false;
                     break;
-                case AutoInviteGuestStatusOption.Outdate:
+                case AutoInviteGuestStatusOption.Expire:
                     this.Lab_State.Text = "过期";
                     this.Btn_Send.Enabled = false;
                     break;

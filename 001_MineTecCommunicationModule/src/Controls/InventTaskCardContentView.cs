@@ -93,7 +93,7 @@ namespace MineTec.CommunicationModule.Controls
         void Btn_Edit_Click(object sender, EventArgs e)
         {
             // Matches InitTask, which shows the edit button only for this status.
-            if (_taskInfo.Status == AutoInviteGuestStatusOption.等待邀请)
+            if (_taskInfo.Status == AutoInviteGuestStatusOption.Wait)
             {
                 InventClientForm form = new InventClientForm(_taskInfo,_lastTime);
                 if (form.ShowDialog(this) == DialogResult.OK)
@@ -149,7 +149,7 @@ namespace MineTec.CommunicationModule.Controls
             Btn_Edit.Visible = false;
             switch (info.Status)
             {
-                case AutoInviteGuestStatusOption.等待邀请:
+                case AutoInviteGuestStatusOption.Wait:
                     Btn_Edit.Visible = true;
                     break;
             }       
@@ -169,7 +169,7 @@ namespace MineTec.CommunicationModule.Controls
                     string context = ConvertWeiXinMessage.ReplaceWXSymbol(Task.Content);
                     Msg_Content.HtmlText = context;
                     break;
-                case CompanyMsgTypeOption.Picture:
+                case CompanyMsgTypeOption.Image:
                     var upimg = new UploadMediaReturn();
                     upimg.ToDecode(Task.Content);
                     // When FilePath contains a dot, the image is downloaded by Key for this app
@@ -196,7 +196,7 @@ namespace MineTec.CommunicationModule.Controls
                         {
                             MediaID = upimg.FilePath,
                             MaterialUrl = upimg.Key,
-                            MaterialType = MaterialTypeOption.Image
+                            MaterialType = MaterialTypeOption.image
                         };
                         Msg_Content.AddMediaToEditor(imgMedia);
                     }
@@ -225,7 +225,7 @@ namespace MineTec.CommunicationModule.Controls
                             MediaID = upVoice.FilePath,
                             Content = upVoice.Content,
                             MaterialUrl = upVoice.Key,
-                            MaterialType = MaterialTypeOption.Voice
+                            MaterialType = MaterialTypeOption.voice
                         };
                         Msg_Content.AddMediaToEditor(VoiceMedia);
                     }
@@ -240,7 +240,7 @@ namespace MineTec.CommunicationModule.Controls
                         MediaID = video.MediaID,
                         Content = Task.Content,
                         MaterialUrl = string.Empty,
-                        MaterialType = MaterialTypeOption.Video
+                        MaterialType = MaterialTypeOption.video
                     };
                     Msg_Content.AddMediaToEditor(vmedia);
                     break;
@@ -259,12 +259,12 @@ namespace MineTec.CommunicationModule.Controls
                     };
                     Msg_Content.AddMediaToEditor(new System.Collections.Generic.List<WeiXinMaterialInFo>() { media }, "");
                     break;
-                case CompanyMsgTypeOption.MiniProgram:
+                case CompanyMsgTypeOption.Miniprogrampage:
                     // The mini-program content is passed through undecoded.
                     var MiniProgramMedia = new WeiXinMaterialInFo()
                     {
                         Content = Task.Content,
-                        MaterialType = MaterialTypeOption.MiniProgram
+                        MaterialType = MaterialTypeOption.MiniprogramPage
                     };
                     Msg_Content.AddMediaToEditor(MiniProgramMedia);
                     break;

@@ -320,20 +320,20 @@ namespace MineTec.CommunicationModule.Controls
                     Lab_State.Text = "等待";
                     Btn_Send.Visible = true;
                     break;
-                case AutoInviteGuestStatusOption.Doing:
+                case AutoInviteGuestStatusOption.Sending:
                     Lab_State.Text = "发送中";
                     break;
-                case AutoInviteGuestStatusOption.Succeed:
+                case AutoInviteGuestStatusOption.Ok:
                     Lab_State.Text = "成功";
                     break;
-                case AutoInviteGuestStatusOption.Failed:
+                case AutoInviteGuestStatusOption.Lose:
                     // A failed task also shows its Result text after the status word.
                     Lab_State.Text = string.Format("失败 : {0}", task.Result);
                     break;
                 case AutoInviteGuestStatusOption.Cancel:
                     Lab_State.Text = "取消";
                     break;
-                case AutoInviteGuestStatusOption.OverDue:
+                case AutoInviteGuestStatusOption.Expire:
                     Lab_State.Text = "过期";
                     break;
             }
@@ -376,7 +376,7 @@ namespace MineTec.CommunicationModule.Controls
                     }
                     else
                     {
-                        WeiXinMaterialInFo Material = new WeiXinMaterialInFo() { MediaID = iResult.FilePath, MaterialUrl = iResult.Key, MaterialType = MaterialTypeOption.Image };
+                        WeiXinMaterialInFo Material = new WeiXinMaterialInFo() { MediaID = iResult.FilePath, MaterialUrl = iResult.Key, MaterialType = MaterialTypeOption.image };
                         Msg_Content.AddMediaToEditor(Material);
                     }
                     #endregion
@@ -399,7 +399,7 @@ namespace MineTec.CommunicationModule.Controls
                     }
                     else
                     {
-                        WeiXinMaterialInFo v = new WeiXinMaterialInFo() { MediaID = vResult.FilePath, Content = vResult.Content, MaterialUrl = vResult.Key, MaterialType = MaterialTypeOption.Voice };
+                        WeiXinMaterialInFo v = new WeiXinMaterialInFo() { MediaID = vResult.FilePath, Content = vResult.Content, MaterialUrl = vResult.Key, MaterialType = MaterialTypeOption.voice };
                         Msg_Content.AddMediaToEditor(v);
                     }
                     #endregion
@@ -412,7 +412,7 @@ namespace MineTec.CommunicationModule.Controls
 
                     // The video entry is built from the task's raw Content, with empty MediaID and
                     // MaterialUrl.
-                    WeiXinMaterialInFo video = new WeiXinMaterialInFo() { MediaID = string.Empty, Content = Task.Content, MaterialUrl = string.Empty, MaterialType = MaterialTypeOption.Video };
+                    WeiXinMaterialInFo video = new WeiXinMaterialInFo() { MediaID = string.Empty, Content = Task.Content, MaterialUrl = string.Empty, MaterialType = MaterialTypeOption.video };
                     Msg_Content.AddMediaToEditor(video);
 
                     #endregion
@@ -443,12 +443,12 @@ namespace MineTec.CommunicationModule.Controls
                     WeiXinMaterialInFo cMaterial = new WeiXinMaterialInFo()
                     {
                         Content = Task.Content,
-                        MaterialType = MaterialTypeOption.Card
+                        MaterialType = MaterialTypeOption.Cards
                     };
                     Msg_Content.AddMediaToEditor(cMaterial);
                     #endregion
                     break;
-                case CompanyMsgTypeOption.TempMessage:
+                case CompanyMsgTypeOption.Template:
                     #region 模板消息
                     // Template messages are decoded from binary and handed to the editor as a
                     // template.

@@ -210,15 +210,15 @@ namespace MineTec.CommunicationModule.Controls
             // The first two branches allow an invitation only within 48 hours of the last contact:
             // 47.5 hours ago passes and 50 hours ago fails. Account types matching no branch
             // always return false.
-            if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.行业公众号微信)
+            if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified)
             {
                 return (DateTime.Now - _lastTime).TotalHours < 48;
             }
-            else if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.公众号微信 || _appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.个人号微信)
+            else if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Serve || _appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SubscribeCertified)
             {
                 return (DateTime.Now - _lastTime).TotalHours < 48;
             }
-            else if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.公众号QQ || _appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.QQ)
+            else if (_appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.QQ || _appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.QQ)
             {
                 // For the QQ types, contact older than 48 hours still allows an invitation if the
                 // agent holds the invite function permission.
@@ -226,7 +226,7 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     return true;
                 }
-                return AuthMange.CheckAuthFuncCode(FuncCodeRefer.发起邀请);              
+                return AuthMange.CheckAuthFuncCode(FuncCodeRefer.KF0002);              
             }
 
             return false;

@@ -73,7 +73,7 @@ namespace MineTec.CommunicationModule.Controls
                     return;
                 }
 
-                if (IsServerType() && AuthMange.CheckAuthFuncCode(FuncCodeRefer.SendTemplateMessage))
+                if (IsServerType() && AuthMange.CheckAuthFuncCode(FuncCodeRefer.WX0002))
                 {
                     _canSendTempLate = true;
                 }
@@ -115,7 +115,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             get
             {
-                if (_editResult.Type == MessageEditResultType.文本消息)
+                if (_editResult.Type == MessageEditResultType.Text)
                 {
                     string text = RTxb_ChatInput.Text.Trim();
                     _editResult.Text = text;
@@ -138,7 +138,7 @@ namespace MineTec.CommunicationModule.Controls
             switch (editResult.Type)
             {
                 //文本信息
-                case MessageEditResultType.文本消息:
+                case MessageEditResultType.Text:
                     string text = string.Empty;
                     if (!string.IsNullOrEmpty(editResult.Text))
                     {
@@ -147,30 +147,30 @@ namespace MineTec.CommunicationModule.Controls
                     RTxb_ChatInput.HtmlText = text;
                     break;
                 //图片消息
-                case MessageEditResultType.图片:
+                case MessageEditResultType.Image:
                     if (string.IsNullOrEmpty(editResult.Path))
                     {
-                        AddFileMediaToEditor(editResult.Paths, MaterialTypeOption.图片);
+                        AddFileMediaToEditor(editResult.Paths, MaterialTypeOption.image);
                     }
                     else
                     {
                         AddImgToEditor(editResult.Path);
                     }
                     break;
-                case MessageEditResultType.音频:
+                case MessageEditResultType.Voice:
                     if (string.IsNullOrEmpty(editResult.Path))
                     {
-                        AddFileMediaToEditor(editResult.Paths, MaterialTypeOption.音频);
+                        AddFileMediaToEditor(editResult.Paths, MaterialTypeOption.voice);
                     }
                     else
                     {
                         AddVoiceToEditor(editResult.Path);
                     }
                     break;
-                case MessageEditResultType.视频:
+                case MessageEditResultType.Video:
                     AddVideoToEditor(editResult.MediaInfos);
                     break;
-                case MessageEditResultType.媒体:
+                case MessageEditResultType.Material:
                     if (editResult.MediaInfo == null)
                     {
                         AddMediaToEditor(editResult.MediaInfos);
@@ -180,10 +180,10 @@ namespace MineTec.CommunicationModule.Controls
                         AddMediaToEditor(editResult.MediaInfo);
                     }
                     break;
-                case MessageEditResultType.模板:
+                case MessageEditResultType.Template:
                     AddTemplateToEditor(editResult.TemplateInfo);
                     break;
-                case MessageEditResultType.文件:
+                case MessageEditResultType.File:
                     if (string.IsNullOrEmpty(editResult.Path))
                     {
                         AddFileToEditor(editResult.MediaInfos);
@@ -239,7 +239,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             get
             {
-                if (_editResult.Type == MessageEditResultType.文本消息 && string.IsNullOrWhiteSpace(this.Text.Trim()))
+                if (_editResult.Type == MessageEditResultType.Text && string.IsNullOrWhiteSpace(this.Text.Trim()))
                 {
                     return false;
                 }
@@ -387,7 +387,7 @@ namespace MineTec.CommunicationModule.Controls
             RTxb_ChatInput.PasteFile += RTxb_ChatInput_PasteFile;
             PlayerForm.PlayStopped += PlayerForm_PlayStopped;
             //修改editresult的值
-            _editResult.Type = MessageEditResultType.文本消息;
+            _editResult.Type = MessageEditResultType.Text;
             tooltip.SetToolTip(Btn_CaptureScreen, "截图");
             tooltip.SetToolTip(Btn_RecordVoice, "录音");
             tooltip.SetToolTip(Btn_SelectArticle, "素材");
@@ -529,7 +529,7 @@ namespace MineTec.CommunicationModule.Controls
             RTxb_ChatInput.Controls.Add(pb);
             pb.ImageLocation = imgpath;
             pb.BringToFront();
-            _editResult.Type = MessageEditResultType.图片;
+            _editResult.Type = MessageEditResultType.Image;
             setEditResult(imgpath);
         }
 
@@ -545,7 +545,7 @@ namespace MineTec.CommunicationModule.Controls
             for (int i = 0; i < paths.Count; i++)
             {
                 var path = paths[i];
-                if (mediaType == MaterialTypeOption.图片 || mediaType == MaterialTypeOption.缩略图)
+                if (mediaType == MaterialTypeOption.image || mediaType == MaterialTypeOption.thumb)
                 {
                     PictureBox pb = new PictureBox();
                     pb.Top = 2;
@@ -567,10 +567,10 @@ namespace MineTec.CommunicationModule.Controls
                     RTxb_ChatInput.Controls.Add(pb);
                     pb.ImageLocation = path;
                     pb.BringToFront();
-                    _editResult.Type = MessageEditResultType.图片;
+                    _editResult.Type = MessageEditResultType.Image;
                     setEditResult(paths);
                 }
-                else if (mediaType == MaterialTypeOption.音频)
+                else if (mediaType == MaterialTypeOption.voice)
                 {
                     var filePath = paths[i];
                     FileInfo fileInfo = new FileInfo(filePath);
@@ -601,7 +601,7 @@ namespace MineTec.CommunicationModule.Controls
                     dlbl.Image = _imageStatic;
                     EditorBorder.Controls.Add(dlbl);
                     dlbl.BringToFront();
-                    _editResult.Type = MessageEditResultType.音频;
+                    _editResult.Type = MessageEditResultType.Voice;
                     setEditResult(paths);
                 }
             }
@@ -640,7 +640,7 @@ namespace MineTec.CommunicationModule.Controls
             ClearAllMedia();
             EditorBorder.Controls.Add(dlbl);
             dlbl.BringToFront();
-            _editResult.Type = MessageEditResultType.音频;
+            _editResult.Type = MessageEditResultType.Voice;
             this.setEditResult(path);
         }
 
@@ -648,33 +648,33 @@ namespace MineTec.CommunicationModule.Controls
         {
             RTxb_ChatInput.Clear();
             ClearAllMedia();
-            if (info.MaterialType == MaterialTypeOption.图文)
+            if (info.MaterialType == MaterialTypeOption.news)
             {
                 string html = MsgHtmlConverter.ConvertArticle(info.Content, info.CreateTime, false);
                 RTxb_ChatInput.InsertArticle(html);
             }
-            else if (info.MaterialType == MaterialTypeOption.图片 || info.MaterialType == MaterialTypeOption.缩略图)
+            else if (info.MaterialType == MaterialTypeOption.image || info.MaterialType == MaterialTypeOption.thumb)
             {
                 string html = MsgHtmlConverter.ConvertLinkImg(info.MediaID, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView); ;
                 RTxb_ChatInput.InsertLinkImg(info.MaterialUrl);
             }
-            else if (info.MaterialType == MaterialTypeOption.音频)
+            else if (info.MaterialType == MaterialTypeOption.voice)
             {
                 AddVoiceToEditor(new List<WeiXinMaterialInFo>() { info });
             }
-            else if (info.MaterialType == MaterialTypeOption.视频)
+            else if (info.MaterialType == MaterialTypeOption.video)
             {
                 AddVideoToEditor(new List<WeiXinMaterialInFo>() { info });
             }
-            else if (info.MaterialType == MaterialTypeOption.文件)
+            else if (info.MaterialType == MaterialTypeOption.File)
             {
                 AddFileToEditor(new List<WeiXinMaterialInFo>() { info });
             }
-            else if (info.MaterialType == MaterialTypeOption.小程序卡片)
+            else if (info.MaterialType == MaterialTypeOption.MiniprogramPage)
             {
                 AddMinAppToEditor(new List<WeiXinMaterialInFo>() { info });
             }
-            _editResult.Type = MessageEditResultType.媒体;
+            _editResult.Type = MessageEditResultType.Material;
             setEditResult(info);
         }
 
@@ -690,17 +690,17 @@ namespace MineTec.CommunicationModule.Controls
             {
                 _selectedAppID = selectAppID;
             }
-            if (infos[0].MaterialType == MaterialTypeOption.图文)
+            if (infos[0].MaterialType == MaterialTypeOption.news)
             {
                 foreach (var item in infos)
                 {
                     string html = MsgHtmlConverter.ConvertArticle(item.Content, item.CreateTime, false);
                     RTxb_ChatInput.InsertArticle(html);
                 }
-                _editResult.Type = MessageEditResultType.媒体;
+                _editResult.Type = MessageEditResultType.Material;
                 setEditResult(infos);
             }
-            else if (infos[0].MaterialType == MaterialTypeOption.图片 || infos[0].MaterialType == MaterialTypeOption.缩略图)
+            else if (infos[0].MaterialType == MaterialTypeOption.image || infos[0].MaterialType == MaterialTypeOption.thumb)
             {
                 if (AppID == _selectedAppID)
                 {
@@ -709,7 +709,7 @@ namespace MineTec.CommunicationModule.Controls
                         string html = MsgHtmlConverter.ConvertLinkImg(item.MediaID, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                         RTxb_ChatInput.InsertLinkImg(item.MaterialUrl);
                     }
-                    _editResult.Type = MessageEditResultType.媒体;
+                    _editResult.Type = MessageEditResultType.Material;
                     setEditResult(infos);
                 }
                 else
@@ -723,15 +723,15 @@ namespace MineTec.CommunicationModule.Controls
                             paths.Add(path);
                         }
                     }
-                    AddFileMediaToEditor(paths, MaterialTypeOption.图片);
+                    AddFileMediaToEditor(paths, MaterialTypeOption.image);
                 }
             }
-            else if (infos[0].MaterialType == MaterialTypeOption.音频)
+            else if (infos[0].MaterialType == MaterialTypeOption.voice)
             {
                 if (_selectedAppID == AppID)
                 {
                     AddVoiceToEditor(infos);
-                    _editResult.Type = MessageEditResultType.媒体;
+                    _editResult.Type = MessageEditResultType.Material;
                     setEditResult(infos);
                 }
                 else
@@ -753,15 +753,15 @@ namespace MineTec.CommunicationModule.Controls
                             }
                         }
                     }
-                    AddFileMediaToEditor(paths, MaterialTypeOption.音频);
+                    AddFileMediaToEditor(paths, MaterialTypeOption.voice);
                 }
             }
-            else if (infos[0].MaterialType == MaterialTypeOption.视频)
+            else if (infos[0].MaterialType == MaterialTypeOption.video)
             {
                 if (_selectedAppID == AppID)
                 {
                     AddVideoToEditor(infos);
-                    _editResult.Type = MessageEditResultType.媒体;
+                    _editResult.Type = MessageEditResultType.Material;
                     setEditResult(infos);
                 }
                 else
@@ -784,11 +784,11 @@ namespace MineTec.CommunicationModule.Controls
                         }
                     }
                     AddVideoToEditor(infos);
-                    _editResult.Type = MessageEditResultType.视频;
+                    _editResult.Type = MessageEditResultType.Video;
                     setEditResult(paths);
                 }
             }
-            else if (infos[0].MaterialType == MaterialTypeOption.文件)
+            else if (infos[0].MaterialType == MaterialTypeOption.File)
             {
                 if (!canSendFile)
                 {
@@ -796,13 +796,13 @@ namespace MineTec.CommunicationModule.Controls
                     return;
                 }
                 AddFileToEditor(infos);
-                _editResult.Type = MessageEditResultType.媒体;
+                _editResult.Type = MessageEditResultType.Material;
                 setEditResult(infos);
             }
-            else if (infos[0].MaterialType == MaterialTypeOption.小程序卡片)
+            else if (infos[0].MaterialType == MaterialTypeOption.MiniprogramPage)
             {
                 AddMinAppToEditor(infos);
-                _editResult.Type = MessageEditResultType.媒体;
+                _editResult.Type = MessageEditResultType.Material;
                 setEditResult(infos);
             }
             if (EditCompleted != null)
@@ -874,7 +874,7 @@ namespace MineTec.CommunicationModule.Controls
             });
             string html = MsgHtmlConverter.ConvertTemplate(info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Html));
             RTxb_ChatInput.HtmlText = html;
-            _editResult.Type = MessageEditResultType.模板;
+            _editResult.Type = MessageEditResultType.Template;
             foreach (var item in info.Data)
             {
                 item.Value = item.Value.Replace("\r\n", "\n");
@@ -987,7 +987,7 @@ namespace MineTec.CommunicationModule.Controls
                     PlayerForm.Play(FilePath, this.Handle.ToString(), true);
                 }
             };
-            _editResult.Type = MessageEditResultType.视频;
+            _editResult.Type = MessageEditResultType.Video;
             setEditResult(new List<string>() { FilePath });
         }
 
@@ -1094,7 +1094,7 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         RTxb_ChatInput.Clear();
                         ClearAllMedia();
-                        _editResult.Type = MessageEditResultType.文件;
+                        _editResult.Type = MessageEditResultType.File;
                         _editResult.Path = path;
                         FileCard card = new FileCard(path, false);
                         EditorBorder.Controls.Add(card);
@@ -1245,7 +1245,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             RTxb_ChatInput.Clear();
             ClearAllMedia();
-            _editResult.Type = MessageEditResultType.文本消息;
+            _editResult.Type = MessageEditResultType.Text;
         }
 
         void ClearAllMedia()
@@ -1294,19 +1294,19 @@ namespace MineTec.CommunicationModule.Controls
             {
                 EditorBorder.Controls.Remove(item);
             }
-            if (_editResult.Type == MessageEditResultType.媒体)
+            if (_editResult.Type == MessageEditResultType.Material)
             {
                 RTxb_ChatInput.Clear();
             }
-            if (_editResult.Type != MessageEditResultType.文本消息)
+            if (_editResult.Type != MessageEditResultType.Text)
             {
-                _editResult.Type = MessageEditResultType.文本消息;
+                _editResult.Type = MessageEditResultType.Text;
             }
         }
 
         bool IsServerType()
         {
-            if (WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Exists(n => n.AppID == AppID && (n.WeiXinMPType == WeiXinMPConfigTypeOption.微信公众号认证服务号 || n.WeiXinMPType == WeiXinMPConfigTypeOption.微信公众号认证订阅号 || n.WeiXinMPType == WeiXinMPConfigTypeOption.微信企业号)))
+            if (WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Exists(n => n.AppID == AppID && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.SubscribeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseWeiXin)))
             {
                 return true;
             }
@@ -1318,7 +1318,7 @@ namespace MineTec.CommunicationModule.Controls
 
         void downLoadMaterialFile(WeiXinMaterialInFo model, string path)
         {
-            if (model.MaterialType == MaterialTypeOption.视频)
+            if (model.MaterialType == MaterialTypeOption.video)
             {
                 VideoMessageTemplateModel vm = new VideoMessageTemplateModel();
                 vm.ToEntity(model.Content);
@@ -1543,7 +1543,7 @@ namespace MineTec.CommunicationModule.Controls
             }
             var weiXinConfig = WeiXinInfoManager.CreateInstance().GetWeixinInfo(AppID);
             var canAttchTemplateMsg = true;
-            if (weiXinConfig.WeiXinMPType==WeiXinMPConfigTypeOption.微信公众号认证服务号)
+            if (weiXinConfig.WeiXinMPType==WeiXinMPConfigTypeOption.ServeCertified)
             {
                 canAttchTemplateMsg = false;
             }

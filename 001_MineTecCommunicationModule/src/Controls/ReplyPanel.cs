@@ -1010,7 +1010,7 @@ namespace MineTec.CommunicationModule.Controls
                 case DZTreeView.ControlButtons.Delete:
                     this.Btn_Del_Click(null, null);
                     break;
-                case DZTreeView.ControlButtons.Update:
+                case DZTreeView.ControlButtons.Edit:
                     if (e.Node.Level == 1)
                     {
                         UpdateGroup();

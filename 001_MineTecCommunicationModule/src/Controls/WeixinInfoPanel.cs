@@ -253,7 +253,7 @@ namespace MineTec.CommunicationModule.Controls
                     if (string.IsNullOrEmpty(DownloadManager.TryGetLocalHeadShot(this.appid, weixinClientInfo.OpenID, weixinClientInfo.HeadImgUrl, true)))
                     {
                         WeiXinMPConfigTypeOption weiXinMPType = mpInfo.WeiXinMPType;
-                        if (weiXinMPType == WeiXinMPConfigTypeOption.MiniProgram)
+                        if (weiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                         {
                             this.Pan_Pic.BackgroundImage = global::MineTec.CommunicationModule.Properties.Resources.DefaultPhoto_SmallApp;
                         }
