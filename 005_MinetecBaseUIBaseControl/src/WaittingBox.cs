@@ -3,7 +3,6 @@
  * brings it in front of that parent's other controls. It returns the overlay so the caller can
  * remove it later.
  */
-using Minetec.ShellBLL.Collections;
 using System.Windows.Forms;
 
 namespace Minetec.BaseUI.BaseControl

@@ -263,6 +263,7 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         {
             Label l = new Label();
             l.Text = name;
+            l.Width = this.Width - 4;
             this.FlowPanel.Controls.Add(l);
         }
 
@@ -270,6 +271,7 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         {
             ComboBoxItemContainer container = new ComboBoxItemContainer(item);
             container.Height = ItemHeight;
+            container.Width = this.Width - 4;
             container.DisplayMember = DisplayMember;
             container.ItemClicked += new EventHandler<ComboBoxItemClickedEventArgs>(ItemContainer_ItemClicked);
             container.CheckedChanged += new EventHandler(Container_CheckedChanged);

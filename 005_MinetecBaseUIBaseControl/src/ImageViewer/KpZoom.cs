@@ -3,7 +3,6 @@
  */
 using System.Windows.Forms;
 using System.Diagnostics.CodeAnalysis;
-using Minetec.BaseUI.BaseTools;
 using Minetec.BaseUI.BaseControl.ImageViewer;
 
 namespace Minetec.BaseUI.BaseControl.ImageViewer
