@@ -39,10 +39,18 @@ namespace Minetec.BaseUI.BaseControl
         /// </summary>
         public static void SetControlEnabled(Control c, bool enabled)
         {
-            if (enabled)
-                SetWindowLong(c.Handle, GWL_STYLE, ~WS_DISABLED & GetWindowLong(c.Handle, GWL_STYLE));
-            else
-                SetWindowLong(c.Handle, GWL_STYLE, WS_DISABLED + GetWindowLong(c.Handle, GWL_STYLE));
+            try
+            {
+                if (enabled)
+                    SetWindowLong(c.Handle, GWL_STYLE, ~WS_DISABLED & GetWindowLong(c.Handle, GWL_STYLE));
+                else
+                    SetWindowLong(c.Handle, GWL_STYLE, WS_DISABLED + GetWindowLong(c.Handle, GWL_STYLE));
+            }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+            {
+                // Without user32 (Mono) the control's own Enabled does the disabling.
+                c.Enabled = enabled;
+            }
         }
 
         private bool isSelected;

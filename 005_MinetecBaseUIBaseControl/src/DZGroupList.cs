@@ -25,8 +25,17 @@ namespace Minetec.BaseUI.BaseControl
         /// In the Win32 API, bar value 0 is the horizontal scroll bar, and that is the value passed
         /// in every call below.
         /// </summary>
-        [DllImport("user32.dll")]
-        private static extern bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow);
+        [DllImport("user32.dll", EntryPoint = "ShowScrollBar")]
+        private static extern bool ShowScrollBarNative(IntPtr hWnd, int wBar, bool bShow);
+
+        /// <summary>
+        /// Where user32 is missing (Mono) the bar is left as it is.
+        /// </summary>
+        private static bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow)
+        {
+            try { return ShowScrollBarNative(hWnd, wBar, bShow); }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { return false; }
+        }
         #endregion
 
         /// <summary>

@@ -23,7 +23,16 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         /// AutoScroll could otherwise show.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "ShowScrollBar")]
-        private static extern bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow);
+        private static extern bool ShowScrollBarNative(IntPtr hWnd, int wBar, bool bShow);
+
+        /// <summary>
+        /// Where user32 is missing (Mono) the bar is left as it is.
+        /// </summary>
+        private static bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow)
+        {
+            try { return ShowScrollBarNative(hWnd, wBar, bShow); }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { return false; }
+        }
 
         /// <summary>
         /// Copied into each container by AddItem, so it must be set before items are added; it also
