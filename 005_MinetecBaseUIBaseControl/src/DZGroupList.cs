@@ -29,12 +29,13 @@ namespace Minetec.BaseUI.BaseControl
         private static extern bool ShowScrollBarNative(IntPtr hWnd, int wBar, bool bShow);
 
         /// <summary>
-        /// Where user32 is missing (Mono) the bar is left as it is.
+        /// Where user32 is missing (Mono) the rows are narrowed to the visible width instead, so
+        /// no horizontal bar is needed.
         /// </summary>
         private static bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow)
         {
             try { return ShowScrollBarNative(hWnd, wBar, bShow); }
-            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { return false; }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { return Utility.FitChildrenWidth(hWnd); }
         }
         #endregion
 

@@ -1,10 +1,13 @@
 /*
  * Makes a single-colour silhouette of an image, which the buttons use to recolour their icons by
- * state.
+ * state, and narrows a panel's children to its visible width where no window call can hide its
+ * horizontal scroll bar.
  */
+using System;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Imaging;
+using System.Windows.Forms;
 
 namespace Minetec.BaseUI.BaseControl
 {
@@ -35,6 +38,32 @@ namespace Minetec.BaseUI.BaseControl
                 }
                 return result;
             }
+        }
+
+        /// <summary>
+        /// Children wider than the panel's client area, less a vertical bar when they are taller
+        /// than it (Mono draws its bars inside that area), are cut to it; returns false, as the
+        /// bar itself was not touched.
+        /// </summary>
+        public static bool FitChildrenWidth(IntPtr hWnd)
+        {
+            Control panel = Control.FromHandle(hWnd);
+            if (panel != null)
+            {
+                int height = 0;
+                foreach (Control c in panel.Controls)
+                {
+                    if (!c.Created || c.Visible)
+                        height += c.Height + c.Margin.Vertical;
+                }
+                int width = panel.ClientSize.Width - (height > panel.ClientSize.Height ? SystemInformation.VerticalScrollBarWidth : 0);
+                foreach (Control c in panel.Controls)
+                {
+                    if (c.Width > width)
+                        c.Width = width;
+                }
+            }
+            return false;
         }
     }
 }

@@ -124,6 +124,7 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
             _overlay.CheckedItemsChanged += Overlay_CheckedItemsChanged;
             _overlay.ItemClicked += (s, e) => SelectedItem = e.Item;
             _overlay.VisibleChanged += Overlay_VisibleChanged;
+            _overlay.StartPosition = FormStartPosition.Manual;
         }
 
         /// <summary>

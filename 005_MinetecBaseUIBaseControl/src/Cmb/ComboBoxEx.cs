@@ -176,6 +176,7 @@ namespace Minetec.BaseUI.BaseControl.Cmb
             _searchBox.Search += SearchBox_Search;
             _overlay.ItemClicked += Overlay_ItemClicked;
             _overlay.VisibleChanged += Overlay_VisibleChanged;
+            _overlay.StartPosition = FormStartPosition.Manual;
         }
 
         private object FindItem(object value)

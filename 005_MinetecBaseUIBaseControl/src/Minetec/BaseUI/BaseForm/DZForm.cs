@@ -76,9 +76,9 @@ namespace Minetec.BaseUI.BaseForm
 
         public DZForm()
         {
-            Btn_Close = CreateTitleButton("Btn_Close", "×");
-            Btn_Max = CreateTitleButton("Btn_Max", "□");
-            Btn_Min = CreateTitleButton("Btn_Min", "—");
+            Btn_Close = CreateTitleButton("Btn_Close");
+            Btn_Max = CreateTitleButton("Btn_Max");
+            Btn_Min = CreateTitleButton("Btn_Min");
             Lab_Title = new Label();
             Lab_Title.Name = "Lab_Title";
             Lab_Title.AutoSize = true;
@@ -112,19 +112,40 @@ namespace Minetec.BaseUI.BaseForm
             Controls.Add(Btn_Close);
         }
 
-        private Button CreateTitleButton(string name, string glyph)
+        private Button CreateTitleButton(string name)
         {
             Button b = new Button();
             b.Name = name;
-            b.Text = glyph;
             b.Size = new Size(20, 20);
             b.FlatStyle = FlatStyle.Flat;
             b.FlatAppearance.BorderSize = 0;
-            b.BackColor = Color.Transparent;
             b.TabStop = false;
-            b.Font = new Font("微软雅黑", 9F);
-            b.Padding = new Padding(0);
+            b.Paint += TitleButton_Paint;
             return b;
+        }
+
+        /// <summary>
+        /// Draws the button's sign in the middle: a cross to close, a square to maximise and a bar
+        /// to minimise.
+        /// </summary>
+        private void TitleButton_Paint(object sender, PaintEventArgs e)
+        {
+            Button b = (Button)sender;
+            if (b.Image != null || b.BackgroundImage != null)
+                return;
+            int x = b.Width / 2, y = b.Height / 2;
+            using (Pen p = new Pen(Lab_Title.ForeColor, 1.5f))
+            {
+                if (b == Btn_Close)
+                {
+                    e.Graphics.DrawLine(p, x - 4, y - 4, x + 4, y + 4);
+                    e.Graphics.DrawLine(p, x - 4, y + 4, x + 4, y - 4);
+                }
+                else if (b == Btn_Max)
+                    e.Graphics.DrawRectangle(p, x - 4, y - 4, 8, 8);
+                else
+                    e.Graphics.DrawLine(p, x - 4, y + 3, x + 4, y + 3);
+            }
         }
 
         /// <summary>
