@@ -11,6 +11,35 @@ namespace WeldeRio.Utility.DataBase
 {
     public class SQLiteDataBase : IDataBase
     {
+        private static bool? _EncryptionSupported;
+
+        /// <summary>
+        /// 本机的SQLite.Interop是否支持加密(Linux版没有sqlite3_key，此时数据库不加密)
+        /// </summary>
+        private static bool EncryptionSupported
+        {
+            get
+            {
+                if (_EncryptionSupported == null)
+                {
+                    try
+                    {
+                        using (SQLiteConnection Test = new SQLiteConnection("Data Source=:memory:"))
+                        {
+                            Test.SetPassword("test");
+                            Test.Open();
+                        }
+                        _EncryptionSupported = true;
+                    }
+                    catch (EntryPointNotFoundException)
+                    {
+                        _EncryptionSupported = false;
+                    }
+                }
+                return _EncryptionSupported.Value;
+            }
+        }
+
         /// <summary>
         /// 数据库链接
         /// </summary>
@@ -93,7 +122,7 @@ namespace WeldeRio.Utility.DataBase
                     }
                     if (Conn.State != ConnectionState.Open)
                     {
-                        if(!string.IsNullOrEmpty(Password))
+                        if(!string.IsNullOrEmpty(Password) && EncryptionSupported)
                         {
                             Conn.SetPassword(Password);
                         }
@@ -184,7 +213,7 @@ namespace WeldeRio.Utility.DataBase
                     }
                     if (ReadConn.State != ConnectionState.Open)
                     {
-                        if (!string.IsNullOrEmpty(Password))
+                        if (!string.IsNullOrEmpty(Password) && EncryptionSupported)
                         {
                             ReadConn.SetPassword(Password);
                         }
@@ -269,7 +298,7 @@ namespace WeldeRio.Utility.DataBase
                     }
                     if (NonQueryConn.State != ConnectionState.Open)
                     {
-                        if (!string.IsNullOrEmpty(Password))
+                        if (!string.IsNullOrEmpty(Password) && EncryptionSupported)
                         {
                             NonQueryConn.SetPassword(Password);
                         }
