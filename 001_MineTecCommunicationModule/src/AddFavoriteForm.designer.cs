@@ -101,7 +101,7 @@ namespace MineTec.CommunicationModule
             this.CancelButton = this.Btn_Close;
             this.ClientSize = new System.Drawing.Size(326, 106);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Width;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "添加收藏";
             this.Name = "AddFavoriteForm";
             this.Opacity = 1D;

@@ -157,7 +157,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.SteelBlue;
             this.ClientSize = new System.Drawing.Size(351, 133);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Three;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Normal;
             this.DZTitle = "新建链接";
             this.Name = "AddLinkForm";
             this.Opacity = 1D;

@@ -125,7 +125,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(640, 400);
             this.Controls.Add(this.Pan_Main);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.System;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Normal;
             this.DZTitle = "选择公众号";
             this.Name = "AppSelectForm";
             this.Opacity = 1D;

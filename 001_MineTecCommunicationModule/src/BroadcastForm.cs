@@ -76,7 +76,7 @@ namespace MineTec.CommunicationModule
             this.Btn_Out.BackColor = ColorTranslator.FromHtml("#e9eafd");
             this.Btn_In.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.Btn_All.BackColor = ColorTranslator.FromHtml("#f7f7f7");
-            this.btype = SendBroadcastTypeOption.BlackRobot;
+            this.btype = SendBroadcastTypeOption.Unsubscribe;
             SetWebConent();
         }
 
@@ -85,7 +85,7 @@ namespace MineTec.CommunicationModule
             this.Btn_Out.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.Btn_In.BackColor = ColorTranslator.FromHtml("#e9eafd");
             this.Btn_All.BackColor = ColorTranslator.FromHtml("#f7f7f7");
-            this.btype = SendBroadcastTypeOption.WhiteRobot;
+            this.btype = SendBroadcastTypeOption.Subscribe;
             SetWebConent();
         }
 
@@ -204,14 +204,14 @@ namespace MineTec.CommunicationModule
                 BroadcastMessageInFo info = new BroadcastMessageInFo();
 
                 WeiXinMessageParam param = GetMsg(editResult);
-                info.MessageContent = CodingExtend.ToEncode(param, CodingTypeOption.None);
+                info.MessageContent = CodingExtend.ToEncode(param, CodingTypeOption.Json);
 
                 info.SendType = btype;
                 info.UserID = ShellBllGlobal.User.UserID;
                 info.CompanyID = ShellBllGlobal.CompanyInfo.ID;
                 info.CreateTime = DateTime.Now;
                 info.AppID = appid;
-                info.SessionType = CompanyModel.SessionModel.SessionTypeOption.Group;
+                info.SessionType = CompanyModel.SessionModel.SessionTypeOption.Default;
 
                 bool isSuccess = CommunicationBLL.Manage.BroadcastManager.Instance.Broadcast(info);
                 if (!isSuccess)
@@ -238,20 +238,20 @@ namespace MineTec.CommunicationModule
             {
                 case MessageEditResultType.Text:  //text
                     param.MessageContent = result.MessageContent;
-                    param.MsgType = MsgTypeOption.Text;
+                    param.MsgType = MsgTypeOption.text;
                     break;
                 case MessageEditResultType.Image: //image
 
                     UploadMediaReturn returnImg = WeiXinInfoManager.CreateInstance().UploadMedia(result.MessageContent, appid);
-                    param.MessageContent = CodingExtend.ToEncode(returnImg, CodingTypeOption.None);
-                    param.MsgType = MsgTypeOption.Image;
+                    param.MessageContent = CodingExtend.ToEncode(returnImg, CodingTypeOption.Json);
+                    param.MsgType = MsgTypeOption.image;
                     break;
                 case MessageEditResultType.Voice: //voice
 
                     UploadMediaReturn returnVoice = WeiXinInfoManager.CreateInstance().UploadMedia(result.MessageContent, appid);
                     returnVoice.Content = VoiceUtil.GetVoiceDuration(result.MessageContent) + "";
-                    param.MessageContent = CodingExtend.ToEncode(returnVoice, CodingTypeOption.None);
-                    param.MsgType = MsgTypeOption.Voice;
+                    param.MessageContent = CodingExtend.ToEncode(returnVoice, CodingTypeOption.Json);
+                    param.MsgType = MsgTypeOption.voice;
                     break;
 
                 default:
@@ -259,36 +259,36 @@ namespace MineTec.CommunicationModule
                     break;
 
 
-                case MessageEditResultType.RichContent: //link
+                case MessageEditResultType.Material: //link
 
                     switch (result.MediaInfo.MaterialType)
                     {
-                        case MaterialTypeOption.Image:
+                        case MaterialTypeOption.image:
                             UploadMediaReturn uimg = new UploadMediaReturn();
                             uimg.FilePath = result.MessageContent;
                             uimg.Key = result.Key;
-                            param.MessageContent = CodingExtend.ToEncode(uimg, CodingTypeOption.None);
-                            param.MsgType = MsgTypeOption.Image;
+                            param.MessageContent = CodingExtend.ToEncode(uimg, CodingTypeOption.Json);
+                            param.MsgType = MsgTypeOption.image;
                             break;
-                        case MaterialTypeOption.Voice:
+                        case MaterialTypeOption.voice:
                             UploadMediaReturn uvoice = new UploadMediaReturn();
                             uvoice.FilePath = result.MessageContent;
                             uvoice.Content = result.Content;
                             uvoice.Key = result.Key;
-                            param.MessageContent = CodingExtend.ToEncode(uvoice, CodingTypeOption.None);
-                            param.MsgType = MsgTypeOption.Voice;
+                            param.MessageContent = CodingExtend.ToEncode(uvoice, CodingTypeOption.Json);
+                            param.MsgType = MsgTypeOption.voice;
                             break;
 
-                        case MaterialTypeOption.Video: //video
+                        case MaterialTypeOption.video: //video
                                                 {
                             param.MessageContent = result.MessageContent;
-                            param.MsgType = MsgTypeOption.Video;
+                            param.MsgType = MsgTypeOption.video;
                             break;
                         }
                         case MaterialTypeOption.Cards:
                             {
                                 param.MessageContent = result.MessageContent;
-                                param.MsgType = MsgTypeOption.Card;
+                                param.MsgType = MsgTypeOption.wxcard;
                                 break;
                             }
                         default:
@@ -326,7 +326,7 @@ namespace MineTec.CommunicationModule
 
                     break;
 
-                case MessageEditResultType.RichContent: //media
+                case MessageEditResultType.Material: //media
 
                     WeiXinMaterialInFo info = MyEditor.EditResult.MediaInfo;
                     if (info == null)
@@ -338,20 +338,20 @@ namespace MineTec.CommunicationModule
 
                     switch (info.MaterialType)
                     {
-                        case MaterialTypeOption.Image:
+                        case MaterialTypeOption.image:
 
                             returnInfo.MessageContent = info.MediaID;
                             returnInfo.Key = info.MaterialUrl;
                             break;
-                        case MaterialTypeOption.Voice:
+                        case MaterialTypeOption.voice:
                             returnInfo.MessageContent = info.MediaID;
                             returnInfo.Key = info.MaterialUrl;
                             returnInfo.Content=info.Content;
                             break;
-                        case MaterialTypeOption.Video:
+                        case MaterialTypeOption.video:
                             VideoMessageTemplateModel videoInfo = new VideoMessageTemplateModel();
                             JsonExtend.ToEntity<VideoMessageTemplateModel>(videoInfo, info.Content);
-                            returnInfo.MessageContent = CodingExtend.ToEncode(videoInfo, CodingTypeOption.None);
+                            returnInfo.MessageContent = CodingExtend.ToEncode(videoInfo, CodingTypeOption.Json);
                             break;
                         case MaterialTypeOption.Cards:
                             returnInfo.MessageContent = info.Content;
@@ -397,7 +397,7 @@ namespace MineTec.CommunicationModule
 
                     break;
 
-                case MessageEditResultType.RichContent: //media
+                case MessageEditResultType.Material: //media
 
                     WeiXinMaterialInFo info = MyEditor.EditResult.MediaInfo;
                     if (info == null)
@@ -407,17 +407,17 @@ namespace MineTec.CommunicationModule
 
                     switch (info.MaterialType)
                     {
-                        case MaterialTypeOption.Image: //图片
+                        case MaterialTypeOption.image: //图片
 
                             str = MsgHtmlConverter.ConvertLinkImg(info.MaterialUrl, username, time);
                             break;
-                        case MaterialTypeOption.Voice: //voice
+                        case MaterialTypeOption.voice: //voice
 
 
                             str = MsgHtmlConverter.ConvertVoice(username, time);
                             break;
 
-                        case MaterialTypeOption.Video:
+                        case MaterialTypeOption.video:
 
                             break;
                         case MaterialTypeOption.Cards://卡券
@@ -438,10 +438,10 @@ namespace MineTec.CommunicationModule
             foreach (BroadcastMessageInFo item in list)
             {
                 WeiXinMessageParam param = new WeiXinMessageParam();
-                CodingExtend.ToDecode<WeiXinMessageParam>(param, item.MessageContent, CodingTypeOption.None);
-                if (param.MsgType == MsgTypeOption.Image)
+                CodingExtend.ToDecode<WeiXinMessageParam>(param, item.MessageContent, CodingTypeOption.Json);
+                if (param.MsgType == MsgTypeOption.image)
                 {
-                    CodingExtend.ToDecode<UploadMediaReturn>(new UploadMediaReturn(), param.MessageContent, CodingTypeOption.None);
+                    CodingExtend.ToDecode<UploadMediaReturn>(new UploadMediaReturn(), param.MessageContent, CodingTypeOption.Json);
                     imgKeys.Add(param.MessageContent);
                 }
             }

@@ -354,7 +354,7 @@ namespace MineTec.CommunicationModule
         }
         public static void TryAddNotify(Conversation conversation)
         {
-            if (conversation.ConversationState != ConversationState.Singal && !conversation.IsMyTeamConversation)
+            if (conversation.ConversationState != ConversationState.Doing && !conversation.IsMyTeamConversation)
             {
                 return;
             }

@@ -371,7 +371,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(250, 320);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.CloseStyle;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "ClientInfoExtandForm";
             this.Opacity = 1;
             this.ShowInTaskbar = false;

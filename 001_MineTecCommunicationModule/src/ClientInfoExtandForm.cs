@@ -117,10 +117,10 @@ namespace MineTec.CommunicationModule
                             }
                             switch (conversation.SessionType)
                             {
-                                case SessionTypeOption.WechatApplet://微信小程序
+                                case SessionTypeOption.SmallApp://微信小程序
                                     this._headImg = new System.Drawing.Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
-                                case SessionTypeOption.WechatEnterpriseMiniprogram://企业微信小程序
+                                case SessionTypeOption.SmallAppPlugin://企业微信小程序
                                     this._headImg = new System.Drawing.Bitmap(Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default://其他：默认头像
@@ -255,29 +255,29 @@ namespace MineTec.CommunicationModule
                     return null;
                 case VisitorType.Visit:
                     return Resources.来访;
-                case VisitorType.Invite:
+                case VisitorType.Invent:
                     return Resources.邀请;
-                case VisitorType.Retreat:
+                case VisitorType.Back:
                     return Resources.退回;
-                case VisitorType.FirstVisit:
+                case VisitorType.First:
                     return Resources.首次;
-                case VisitorType.Busy:
+                case VisitorType.Replace:
                     return Resources.代接;
-                case VisitorType.Leave:
+                case VisitorType.LeaveMessage:
                     return Resources.留言;
-                case VisitorType.MissedVisit:
+                case VisitorType.Miss:
                     return Resources.错失;
-                case VisitorType.ValidVisit:
+                case VisitorType.Valid:
                     return Resources.有效;
-                case VisitorType.Cancellations:
+                case VisitorType.Invalid:
                     return this._clientInfo.Block ? Resources.取关 : Resources.未关注;
                 case VisitorType.OnlyVisit:
                     return Resources.仅访问;
 
-                case VisitorType.StillNotAnswer:
+                case VisitorType.NoRespond:
                     return Resources.未应答;
 
-                case VisitorType.StillNotCommunicating:
+                case VisitorType.NoContact:
                     return Resources.未沟通;
 
                 default:

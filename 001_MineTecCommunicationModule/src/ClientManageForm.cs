@@ -987,28 +987,28 @@ namespace MineTec.CommunicationModule
 
                 switch (list[i].Subscribe)
                 {
-                    case GuestSubscribeTypeOption.Unsubscribe:
+                    case GuestSubscribeTypeOption.NotSubscribe:
                         dt.Rows[i]["SubscribeStr"] = "取关访客";
                         break;
-                    case GuestSubscribeTypeOption.ValidChat:
+                    case GuestSubscribeTypeOption.All:
                         dt.Rows[i]["SubscribeStr"] = "有效沟通";
                         break;
-                    case GuestSubscribeTypeOption.FirstVisit:
+                    case GuestSubscribeTypeOption.GuestSubscribe:
                         dt.Rows[i]["SubscribeStr"] = "首次来访";
                         break;
-                    case GuestSubscribeTypeOption.Visit:
+                    case GuestSubscribeTypeOption.GuestSubscribe:
                         dt.Rows[i]["SubscribeStr"] = "来访访客";
                         break;
-                    case GuestSubscribeTypeOption.LeaveMessage:
+                    case GuestSubscribeTypeOption.GuestMessage:
                         dt.Rows[i]["SubscribeStr"] = "留言访客";
                         break;
-                    case GuestSubscribeTypeOption.Normal:
+                    case GuestSubscribeTypeOption.All:
                         dt.Rows[i]["SubscribeStr"] = "普通访客";
                         break;
-                    case GuestSubscribeTypeOption.Missed:
+                    case GuestSubscribeTypeOption.MissGuest:
                         dt.Rows[i]["SubscribeStr"] = "错失访客";
                         break;
-                    case GuestSubscribeTypeOption.Invite:
+                    case GuestSubscribeTypeOption.InviteGuest:
                         dt.Rows[i]["SubscribeStr"] = "邀请访客";
                         break;
                     default:
@@ -1025,7 +1025,7 @@ namespace MineTec.CommunicationModule
 
         void Menubtn_Click(object sender, EventArgs e)
         {
-            FilterParam = new GuestFileterParam() { GuestSubscribe = 5, FilterTime = FilterTimeOption.Anytime };
+            FilterParam = new GuestFileterParam() { GuestSubscribe = 5, FilterTime = FilterTimeOption.All };
 
             DZSuperLable btn = sender as DZSuperLable;
 
@@ -1426,7 +1426,7 @@ namespace MineTec.CommunicationModule
             if (FilterConfigInFoList != null && FilterConfigInFoList.Count > 0)
             {
                 //根据“类型”循环
-                FilterConfigInFoList = FilterConfigInFoList.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.ClientFilter);
+                FilterConfigInFoList = FilterConfigInFoList.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.Guest);
                  
                 FilterConfigInFo lstConfig = null;
                 //我的收藏
@@ -1478,37 +1478,37 @@ namespace MineTec.CommunicationModule
 
             FilterConfigInFo kq2 = new FilterConfigInFo();
             kq2.Title = "    48小时内的访客";
-            kq2.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.NoCollection, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now }.ToEncode();
+            kq2.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Custom, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now }.ToEncode();
             kq2.Remark = "搜索：来访时间距离当前小于48小时";
             list.Add(kq2);
 
             FilterConfigInFo kq28 = new FilterConfigInFo();
             kq28.Title = "    48小时可邀请访客";
-            kq28.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.NoCollection, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, GuestStatus = 1 }.ToEncode();
+            kq28.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Custom, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, GuestStatus = 1 }.ToEncode();
             kq28.Remark = "搜索：48小时之内可以邀请的访客";
             list.Add(kq28);
 
             FilterConfigInFo kq3 = new FilterConfigInFo();
             kq3.Title = "    本周的访客";
-            kq3.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.CurrentWeek }.ToEncode();
+            kq3.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Week }.ToEncode();
             kq3.Remark = "搜索：来访时间：本周";
             list.Add(kq3);
             //
             FilterConfigInFo kq5 = new FilterConfigInFo();
             kq5.Title = "    本月的访客";
-            kq5.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.CurrentMonth }.ToEncode();
+            kq5.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Month }.ToEncode();
             kq5.Remark = "搜索：来访时间：本月";
             list.Add(kq5);
 
             FilterConfigInFo kq7 = new FilterConfigInFo();
             kq7.Title = "    今年的访客";
-            kq7.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.CurrentYear }.ToEncode();
+            kq7.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Year }.ToEncode();
             kq7.Remark = "搜索：来访时间：今年";
             list.Add(kq7);
             //需要跟进的访客
             FilterConfigInFo kqync = new FilterConfigInFo();
             kqync.Title = "    需要跟进的访客";
-            kqync.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.NoCollection, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2) }.ToEncode();
+            kqync.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Custom, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2) }.ToEncode();
             kqync.Remark = "搜索：来访时间距离当前46小时到48小时";
             list.Add(kqync);
 
@@ -1749,7 +1749,7 @@ namespace MineTec.CommunicationModule
         bool canOrderInvent(WeiXinMPConfigInFo appInfo, string userID)
         {
             //如果不是服务号，不能发起预约
-            if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.CusServicePublic)
+            if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Subscribe)
                 return false;
             if (string.IsNullOrEmpty(userID))
             {

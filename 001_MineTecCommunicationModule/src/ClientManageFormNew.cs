@@ -379,7 +379,7 @@ namespace MineTec.CommunicationModule
                     filter.TimeField = FilterTimeFieldOption.LastTime;
                     break;
                 case "最后说话时间":
-                    filter.TimeField = FilterTimeFieldOption.LastWord;
+                    filter.TimeField = FilterTimeFieldOption.LastReceiveTime;
                     break;
             }
             switch (Cmb_Time.Text)
@@ -397,19 +397,19 @@ namespace MineTec.CommunicationModule
                     filter.FilterTime = FilterTimeOption.Yesterday;
                     break;
                 case "本周":
-                    filter.FilterTime = FilterTimeOption.ThisWeek;
+                    filter.FilterTime = FilterTimeOption.Week;
                     break;
                 case "上周":
                     filter.FilterTime = FilterTimeOption.LastWeek;
                     break;
                 case "本月":
-                    filter.FilterTime = FilterTimeOption.ThisMonth;
+                    filter.FilterTime = FilterTimeOption.Month;
                     break;
                 case "上月":
                     filter.FilterTime = FilterTimeOption.LastMonth;
                     break;
                 case "今年":
-                    filter.FilterTime = FilterTimeOption.ThisYear;
+                    filter.FilterTime = FilterTimeOption.Year;
                     break;
             }
             filter.StartTime = DT_Start.Value;
@@ -637,7 +637,7 @@ namespace MineTec.CommunicationModule
                 case FilterTimeFieldOption.FirstTime:
                     Cmb_TimeType.Text = "首次关注时间";
                     break;
-                case FilterTimeFieldOption.LastWord:
+                case FilterTimeFieldOption.LastReceiveTime:
                     Cmb_TimeType.Text = "最后说话时间";
                     break;
             }
@@ -657,19 +657,19 @@ namespace MineTec.CommunicationModule
                 case FilterTimeOption.Yesterday:
                     Cmb_Time.Text = "昨天";
                     break;
-                case FilterTimeOption.ThisWeek:
+                case FilterTimeOption.Week:
                     Cmb_Time.Text = "本周";
                     break;
                 case FilterTimeOption.LastWeek:
                     Cmb_Time.Text = "上周";
                     break;
-                case FilterTimeOption.ThisMonth:
+                case FilterTimeOption.Month:
                     Cmb_Time.Text = "本月";
                     break;
                 case FilterTimeOption.LastMonth:
                     Cmb_Time.Text = "上月";
                     break;
-                case FilterTimeOption.ThisYear:
+                case FilterTimeOption.Year:
                     Cmb_Time.Text = "今年";
                     break;
                 default:
@@ -1029,9 +1029,9 @@ namespace MineTec.CommunicationModule
                     Cmb_AppList.DisplayMember = "Name";
                     if (_appList != null && _appList.Count != 0 && _appList[0].Name != "公众号")
                     {
-                        _appList.Insert(0, new WeiXinMPConfigInFo { Name = "公众号", WeiXinMPStatus = WeiXinMPStatusConfigOption.Auth_Be_Approved });
+                        _appList.Insert(0, new WeiXinMPConfigInFo { Name = "公众号", WeiXinMPStatus = WeiXinMPStatusConfigOption.Default });
                     }
-                    Cmb_AppList.DataSource = _appList.FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.InvestFail && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.Jurisdiction && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.ApplyVreify);
+                    Cmb_AppList.DataSource = _appList.FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.ConfigError && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.CannelAuth && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.NotActive);
                     Cmb_AppList.Text = "公众号";
 
                     Cmb_Favorite.SelectedItemChanged += Cmb_Favorite_SelectedItemChanged;
@@ -1234,13 +1234,13 @@ namespace MineTec.CommunicationModule
             else
             {
                 WeiXinMPConfigInFo appInfo = Cmb_AppList.SelectedItem as WeiXinMPConfigInFo;
-                if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.MiniProgram)
+                if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                 {
                     this.Invoke(new MethodInvoker(() => DZMessageBox.Show("选择小程序时无法选择二维码", "提示", MessageBoxButtons.OK, false)));
                     e.Cancel = true;
                     return;
                 }
-                PagingResult result = WeiXinInfoManager.CreateInstance().GetCode(appInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Null,
+                PagingResult result = WeiXinInfoManager.CreateInstance().GetCode(appInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Unknown,
                     e.Page, e.PageSize, e.Keyword);
                 if (result != null)
                 {
@@ -1372,28 +1372,28 @@ namespace MineTec.CommunicationModule
         {
             switch (guestSubscribe)
             {
-                case GuestSubscribeTypeOption.Offline:
+                case GuestSubscribeTypeOption.NotSubscribe:
                     return "取关访客";
 
-                case GuestSubscribeTypeOption.VisitValid:
+                case GuestSubscribeTypeOption.All:
                     return "有效沟通访客";
 
-                case GuestSubscribeTypeOption.VisitNC:
+                case GuestSubscribeTypeOption.NoSubscribe:
                     return "未沟通访客";
 
-                case GuestSubscribeTypeOption.VisitNM:
+                case GuestSubscribeTypeOption.GuestSubscribe:
                     return "仅访问访客";
 
-                case GuestSubscribeTypeOption.LeaveMsg:
+                case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
 
-                case GuestSubscribeTypeOption.None:
+                case GuestSubscribeTypeOption.All:
                     return "访客类型";
 
-                case GuestSubscribeTypeOption.VisitNoInvite:
+                case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
 
-                case GuestSubscribeTypeOption.NoReponse:
+                case GuestSubscribeTypeOption.UserSubscribe:
                     return "未应答访客";
 
                 default:
@@ -1406,31 +1406,31 @@ namespace MineTec.CommunicationModule
             switch (description)
             {
                 case "取关访客":
-                    return GuestSubscribeTypeOption.Offline;
+                    return GuestSubscribeTypeOption.NotSubscribe;
 
                 case "有效沟通访客":
-                    return GuestSubscribeTypeOption.VisitValid;
+                    return GuestSubscribeTypeOption.All;
 
                 case "未沟通访客":
-                    return GuestSubscribeTypeOption.VisitNC;
+                    return GuestSubscribeTypeOption.NoSubscribe;
 
                 case "仅访问访客":
-                    return GuestSubscribeTypeOption.VisitNM;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
 
                 case "留言访客":
-                    return GuestSubscribeTypeOption.LeaveMsg;
+                    return GuestSubscribeTypeOption.GuestMessage;
 
                 case "访客类型":
-                    return GuestSubscribeTypeOption.None;
+                    return GuestSubscribeTypeOption.All;
 
                 case "错失访客":
-                    return GuestSubscribeTypeOption.VisitNoInvite;
+                    return GuestSubscribeTypeOption.MissGuest;
 
                 case "未应答访客":
-                    return GuestSubscribeTypeOption.NoReponse;
+                    return GuestSubscribeTypeOption.UserSubscribe;
 
                 default:
-                    return GuestSubscribeTypeOption.Offline;
+                    return GuestSubscribeTypeOption.NotSubscribe;
             }
         }
 
@@ -1486,28 +1486,28 @@ namespace MineTec.CommunicationModule
                 }
                 switch (list[i].Subscribe)
                 {
-                    case GuestSubscribeTypeOption.Offline:
+                    case GuestSubscribeTypeOption.NotSubscribe:
                         table.Rows[i]["SubscribeStr"] = "取关访客";
                         continue;
-                    case GuestSubscribeTypeOption.VisitValid:
+                    case GuestSubscribeTypeOption.All:
                         table.Rows[i]["SubscribeStr"] = "有效沟通";
                         continue;
-                    case GuestSubscribeTypeOption.VisitNC:
+                    case GuestSubscribeTypeOption.NoSubscribe:
                         table.Rows[i]["SubscribeStr"] = "首次来访";
                         continue;
-                    case GuestSubscribeTypeOption.VisitNM:
+                    case GuestSubscribeTypeOption.GuestSubscribe:
                         table.Rows[i]["SubscribeStr"] = "来访访客";
                         continue;
-                    case GuestSubscribeTypeOption.LeaveMsg:
+                    case GuestSubscribeTypeOption.GuestMessage:
                         table.Rows[i]["SubscribeStr"] = "留言访客";
                         continue;
-                    case GuestSubscribeTypeOption.None:
+                    case GuestSubscribeTypeOption.All:
                         table.Rows[i]["SubscribeStr"] = "普通访客";
                         continue;
-                    case GuestSubscribeTypeOption.NoReponse:
+                    case GuestSubscribeTypeOption.UserSubscribe:
                         table.Rows[i]["SubscribeStr"] = "邀请访客";
                         continue;
-                    case GuestSubscribeTypeOption.VisitNoInvite:
+                    case GuestSubscribeTypeOption.MissGuest:
                         table.Rows[i]["SubscribeStr"] = "错失访客";
                         break;
                 }

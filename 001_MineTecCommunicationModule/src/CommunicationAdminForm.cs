@@ -128,7 +128,7 @@ namespace MineTec.CommunicationModule
                     cclist.SetUI(SubGrouplist[i]);
                 }
             }
-            this.Group_Mix.GroupType = ConversationState.ConsultUsers;
+            this.Group_Mix.GroupType = ConversationState.Others;
             this.Group_Mix.GroupUserID = string.Empty;
             this.Group_Mix.CardChanged += new EventHandler<CardChangeEventArgs>(Group_Mix_CardChanged);
             this.Group_Mix.Card_Click += new EventHandler<MouseEventArgs>(Cclist_Card_Click);

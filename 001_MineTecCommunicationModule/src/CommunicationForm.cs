@@ -177,7 +177,7 @@ namespace MineTec.CommunicationModule
                 conversating.Btn_ContactTitle.Text = "等待接待";
                 conversating.Lab_ContactCount.ForeColor = ColorTranslator.FromHtml("#f63030");
                 conversating.Pic_State.Visible = true;
-                conversating.GroupType = ConversationState.WaittingAssign;
+                conversating.GroupType = ConversationState.Waitting;
                 conversating.GroupUserID = string.Empty;
                 conversating.IsDealNotify = true;
                 
@@ -190,7 +190,7 @@ namespace MineTec.CommunicationModule
                 opened.Btn_TitleClick += MyContactSubTitle_Btn_TitleClick;
                 opened.Btn_ContactTitle.Text = "正在接待";
                 opened.Card_Click += Cclist_Card_Click;
-                opened.GroupType = ConversationState.Opened;
+                opened.GroupType = ConversationState.Doing;
                 opened.GroupUserID = ShellBllGlobal.User.UserID;
                 opened.IsDealNotify = true;
                 opened.CardChanged += new EventHandler<CardChangeEventArgs>(CardList_CardChanged);
@@ -205,7 +205,7 @@ namespace MineTec.CommunicationModule
                 onlineGuest.Btn_TitleClick += MyContactSubTitle_Btn_TitleClick;
                 onlineGuest.Btn_ContactTitle.Text = "在线访客";
                 onlineGuest.Card_Click += Cclist_Card_Click;
-                onlineGuest.GroupType = ConversationState.Provisional;
+                onlineGuest.GroupType = ConversationState.Online;
                 onlineGuest.GroupUserID = string.Empty;
                 onlineGuest.IsDealNotify = true;
 
@@ -235,7 +235,7 @@ namespace MineTec.CommunicationModule
                 #endregion
 
 
-                RecentContactCardList.GroupType = ConversationState.Opened;
+                RecentContactCardList.GroupType = ConversationState.Doing;
                 RecentContactCardList.GroupUserID = ShellBllGlobal.User.UserID;
                 RecentContactCardList.IsShowRecentContact = true;
                 RecentContactCardList.GetAllRecentContact();
@@ -592,7 +592,7 @@ namespace MineTec.CommunicationModule
 
                if (filters != null && filters.Count > 0) {
                 
-                   filters = filters.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.GuestFilter);
+                   filters = filters.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.Guest);
                    //列出我的收藏
                    if (filters.Find(x => x.BelongUserID == ShellBllGlobal.User.UserID) != null)
                     {
@@ -644,26 +644,26 @@ namespace MineTec.CommunicationModule
             //48小时内留言访客
             FilterConfigInFo condition2 = new FilterConfigInFo();
             condition2.Title = "    48小时内留言访客";
-            condition2.Content = new GuestFileterParam() { GuestSubscribe = 4, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.CustomDefined }.ToEncode();
+            condition2.Content = new GuestFileterParam() { GuestSubscribe = 4, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.Custom }.ToEncode();
             condition2.Remark = "搜索：来访时间距离当前小于48小时 | 访客类型：留言访客";
 
             //48小时内错失访客
             FilterConfigInFo condition3 = new FilterConfigInFo();
             condition3.Title = "    48小时内错失访客";
-            condition3.Content = new GuestFileterParam() { GuestSubscribe = 6, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.CustomDefined }.ToEncode();
+            condition3.Content = new GuestFileterParam() { GuestSubscribe = 6, StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.Custom }.ToEncode();
             condition3.Remark = "搜索：来访时间距离当前小于48小时 | 访客类型：错失访客";
 
             //48小时以上留言访客
             FilterConfigInFo condition4 = new FilterConfigInFo();
             condition4.Title = "    48小时外留言访客";
-            condition4.Content = new GuestFileterParam() { GuestSubscribe = 4, StartTime = DateTime.Parse("1900-01-01"), EndTime = DateTime.Now.AddDays(-2), FilterTime = FilterTimeOption.CustomDefined }.ToEncode();
+            condition4.Content = new GuestFileterParam() { GuestSubscribe = 4, StartTime = DateTime.Parse("1900-01-01"), EndTime = DateTime.Now.AddDays(-2), FilterTime = FilterTimeOption.Custom }.ToEncode();
             condition4.Remark = "搜索：来访时间距离当前大于48小时 | 访客类型：留言访客";
 
 
             //48小时可邀请访客
             FilterConfigInFo condition5 = new FilterConfigInFo();
             condition5.Title = "    48小时可邀请访客";
-            condition5.Content = new GuestFileterParam() { GuestStatus = 1, FilterTime = FilterTimeOption.Before, GuestSubscribe = 1 }.ToEncode();
+            condition5.Content = new GuestFileterParam() { GuestStatus = 1, FilterTime = FilterTimeOption.All, GuestSubscribe = 1 }.ToEncode();
             condition5.Remark = "搜索：48小时之内可以邀请的访客";
 
             //点了菜单错失访客
@@ -682,13 +682,13 @@ namespace MineTec.CommunicationModule
             //两天以内的访客 
             FilterConfigInFo condition8 = new FilterConfigInFo();
             condition8.Title = "    两天以内的访客";
-            condition8.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.CustomDefined }.ToEncode();
+            condition8.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now, FilterTime = FilterTimeOption.Custom }.ToEncode();
             condition8.Remark = "搜索：来访时间距离当前小于48小时";
 
             //我的跟进访客
             FilterConfigInFo condition9 = new FilterConfigInFo();
             condition9.Title = "    我要跟进访客";
-            condition9.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2), FilterTime = FilterTimeOption.CustomDefined }.ToEncode();
+            condition9.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2), FilterTime = FilterTimeOption.Custom }.ToEncode();
             condition9.Remark = "搜索：来访时间距离当前46小时到48小时";
             #endregion
 
@@ -738,7 +738,7 @@ namespace MineTec.CommunicationModule
             //48小时可邀请访客 
             FilterConfigInFo condition17 = new FilterConfigInFo();
             condition17.Title = "    可邀请访客";
-            condition17.Content = new GuestFileterParam() { GuestStatus = 3, FilterTime = FilterTimeOption.Before, GuestSubscribe = -1 }.ToEncode();
+            condition17.Content = new GuestFileterParam() { GuestStatus = 3, FilterTime = FilterTimeOption.All, GuestSubscribe = -1 }.ToEncode();
             condition17.Remark = "搜索：48小时之内有通信的访客";
 
             //48小时以内需要跟进的访客
@@ -853,7 +853,7 @@ namespace MineTec.CommunicationModule
                     return;
                 }
                 PageNum_HisContact = 1;
-                FilterParam = new GuestFileterParam{GuestSubscribe = 5, FilterTime = FilterTimeOption.Before };
+                FilterParam = new GuestFileterParam{GuestSubscribe = 5, FilterTime = FilterTimeOption.All };
                 SearchHisContact(false);
             }
            
@@ -1201,7 +1201,7 @@ namespace MineTec.CommunicationModule
             msg ="您暂时无法联系此访客";
 
             Conversation con = ConversationCenter.Instance.Conversations.Find(n => n.ClientID == contactid);
-            if (con != null && con.ConversationState == ConversationState.WeiXinHistory) {
+            if (con != null && con.ConversationState == ConversationState.History) {
                 
                 //看是否已经在我的好友
                 if (ShellBllGlobal.UserFriendList.Exists(n => n.UserID == con.UserID)) {
@@ -1237,7 +1237,7 @@ namespace MineTec.CommunicationModule
                     info.GuestInfo = guest;
                     info.ContactWords = guest.Remark;
                     info.ClientVisitCount = guest.SessionTotal;
-                    info.ContactState = ContactState.Close;
+                    info.ContactState = ContactState.History;
 
                     card = new ContactCard(con);
                     card.Tag = info;
@@ -1249,7 +1249,7 @@ namespace MineTec.CommunicationModule
                     guest = new GuestInFo();
                     guest.ID = clientWeiXin.OpenID;
                     guest.AppID = appID;
-                    guest.GuestType = GuestTypeOption.TouXin;
+                    guest.GuestType = GuestTypeOption.WeiXin;
                     guest.Name = clientWeiXin.Remark;
                     guest.Remark = clientWeiXin.Comment;
                     guest.Phone = clientWeiXin.Phone;
@@ -1271,12 +1271,12 @@ namespace MineTec.CommunicationModule
                     guest.SourceKey = clientWeiXin.SubscribeKey;
                     guest.SourceRemark = clientWeiXin.SubscribeKeyRemark;
                     guest.LastReceiveTime = clientWeiXin.LastReceiveTime;
-                    GuestSubscribeTypeOption gst = GuestSubscribeTypeOption.NoData;
+                    GuestSubscribeTypeOption gst = GuestSubscribeTypeOption.NoSubscribe;
                     if (guest.Status) {
-                        gst = GuestSubscribeTypeOption.WeiXin;
+                        gst = GuestSubscribeTypeOption.GuestSubscribe;
                     }
                     else {
-                        gst = GuestSubscribeTypeOption.NoData;
+                        gst = GuestSubscribeTypeOption.NoSubscribe;
                     }
                     if (Enum.IsDefined(typeof(GuestSubscribeTypeOption), clientWeiXin.SubscribeGuest)) {
                         gst = (GuestSubscribeTypeOption)Enum.Parse(typeof(GuestSubscribeTypeOption), clientWeiXin.SubscribeGuest.ToString());
@@ -1291,7 +1291,7 @@ namespace MineTec.CommunicationModule
                     info.GuestInfo = guest;
                     info.ContactWords = guest.Remark;
                     info.ClientVisitCount = guest.SessionTotal;
-                    info.ContactState = ContactState.Close;
+                    info.ContactState = ContactState.History;
 
                     card = new ContactCard(con);
                     card.Tag = info;

@@ -227,7 +227,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
             PageNum_HisContact = 1;
-            FilterParam = new GuestFileterParam() { GuestSubscribe = 5,FilterTime = FilterTimeOption.Later };
+            FilterParam = new GuestFileterParam() { GuestSubscribe = 5,FilterTime = FilterTimeOption.All };
 
             SearchHisContact(false);
         }
@@ -460,7 +460,7 @@ namespace MineTec.CommunicationModule
             }
             GuestFileterParam newFilter = new GuestFileterParam();
             //解码数据库获得的过滤器对象
-            newFilter.ToDecode(item.Content, CodingTypeOption.BinaryCoding);
+            newFilter.ToDecode(item.Content, CodingTypeOption.Base64);
             if (newFilter != null)
             {
                 if (item.Title== "    需要现在邀请的访客")
@@ -535,7 +535,7 @@ namespace MineTec.CommunicationModule
                 GenerateDefaultFilters(_historyQueryConfigInfoList);
                 if (filterConfigInfos != null && filterConfigInfos.Count != 0)
                 {
-                    filterConfigInfos = filterConfigInfos.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.History);
+                    filterConfigInfos = filterConfigInfos.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.WeiXinHistory);
                     var configInfos = filterConfigInfos.Find(x => x.BelongUserID == ShellBllGlobal.User.UserID);
                     if (configInfos != null)
                     {
@@ -574,31 +574,31 @@ namespace MineTec.CommunicationModule
         {
             var config = new FilterConfigInFo();
             config.Title = "    今日我的访客";
-            config.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Today, UserID = ShellBllGlobal.User.UserID }.ToEncode(CodingTypeOption.BinaryCoding);
+            config.Content = new GuestFileterParam() { FilterTime = FilterTimeOption.Today, UserID = ShellBllGlobal.User.UserID }.ToEncode(CodingTypeOption.Base64);
             config.Remark = "搜索：来访时间：今天 | 用户：" + ShellBllGlobal.User.UserName;
             list.Add(config);
 
             config = new FilterConfigInFo();
             config.Title = "    未沟通访客";
-            config.Content = new GuestFileterParam() { GuestSubscribe = 2 }.ToEncode(CodingTypeOption.BinaryCoding);
+            config.Content = new GuestFileterParam() { GuestSubscribe = 2 }.ToEncode(CodingTypeOption.Base64);
             config.Remark = "搜索：访客关注公众号到现在，访客和客服双方都没有说过话 | 访客类型：未沟通访客";
             list.Add(config);
 
             config = new FilterConfigInFo();
             config.Title = "    留言访客";
-            config.Content = new GuestFileterParam() { GuestSubscribe = 4 }.ToEncode(CodingTypeOption.BinaryCoding);
+            config.Content = new GuestFileterParam() { GuestSubscribe = 4 }.ToEncode(CodingTypeOption.Base64);
             config.Remark = "搜索：客说话或呼叫客服，不论有没有所属 | 访客类型：留言访客";
             list.Add(config);
 
             config = new FilterConfigInFo();
             config.Title = "    可邀请访客";
-            config.Content = new GuestFileterParam() { GuestStatus = 3, FilterTime = FilterTimeOption.Later, GuestSubscribe = -1 }.ToEncode(CodingTypeOption.BinaryCoding);
+            config.Content = new GuestFileterParam() { GuestStatus = 3, FilterTime = FilterTimeOption.All, GuestSubscribe = -1 }.ToEncode(CodingTypeOption.Base64);
             config.Remark = "搜索：48小时之内有通信的访客";
             list.Add(config);
 
             config = new FilterConfigInFo();
             config.Title = "    需要现在邀请的访客";
-            config.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2), FilterTime = FilterTimeOption.StartAndEnd, GuestStatus = 1 }.ToEncode(CodingTypeOption.BinaryCoding);
+            config.Content = new GuestFileterParam() { StartTime = DateTime.Now.AddDays(-2), EndTime = DateTime.Now.AddDays(-2).AddHours(2), FilterTime = FilterTimeOption.Custom, GuestStatus = 1 }.ToEncode(CodingTypeOption.Base64);
             config.Remark = "搜索：上次来访时间距当前46至48小时的访客 ";
             list.Add(config);
         }

@@ -48,7 +48,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.SteelBlue;
             this.ClientSize = new System.Drawing.Size(432, 325);
             this.Controls.Add(this.Pan_Face);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.CloseOnly;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "选择表情";
             this.Name = "FaceSelectForm";
             this.Opacity = 1D;

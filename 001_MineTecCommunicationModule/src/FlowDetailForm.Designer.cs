@@ -240,7 +240,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(400, 250);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "FlowDetailForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

@@ -194,7 +194,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.SteelBlue;
             this.ClientSize = new System.Drawing.Size(598, 535);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "编辑会话标签";
             this.Name = "GuestTagInFoForm";
             this.Opacity = 1D;

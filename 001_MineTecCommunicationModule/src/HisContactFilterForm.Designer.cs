@@ -818,7 +818,7 @@ namespace MineTec.CommunicationModule
             this.ClientSize = new System.Drawing.Size(570, 450);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.dzAutoSaveCombox1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "历史访客筛选条件";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "HisContactFilterForm";

@@ -128,7 +128,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
             WeiXinMPConfigInFo app = Cmb_AppList.SelectedItem as WeiXinMPConfigInFo;
-            if (app.WeiXinMPType == WeiXinMPConfigTypeOption.小程序)
+            if (app.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
             {
                 Invoke(((MethodInvoker) (() => {
                     DZMessageBox.Show("选择小程序时无法选择二维码", "提示", MessageBoxButtons.OK, false);
@@ -137,7 +137,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
             var weixinManager = WeiXinInfoManager.CreateInstance();
-            var paginResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.临时二维码, e.Page, e.PageSize, e.Keyword);
+            var paginResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword);
             if (paginResult != null)
             {
                 e.TotalCount = paginResult.TotalCount;
@@ -305,16 +305,16 @@ namespace MineTec.CommunicationModule
                     Cmb_AppList.DisplayMember = "Name";
                     if (_appList != null && _appList.Count != 0 && _appList[0].Name != "公众号")
                     {
-                        _appList.Insert(0, new WeiXinMPConfigInFo() { Name = "公众号", WeiXinMPStatus = WeiXinMPStatusConfigOption.暂存 });
+                        _appList.Insert(0, new WeiXinMPConfigInFo() { Name = "公众号", WeiXinMPStatus = WeiXinMPStatusConfigOption.Default });
                     }
-                    Cmb_AppList.DataSource = _appList.FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.未授权 && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.未认证 && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.小程序);
+                    Cmb_AppList.DataSource = _appList.FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.CannelAuth && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.NotActive && n.WeiXinMPStatus != WeiXinMPStatusConfigOption.Expire);
                     Cmb_AppList.Text = "公众号";
                     Cmb_Favorite.SelectedItemChanged += Cmb_Favorite_SelectedItemChanged;
                     Cmb_Favorite.DisplayMember = "Title";
                     List<FilterConfigInFo> filters = new List<FilterConfigInFo>();
                     foreach (FilterConfigInFo item in tempList)
                     {
-                        if (item.FilterConfigType == FilterConfigTypeOption.历史访客查询)
+                        if (item.FilterConfigType == FilterConfigTypeOption.WeiXinHistory)
                         {
                             if (item.BelongUserID == ShellBllGlobal.User.UserID || (ShellBllGlobal.IsAdmin() && item.IsShare))
                             {
@@ -367,23 +367,23 @@ namespace MineTec.CommunicationModule
             switch (description)
             {
                 case "取关访客":
-                    return GuestSubscribeTypeOption.取关访客;
+                    return GuestSubscribeTypeOption.NotSubscribe;
                 case "有效沟通访客":
-                    return GuestSubscribeTypeOption.有效沟通访客;
+                    return GuestSubscribeTypeOption.All;
                 case "未沟通访客":
-                    return GuestSubscribeTypeOption.未沟通访客;
+                    return GuestSubscribeTypeOption.NoSubscribe;
                 case "仅访问访客":
-                    return GuestSubscribeTypeOption.仅访问访客;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case "留言访客":
-                    return GuestSubscribeTypeOption.留言访客;
+                    return GuestSubscribeTypeOption.GuestMessage;
                 case "访客类型":
-                    return GuestSubscribeTypeOption.正常访客;
+                    return GuestSubscribeTypeOption.All;
                 case "错失访客":
-                    return GuestSubscribeTypeOption.错失访客;
+                    return GuestSubscribeTypeOption.MissGuest;
                 case "未应答访客":
-                    return GuestSubscribeTypeOption.未应答访客;
+                    return GuestSubscribeTypeOption.UserSubscribe;
                 default:
-                    return GuestSubscribeTypeOption.取关访客;
+                    return GuestSubscribeTypeOption.NotSubscribe;
             }
         } 
         private void ClearFilter()
@@ -411,21 +411,21 @@ namespace MineTec.CommunicationModule
         {
             switch (guestSubscribe)
             {
-                case GuestSubscribeTypeOption.取关访客:
+                case GuestSubscribeTypeOption.NotSubscribe:
                     return "取关访客";
-                case GuestSubscribeTypeOption.有效沟通访客:
+                case GuestSubscribeTypeOption.All:
                     return "有效沟通访客";
-                case GuestSubscribeTypeOption.未沟通访客:
+                case GuestSubscribeTypeOption.NoSubscribe:
                     return "未沟通访客";
-                case GuestSubscribeTypeOption.仅访问访客:
+                case GuestSubscribeTypeOption.GuestSubscribe:
                     return "仅访问访客";
-                case GuestSubscribeTypeOption.留言访客:
+                case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
-                case GuestSubscribeTypeOption.正常访客:
+                case GuestSubscribeTypeOption.All:
                     return "访客类型";      
-                case GuestSubscribeTypeOption.错失访客:
+                case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
-                case GuestSubscribeTypeOption.未应答访客:
+                case GuestSubscribeTypeOption.UserSubscribe:
                     return "未应答访客";
                 default:
                     return string.Empty;
@@ -532,44 +532,44 @@ namespace MineTec.CommunicationModule
             switch (Cmb_TimeType.Text)
             {
                 case "首次关注时间":
-                    filter.TimeField = FilterTimeFieldOption.SubscribeTime;
+                    filter.TimeField = FilterTimeFieldOption.FirstTime;
                     break;
                 case "最近来访时间":
-                    filter.TimeField = FilterTimeFieldOption.Chat_LastTime;
+                    filter.TimeField = FilterTimeFieldOption.LastTime;
                     break;
                 case "最后说话时间":
-                    filter.TimeField = FilterTimeFieldOption.GuestLastSayTime;
+                    filter.TimeField = FilterTimeFieldOption.LastReceiveTime;
                     break;
             }
             //时间
             switch (Cmb_Time.Text)
             {
                 case "所有时间":
-                    filter.FilterTime = FilterTimeOption.所有;
+                    filter.FilterTime = FilterTimeOption.All;
                     break;
                 case "自定义":
-                    filter.FilterTime = FilterTimeOption.自定义;
+                    filter.FilterTime = FilterTimeOption.Custom;
                     break;
                 case "今天":
-                    filter.FilterTime = FilterTimeOption.今天;
+                    filter.FilterTime = FilterTimeOption.Today;
                     break;
                 case "昨天":
-                    filter.FilterTime = FilterTimeOption.昨天;
+                    filter.FilterTime = FilterTimeOption.Yesterday;
                     break;
                 case "本周":
-                    filter.FilterTime = FilterTimeOption.本周;
+                    filter.FilterTime = FilterTimeOption.Week;
                     break;
                 case "上周":
-                    filter.FilterTime = FilterTimeOption.上周;
+                    filter.FilterTime = FilterTimeOption.LastWeek;
                     break;
                 case "本月":
-                    filter.FilterTime = FilterTimeOption.本月;
+                    filter.FilterTime = FilterTimeOption.Month;
                     break;
                 case "上月":
-                    filter.FilterTime = FilterTimeOption.上月;
+                    filter.FilterTime = FilterTimeOption.LastMonth;
                     break;
                 case "今年":
-                    filter.FilterTime = FilterTimeOption.今年;
+                    filter.FilterTime = FilterTimeOption.Year;
                     break;
             }
             filter.StartTime = Dtp_StartTime.Value;
@@ -675,15 +675,15 @@ namespace MineTec.CommunicationModule
             switch (Cmb_ClientSource.Text)
             {
                 case "微信公众号":
-                    filter.GuestType = (int)SessionTypeOption.微信;
+                    filter.GuestType = (int)SessionTypeOption.WeiXin;
                     filter.QrcodeID = "All";
                     break;
                 case "互动平台":
-                    filter.GuestType = (int)SessionTypeOption.网页;
+                    filter.GuestType = (int)SessionTypeOption.Web;
                     filter.QrcodeID = "All";
                     break;
                 case "微信小程序":
-                    filter.GuestType = (int)SessionTypeOption.微信小程序;
+                    filter.GuestType = (int)SessionTypeOption.SmallApp;
                     filter.QrcodeID = "All";
                     break;
                 case "默认二维码":
@@ -806,13 +806,13 @@ namespace MineTec.CommunicationModule
             //时间类型
             switch (param.TimeField)
             {
-                case FilterTimeFieldOption.Chat_LastTime:
+                case FilterTimeFieldOption.LastTime:
                     Cmb_TimeType.Text = "最近来访时间";
                     break;
-                case FilterTimeFieldOption.SubscribeTime:
+                case FilterTimeFieldOption.FirstTime:
                     Cmb_TimeType.Text = "首次关注时间";
                     break;
-                case FilterTimeFieldOption.GuestLastSayTime:
+                case FilterTimeFieldOption.LastReceiveTime:
                     Cmb_TimeType.Text = "最后说话时间";
                     break;
             }
@@ -821,35 +821,35 @@ namespace MineTec.CommunicationModule
             //时间
             switch (param.FilterTime)
             {
-                case FilterTimeOption.所有:
+                case FilterTimeOption.All:
                     Cmb_Time.Text = "所有时间";
                     break;
-                case FilterTimeOption.自定义:
+                case FilterTimeOption.Custom:
                     Cmb_Time.Text = "自定义";
                     Dtp_StartTime.Enabled = true;
                     Dtp_StartTime.Value = param.StartTime;
                     Dtp_EndTime.Enabled = true;
                     Dtp_EndTime.Value = param.EndTime;
                     break;
-                case FilterTimeOption.今天:
+                case FilterTimeOption.Today:
                     Cmb_Time.Text = "今天";
                     break;
-                case FilterTimeOption.昨天:
+                case FilterTimeOption.Yesterday:
                     Cmb_Time.Text = "昨天";
                     break;
-                case FilterTimeOption.本周:
+                case FilterTimeOption.Week:
                     Cmb_Time.Text = "本周";
                     break;
-                case FilterTimeOption.上周:
+                case FilterTimeOption.LastWeek:
                     Cmb_Time.Text = "上周";
                     break;
-                case FilterTimeOption.本月:
+                case FilterTimeOption.Month:
                     Cmb_Time.Text = "本月";
                     break;
-                case FilterTimeOption.上月:
+                case FilterTimeOption.LastMonth:
                     Cmb_Time.Text = "上月";
                     break;
-                case FilterTimeOption.今年:
+                case FilterTimeOption.Year:
                     Cmb_Time.Text = "今年";
                     break;
                 default:
@@ -1225,7 +1225,7 @@ namespace MineTec.CommunicationModule
                 if (Cmb_Favorite.Text == "自定义")
                 {
                     FilterConfigInFo filter = new FilterConfigInFo();
-                    filter.FilterConfigType = FilterConfigTypeOption.历史访客查询;
+                    filter.FilterConfigType = FilterConfigTypeOption.WeiXinHistory;
                     filter.BelongUserID = ShellBllGlobal.User.UserID;
                     filter.CreateUserID = ShellBllGlobal.User.UserID;
                     filter.IsShare = Cbx_Share.IsCheck;

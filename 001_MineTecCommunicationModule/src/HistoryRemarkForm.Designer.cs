@@ -123,7 +123,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(400, 300);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.外框带边;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "会话备注";
             this.Name = "HistoryRemarkForm";
             this.Opacity = 1D;

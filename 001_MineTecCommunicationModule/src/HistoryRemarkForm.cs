@@ -75,7 +75,7 @@ namespace MineTec.CommunicationModule
             dicParams.Add("SessionTagList", this._hisSession.SessionTagID);
 
             WeldeRio.Utility.Model.RequestResultParam rq_Param = MineTec.ShellBLL.CompanyServiceProxy.Instance.Post("/API/MessageAPI/SetHistorySession", dicParams);
-            if (rq_Param.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.成功)
+            if (rq_Param.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 // The session is updated only after success, so on failure it is left unchanged
                 // and the dialog stays open showing the server's Result text.

@@ -123,7 +123,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(500, 367);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.外框带边;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "HistoryTagForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

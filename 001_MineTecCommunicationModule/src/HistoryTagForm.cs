@@ -136,7 +136,7 @@ namespace MineTec.CommunicationModule
             dicParams.Add("SessionTagList", tagIDs);
 
             WeldeRio.Utility.Model.RequestResultParam rq_Param = MineTec.ShellBLL.CompanyServiceProxy.Instance.Post("/API/MessageAPI/SetHistorySession", dicParams);
-            if (rq_Param.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.成功)
+            if (rq_Param.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 this._hisSession.SessionTagID = tagIDs;
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -321,7 +321,7 @@ namespace MineTec.CommunicationModule
             this.Controls.Add(this.Fpan);
             this.Controls.Add(this.Pan);
             this.Controls.Add(this.Lab_Name);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "邀请";
             this.Name = "InventClientForm";
             this.Opacity = 1D;

@@ -138,12 +138,12 @@ namespace MineTec.CommunicationModule
             WeiXinMPConfigInFo configInfo = WeiXinInfoManager.CreateInstance().GetWeixinInfo(this._appid);
             if (null != configInfo)
             {
-                if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.WeiXinXCX)
+                if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                 {
                     Dtp_Data.MaxDate = this._lastTime.AddDays(3);
                     this.Msg_Content.IsSmallAppMode = true;
                 }
-                else if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Service || configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.ServiceDeveloper)
+                else if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Serve || configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified)
                 {
 
                     _isServiceApp = true;
@@ -168,10 +168,10 @@ namespace MineTec.CommunicationModule
             Fpan.Controls.Clear();
             List<AutoInviteTemplateInfo> templateList = ConversationSettingManager.GetOrderInventTemplate();
             //剔除非当前公众号的模板消息
-            templateList.RemoveAll(n => n.MsgType == CompanyMsgTypeOption.TemplateMessage && n.AppID != this._appid);
+            templateList.RemoveAll(n => n.MsgType == CompanyMsgTypeOption.Template && n.AppID != this._appid);
             if (isOnlyTemplate)
             {
-                templateList.RemoveAll(n => n.MsgType != CompanyMsgTypeOption.TemplateMessage);
+                templateList.RemoveAll(n => n.MsgType != CompanyMsgTypeOption.Template);
             }
             foreach (AutoInviteTemplateInfo model in templateList)
             {
@@ -249,7 +249,7 @@ namespace MineTec.CommunicationModule
                             {
                                 MediaID=_model.FilePath,
                                 MaterialUrl=_model.Key,
-                                MaterialType=MaterialTypeOption.Image
+                                MaterialType=MaterialTypeOption.image
                             }
                         }, oitInfo.AppID);
                     }
@@ -277,7 +277,7 @@ namespace MineTec.CommunicationModule
                                 MediaID=_v_model.FilePath,
                                 Content=_v_model.Content,
                                 MaterialUrl=_v_model.Key,
-                                MaterialType=MaterialTypeOption.Voice
+                                MaterialType=MaterialTypeOption.voice
                             }
                         }, oitInfo.AppID);
                     }
@@ -290,11 +290,11 @@ namespace MineTec.CommunicationModule
                         _video_model
                     }, oitInfo.AppID);
                     break;
-                case CompanyMsgTypeOption.Link:
+                case CompanyMsgTypeOption.File:
                     WeiXinMaterialInFo _l_model = new WeiXinMaterialInFo()
                     {
                         Content = oitInfo.Content,
-                        MaterialType = MaterialTypeOption.Link
+                        MaterialType = MaterialTypeOption.other
                     };
                     Msg_Content.AddMediaToEditor(_l_model);
                     break;
@@ -302,7 +302,7 @@ namespace MineTec.CommunicationModule
                     WeiXinMaterialInFo _file_model = oitInfo.Content.ToDecode<WeiXinMaterialInFo>(CodingTypeOption.Base64);
                     Msg_Content.AddMediaToEditor(_file_model);
                     break;
-                case CompanyMsgTypeOption.TemplateMessage:
+                case CompanyMsgTypeOption.Template:
                     TemplateMessageParam _mparam = oitInfo.Content.ToDecode<TemplateMessageParam>(CodingTypeOption.Base64);
                     Msg_Content.AddTemplateToEditor(_mparam);
                     break;
@@ -315,7 +315,7 @@ namespace MineTec.CommunicationModule
             {
                 if ((this.Dtp_Data.Value - this._lastTime).TotalHours > 48)
                 {
-                    if (this.Msg_Content.EditResult.Type != MessageEditResultType.TemplateMessage)
+                    if (this.Msg_Content.EditResult.Type != MessageEditResultType.Template)
                     {
                         this.Msg_Content.Clear();
                     }
@@ -421,7 +421,7 @@ namespace MineTec.CommunicationModule
                         {
                             MediaID = _i_model.FilePath,
                             MaterialUrl = _i_model.Key,
-                            MaterialType = MaterialTypeOption.Image
+                            MaterialType = MaterialTypeOption.image
                         };
                         Msg_Content.AddMediaToEditor(_m);
                     }
@@ -448,7 +448,7 @@ namespace MineTec.CommunicationModule
                             MediaID = _voice_model.FilePath,
                             Content = _voice_model.Content,
                             MaterialUrl = _voice_model.Key,
-                            MaterialType = MaterialTypeOption.Voice
+                            MaterialType = MaterialTypeOption.voice
                         };
                         Msg_Content.AddMediaToEditor(_media);
                     }
@@ -461,15 +461,15 @@ namespace MineTec.CommunicationModule
                         MediaID = string.Empty,
                         Content = _v_model.ToJson(),
                         MaterialUrl = string.Empty,
-                        MaterialType = MaterialTypeOption.Video
+                        MaterialType = MaterialTypeOption.video
                     };
                     Msg_Content.AddMediaToEditor(_media);
                     break;
-                case CompanyMsgTypeOption.Link:
+                case CompanyMsgTypeOption.File:
                     WeiXinMaterialInFo _l_model = new WeiXinMaterialInFo()
                     {
                         Content = Task.Content,
-                        MaterialType = MaterialTypeOption.Link
+                        MaterialType = MaterialTypeOption.other
                     };
                     Msg_Content.AddMediaToEditor(_l_model);
                     break;
@@ -478,18 +478,18 @@ namespace MineTec.CommunicationModule
             string status = string.Empty;
             switch (Task.Status)
             {
-                case AutoInviteGuestStatusOption.WaitInvent:
+                case AutoInviteGuestStatusOption.Wait:
                     status = "等待邀请";
                     break;
-                case AutoInviteGuestStatusOption.Inventing:
+                case AutoInviteGuestStatusOption.Sending:
                     status = "邀请发送中";
                     LockEdit();
                     break;
-                case AutoInviteGuestStatusOption.Successful:
+                case AutoInviteGuestStatusOption.Ok:
                     status = "邀请成功";
                     LockEdit();
                     break;
-                case AutoInviteGuestStatusOption.Failed:
+                case AutoInviteGuestStatusOption.Lose:
                     status = "邀请失败";
                     Lab_FailReason.Text = Task.Result;
                     Lab_FailReason.Visible = true;
@@ -519,8 +519,8 @@ namespace MineTec.CommunicationModule
                     GuestName = this.OpenIDName,
                     CreateTime = DateTime.Now,
                     CreateUserID = ShellBllGlobal.User.UserID,
-                    Status = AutoInviteGuestStatusOption.WaitInvent,
-                    GuestType = GuestTypeOption.Subscribe,
+                    Status = AutoInviteGuestStatusOption.Wait,
+                    GuestType = GuestTypeOption.WeiXin,
                     ShowUserNickName = this.Msg_Content.IsShowUserNameAndPhoto
                 };
 
@@ -591,15 +591,15 @@ namespace MineTec.CommunicationModule
                     Task.Content = _fContent;
                     Task.MsgType = CompanyMsgTypeOption.File;
                     break;
-                case MessageEditResultType.TemplateMessage:
+                case MessageEditResultType.Template:
                     Task.Content = Msg_Content.EditResult.TemplateInfo.ToEncode();
-                    Task.MsgType = CompanyMsgTypeOption.TemplateMessage;
+                    Task.MsgType = CompanyMsgTypeOption.Template;
                     break;
-                case MessageEditResultType.MediaMaterial:
+                case MessageEditResultType.Material:
                     WeiXinMaterialInFo editResultModel = Msg_Content.EditResult.MediaInfo ?? Msg_Content.EditResult.MediaInfos[0];
                     switch (editResultModel.MaterialType)
                     {
-                        case MaterialTypeOption.Image:
+                        case MaterialTypeOption.image:
                             UploadMediaReturn _N_Image = null;
                             if (Task.AppID == Msg_Content.EditResult.MediaAppID)
                             {
@@ -617,7 +617,7 @@ namespace MineTec.CommunicationModule
                             Task.Content = _N_Image.ToEncode();
                             Task.MsgType = CompanyMsgTypeOption.Image;
                             break;
-                        case MaterialTypeOption.Voice:
+                        case MaterialTypeOption.voice:
                             UploadMediaReturn _N_Voice = null;
                             if (Task.AppID == Msg_Content.EditResult.MediaAppID)
                             {
@@ -636,7 +636,7 @@ namespace MineTec.CommunicationModule
                             Task.Content = _N_Voice.ToEncode();
                             Task.MsgType = CompanyMsgTypeOption.Voice;
                             break;
-                        case MaterialTypeOption.Video:
+                        case MaterialTypeOption.video:
                             if (Task.AppID == Msg_Content.EditResult.MediaAppID)
                             {
                                 VideoMessageTemplateModel _v_model = new VideoMessageTemplateModel();
@@ -651,9 +651,9 @@ namespace MineTec.CommunicationModule
                             }
                             Task.MsgType = CompanyMsgTypeOption.Video;
                             break;
-                        case MaterialTypeOption.Link:
+                        case MaterialTypeOption.other:
                             Task.Content = editResultModel.Content;
-                            Task.MsgType = CompanyMsgTypeOption.Link;
+                            Task.MsgType = CompanyMsgTypeOption.File;
                             break;
                         case MaterialTypeOption.File:
                             Task.Content = this.getSendFileContent(editResultModel.Name, editResultModel.Content,
@@ -758,10 +758,10 @@ namespace MineTec.CommunicationModule
                     UploadMediaReturn bVoice = WeiXinInfoManager.CreateInstance().UploadMedia(Msg_Content.EditResult.Path, Task.AppID);
                     if (Task.Content != bVoice.ToEncode()) return true;
                     break;
-                case MessageEditResultType.MediaMaterial:
+                case MessageEditResultType.Material:
                     switch (Msg_Content.EditResult.MediaInfo.MaterialType)
                     {
-                        case MaterialTypeOption.Image:
+                        case MaterialTypeOption.image:
                             UploadMediaReturn dImage = new UploadMediaReturn
                             {
                                 FilePath = Msg_Content.EditResult.MediaInfo.MediaID,
@@ -769,7 +769,7 @@ namespace MineTec.CommunicationModule
                             };
                             if (Task.Content != dImage.ToEncode()) return true;
                             break;
-                        case MaterialTypeOption.Voice:
+                        case MaterialTypeOption.voice:
                             UploadMediaReturn dVoice = new UploadMediaReturn
                             {
                                 FilePath = Msg_Content.EditResult.MediaInfo.MediaID,
@@ -778,7 +778,7 @@ namespace MineTec.CommunicationModule
                             };
                             if (Task.Content != dVoice.ToEncode()) return true;
                             break;
-                        case MaterialTypeOption.Link:
+                        case MaterialTypeOption.other:
                             if (Task.Content != Msg_Content.EditResult.MediaInfo.Content) return true;
                             break;
                     }
@@ -895,7 +895,7 @@ namespace MineTec.CommunicationModule
                 Minetec.BaseUI.BaseForm.DZMessageBox.Show("您选择的预约时间已过，请重新选择", "", MessageBoxButtons.OK);
                 return;
             }
-            if ((System.DateTime.Now - this._lastTime).TotalHours > 48 && this.Msg_Content.EditResult.Type != MessageEditResultType.TemplateMessage)
+            if ((System.DateTime.Now - this._lastTime).TotalHours > 48 && this.Msg_Content.EditResult.Type != MessageEditResultType.Template)
             {
                 Minetec.BaseUI.BaseForm.DZMessageBox.Show("您选择的预约时间已过，请重新选择", "", MessageBoxButtons.OK);
                 return;

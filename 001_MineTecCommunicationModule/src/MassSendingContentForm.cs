@@ -249,25 +249,25 @@ namespace MineTec.CommunicationModule
         public string GetMessageContent(string appid, out MsgTypeOption msgType)
         {
             string content = null;
-            msgType = MsgTypeOption.自定义;
+            msgType = MsgTypeOption.CustomMass;
             UploadMediaReturn uploadResult = null;
             switch (Msg_Content.EditResult.Type)
             {
                 case MessageEditResultType.Text:
-                    msgType = MsgTypeOption.文本;
+                    msgType = MsgTypeOption.text;
                     content = Msg_Content.EditResult.Text;
                     break;
-                case MessageEditResultType.Pic:
-                    msgType = MsgTypeOption.图片;
+                case MessageEditResultType.Image:
+                    msgType = MsgTypeOption.image;
                     uploadResult = this.UploadMedia(Msg_Content.EditResult.Path, appid);
                     content = uploadResult.ToEncode();
                     break;
                 case MessageEditResultType.Voice:
-                    msgType = MsgTypeOption.语音;
+                    msgType = MsgTypeOption.voice;
                     uploadResult = this.UploadMedia(Msg_Content.EditResult.Path, appid);
                     content = uploadResult.ToEncode();
                     break;
-                case MessageEditResultType.RicthText:
+                case MessageEditResultType.Material:
                     //读取多媒体内容
                     //发往新增素材的appid
                     WeiXinMaterialInFo wxMaterial = Msg_Content.EditResult.MediaInfo;
@@ -278,8 +278,8 @@ namespace MineTec.CommunicationModule
                     MaterialTypeOption materialType = wxMaterial.MaterialType;
                     switch (materialType)
                     {
-                        case MaterialTypeOption.图片:
-                        case MaterialTypeOption.缩略图:
+                        case MaterialTypeOption.image:
+                        case MaterialTypeOption.thumb:
                             if (appid == Msg_Content.AppID)
                             {
                                 uploadResult = new UploadMediaReturn();
@@ -293,9 +293,9 @@ namespace MineTec.CommunicationModule
                                 uploadResult = this.UploadMedia(path, appid);
                             }
                             content = uploadResult.ToEncode();
-                            msgType = MsgTypeOption.图片;
+                            msgType = MsgTypeOption.image;
                             break;
-                        case MaterialTypeOption.语音:
+                        case MaterialTypeOption.voice:
                             if (appid == Msg_Content.AppID)
                             {
                                 uploadResult = new UploadMediaReturn();
@@ -309,9 +309,9 @@ namespace MineTec.CommunicationModule
                                 uploadResult = this.UploadMedia(path, appid);
                             }
                             content = uploadResult.ToEncode();
-                            msgType = MsgTypeOption.语音;
+                            msgType = MsgTypeOption.voice;
                             break;
-                        case MaterialTypeOption.视频:
+                        case MaterialTypeOption.video:
                             if (appid == Msg_Content.AppID)
                             {
                                 VideoMessageTemplateModel model = new VideoMessageTemplateModel();
@@ -334,15 +334,15 @@ namespace MineTec.CommunicationModule
                                 tempModel.ToEntity<VideoMessageTemplateModel>(uploadResult.Content);
                                 content = tempModel.ToEncode();
                             }
-                            msgType = MsgTypeOption.视频;
+                            msgType = MsgTypeOption.video;
                             break;
-                        case MaterialTypeOption.图文:
+                        case MaterialTypeOption.news:
                             content = wxMaterial.Content;
-                            msgType = MsgTypeOption.图文;
+                            msgType = MsgTypeOption.news;
                             break;
-                        case MaterialTypeOption.名片:
+                        case MaterialTypeOption.Cards:
                             content = wxMaterial.Content;
-                            msgType = MsgTypeOption.名片;
+                            msgType = MsgTypeOption.wxcard;
                             break;
                         default:
                             break;
@@ -371,7 +371,7 @@ namespace MineTec.CommunicationModule
             modelCustomMassTaskInFo.FilterRemark = _filterText;
             modelCustomMassTaskInFo.Status = false;
             modelCustomMassTaskInFo.AppID = (this.Cmb_MediaSource.SelectedItem as WeiXinMPConfigInFo).AppID;
-            modelCustomMassTaskInFo.MsgType = CompanyMsgTypeOption.文本;
+            modelCustomMassTaskInFo.MsgType = CompanyMsgTypeOption.Text;
             return modelCustomMassTaskInFo;
         }
 
@@ -603,7 +603,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(500, 340);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.白_不可扩展边框;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.NoMax;
             this.DZTitle = "批量邀请消息内容";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "MassSendingContentForm";

@@ -258,7 +258,7 @@ namespace MineTec.CommunicationModule {
             this.BackColor = System.Drawing.Color.FromArgb(62, 62, 64);
             this.ClientSize = new System.Drawing.Size(500, 340);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.FixedSingle;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.NoMax;
             this.DZTitle = "批量邀请条件";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "MassSendingCreationForm";

@@ -182,7 +182,7 @@ namespace MineTec.CommunicationModule
                 {
                     MassID = _task.ID,
                     FilterValue = _task.FilterValue,
-                    Status = SendMassStatusOption.Waiting,
+                    Status = SendMassStatusOption.Wait,
                     TotalCount = appId.Value
                 };
                 InvokeOnMainThread(() =>
@@ -202,7 +202,7 @@ namespace MineTec.CommunicationModule
                 {
                     if (!_massMessageManager.SendMassMessage(t))
                     {
-                        t.Status = SendMassStatusOption.Error;
+                        t.Status = SendMassStatusOption.Loser;
                         _massMessageManager.SetWeiXinTask(t);
                         SetTaskStatus(t.AppID, false);
                     }

@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule
             }
 
             var configInfo = ((object[])this.Cmb_Apps.CheckedItems)[0] as WeiXinMPConfigInFo;
-            var result = WeiXinInfoManager.CreateInstance().GetCode(configInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.QRCodeManage, e.Page, e.PageSize, e.Keyword);
+            var result = WeiXinInfoManager.CreateInstance().GetCode(configInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword);
             
             if (result != null)
             {
@@ -340,7 +340,7 @@ namespace MineTec.CommunicationModule
                 if (this.Cmb_Favorite.Text == "自定义")
                 {
                     FilterConfigInFo saveConfigInFo = new FilterConfigInFo();
-                    saveConfigInFo.FilterConfigType = FilterConfigTypeOption.BatchSend;
+                    saveConfigInFo.FilterConfigType = FilterConfigTypeOption.CustomMass;
                     saveConfigInFo.BelongUserID = ShellBllGlobal.User.UserID;
                     saveConfigInFo.CreateUserID = ShellBllGlobal.User.UserID;
                     saveConfigInFo.TickTime = 0;
@@ -509,7 +509,7 @@ namespace MineTec.CommunicationModule
 		    var filterList = new List<FilterConfigInFo>();
 		    foreach (var item in dataList)
 		    {
-		        if (item.FilterConfigType == FilterConfigTypeOption.BatchSend && item.BelongUserID == ShellBllGlobal.User.UserID)
+		        if (item.FilterConfigType == FilterConfigTypeOption.CustomMass && item.BelongUserID == ShellBllGlobal.User.UserID)
 		        {
 		            filterList.Add(item);
 		        }
@@ -526,7 +526,7 @@ namespace MineTec.CommunicationModule
             this.Cmb_Gender.SelectedIndex = 0;
 
             this.Cmb_Apps.DisplayMember = "Name";
-            var appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x => x.WeiXinMPStatus == WeiXinMPStatusConfigOption.ApplySucceed && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin);
+            var appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x => x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin);
             this.Cmb_Apps.DataSource = appList;
             this.Cmb_Apps.HintText = "公众号";
 
@@ -790,19 +790,19 @@ namespace MineTec.CommunicationModule
             switch (description)
             {
                 case ("有效沟通"):
-                    return GuestSubscribeTypeOption.ValidConservation;
+                    return GuestSubscribeTypeOption.All;
                 case ("首次访问"):
-                    return GuestSubscribeTypeOption.FirstView;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case ("来访访客"):
-                    return GuestSubscribeTypeOption.ViewButNotContact;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case ("留言访客"):
-                    return GuestSubscribeTypeOption.LeaveMessage;
+                    return GuestSubscribeTypeOption.GuestMessage;
                 case ("访客类型"):
                     return GuestSubscribeTypeOption.All;
                 case ("错失访客"):
-                    return GuestSubscribeTypeOption.GuestLost;
+                    return GuestSubscribeTypeOption.MissGuest;
                 case ("邀请访客"):
-                    return GuestSubscribeTypeOption.Invite;
+                    return GuestSubscribeTypeOption.InviteGuest;
                 default:
                     return default(GuestSubscribeTypeOption);
             }
@@ -812,19 +812,19 @@ namespace MineTec.CommunicationModule
         {
             switch (guestSubscribe)
             {
-                case (GuestSubscribeTypeOption.ValidConservation):
+                case (GuestSubscribeTypeOption.All):
                     return "有效沟通";
-                case (GuestSubscribeTypeOption.FirstView):
+                case (GuestSubscribeTypeOption.GuestSubscribe):
                     return "首次访问";
-                case (GuestSubscribeTypeOption.ViewButNotContact):
+                case (GuestSubscribeTypeOption.GuestSubscribe):
                     return "来访访客";
-                case (GuestSubscribeTypeOption.LeaveMessage):
+                case (GuestSubscribeTypeOption.GuestMessage):
                     return "留言访客";
                 case (GuestSubscribeTypeOption.All):
                     return "访客类型";
-                case (GuestSubscribeTypeOption.GuestLost):
+                case (GuestSubscribeTypeOption.MissGuest):
                     return "错失访客";
-                case (GuestSubscribeTypeOption.Invite):
+                case (GuestSubscribeTypeOption.InviteGuest):
                     return "邀请访客";
                 default:
                     return string.Empty;
@@ -889,10 +889,10 @@ namespace MineTec.CommunicationModule
             switch (this.Cmb_Time.Text)
             {
                 case ("全部"):
-                    param.FilterTime = FilterTimeOption.NoTime;
+                    param.FilterTime = FilterTimeOption.All;
                     break;
                 case ("自定义"):
-                    param.FilterTime = FilterTimeOption.Customize;
+                    param.FilterTime = FilterTimeOption.Custom;
                     break;
                 case ("今天"):
                     param.FilterTime = FilterTimeOption.Today;
@@ -901,19 +901,19 @@ namespace MineTec.CommunicationModule
                     param.FilterTime = FilterTimeOption.Yesterday;
                     break;
                 case ("本周"):
-                    param.FilterTime = FilterTimeOption.ThisWeek;
+                    param.FilterTime = FilterTimeOption.Week;
                     break;
                 case ("上周"):
                     param.FilterTime = FilterTimeOption.LastWeek;
                     break;
                 case ("本月"):
-                    param.FilterTime = FilterTimeOption.ThisMonth;
+                    param.FilterTime = FilterTimeOption.Month;
                     break;
                 case ("上月"):
                     param.FilterTime = FilterTimeOption.LastMonth;
                     break;
                 case ("今年"):
-                    param.FilterTime = FilterTimeOption.ThisYear;
+                    param.FilterTime = FilterTimeOption.Year;
                     break;
             }
 
@@ -974,7 +974,7 @@ namespace MineTec.CommunicationModule
                 {
                     if (AuthMange.CanViewFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.NofiySelfMessage)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Duty)
                         {
                             param.UserID = "";
                         }
@@ -1125,10 +1125,10 @@ namespace MineTec.CommunicationModule
             this.Dtp_EndTime.Enabled = false;
             switch (param.FilterTime)
             {
-                case (FilterTimeOption.NoTime):
+                case (FilterTimeOption.All):
                     this.Cmb_Time.Text = "全部";
                     break;
-                case (FilterTimeOption.Customize):
+                case (FilterTimeOption.Custom):
                     this.Cmb_Time.Text = "自定义";
                     this.Dtp_StartTime.Enabled = true;
                     this.Dtp_StartTime.Value = param.StartTime;
@@ -1141,19 +1141,19 @@ namespace MineTec.CommunicationModule
                 case (FilterTimeOption.Yesterday):
                     this.Cmb_Time.Text = "昨天";
                     break;
-                case (FilterTimeOption.ThisWeek):
+                case (FilterTimeOption.Week):
                     this.Cmb_Time.Text = "本周";
                     break;
                 case (FilterTimeOption.LastWeek):
                     this.Cmb_Time.Text = "上周";
                     break;
-                case (FilterTimeOption.ThisMonth):
+                case (FilterTimeOption.Month):
                     this.Cmb_Time.Text = "本月";
                     break;
                 case (FilterTimeOption.LastMonth):
                     this.Cmb_Time.Text = "上月";
                     break;
-                case (FilterTimeOption.ThisYear):
+                case (FilterTimeOption.Year):
                     this.Cmb_Time.Text = "今年";
                     break;
                 default:
@@ -1227,7 +1227,7 @@ namespace MineTec.CommunicationModule
 
             foreach (string appId in array3)
             {
-                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(delegate (WeiXinMPConfigInFo x) { return x.AppID == appId && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.ApplySucceed && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin; });
+                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(delegate (WeiXinMPConfigInFo x) { return x.AppID == appId && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin; });
                 if (app != null)
                 {
                     appList.Add(app);
@@ -1974,7 +1974,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(500, 419);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "批量邀请条件";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "MassSendingFilterForm";

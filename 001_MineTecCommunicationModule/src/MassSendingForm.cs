@@ -111,7 +111,7 @@ namespace MineTec.CommunicationModule
 
             BeginSearch();
 
-            if (!AuthMange.CheckAuthFuncCode(FuncCodeRefer.QunFaZhuSu))
+            if (!AuthMange.CheckAuthFuncCode(FuncCodeRefer.FW0002))
             {
                 this.Pan3.Visible = false;
             }
@@ -467,25 +467,25 @@ namespace MineTec.CommunicationModule
                     {
                         switch (mass.MsgType)
                         {
-                            case MsgTypeOption.Text:
+                            case MsgTypeOption.text:
                                 if (!string.IsNullOrEmpty(mass.MessageContent))
                                 {
                                     mass.MessageContent = ConvertWeiXinMessage.ReplaceWXSymbol(mass.MessageContent);
                                 }
                                 Msg_Content.HtmlText = mass.MessageContent;
                                 break;
-                            case MsgTypeOption.Image:
+                            case MsgTypeOption.image:
                                 mediModel.ToDecode(mass.MessageContent);
 
                                 string localUrl = DownloadManager.GetImgByKey(task.AppID, mediModel.Key);
                                 Msg_Content.AddImgToEditor(localUrl);
                                 break;
-                            case MsgTypeOption.Voice:
+                            case MsgTypeOption.voice:
                                 mediModel.ToDecode(mass.MessageContent);
                                 string voiceurl = DownloadManager.GetVoiceByKey(task.AppID, mediModel.Key);
                                 Msg_Content.AddVoiceToEditor(voiceurl);
                                 break;
-                            case MsgTypeOption.Video:
+                            case MsgTypeOption.video:
                                 VideoMessageTemplateModel vmtm = new VideoMessageTemplateModel();
                                 vmtm.ToDecode(mass.MessageContent);
                                 var content = JsonConvert.SerializeObject(vmtm);
@@ -494,25 +494,25 @@ namespace MineTec.CommunicationModule
                                     MediaID = vmtm.Title,
                                     Content = content,
                                     MaterialUrl = string.Empty,
-                                    MaterialType = MaterialTypeOption.Video
+                                    MaterialType = MaterialTypeOption.video
                                 };
                                 Msg_Content.AppID = task.AppID;
                                 Msg_Content.AddMediaToEditor(videoInfo);
 
                                 break;
-                            case MsgTypeOption.News:
+                            case MsgTypeOption.news:
                                 var news = new WeiXinMaterialInFo
                                 {
-                                    MaterialType = MaterialTypeOption.Image,
+                                    MaterialType = MaterialTypeOption.image,
                                     Content = mass.MessageContent
                                 };
 
                                 Msg_Content.AddMediaToEditor(news);
                                 break;
-                            case MsgTypeOption.MiniappPage:
+                            case MsgTypeOption.miniprogrampage:
                                 var smallPage = new WeiXinMaterialInFo
                                 {
-                                    MaterialType = MaterialTypeOption.Onlinematerial,
+                                    MaterialType = MaterialTypeOption.other,
                                     Content = mass.MessageContent
                                 };
                                 Msg_Content.AddMediaToEditor(smallPage);

@@ -459,7 +459,7 @@ namespace MineTec.CommunicationModule
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(800, 605);
             this.Controls.Add(this.pan);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.WithCancel;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "媒体素材选择";
             this.Name = "MediaSelectForm";
             this.Opacity = 1D;

@@ -197,17 +197,17 @@ namespace MineTec.CommunicationModule
                 // 如果当前选中的是应用门户，则只能发送应用门户的消息
                 if (weixinInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Business)
                 {
-                    list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Cater
-                        && n.WeiXinMPType != WeiXinMPConfigTypeOption.Qyh
-                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus ==WeiXinMPStatusConfigOption.Health));
+                    list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
+                        && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
+                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus ==WeiXinMPStatusConfigOption.Open));
                     _isSingleMode = true;
                 }
                 else
                 {
                     list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
-                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.Cater
-                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.Qyh
-                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Health));
+                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
+                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
+                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
                 }
             }
 
@@ -357,7 +357,7 @@ namespace MineTec.CommunicationModule
                 {
                     string recordRenamePath = filePath.Replace(Path.GetFileNameWithoutExtension(filePath), form.VoiceName);
                     File.Move(filePath, recordRenamePath);
-                    var result = Manager.UploadWeiXinMaterial(_appid, MaterialTypeOption.Voice, recordRenamePath, form.GroupID);
+                    var result = Manager.UploadWeiXinMaterial(_appid, MaterialTypeOption.voice, recordRenamePath, form.GroupID);
                     if (String.IsNullOrEmpty(result.media_id))
                     {
                         DZMessageBox.Show("素材上传失败，请重试");
@@ -391,7 +391,7 @@ namespace MineTec.CommunicationModule
                     string vname = form.VoiceName;
                     string tempPath = Path.Combine(ShellBllGlobal.GetTempDataPath(), vname + Path.GetExtension(dialog.FileName));
                     File.Copy(dialog.FileName, tempPath);
-                    var result = Manager.UploadWeiXinMaterial(_appid, MaterialTypeOption.Voice, tempPath, form.GroupID);
+                    var result = Manager.UploadWeiXinMaterial(_appid, MaterialTypeOption.voice, tempPath, form.GroupID);
                     if (result.errcode != 0)
                     {
                         DZMessageBox.Show("素材上传失败，请重试");
@@ -654,7 +654,7 @@ namespace MineTec.CommunicationModule
                 code.Controls.Add(scrollerCode);
                 #endregion
 
-                AuthMange.CheckAuthFuncCode(FuncCodeRefer.MakeQrcode);
+                AuthMange.CheckAuthFuncCode(FuncCodeRefer.FW0001);
             }
 
             #region article
@@ -719,25 +719,25 @@ namespace MineTec.CommunicationModule
             #endregion
 
             List.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
-            List.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.News));
+            List.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.news));
 
             ListImg.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
-            ListImg.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.Image));
+            ListImg.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.image));
 
             ListVoice.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
-            ListVoice.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.Voice));
+            ListVoice.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.voice));
 
             ListCode.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
             ListCode.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.Qrcode));
 
             ListVideo.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
-            ListVideo.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.Video));
+            ListVideo.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.video));
 
             ListFile.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
             ListFile.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.File));
 
             ListMinApp.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
-            ListMinApp.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.MiniProgram));
+            ListMinApp.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.MiniprogramPage));
 
             ShowGroupList(ListImg);
             SelectGroup = this.Pan_Group.Controls[0] as DZSuperLable;
@@ -749,7 +749,7 @@ namespace MineTec.CommunicationModule
         private bool IsServerType()
         {
             if(Manager.GetWeinMPInfoList().Exists(n=>n.AppID == _appid&& 
-                (n.WeiXinMPType == WeiXinMPConfigTypeOption.Service || n.WeiXinMPType == WeiXinMPConfigTypeOption.DevServer)))
+                (n.WeiXinMPType == WeiXinMPConfigTypeOption.Serve || n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified)))
             {
                 return true;
             }
@@ -784,7 +784,7 @@ namespace MineTec.CommunicationModule
         {
             Task.DoAsyncTask(() =>
             {
-                var presult = Manager.GetMedia(_appid, MaterialTypeOption.News, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
+                var presult = Manager.GetMedia(_appid, MaterialTypeOption.news, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
 
                 Task.RunOnControlThread(this, delegate()
                 {
@@ -868,7 +868,7 @@ namespace MineTec.CommunicationModule
         {
             Task.DoAsyncTask(() =>
             {
-                var presult = Manager.GetMedia(_appid, MaterialTypeOption.Image, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
+                var presult = Manager.GetMedia(_appid, MaterialTypeOption.image, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
 
                 Task.RunOnControlThread(this, delegate()
                 {
@@ -898,7 +898,7 @@ namespace MineTec.CommunicationModule
         {
             Task.DoAsyncTask(() =>
             {
-                var presult = Manager.GetMedia(_appid, MaterialTypeOption.Voice, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
+                var presult = Manager.GetMedia(_appid, MaterialTypeOption.voice, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
 
                 Task.RunOnControlThread(this, delegate()
                 {
@@ -958,7 +958,7 @@ namespace MineTec.CommunicationModule
         {
             Task.DoAsyncTask(() =>
             {
-                var presult = Manager.GetMedia(_appid, MaterialTypeOption.Video, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
+                var presult = Manager.GetMedia(_appid, MaterialTypeOption.video, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
 
                 Task.RunOnControlThread(this, delegate()
                 {
@@ -1019,7 +1019,7 @@ namespace MineTec.CommunicationModule
         {
             Task.DoAsyncTask(() =>
             {
-                var presult = Manager.GetMedia(_appid, MaterialTypeOption.MiniProgram, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
+                var presult = Manager.GetMedia(_appid, MaterialTypeOption.MiniprogramPage, pageNum, this.pageSize, this.searchStr, this.groupID != "-1" ? this.groupID : string.Empty);
 
                 Task.RunOnControlThread(this, delegate()
                 {
@@ -1136,9 +1136,9 @@ namespace MineTec.CommunicationModule
         bool isSameMaterialType(MineTec.WeiXinModel.MaterialTypeOption one, MineTec.WeiXinModel.MaterialTypeOption two)
         {
             if (one == two) return true;
-            if (one == MineTec.WeiXinModel.MaterialTypeOption.Article || one == MineTec.WeiXinModel.MaterialTypeOption.Image)
+            if (one == MineTec.WeiXinModel.MaterialTypeOption.news || one == MineTec.WeiXinModel.MaterialTypeOption.image)
             {
-                if (two == MineTec.WeiXinModel.MaterialTypeOption.Image || two == MineTec.WeiXinModel.MaterialTypeOption.Article)
+                if (two == MineTec.WeiXinModel.MaterialTypeOption.image || two == MineTec.WeiXinModel.MaterialTypeOption.news)
                     return true;
             }
             return false;

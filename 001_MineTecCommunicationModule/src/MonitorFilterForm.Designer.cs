@@ -650,7 +650,7 @@ namespace MineTec.CommunicationModule
             this.ClientSize = new System.Drawing.Size(500, 502);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.dzAutoSaveCombox1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.DialogBox;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "历史记录筛选条件";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "MonitorFilterForm";

@@ -315,7 +315,7 @@ namespace MineTec.CommunicationModule
                 {
                     //新增
                     FilterConfigInFo info = new FilterConfigInFo();
-                    info.FilterConfigType = FilterConfigTypeOption.CommunicationSearch;
+                    info.FilterConfigType = FilterConfigTypeOption.SessionMonitoring;
                     info.BelongUserID = ShellBllGlobal.User.UserID;
                     info.CreateUserID = ShellBllGlobal.User.UserID;
                     info.TickTime = 0;
@@ -459,7 +459,7 @@ namespace MineTec.CommunicationModule
                 //会话类型
                 _sessionTypeList = _historyManager.GetSessionTypeConfit();
 
-                List<FilterConfigInFo> filterList = _filterManager.GetSearchFilters(FilterConfigTypeOption.CommunicationSearch);
+                List<FilterConfigInFo> filterList = _filterManager.GetSearchFilters(FilterConfigTypeOption.SessionMonitoring);
 
                 Task.RunOnControlThread(this, () =>
                 {
@@ -741,7 +741,7 @@ namespace MineTec.CommunicationModule
             if (string.IsNullOrEmpty(Cmb_SessionStatus.Text)
                 || Cmb_SessionStatus.Text == "会话状态")
             {
-                value.SessionStatus = SessionStatusOption.None;
+                value.SessionStatus = SessionStatusOption.Default;
             }
             else
             {
@@ -849,31 +849,31 @@ namespace MineTec.CommunicationModule
         {
             switch (status)
             {
-                case SessionStatusOption.Waiting:
+                case SessionStatusOption.NewClient:
                     return "等待接待";
-                case SessionStatusOption.InProcess:
+                case SessionStatusOption.UserReception:
                     return "正在接待";
 
-                case SessionStatusOption.Transfer:
-                case SessionStatusOption.Transferred:
+                case SessionStatusOption.TransferSession:
+                case SessionStatusOption.TransferSession:
                     return "转接对话";
 
-                case SessionStatusOption.RecycleChat:
+                case SessionStatusOption.BackSession:
                     return "退回对话";
 
-                case SessionStatusOption.UserClosed:
+                case SessionStatusOption.UserCloseSession:
                     return "客服关闭";
 
-                case SessionStatusOption.VisitorClosed:
+                case SessionStatusOption.ClientCloseSession:
                     return "访客关闭";
 
-                case SessionStatusOption.SystemClosed:
+                case SessionStatusOption.AutoCloseSession:
                     return "自动关闭";
 
-                case SessionStatusOption.Online:
+                case SessionStatusOption.NewSession:
                     return "在线访客";
 
-                case SessionStatusOption.Leave:
+                case SessionStatusOption.LeaveSession:
                     return "已离开";
 
                 default:
@@ -889,29 +889,29 @@ namespace MineTec.CommunicationModule
             {
 
                 case "等待接待":
-                    return SessionStatusOption.Waiting;
+                    return SessionStatusOption.NewClient;
                 case "正在接待":
-                    return SessionStatusOption.InProcess;
+                    return SessionStatusOption.UserReception;
                 case "转接对话":
-                    return SessionStatusOption.Transferred;
+                    return SessionStatusOption.TransferSession;
 
                 case "退回对话":
-                    return SessionStatusOption.RecycleChat;
+                    return SessionStatusOption.BackSession;
 
                 case "客服关闭":
-                    return SessionStatusOption.UserClosed;
+                    return SessionStatusOption.UserCloseSession;
 
                 case "访客关闭":
-                    return SessionStatusOption.VisitorClosed;
+                    return SessionStatusOption.ClientCloseSession;
                 case "自动关闭":
-                    return SessionStatusOption.SystemClosed;
+                    return SessionStatusOption.AutoCloseSession;
 
                 case "在线访客":
-                    return SessionStatusOption.Online;
+                    return SessionStatusOption.NewSession;
                 case "已离开":
-                    return SessionStatusOption.Leave;
+                    return SessionStatusOption.LeaveSession;
                 default:
-                    return SessionStatusOption.None;
+                    return SessionStatusOption.Default;
             }
 
 

@@ -122,7 +122,7 @@ namespace MineTec.CommunicationModule
             Chb_OnlyUser.CheckedChanged += new EventHandler(Chb_OnlyUser_CheckedChanged);
 
 
-            if (!AuthMange.CheckAuthFuncCode(MineTec.CompanyModel.FuncCodeRefer.BroadcastModuleManageSend))
+            if (!AuthMange.CheckAuthFuncCode(MineTec.CompanyModel.FuncCodeRefer.KF0003))
             {
                 this.Btn_Broadcast.Visible = false;
             }
@@ -335,7 +335,7 @@ namespace MineTec.CommunicationModule
             }
 
             SessionMonitoringFilterParam tempFilter = new SessionMonitoringFilterParam();
-            tempFilter.ToDecode(model .Content, CodingTypeOption.UrlEncode);
+            tempFilter.ToDecode(model .Content, CodingTypeOption.UrlCoding);
             if (tempFilter != null)
             {
                 this._filter = tempFilter;
@@ -416,22 +416,22 @@ namespace MineTec.CommunicationModule
                     newList = newList.FindAll(n => _filter.UserIDList.Contains(n.UserID) );
                 }
                 //按会话状态筛选
-                if (_filter.SessionStatus != SessionStatusOption.未知)
+                if (_filter.SessionStatus != SessionStatusOption.Default)
                 {
-                    if (_filter.SessionStatus == SessionStatusOption.等待接待)
+                    if (_filter.SessionStatus == SessionStatusOption.NewClient)
                     {
-                        newList = newList.FindAll(n => n.SessionStatus != SessionStatusOption.客服关闭
-                            && n.SessionStatus != SessionStatusOption.用户关闭 && n.SessionStatus != SessionStatusOption.系统关闭 && n.SessionStatus != SessionStatusOption.转接会话
-                            && n.SessionStatus != SessionStatusOption.退回会话&& n.SessionStatus != SessionStatusOption.在线访客
-                            && n.SessionStatus != SessionStatusOption.已离开);
+                        newList = newList.FindAll(n => n.SessionStatus != SessionStatusOption.UserCloseSession
+                            && n.SessionStatus != SessionStatusOption.ClientCloseSession && n.SessionStatus != SessionStatusOption.AutoCloseSession && n.SessionStatus != SessionStatusOption.TransferSession
+                            && n.SessionStatus != SessionStatusOption.BackSession&& n.SessionStatus != SessionStatusOption.NewSession
+                            && n.SessionStatus != SessionStatusOption.LeaveSession);
                         newList = newList.FindAll(n => string.IsNullOrEmpty (n.UserID));
                     }
-                    else if (_filter.SessionStatus == SessionStatusOption.正在接待)
+                    else if (_filter.SessionStatus == SessionStatusOption.UserReception)
                     {
-                        newList = newList.FindAll(n => n.SessionStatus != SessionStatusOption.客服关闭
-                            && n.SessionStatus != SessionStatusOption.用户关闭 && n.SessionStatus != SessionStatusOption.系统关闭 && n.SessionStatus != SessionStatusOption.转接会话
-                            && n.SessionStatus != SessionStatusOption.退回会话 && n.SessionStatus != SessionStatusOption.在线访客
-                            && n.SessionStatus != SessionStatusOption.已离开);                        
+                        newList = newList.FindAll(n => n.SessionStatus != SessionStatusOption.UserCloseSession
+                            && n.SessionStatus != SessionStatusOption.ClientCloseSession && n.SessionStatus != SessionStatusOption.AutoCloseSession && n.SessionStatus != SessionStatusOption.TransferSession
+                            && n.SessionStatus != SessionStatusOption.BackSession && n.SessionStatus != SessionStatusOption.NewSession
+                            && n.SessionStatus != SessionStatusOption.LeaveSession);                        
                         newList = newList.FindAll(n => !string.IsNullOrEmpty (n.UserID));
                     }
                     else
@@ -447,20 +447,20 @@ namespace MineTec.CommunicationModule
                 //按收到消息筛选
                 if (_filter.MinReceiveMessageCount > 0)
                 {
-                    newList = newList.FindAll(n => n.MessageList.FindAll(m=>m.MsgActionType==MsgActionTypeOption.Contact).Count>=_filter.MinReceiveMessageCount);
+                    newList = newList.FindAll(n => n.MessageList.FindAll(m=>m.MsgActionType==MsgActionTypeOption.ReceiveMessage).Count>=_filter.MinReceiveMessageCount);
                 }
                 if (_filter.MaxReceiveMessageCount > 0)
                 {
-                    newList = newList.FindAll(n => n.MessageList.FindAll(m=>m.MsgActionType==MsgActionTypeOption.Contact).Count<_filter.MaxReceiveMessageCount);
+                    newList = newList.FindAll(n => n.MessageList.FindAll(m=>m.MsgActionType==MsgActionTypeOption.ReceiveMessage).Count<_filter.MaxReceiveMessageCount);
                 }
                 //按发送消息筛选
                 if (_filter.MinSendMessageCount > 0)
                 {
-                    newList = newList.FindAll(n => n.MessageList.FindAll(m => m.MsgActionType == MsgActionTypeOption.User).Count >= _filter.MinSendMessageCount);
+                    newList = newList.FindAll(n => n.MessageList.FindAll(m => m.MsgActionType == MsgActionTypeOption.SendMessage).Count >= _filter.MinSendMessageCount);
                 }
                 if (_filter.MaxSendMessageCount > 0)
                 {
-                    newList = newList.FindAll(n => n.MessageList.FindAll(m => m.MsgActionType == MsgActionTypeOption.User).Count < _filter.MaxSendMessageCount);
+                    newList = newList.FindAll(n => n.MessageList.FindAll(m => m.MsgActionType == MsgActionTypeOption.SendMessage).Count < _filter.MaxSendMessageCount);
                 }
                 //按是否留下联系方式筛选
                 if (_filter.IsPhone)
@@ -594,8 +594,8 @@ namespace MineTec.CommunicationModule
                 CompanySessionParam session = this.DGV.Rows[e.RowIndex].Tag as CompanySessionParam;
                 if (session != null)
                 {
-                    TickMessageParam lastMsg = session.MessageList.FindLast(n => n.MsgActionType == MsgActionTypeOption.User || n.MsgActionType == MsgActionTypeOption.Contact);
-                    if (lastMsg != null && lastMsg.MsgActionType == MsgActionTypeOption.Contact)
+                    TickMessageParam lastMsg = session.MessageList.FindLast(n => n.MsgActionType == MsgActionTypeOption.SendMessage || n.MsgActionType == MsgActionTypeOption.ReceiveMessage);
+                    if (lastMsg != null && lastMsg.MsgActionType == MsgActionTypeOption.ReceiveMessage)
                     {
                         using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 168, 255)))
                         {
@@ -737,7 +737,7 @@ namespace MineTec.CommunicationModule
                     //刷新当前会话
                     Task.RunOnControlThread(this, new MethodInvoker(delegate()
                     {
-                        if (oldsession.SessionStatus == SessionStatusOption.系统关闭 || oldsession.SessionStatus == SessionStatusOption.客服关闭 || oldsession.SessionStatus == SessionStatusOption.用户关闭)
+                        if (oldsession.SessionStatus == SessionStatusOption.AutoCloseSession || oldsession.SessionStatus == SessionStatusOption.UserCloseSession || oldsession.SessionStatus == SessionStatusOption.ClientCloseSession)
                         {
                             //删会话记录
                             RemoveRow(oldsession);
@@ -751,7 +751,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    if (item.SessionStatus != SessionStatusOption.系统关闭 && item.SessionStatus != SessionStatusOption.客服关闭 && item.SessionStatus != SessionStatusOption.用户关闭)
+                    if (item.SessionStatus != SessionStatusOption.AutoCloseSession && item.SessionStatus != SessionStatusOption.UserCloseSession && item.SessionStatus != SessionStatusOption.ClientCloseSession)
                     {
                         this.DisplaySessionList.Add(item);
                         Task.RunOnControlThread(this, new MethodInvoker(delegate()
@@ -786,13 +786,13 @@ namespace MineTec.CommunicationModule
             switch (this._MonitorViewType)
             {
                 case MonitorViewType.All:
-                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.User || n.MsgActionType == MsgActionTypeOption.Contact);
+                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.SendMessage || n.MsgActionType == MsgActionTypeOption.ReceiveMessage);
                     break;
                 case MonitorViewType.OnlyContact:
-                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.Contact);
+                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.ReceiveMessage);
                     break;
                 case MonitorViewType.OnlyUser:
-                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.User);
+                    newMsgs = newMsgs.FindAll(n => n.MsgActionType == MsgActionTypeOption.SendMessage);
                     break; 
             } 
 
@@ -818,7 +818,7 @@ namespace MineTec.CommunicationModule
             {
                 TickMessageParam tickmsg = newMsgs[i];
                 WeiXinHistoryMessageInFo newMsg = new WeiXinHistoryMessageInFo();
-                newMsg.ToDecode(tickmsg.MessageContent, CodingTypeOption.UrlEncode);
+                newMsg.ToDecode(tickmsg.MessageContent, CodingTypeOption.UrlCoding);
                 CompanySessionParam parentSession = newSessions.Find(n => n.MessageList.Exists(m => m.TickTime == tickmsg.TickTime));
                 newMsg.ResultCode = parentSession.ClientID;
                 newMsg.SessionID = parentSession.ClientName;
@@ -850,12 +850,12 @@ namespace MineTec.CommunicationModule
                 //5.下载消息附件：图片、视频缩略图
                 foreach (WeiXinHistoryMessageInFo item in newWeiXinMsgs)
                 {
-                    if (item.MsgType == MsgTypeOption.图片消息)
+                    if (item.MsgType == MsgTypeOption.image)
                     {
                         HistoryManager.GetImg(new List<string>() { item.Content }, item.AppID, item.ResultCode);
                     }
 
-                    if (item.MsgType == MsgTypeOption.视频消息 || item.MsgType == MsgTypeOption.小视频消息)
+                    if (item.MsgType == MsgTypeOption.video || item.MsgType == MsgTypeOption.shortvideo)
                     {
                         ReceiveVideoMessageRecordModel rvrmr = item.Content.ToEntity<ReceiveVideoMessageRecordModel>();
 
@@ -917,7 +917,7 @@ namespace MineTec.CommunicationModule
                 if (this.CacheSessionList.Exists(n => n.ClientID == item.ClientID))
                 {
                     CompanySessionParam one = this.CacheSessionList.Find(n => n.ClientID == item.ClientID);
-                    if (item.SessionStatus != SessionStatusOption.系统关闭 && item.SessionStatus != SessionStatusOption.客服关闭 && item.SessionStatus != SessionStatusOption.用户关闭)
+                    if (item.SessionStatus != SessionStatusOption.AutoCloseSession && item.SessionStatus != SessionStatusOption.UserCloseSession && item.SessionStatus != SessionStatusOption.ClientCloseSession)
                     {
                         MargeSessions(one, item);
                     }
@@ -929,7 +929,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    if (item.SessionStatus != SessionStatusOption.系统关闭 && item.SessionStatus != SessionStatusOption.客服关闭 && item.SessionStatus != SessionStatusOption.用户关闭)
+                    if (item.SessionStatus != SessionStatusOption.AutoCloseSession && item.SessionStatus != SessionStatusOption.UserCloseSession && item.SessionStatus != SessionStatusOption.ClientCloseSession)
                     {
 
                         this.CacheSessionList.Add(item);
@@ -995,8 +995,8 @@ namespace MineTec.CommunicationModule
             row.Cells["ClientAddress"].Value = session.ClientAddress;
             row.Cells["AppName"].Value = session.AppName;
             row.Cells["StartTime"].Value = session.StartTime.ToString();
-            row.Cells["MsgCount"].Value = string.Format("{0}/{1}",session.MessageList.FindAll(n=>n.MsgActionType==MsgActionTypeOption.Contact).Count
-                , session.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.User).Count);
+            row.Cells["MsgCount"].Value = string.Format("{0}/{1}",session.MessageList.FindAll(n=>n.MsgActionType==MsgActionTypeOption.ReceiveMessage).Count
+                , session.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.SendMessage).Count);
             row.Cells["SessionStatus"].Value = ConvertSessionStatus(session);
             row.Cells["NotResponseTime"].Value = GetNoAnswerStr(session.NotResponseTime);
             row.Cells["ResponseTime"].Value = session.ResponseCount == 0 ? "-" : ((int)(session.ResponseTime / session.ResponseCount)).ToString() + "s";
@@ -1004,7 +1004,7 @@ namespace MineTec.CommunicationModule
             row.Cells["SessionCount"].Value = session.IsFirst ? "首次" : session.SessionTotal.ToString();
             row.Cells["IsInChanel"].Value = session.SubscribeBroadcast ? "收听中" : "-";
 
-            TickMessageParam lastMsg = session.MessageList.FindLast(n => n.MsgActionType == MsgActionTypeOption.User || n.MsgActionType == MsgActionTypeOption.Contact);
+            TickMessageParam lastMsg = session.MessageList.FindLast(n => n.MsgActionType == MsgActionTypeOption.SendMessage || n.MsgActionType == MsgActionTypeOption.ReceiveMessage);
 
             row.Cells["LastMsg"].Value = GetSessionMsg(lastMsg);
 
@@ -1052,19 +1052,19 @@ namespace MineTec.CommunicationModule
 
             switch (session.SessionStatus)
             {
-                case SessionStatusOption.转接会话:
+                case SessionStatusOption.TransferSession:
                     return "转接会话";
-                case SessionStatusOption.退回会话:
+                case SessionStatusOption.BackSession:
                     return "退回会话";
-                case SessionStatusOption.客服关闭:
+                case SessionStatusOption.UserCloseSession:
                     return "客户关闭";
-                case SessionStatusOption.用户关闭:
+                case SessionStatusOption.ClientCloseSession:
                     return "用户关闭";
-                case SessionStatusOption.系统关闭:
+                case SessionStatusOption.AutoCloseSession:
                     return "自动关闭";
-                case SessionStatusOption.已离开:
+                case SessionStatusOption.LeaveSession:
                     return "已离开";
-                case SessionStatusOption.在线访客:
+                case SessionStatusOption.NewSession:
                     return "在线访客";
                 default:
                     if (string.IsNullOrEmpty(session.UserID))
@@ -1085,59 +1085,59 @@ namespace MineTec.CommunicationModule
                 return string.Empty;
             }
             WeiXinHistoryMessageInFo newMsg = new WeiXinHistoryMessageInFo();
-            newMsg.ToDecode(tickmsg.MessageContent, CodingTypeOption.UrlEncode);
+            newMsg.ToDecode(tickmsg.MessageContent, CodingTypeOption.UrlCoding);
             MsgTypeOption type = newMsg.MsgType;
             switch (type)
             {
-                case MsgTypeOption.图片消息:
-                    return string.Format("{0}发送了 一张图片", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.语音消息:
-                    return string.Format("{0}发送了 一段语音", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.视频消息:
-                    return string.Format("{0}发送了 一段视频", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.地理位置消息:
-                    return string.Format("{0}发送了地理位置", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.链接消息:
-                    return string.Format("{0}发送了一个链接", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
+                case MsgTypeOption.image:
+                    return string.Format("{0}发送了 一张图片", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.voice:
+                    return string.Format("{0}发送了 一段语音", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.video:
+                    return string.Format("{0}发送了 一段视频", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.location:
+                    return string.Format("{0}发送了地理位置", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.link:
+                    return string.Format("{0}发送了一个链接", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
 
-                case MsgTypeOption.图文消息:
-                    return string.Format("{0}发送了一个图文", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.音频消息:
-                    return string.Format("{0}发送了一段音乐", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.事件消息:
-                    return string.Format("{0}发送了一个事件", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.缩略图:
-                    return string.Format("{0}发送了一个缩略图", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
+                case MsgTypeOption.news:
+                    return string.Format("{0}发送了一个图文", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.music:
+                    return string.Format("{0}发送了一段音乐", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.Event:
+                    return string.Format("{0}发送了一个事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.thumb:
+                    return string.Format("{0}发送了一个缩略图", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
 
-                case MsgTypeOption.小视频消息:
-                    return string.Format("{0}发送了一个小视频", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.群图文消息:
-                    return string.Format("{0}发送了一个群图文", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.群视频消息:
-                    return string.Format("{0}发送了一个群视频", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.微信卡卷消息:
-                    return string.Format("{0}发送了一个微信卡卷", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.微信红包消息:
-                    return string.Format("{0}发送了一个微信卡卷", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
+                case MsgTypeOption.shortvideo:
+                    return string.Format("{0}发送了一个小视频", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.mpnews:
+                    return string.Format("{0}发送了一个群图文", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.mpvideo:
+                    return string.Format("{0}发送了一个群视频", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.wxcard:
+                    return string.Format("{0}发送了一个微信卡卷", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.RedPacket:
+                    return string.Format("{0}发送了一个微信卡卷", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
 
-                case MsgTypeOption.自定义批量邀请消息:
-                    return string.Format("{0}发送了一个自定义批量邀请消息", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.自动应答消息:
-                    return string.Format("{0}发送了一个自动应答", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.扫一扫加关注:
-                    return string.Format("{0}发送了一个红包", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.关注事件:
-                    return string.Format("{0}发送了一个关注事件", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.取消关注事件:
-                    return string.Format("{0}发送了一个取消关注事件", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.重复扫关注:
-                    return string.Format("{0}发送了一个重复关注", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.上报地理位置:
-                    return string.Format("{0}上报了地理位置", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.WIFI接入事件:
-                    return string.Format("{0}发送了一个wifi接入事件", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
-                case MsgTypeOption.微信红包:
-                    return string.Format("{0}发送了一个微信红包", tickmsg.MsgActionType == MsgActionTypeOption.User ? "客服" : "访客");
+                case MsgTypeOption.CustomMass:
+                    return string.Format("{0}发送了一个自定义批量邀请消息", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.AutoAnswer:
+                    return string.Format("{0}发送了一个自动应答", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.SubscribeEvent:
+                    return string.Format("{0}发送了一个红包", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.SubscribeEvent:
+                    return string.Format("{0}发送了一个关注事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.UnSubscribeEvent:
+                    return string.Format("{0}发送了一个取消关注事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.ScanEvent:
+                    return string.Format("{0}发送了一个重复关注", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.LocationEvent:
+                    return string.Format("{0}上报了地理位置", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.WifiConnectedEvent:
+                    return string.Format("{0}发送了一个wifi接入事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
+                case MsgTypeOption.WXRedPack:
+                    return string.Format("{0}发送了一个微信红包", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
 
 
                 default:
@@ -1174,7 +1174,7 @@ namespace MineTec.CommunicationModule
 
             if (list != null && list.Count != 0)
             {
-                list = list.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.会话监控);
+                list = list.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.SessionMonitoring);
                 if (list.Find(x => x.BelongUserID == ShellBllGlobal.User.UserID) != null)
                 {
                     comboboxItems.Add(new FilterConfigInFo() { Title = "我的收藏" });
@@ -1206,43 +1206,43 @@ namespace MineTec.CommunicationModule
         {
             FilterConfigInFo filter = new FilterConfigInFo();
             filter.Title = "    等待接待";
-            filter.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.等待接待 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.NewClient }.ToEncode(CodingTypeOption.UrlCoding);
             filter.Remark = "搜索：会话状态：等待接待";
             list.Add(filter);
 
             FilterConfigInFo filter2 = new FilterConfigInFo();
             filter2.Title = "    未应答";
-            filter2.Content = new SessionMonitoringFilterParam() { ResponseMessageCount = 1 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter2.Content = new SessionMonitoringFilterParam() { ResponseMessageCount = 1 }.ToEncode(CodingTypeOption.UrlCoding);
             filter2.Remark = "搜索：未回复消息超过：1条";
             list.Add(filter2);
 
             FilterConfigInFo filter3 = new FilterConfigInFo();
             filter3.Title = "    正在接待";
-            filter3.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.正在接待 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter3.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.UserReception }.ToEncode(CodingTypeOption.UrlCoding);
             filter3.Remark = "搜索：会话状态：正在接待";
             list.Add(filter3);
 
             FilterConfigInFo filter4 = new FilterConfigInFo();
             filter4.Title = "    在线访客";
-            filter4.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.在线访客 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter4.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.NewSession }.ToEncode(CodingTypeOption.UrlCoding);
             filter4.Remark = "搜索：会话状态：在线访客";
             list.Add(filter4);
 
             FilterConfigInFo filter5 = new FilterConfigInFo();
             filter5.Title = "    已离开";
-            filter5.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.已离开 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter5.Content = new SessionMonitoringFilterParam() { SessionStatus = SessionStatusOption.LeaveSession }.ToEncode(CodingTypeOption.UrlCoding);
             filter5.Remark = "搜索：会话状态：已离开";
             list.Add(filter5);
 
             FilterConfigInFo filter6 = new FilterConfigInFo();
             filter6.Title = "    有效对话";
-            filter6.Content = new SessionMonitoringFilterParam() { MinSendMessageCount = 1, MinReceiveMessageCount = 1 }.ToEncode(CodingTypeOption.UrlEncode);
+            filter6.Content = new SessionMonitoringFilterParam() { MinSendMessageCount = 1, MinReceiveMessageCount = 1 }.ToEncode(CodingTypeOption.UrlCoding);
             filter6.Remark = "搜索：会话类型：有效会话";
             list.Add(filter6);
 
             FilterConfigInFo filter7 = new FilterConfigInFo();
             filter7.Title = "    收听广播";
-            filter7.Content = new SessionMonitoringFilterParam() { SubscribeBroadcast = true }.ToEncode(CodingTypeOption.UrlEncode);
+            filter7.Content = new SessionMonitoringFilterParam() { SubscribeBroadcast = true }.ToEncode(CodingTypeOption.UrlCoding);
             filter7.Remark = "搜索：会话类型：收听广播";
             list.Add(filter7);
         }
@@ -1255,16 +1255,16 @@ namespace MineTec.CommunicationModule
         void UpdataCountView()
         {
             int allcount = this.CacheSessionList.Count;
-            List<CompanySessionParam> dosessions = this.CacheSessionList.FindAll(n => n.SessionStatus != SessionStatusOption.客服关闭
-                            && n.SessionStatus != SessionStatusOption.用户关闭 && n.SessionStatus != SessionStatusOption.系统关闭 && n.SessionStatus != SessionStatusOption.转接会话
-                            && n.SessionStatus != SessionStatusOption.退回会话 && n.SessionStatus != SessionStatusOption.在线访客
-                            && n.SessionStatus != SessionStatusOption.已离开);
+            List<CompanySessionParam> dosessions = this.CacheSessionList.FindAll(n => n.SessionStatus != SessionStatusOption.UserCloseSession
+                            && n.SessionStatus != SessionStatusOption.ClientCloseSession && n.SessionStatus != SessionStatusOption.AutoCloseSession && n.SessionStatus != SessionStatusOption.TransferSession
+                            && n.SessionStatus != SessionStatusOption.BackSession && n.SessionStatus != SessionStatusOption.NewSession
+                            && n.SessionStatus != SessionStatusOption.LeaveSession);
 
             int waitcount = dosessions.FindAll(n => string.IsNullOrEmpty( n.UserID)).Count;
             int docount = dosessions.FindAll(n => !string.IsNullOrEmpty (n.UserID)).Count;
 
-            int awaycount = this.CacheSessionList.FindAll(n => n.SessionStatus == SessionStatusOption.已离开).Count;
-            int onlinecount = this.CacheSessionList.FindAll(n => n.SessionStatus == SessionStatusOption.在线访客).Count;
+            int awaycount = this.CacheSessionList.FindAll(n => n.SessionStatus == SessionStatusOption.LeaveSession).Count;
+            int onlinecount = this.CacheSessionList.FindAll(n => n.SessionStatus == SessionStatusOption.NewSession).Count;
             int noanswercount = this.CacheSessionList.FindAll(n => n.NotResponseCount > 0 && !isClosed(n)).Count;
 
             int listenercount = this.CacheSessionList.FindAll(n => n.SubscribeBroadcast).Count;
@@ -1284,8 +1284,8 @@ namespace MineTec.CommunicationModule
 
         bool isClosed(CompanySessionParam companySession)
         {
-            return companySession.SessionStatus == SessionStatusOption.系统关闭 ||
-                                companySession.SessionStatus == SessionStatusOption.客服关闭 || companySession.SessionStatus == SessionStatusOption.用户关闭;
+            return companySession.SessionStatus == SessionStatusOption.AutoCloseSession ||
+                                companySession.SessionStatus == SessionStatusOption.UserCloseSession || companySession.SessionStatus == SessionStatusOption.ClientCloseSession;
         }
         #endregion
 

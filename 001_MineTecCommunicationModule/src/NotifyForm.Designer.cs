@@ -126,7 +126,7 @@ namespace MineTec.CommunicationModule
             this.Controls.Add(this.Btn_Ignore);
             this.Controls.Add(this.Lab_NotifyContent);
             this.Controls.Add(this.Lab_NotifyTitle);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Notify;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.ForeColor = System.Drawing.SystemColors.Highlight;
             this.Name = "NotifyForm";
             this.Opacity = 1D;

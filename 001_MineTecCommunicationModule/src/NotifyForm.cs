@@ -222,7 +222,7 @@ namespace MineTec.CommunicationModule
 
             this.Show();
 
-            MineTec.ShellBLL.ShellBllGlobal.PlayAudio(AudioType.Notify, false);
+            MineTec.ShellBLL.ShellBllGlobal.PlayAudio(AudioType.NewSysMsg, false);
 
             this.NotifyForm_Load(null, null);
 
@@ -234,7 +234,7 @@ namespace MineTec.CommunicationModule
             // session was received.
             if (string.IsNullOrEmpty(content))
             {
-                var item = _conversation.MessageList.FindLast(n => n.ActionType == ActionTypeOption.DOSOMETHING && n.MsgKey.ToLower() == "transfersession");
+                var item = _conversation.MessageList.FindLast(n => n.ActionType == ActionTypeOption.ReceiveEventMessage && n.MsgKey.ToLower() == "transfersession");
                 if (item != null)
                 {
                     this.Lab_NotifyContent.Text = item.Content;

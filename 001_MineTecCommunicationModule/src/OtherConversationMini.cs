@@ -83,7 +83,7 @@ namespace MineTec.CommunicationModule
             this.Btn_ContactView.Click += new EventHandler(Btn_ContactView_Click);
             this.Btn_UserView.Click += new EventHandler(Btn_UserView_Click);
 
-            this.Group_Mix.GroupType = ConversationState.OtherPlat;
+            this.Group_Mix.GroupType = ConversationState.Others;
             this.Group_Mix.GroupUserID = string.Empty;
             this.Group_Mix.CardChanged += new EventHandler<CardChangeEventArgs>(Group_Mix_CardChanged);
 
@@ -217,7 +217,7 @@ namespace MineTec.CommunicationModule
 
             foreach (Conversation item in convers)
             {
-                if (item.ConversationState == ConversationState.OtherPlat
+                if (item.ConversationState == ConversationState.Others
                     && OtherContactCardList.Exists(n => n.Tag != null && (n.Tag as ContactGroupInfo).ID == item.UserID))
                 {
                     var clist = OtherContactCardList.Find(n => n.Tag != null && (n.Tag as ContactGroupInfo).ID == item.UserID);

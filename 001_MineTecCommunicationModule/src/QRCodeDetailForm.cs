@@ -78,7 +78,7 @@ namespace MineTec.CommunicationModule
             Lab_AllCount.Text = "累计关注 ： " + (model.UnsubscribeTotal + model.SubscribeTotal).ToString();
             Lab_SubscribeCount.Text = "关注数 ： " + model.SubscribeTotal.ToString();
             Lab_UnFriendCount.Text = "取关数 ： " + model.UnsubscribeTotal.ToString();
-            Lab_CodeType.Text = model.RelationType==QrcodeRelationTypeOption.共享? "渠道二维码": "粉丝二维码";
+            Lab_CodeType.Text = model.RelationType==QrcodeRelationTypeOption.Default? "渠道二维码": "粉丝二维码";
             Lab_CodeName.Text = string.IsNullOrEmpty(model.Title)?"无": model.Title;
             Lab_State.Text = getState(model.QrcodeType);
             Lab_OwenUser.Text = string.IsNullOrEmpty(model.RelationUserName)?"无": model.RelationUserName;
@@ -133,7 +133,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         private void setClientCard()
         {
-            if (!string.IsNullOrEmpty(model.RelationID) && model.RelationType == QrcodeRelationTypeOption.专有)
+            if (!string.IsNullOrEmpty(model.RelationID) && model.RelationType == QrcodeRelationTypeOption.Guest)
             {
                 WeiXinClientInFo clientInfo = MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(model.RelationID, _appID, false);
                 Controls.ClientCardMini mini = new Controls.ClientCardMini(clientInfo, _appID) { Height = 26, Width = 26, Left = 262, Top = 142 };
@@ -190,7 +190,7 @@ namespace MineTec.CommunicationModule
             {
                 info = new QrcodeInFo();
                 var reqResult = CommunicationBLL.Manage.WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Find", _id, _appID);
-                if (reqResult.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (reqResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     info.ToDecode(reqResult.Result);            
             }
             return info;
@@ -697,7 +697,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(480, 462);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.TitleAndMinClose;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.NoMax;
             this.DZTitle = "二维码详情";
             this.Name = "QRCodeDetailForm";
             this.Opacity = 1D;

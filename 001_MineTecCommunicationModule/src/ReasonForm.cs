@@ -176,7 +176,7 @@ namespace MineTec.CommunicationModule
             SortedList<int, SessionTitleInFo> tmpList = new SortedList<int, SessionTitleInFo>();
 
             // Presets of type All appear in both the Back list and the Close list.
-            ConversationSettingManager.GetSessionTitle().FindAll(x => (x.TitleType == type || x.TitleType == SessionTitleTypeOption.All)).ForEach(x =>
+            ConversationSettingManager.GetSessionTitle().FindAll(x => (x.TitleType == type || x.TitleType == SessionTitleTypeOption.Share)).ForEach(x =>
             {
                 // A duplicate OrderIndex moves past the current largest key and is written back
                 // onto the item. For indexes 1, 1, 2, the second 1 becomes 2, and the later 2 then
@@ -207,11 +207,11 @@ namespace MineTec.CommunicationModule
 
             if (_flag == 1)
             {
-                list = GetSortedSessionTitleList(SessionTitleTypeOption.Back);
+                list = GetSortedSessionTitleList(SessionTitleTypeOption.BackSession);
             }
             if (_flag == 2)
             {
-                list = GetSortedSessionTitleList(SessionTitleTypeOption.Close);
+                list = GetSortedSessionTitleList(SessionTitleTypeOption.CloseSession);
             }
 
             // The placeholder is added only when no preset matched, so list[0] below always

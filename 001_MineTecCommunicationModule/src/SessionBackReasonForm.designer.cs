@@ -102,7 +102,7 @@ namespace MineTec.CommunicationModule
             this.CancelButton = this.Btn_Close;
             this.ClientSize = new System.Drawing.Size(326, 106);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Width;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "";
             this.Name = "SessionBackReasonForm";
             this.Opacity = 1D;

@@ -122,7 +122,7 @@ namespace MineTec.CommunicationModule
             BackColor = System.Drawing.Color.SteelBlue;
             ClientSize = new System.Drawing.Size(373, 220);
             Controls.Add(panel1);
-            DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Window;
+            DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Normal;
             DZTitle = "设置会话备注";
             Name = "SetSessionRemarkForm";
             Opacity = 1D;

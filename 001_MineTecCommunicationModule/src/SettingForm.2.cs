@@ -367,9 +367,9 @@ namespace MineTec.CommunicationModule{
 				return;
 			}
 			ListGroupControl group=null;
-			if(this.Pan_TagList.SelectedItem.ItemType==ListItemType.Group) {
+			if(this.Pan_TagList.SelectedItem.ItemType==ListItemType.ListGroup) {
 				group=this.Pan_TagList.SelectedItem as ListGroupControl;
-			} else if(this.Pan_TagList.SelectedItem.ItemType==ListItemType.Item) {
+			} else if(this.Pan_TagList.SelectedItem.ItemType==ListItemType.ListItem) {
 				group=(this.Pan_TagList.SelectedItem as ListItemControl).ContainerGroup;
 			}
 			var containerTag=group.Tag as GuestTagGroupInFo;
@@ -419,7 +419,7 @@ namespace MineTec.CommunicationModule{
 			if(listItem==null) {
 				return;
 			}
-			if(listItem.ItemType==ListItemType.Group) {
+			if(listItem.ItemType==ListItemType.ListGroup) {
 				this.Pan_TagGroupEditor.Show();
 				this.Pan_TagEditor.Hide();
 				var group=listItem.Tag as GuestTagGroupInFo;
@@ -440,7 +440,7 @@ namespace MineTec.CommunicationModule{
 					this.Cbx_IsMutexGroup.Text="设置为互斥标签";
 					this.Cbx_IsMutexGroup.Enabled=true;
 				}
-			} else if(listItem.ItemType==ListItemType.Item) {
+			} else if(listItem.ItemType==ListItemType.ListItem) {
 				this.Pan_TagEditor.Show();
 				this.Pan_TagGroupEditor.Hide();
 				var tag=listItem.Tag as GuestTagInFo;
@@ -548,7 +548,7 @@ namespace MineTec.CommunicationModule{
 		/// 下载标签模板
 		/// </summary>
 		private void Btn_DownLoadTemplate_Click(Object sender,EventArgs e) {
-			var addr=ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.售后服务,AppNameOption.Salvation,"1");
+			var addr=ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.CW,AppNameOption.CompanyWeb,"1");
 			if(String.IsNullOrEmpty(addr)) {
 				DZMessageBox.Show("无法找到[模板下载]站点的地址。","",MessageBoxButtons.OK,false);
 				return;

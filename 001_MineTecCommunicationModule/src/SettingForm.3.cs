@@ -91,28 +91,28 @@ namespace MineTec.CommunicationModule
             switch (Cmb_AllotMode.Text)
             {
                 case "不自动分配":
-                    sessionConfig.AllotMode = SessionAllotModeOption.NotAutomatic;
+                    sessionConfig.AllotMode = SessionAllotModeOption.NotAutoAllot;
                     Lbl_Description.Text = "客服从等待接待中手动接待访客";
                     break;
                 case "按当前接待量平均分配":
-                    sessionConfig.AllotMode = SessionAllotModeOption.CurAllotAverage;
+                    sessionConfig.AllotMode = SessionAllotModeOption.AverageAllot;
                     Lbl_Description.Text = "按当前时间客服接待量平均分配";
                     break;
                 case "轮询分配":
-                    sessionConfig.AllotMode = SessionAllotModeOption.RoundRobin;
+                    sessionConfig.AllotMode = SessionAllotModeOption.PollingAllot;
                     Lbl_Description.Text = "按客服等级从高到低轮询分配";
                     break;
                 case "按等级分配":
-                    sessionConfig.AllotMode = SessionAllotModeOption.LevelAllot;
+                    sessionConfig.AllotMode = SessionAllotModeOption.PrionrityAllot;
                     Lbl_Description.Text = "按客服等级分配，达到高等级客服最大接待量再分配给低等级客服";
                     break;
                 case "按当日分配量平均分配":
-                    sessionConfig.AllotMode = SessionAllotModeOption.TodayAllotAverage;
+                    sessionConfig.AllotMode = SessionAllotModeOption.DayAverageAllot;
                     Lbl_Description.Text = "按当日会话总分配量平均分配";
                     break;
             }
 
-            if (sessionConfig.AllotMode == SessionAllotModeOption.NotAutomatic)
+            if (sessionConfig.AllotMode == SessionAllotModeOption.NotAutoAllot)
             {
                 if (this.Btn_EnableAdvancedRules.Text == "停用分配规则")
                 {
@@ -139,11 +139,11 @@ namespace MineTec.CommunicationModule
         {
             switch (allotMode)
             {
-                case SessionAllotModeOption.NotAutomatic: return "不自动分配";
-                case SessionAllotModeOption.CurAllotAverage: return "按当前接待量平均分配";
-                case SessionAllotModeOption.RoundRobin: return "轮询分配";
-                case SessionAllotModeOption.LevelAllot: return "按等级分配";
-                case SessionAllotModeOption.TodayAllotAverage: return "按当日分配量平均分配";
+                case SessionAllotModeOption.NotAutoAllot: return "不自动分配";
+                case SessionAllotModeOption.AverageAllot: return "按当前接待量平均分配";
+                case SessionAllotModeOption.PollingAllot: return "轮询分配";
+                case SessionAllotModeOption.PrionrityAllot: return "按等级分配";
+                case SessionAllotModeOption.DayAverageAllot: return "按当日分配量平均分配";
                 default: return "不自动分配";
             }
         }
@@ -220,16 +220,16 @@ namespace MineTec.CommunicationModule
                 Chb_PC.IsCheck = sessionConfig.AllotPCUser;
                 switch (sessionConfig.AllotMode)
                 {
-                    case SessionAllotModeOption.NotAutomatic:
+                    case SessionAllotModeOption.NotAutoAllot:
                         Cmb_AllotMode.Text = "不自动分配";
                         break;
-                    case SessionAllotModeOption.CurAllotAverage:
+                    case SessionAllotModeOption.AverageAllot:
                         Cmb_AllotMode.Text = "平均分配";
                         break;
-                    case SessionAllotModeOption.RoundRobin:
+                    case SessionAllotModeOption.PollingAllot:
                         Cmb_AllotMode.Text = "轮休分配";
                         break;
-                    case SessionAllotModeOption.LevelAllot:
+                    case SessionAllotModeOption.PrionrityAllot:
                         Cmb_AllotMode.Text = "优先分配";
                         break;
                 }
@@ -301,8 +301,8 @@ namespace MineTec.CommunicationModule
                 {
                     case SessionAllotModeType.Custom: Chb_CustomMode.IsCheck = true; break;
                     case SessionAllotModeType.Grab: Chb_GrabMode.IsCheck = true; break;
-                    case SessionAllotModeType.Service: Chb_ServiceMode.IsCheck = true; break;
-                    case SessionAllotModeType.Marketing: Chb_MarketingMode.IsCheck = true; break;
+                    case SessionAllotModeType.Serve: Chb_ServiceMode.IsCheck = true; break;
+                    case SessionAllotModeType.Marketingt: Chb_MarketingMode.IsCheck = true; break;
                 }
                 if (sessionConfig.AdvancedAllotMode)
                 {
@@ -318,7 +318,7 @@ namespace MineTec.CommunicationModule
                     this.Tab_Rules.Enabled = false;
                     this.Btn_EnableAdvancedRules.BackColor = Color.FromArgb(56, 141, 239);
                 }
-                if (sessionConfig.AllotMode == SessionAllotModeOption.NotAutomatic)
+                if (sessionConfig.AllotMode == SessionAllotModeOption.NotAutoAllot)
                 {
                     if (this.Btn_EnableAdvancedRules.Text == "启用分配规则")
                     {
@@ -384,7 +384,7 @@ namespace MineTec.CommunicationModule
                     }
                     CitiesList.Add(province);
                 } 
-                appList = weixininfoManager.GetWeinMPInfoList().FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.DisAbled);
+                appList = weixininfoManager.GetWeinMPInfoList().FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.Stop);
                 foreach (WeiXinMPConfigInFo appInfo in appList)
                 {
                     Lbx_WeiXinUnselected.Items.Add(new ListBoxItem { Text = appInfo.Name, Id = appInfo.AppID });
@@ -411,7 +411,7 @@ namespace MineTec.CommunicationModule
                 this.Uc_BackSession.Initialize(sessionTitleList.FindAll(x => x.TitleType == SessionTitleTypeOption.BackSession), SessionTitleTypeOption.BackSession);
                 this.Uc_TransferSession.Initialize(sessionTitleList.FindAll(x => x.TitleType == SessionTitleTypeOption.TransferSession), SessionTitleTypeOption.TransferSession);
                 this.Uc_SessionRemark.Initialize(sessionTitleList.FindAll(x => x.TitleType == SessionTitleTypeOption.SessionRemark), SessionTitleTypeOption.SessionRemark);
-                this.Uc_Shared.Initialize(sessionTitleList.FindAll(x => x.TitleType == SessionTitleTypeOption.Shared), SessionTitleTypeOption.Shared);
+                this.Uc_Shared.Initialize(sessionTitleList.FindAll(x => x.TitleType == SessionTitleTypeOption.Share), SessionTitleTypeOption.Share);
                                
                 this.Tab_CloseReason.SelectedTab = tabPage3;
             }

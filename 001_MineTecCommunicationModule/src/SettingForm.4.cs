@@ -163,7 +163,7 @@ namespace MineTec.CommunicationModule
         {
             if (Chb_MarketingMode.IsCheck)
             {
-                return SessionAllotModeType.Marketing;
+                return SessionAllotModeType.Marketingt;
             }
 
             if (Chb_GrabMode.IsCheck)
@@ -173,10 +173,10 @@ namespace MineTec.CommunicationModule
 
             if (Chb_ServiceMode.IsCheck)
             {
-                return SessionAllotModeType.Service;
+                return SessionAllotModeType.Serve;
             }
 
-            return SessionAllotModeType.Default;
+            return SessionAllotModeType.Custom;
         }
         #endregion
 

@@ -133,34 +133,31 @@ namespace MineTec.CommunicationModule
                     info.MsgType = CompanyMsgTypeOption.Text;
                     info.AppID = string.Empty;
                     break;
-                case MessageEditResultType.TemplateMessage:
-                    info.Content = result.TemplateInfo.ToEncode();
-                    info.MsgType = CompanyMsgTypeOption.TemplateMessage;
+                case MessageEditResultType.Template:
+                    info.Content = result.TemplateInfo.ToEncode(CodingTypeOption.Base64);
+                    info.MsgType = CompanyMsgTypeOption.Template;
                     info.AppID = result.MediaAppID;
                     break;
-                case MessageEditResultType.MediaMaterial:
+                case MessageEditResultType.Material:
                     WeiXinMaterialInFo media = result.MediaInfo ?? result.MediaInfos[0];
                     info.AppID = result.MediaAppID;
                     switch (media.MaterialType)
                     {
-                        case MaterialTypeOption.Image:
-                            info.Content = new UploadMediaReturn { FilePath = media.MediaID, Key = media.MaterialUrl }.ToEncode();
+                        case MaterialTypeOption.image:
+                            info.Content = new UploadMediaReturn { FilePath = media.MediaID, Key = media.MaterialUrl }.ToEncode(CodingTypeOption.Base64);
                             info.MsgType = CompanyMsgTypeOption.Image;
                             break;
-                        case MaterialTypeOption.Voice:
-                            info.Content = new UploadMediaReturn { FilePath = media.MediaID, Content = media.Content, Key = media.MaterialUrl }.ToEncode();
+                        case MaterialTypeOption.voice:
+                            info.Content = new UploadMediaReturn { FilePath = media.MediaID, Content = media.Content, Key = media.MaterialUrl }.ToEncode(CodingTypeOption.Base64);
                             info.MsgType = CompanyMsgTypeOption.Voice;
                             break;
-                        case MaterialTypeOption.Video:
-                            info.Content = media.ToEncode();
+                        case MaterialTypeOption.video:
+                            info.Content = media.ToEncode(CodingTypeOption.Base64);
                             info.MsgType = CompanyMsgTypeOption.Video;
                             break;
-                        case MaterialTypeOption.Link:
-                            info.Content = media.Content;
-                            info.MsgType = CompanyMsgTypeOption.Link;
-                            break;
+                        case MaterialTypeOption.other:
                         case MaterialTypeOption.File:
-                            info.Content = media.ToEncode();
+                            info.Content = media.ToEncode(CodingTypeOption.Base64);
                             info.MsgType = CompanyMsgTypeOption.File;
                             break;
                     }
@@ -203,7 +200,7 @@ namespace MineTec.CommunicationModule
                             {
                                 MediaID=_model.FilePath,
                                 MaterialUrl=_model.Key,
-                                MaterialType=MaterialTypeOption.Image
+                                MaterialType=MaterialTypeOption.image
                             }
                         }, oitInfo.AppID);
                     }
@@ -231,7 +228,7 @@ namespace MineTec.CommunicationModule
                                 MediaID=_v_model.FilePath,
                                 Content=_v_model.Content,
                                 MaterialUrl=_v_model.Key,
-                                MaterialType=MaterialTypeOption.Voice
+                                MaterialType=MaterialTypeOption.voice
                             }
                         }, oitInfo.AppID);
                     }
@@ -241,17 +238,10 @@ namespace MineTec.CommunicationModule
                     _video_model.ToDecode(oitInfo.Content, CodingTypeOption.Base64);
                     Msg_Content.AddMediaToEditor(new List<WeiXinMaterialInFo>() { _video_model }, oitInfo.AppID);
                     break;
-                case CompanyMsgTypeOption.Link:
-                    Msg_Content.AddMediaToEditor(new WeiXinMaterialInFo()
-                    {
-                        Content = oitInfo.Content,
-                        MaterialType = MaterialTypeOption.Link
-                    });
-                    break;
                 case CompanyMsgTypeOption.File:
                     Msg_Content.AddMediaToEditor(oitInfo.Content.ToDecode<WeiXinMaterialInFo>(CodingTypeOption.Base64));
                     break;
-                case CompanyMsgTypeOption.TemplateMessage:
+                case CompanyMsgTypeOption.Template:
                     Msg_Content.AddTemplateToEditor(oitInfo.Content.ToDecode<TemplateMessageParam>(CodingTypeOption.Base64));
                     break;
             }

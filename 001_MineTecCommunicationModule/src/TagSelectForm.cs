@@ -170,7 +170,7 @@ namespace MineTec.CommunicationModule
             BackColor = Color.FromArgb(62, 62, 64);
             ClientSize = new Size(600, 400);
             Controls.Add(Pan_Main);
-            DZStyle = DZFormStyle.BlackBorder;
+            DZStyle = DZFormStyle.OnlyClose;
             DZTitle = "设置访客标签";
             Name = "TagSelectForm";
             Opacity = 1D;

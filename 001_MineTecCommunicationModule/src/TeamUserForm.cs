@@ -153,7 +153,7 @@ namespace MineTec.CommunicationModule
 				Btn_Add.Visible = true;
 				UserCard.CanRemove = true;
 			}
-			string text = (_conversation.ConversationState == ConversationState.Ready) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
+			string text = (_conversation.ConversationState == ConversationState.Waitting) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
 			if (text.Contains(ShellBllGlobal.User.UserID))
 			{
 				Btn_Quit.Visible = true;
@@ -401,7 +401,7 @@ namespace MineTec.CommunicationModule
 			((System.Windows.Forms.Control)this).BackColor = System.Drawing.Color.FromArgb(62, 62, 64);
 			((Form)this).ClientSize = new System.Drawing.Size(360, 390);
 			((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Pan_Main);
-			base.DZStyle = DZFormStyle.CloseButton;
+			base.DZStyle = DZFormStyle.OnlyClose;
 			base.DZTitle = "协作成员";
 			((System.Windows.Forms.Control)this).Name = "TeamUserForm";
 			((Form)this).Opacity = 1.0;

@@ -251,7 +251,7 @@ namespace MineTec.CommunicationModule
             this.Controls.Add(this.Btn_User);
             this.Controls.Add(this.DGV);
             this.Controls.Add(this.Btn_App);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.quanping;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Normal;
             this.DZTitle = "实时数据统计";
             this.Name = "TempDataViewForm";
             this.Opacity = 1D;

@@ -104,11 +104,11 @@ namespace MineTec.CommunicationModule
             {
                 dataUnit.CurrentData = ConversationCenter.Instance.Conversations.FindAll(
                     n =>
-                        (n.ConversationState == ConversationState.InConversation ||
-                         n.ConversationState == ConversationState.InList) && n.UserID == dataUnit.ID).Count;
+                        (n.ConversationState == ConversationState.Doing ||
+                         n.ConversationState == ConversationState.Others) && n.UserID == dataUnit.ID).Count;
                 dataUnit.CurrentNewData = ConversationCenter.Instance.Conversations.FindAll(n =>
-                    (n.ConversationState == ConversationState.InConversation ||
-                     n.ConversationState == ConversationState.InList)
+                    (n.ConversationState == ConversationState.Doing ||
+                     n.ConversationState == ConversationState.Others)
                     && n.UserID == dataUnit.ID &&
                     n.First == true).Count;
             }

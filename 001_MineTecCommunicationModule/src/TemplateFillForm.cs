@@ -203,7 +203,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = Color.FromArgb(62, 62, 64);
             this.ClientSize = new Size(800, 512);
             this.Controls.Add(this.Pan_Main);
-            this.DZStyle = DZFormStyle.Dialog;
+            this.DZStyle = DZFormStyle.OnlyClose;
             this.Name = "TemplateFillForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

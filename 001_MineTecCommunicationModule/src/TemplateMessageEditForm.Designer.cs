@@ -123,7 +123,7 @@ namespace MineTec.CommunicationModule
             this.ClientSize = new System.Drawing.Size(480, 587);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.templateEditView1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.menbhu;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "编辑模板素材（临时）";
             this.Name = "TemplateMessageEditForm";
             this.Opacity = 1D;

@@ -91,7 +91,7 @@ namespace MineTec.CommunicationModule
             WaittingGroup.Card_Click += new EventHandler<MouseEventArgs>(Cclist_Card_Click);
             WaittingGroup.Btn_ContactTitle.Text = "等待接待";
             this.WaittingGroup.MaximumSize = new System.Drawing.Size(280, 192);
-            this.WaittingGroup.GroupType =  ConversationState.Nomal;
+            this.WaittingGroup.GroupType =  ConversationState.Waitting;
             this.WaittingGroup.GroupUserID = string.Empty;
  
             MyContactGroup.Left = 0;
@@ -99,7 +99,7 @@ namespace MineTec.CommunicationModule
             MyContactGroup.Btn_TitleClick += new EventHandler<EventArgs>(MyContactGroup_Btn_TitleClick);
             MyContactGroup.Card_Click += new EventHandler<MouseEventArgs>(Cclist_Card_Click);
             MyContactGroup.Btn_ContactTitle.Text = "最近联系";
-            MyContactGroup.GroupType = ConversationState.MyOnGoing;
+            MyContactGroup.GroupType = ConversationState.Doing;
             MyContactGroup.GroupUserID = ShellBllGlobal.User.UserID;
             MyContactGroup.IsShowRecentContact = true;
             MyContactGroup.IsFromMiniMode = true;
@@ -239,11 +239,11 @@ namespace MineTec.CommunicationModule
             Conversation[] conversationArr = conversations.ToArray();
             foreach (Conversation item in conversationArr)
             {
-                if (item.ConversationState == ConversationState.Nomal)
+                if (item.ConversationState == ConversationState.Waitting)
                 {
                     WaittingGroup.AddContact(item); 
                 }
-                if (item.ConversationState == ConversationState.MyOnGoing)
+                if (item.ConversationState == ConversationState.Doing)
                 {
                     if (MyContactGroup.FindContactCardByID(item.ClientID) != null)
                     {

@@ -206,7 +206,7 @@ namespace MineTec.CommunicationModule
             }
             List<SessionTitleInFo> titles = ConversationSettingManager.GetSessionTitle();
             List<SessionTitleInFo> list = new List<SessionTitleInFo>();
-            list.AddRange(titles.FindAll(x => x.TitleType == SessionTitleTypeOption.转接));
+            list.AddRange(titles.FindAll(x => x.TitleType == SessionTitleTypeOption.TransferSession));
             list.Add(new SessionTitleInFo() { Title = "其他原因..." });
             Cmb_TransferReason.DisplayMember = "Title";
             Cmb_TransferReason.ValueMember = "Content";

@@ -210,7 +210,7 @@ namespace MineTec.CommunicationModule
                     var statos = UserManager.Instance.GetUserOnlineState(item.UserID,ref onlineState);
                     switch (statos)
                     {
-                        case MineTec.CompanyModel.UserOnlineStatusOption.Online:
+                        case MineTec.CompanyModel.UserOnlineStatusOption.OnLine:
                             {
                                 status = "在线";
                                 break;
@@ -220,7 +220,7 @@ namespace MineTec.CommunicationModule
                                 status = "忙碌";
                                 break;
                             }
-                        case MineTec.CompanyModel.UserOnlineStatusOption.Leave:
+                        case MineTec.CompanyModel.UserOnlineStatusOption.Out:
                             {
                                 status = "离开";
                                 break;
@@ -492,7 +492,7 @@ namespace MineTec.CommunicationModule
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(366, 380);
             this.Controls.Add(this.Pan);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.FixedDialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "客服选择";
             this.Name = "UserSelectForm";
             this.Opacity = 1D;

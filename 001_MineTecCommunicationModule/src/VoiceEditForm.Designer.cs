@@ -234,7 +234,7 @@ namespace MineTec.CommunicationModule
             this.Controls.Add(this.Cmb_Group);
             this.Controls.Add(this.Pan_Left);
             this.Controls.Add(this.Txb_Name);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.FixedSingleAndMinimize;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.NoMax;
             this.Name = "VoiceEditForm";
             this.Opacity = 1;
             this.ShowInTaskbar = false;

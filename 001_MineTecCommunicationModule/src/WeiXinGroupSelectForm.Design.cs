@@ -135,7 +135,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(250, 363);
             this.Controls.Add(this.Pan_Main);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "选择微信分组";
             this.Name = "WeiXinGroupSelectForm";
             this.Opacity = 1D;

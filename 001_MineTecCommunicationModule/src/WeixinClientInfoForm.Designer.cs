@@ -468,7 +468,7 @@ namespace MineTec.CommunicationModule
             this.BackColor = System.Drawing.Color.SteelBlue;
             this.ClientSize = new System.Drawing.Size(500, 437);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.DefaultStyleShowNoTitle;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.None;
             this.DZTitle = "微信访客信息";
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "WeixinClientInfoForm";

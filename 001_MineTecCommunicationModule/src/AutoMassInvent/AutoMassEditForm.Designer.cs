@@ -405,7 +405,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(360, 555);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.CloseStyle;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "AutoMassEditForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

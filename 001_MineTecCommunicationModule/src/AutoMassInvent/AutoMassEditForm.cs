@@ -235,11 +235,11 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             }
             switch (Model.MsgType)
             {
-                case CompanyMsgTypeOption.TextMessage:
+                case CompanyMsgTypeOption.Text:
                     string htmlText = CommunicationBLL.Manage.ConvertWeiXinMessage.ReplaceWXSymbol(Model.MessageContent);
                     this.Msg_Content.HtmlText = htmlText;
                     break;
-                case CompanyMsgTypeOption.ImageMessage:
+                case CompanyMsgTypeOption.Image:
                     UploadMediaReturn imaData = new UploadMediaReturn();
                     imaData.ToDecode(Model.MessageContent, CodingTypeOption.Base64);
                     if (imaData.FilePath.Contains("."))
@@ -260,13 +260,13 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                         {
                             MediaID = imaData.FilePath,
                             MaterialUrl = imaData.Key,
-                            MaterialType = MaterialTypeOption.ImageMaterial
+                            MaterialType = MaterialTypeOption.image
                         };
                         Msg_Content.AddMediaToEditor(imageMIF);
                     }
                     #endregion
                     break;
-                case CompanyMsgTypeOption.voiceMessage:
+                case CompanyMsgTypeOption.Voice:
                     UploadMediaReturn voiceData = new UploadMediaReturn();
                     voiceData.ToDecode(Model.MessageContent, CodingTypeOption.Base64);
                     if (voiceData.FilePath.Contains("."))
@@ -288,13 +288,13 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                             MediaID = voiceData.FilePath,
                             Content = voiceData.Content,
                             MaterialUrl = voiceData.Key,
-                            MaterialType = MaterialTypeOption.VioceMaterial
+                            MaterialType = MaterialTypeOption.voice
                         };
                         Msg_Content.AddMediaToEditor(voiceMIF);
                     }
                     #endregion
                     break;
-                case CompanyMsgTypeOption.VideoMessage:
+                case CompanyMsgTypeOption.Video:
                     VideoMessageTemplateModel videoMTM = new VideoMessageTemplateModel();
                     videoMTM.ToDecode(Model.MessageContent, CodingTypeOption.Base64);
                     WeiXinMaterialInFo videoMateMIF = new WeiXinMaterialInFo()
@@ -302,15 +302,15 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                         MediaID = string.Empty,
                         Content = videoMTM.ToJson<VideoMessageTemplateModel>(),
                         MaterialUrl = string.Empty,
-                        MaterialType = MaterialTypeOption.VideoMaterial
+                        MaterialType = MaterialTypeOption.video
                     };
                     Msg_Content.AddMediaToEditor(videoMateMIF);
                     break;
-                case CompanyMsgTypeOption.ImageTextMessage:
+                case CompanyMsgTypeOption.News:
                     WeiXinMaterialInFo imageTextMIF = new WeiXinMaterialInFo()
                     {
                         Content = Model.MessageContent,
-                        MaterialType = MaterialTypeOption.ImageTextMaterial
+                        MaterialType = MaterialTypeOption.news
                     };
                     Msg_Content.AddMediaToEditor(imageTextMIF);
                     break;
@@ -325,7 +325,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             if (Model == null) 
             {
                 Model = new AutoMassTaskInfo();
-                Model.Status = AutoMassTaskStatusOption.Normal;
+                Model.Status = AutoMassTaskStatusOption.Wait;
             }
             Model.SendTimeHour = this.Time_Hour.Value;
             Model.SendTimeMinute = this.Time_Min.Value;
@@ -343,9 +343,9 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             {
                 case MessageEditResultType.Text:
                     Model.MessageContent = Msg_Content.EditResult.Text;
-                    Model.MsgType = CompanyMsgTypeOption.TextMessage;
+                    Model.MsgType = CompanyMsgTypeOption.Text;
                     break;
-                case MessageEditResultType.Img:
+                case MessageEditResultType.Image:
                     string imgType = Msg_Content.EditResult.Path;
                     if (string.IsNullOrEmpty(imgType))
                     {
@@ -353,7 +353,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     }
                     UploadMediaReturn imgMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(imgType, Model.AppID);
                     Model.MessageContent = imgMediaReturn.ToEncode(CodingTypeOption.Base64);
-                    Model.MsgType = CompanyMsgTypeOption.ImageMessage;
+                    Model.MsgType = CompanyMsgTypeOption.Image;
                     break;
                 case MessageEditResultType.Voice:
                     string voiceType = Msg_Content.EditResult.Path;
@@ -363,9 +363,9 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     }
                     UploadMediaReturn voiceMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(voiceType, Model.AppID);
                     Model.MessageContent = voiceMediaReturn.ToEncode(CodingTypeOption.Base64);
-                    Model.MsgType = CompanyMsgTypeOption.voiceMessage;
+                    Model.MsgType = CompanyMsgTypeOption.Voice;
                     break;
-                case MessageEditResultType.ImageText:
+                case MessageEditResultType.Video:
                     string imageTextType = Msg_Content.EditResult.Path;
                     if (string.IsNullOrEmpty(imageTextType))
                     {
@@ -373,11 +373,11 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     }
                     UploadMediaReturn imageTextMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(imageTextType, Model.AppID);
                     Model.MessageContent = imageTextMediaReturn.Content;
-                    Model.MsgType = CompanyMsgTypeOption.VideoMessage;
+                    Model.MsgType = CompanyMsgTypeOption.Video;
                     break;
                 case MessageEditResultType.Template:
                     Model.MessageContent = Msg_Content.EditResult.TemplateInfo.ToEncode(CodingTypeOption.Base64);
-                    Model.MsgType = CompanyMsgTypeOption.TemplateMessage;
+                    Model.MsgType = CompanyMsgTypeOption.Template;
                     break;
                 case MessageEditResultType.File:
                     string fileType = Msg_Content.EditResult.Path;
@@ -398,9 +398,9 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     string sendFileContent = getSendFileContent(name, title, format, length, contentUrl);
                     //发送文件消息
                     Model.MessageContent = sendFileContent;
-                    Model.MsgType = CompanyMsgTypeOption.FileMessage;
+                    Model.MsgType = CompanyMsgTypeOption.File;
                     break;
-                case MessageEditResultType.ImageTextAPI:
+                case MessageEditResultType.Material:
                     WeiXinMaterialInFo imageApiMediaReturn = Msg_Content.EditResult.MediaInfo;
                     if (imageApiMediaReturn == null)
                     {
@@ -408,17 +408,17 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     }
                     switch (imageApiMediaReturn.MaterialType)
                     {
-                        case MaterialTypeOption.ImageMaterial:
-                        case MaterialTypeOption.ThumbMaterial:
+                        case MaterialTypeOption.image:
+                        case MaterialTypeOption.thumb:
                             UploadMediaReturn oldImageReturn = new WeiXinModel.ReturnModel.UploadMediaReturn()
                             {
                                 FilePath = imageApiMediaReturn.MediaID,
                                 Key = imageApiMediaReturn.MaterialUrl
                             };
                             Model.MessageContent = oldImageReturn.ToEncode(CodingTypeOption.Base64);
-                            Model.MsgType = CompanyMsgTypeOption.ImageMessage;
+                            Model.MsgType = CompanyMsgTypeOption.Image;
                             break;
-                        case MaterialTypeOption.VioceMaterial:
+                        case MaterialTypeOption.voice:
                             UploadMediaReturn oldVoiceReturn = new WeiXinModel.ReturnModel.UploadMediaReturn()
                             {
                                 FilePath = imageApiMediaReturn.MediaID,
@@ -426,17 +426,17 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                                 Key = imageApiMediaReturn.MaterialUrl
                             };
                             Model.MessageContent = oldVoiceReturn.ToEncode(CodingTypeOption.Base64);
-                            Model.MsgType = CompanyMsgTypeOption.voiceMessage;
+                            Model.MsgType = CompanyMsgTypeOption.Voice;
                             break;
-                        case MaterialTypeOption.VideoMaterial:
+                        case MaterialTypeOption.video:
                             VideoMessageTemplateModel newVideoTemplateModel = new VideoMessageTemplateModel();
                             newVideoTemplateModel.ToEntity<VideoMessageTemplateModel>(imageApiMediaReturn.Content);
                             Model.MessageContent = newVideoTemplateModel.ToEncode(CodingTypeOption.Base64);
-                            Model.MsgType = CompanyMsgTypeOption.VideoMessage;
+                            Model.MsgType = CompanyMsgTypeOption.Video;
                             break;
-                        case MaterialTypeOption.ImageTextMaterial:
+                        case MaterialTypeOption.news:
                             Model.MessageContent = imageApiMediaReturn.Content;
-                            Model.MsgType = CompanyMsgTypeOption.ImageTextMessage;
+                            Model.MsgType = CompanyMsgTypeOption.News;
                             break;
                         default: break;
                     }

@@ -75,7 +75,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         /// </summary>
         void Btn_Option_Click(object sender, EventArgs e)
         {
-            if (Model.Status == AutoMassTaskStatusOption.未开启)
+            if (Model.Status == AutoMassTaskStatusOption.Stop)
             {
                 Menu_Option.Items[0].Visible = false;
                 Menu_Option.Items[1].Visible = true;
@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             string minuteStr = Model.SendTimeMinute > 9 ? Model.SendTimeMinute.ToString() : string.Format("0{0}", Model.SendTimeMinute);
             Lab_Time.Text = string.Format("{0}:{1}", hourStr, minuteStr);
             // Every status other than 未开启 shows the switch as on.
-            Switcher.SwitchOn = Model.Status == AutoMassTaskStatusOption.未开启 ? false : true;
+            Switcher.SwitchOn = Model.Status == AutoMassTaskStatusOption.Stop ? false : true;
             Lab_Content.Text = getDisplayContent(Model.MsgType, Model.MessageContent);
             Lab_SendCount.Text = Model.SendTotalCount.ToString();
             Lab_ClientCount.Text = Model.SendCompleteCount.ToString();
@@ -126,13 +126,13 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         {
             switch (msgType)
             {
-                case CompanyMsgTypeOption.文本消息: return content;
-                case CompanyMsgTypeOption.图片素材: return "图片素材";
-                case CompanyMsgTypeOption.音频素材: return "音频素材";
-                case CompanyMsgTypeOption.视频素材: return "视频素材";
-                case CompanyMsgTypeOption.图文素材: return "图文素材";
-                case CompanyMsgTypeOption.模板消息: return "模板消息";
-                case CompanyMsgTypeOption.文件: return "文件";
+                case CompanyMsgTypeOption.Text: return content;
+                case CompanyMsgTypeOption.Image: return "图片素材";
+                case CompanyMsgTypeOption.Voice: return "音频素材";
+                case CompanyMsgTypeOption.Video: return "视频素材";
+                case CompanyMsgTypeOption.News: return "图文素材";
+                case CompanyMsgTypeOption.Template: return "模板消息";
+                case CompanyMsgTypeOption.File: return "文件";
                 default: return string.Empty;
 
             }
@@ -171,16 +171,16 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 string result = string.Empty;
                 switch (Model.Status)
                 {
-                    case AutoMassTaskStatusOption.发送失败:
-                    case AutoMassTaskStatusOption.启动:
-                    case AutoMassTaskStatusOption.暂停:
+                    case AutoMassTaskStatusOption.Loser:
+                    case AutoMassTaskStatusOption.Wait:
+                    case AutoMassTaskStatusOption.Stop:
                         DateTime sendTime = DateTime.Now.Date.AddHours(Model.SendTimeHour).AddMinutes(Model.SendTimeMinute);
                         // A non-negative span means the last send happened today, counted from
                         // midnight.
                         TimeSpan span = Model.LastSendTime - DateTime.Now.Date;
                         if (span.TotalMinutes >= 0)
                         {
-                            if (Model.Status == AutoMassTaskStatusOption.发送失败)
+                            if (Model.Status == AutoMassTaskStatusOption.Loser)
                             {
                                 result = string.Format("发送失败     {0}", Model.SendResult);
                             }
@@ -206,10 +206,10 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                             }
                         }
                         break;
-                    case AutoMassTaskStatusOption.正在发送:
+                    case AutoMassTaskStatusOption.Sending:
                         result = "发送中";
                         break;
-                    case AutoMassTaskStatusOption.未开启:
+                    case AutoMassTaskStatusOption.Stop:
                         result = "停止发送";
                         break;
                 }

@@ -267,7 +267,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 Name = "全部公众号",
                 AppID = "0",
             });
-            acountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.WAPI && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Enable));
+            acountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
             this.Cmb_App.DataSource = acountList;
             this.Cmb_App.DisplayMember = "Name";
 
@@ -277,7 +277,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 Name = "全部公众号",
                 AppID = "0",
             });
-            acountList2.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.WAPI));
+            acountList2.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown));
             this.Cmb_AppForResult.DataSource = acountList2;
             this.Cmb_AppForResult.DisplayMember = "Name";
             this.Cmb_AppForResult.Text = "全部公众号";
@@ -415,7 +415,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     break;
 
                 case AutoMassOptionType.Start:
-                    e.Model.Status = AutoMassTaskStatusOption.NotSendAnyThing;
+                    e.Model.Status = AutoMassTaskStatusOption.Wait;
                     manager.SetAutoMassMessge(new List<AutoMassTaskInfo>() { e.Model });
                     loadData(manager.GetAutoMassMessage(true), false);
                     break;

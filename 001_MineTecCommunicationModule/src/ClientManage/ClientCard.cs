@@ -494,7 +494,7 @@ namespace MineTec.CommunicationModule.ClientManage
                         {
                             switch (_guestInfo.GuestType)
                             {
-                                case GuestTypeOption.WebApp:
+                                case GuestTypeOption.WeiXinWeb:
                                     _headImg = new Bitmap(Resources.DefaultPhoto_WebApp, _headerWidth, _headerWidth);
                                     break;
                                 case GuestTypeOption.SmallApp:

@@ -124,7 +124,7 @@ namespace MineTec.CommunicationModule.ClientManage
                             }
                             switch (cvs.SessionType)
                             {
-                                case SessionTypeOption.WebApp:
+                                case SessionTypeOption.WeiXinWebApp:
                                     _headImg = new Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 case SessionTypeOption.SmallApp:

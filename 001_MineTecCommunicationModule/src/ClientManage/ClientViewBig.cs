@@ -556,36 +556,36 @@ namespace MineTec.CommunicationModule.ClientManage
             Conversation conver = new Conversation(clientInfo, appID);
             switch (conver.VisitorType)
             {
-                case VisitorType.本次会话:
+                case VisitorType.None:
                     return null;
-                case VisitorType.再次来访:
+                case VisitorType.Visit:
                     return Resources.来访;
-                case VisitorType.再次邀请:
+                case VisitorType.Invent:
                      return Resources.邀请;
-                case VisitorType.首次回退:
+                case VisitorType.Back:
                     return Resources.退回;
-                case VisitorType.首次会话:
+                case VisitorType.First:
                     return Resources.首次;
-                case VisitorType.代人接待:
+                case VisitorType.Replace:
                     return Resources.代接;
-                case VisitorType.留言:
+                case VisitorType.LeaveMessage:
                     return Resources.留言;
-                case VisitorType.错失:
+                case VisitorType.Miss:
                     return Resources.错失;
-               case VisitorType.有效:
+               case VisitorType.Valid:
                     return  Resources.有效;
-                case VisitorType.取关:
+                case VisitorType.Invalid:
                     // Unsubscribed followers get one of two images depending on Block.
                     if (clientInfo.Block == false)
                     {
                         return Resources.未关注;
                     }
                     return Resources.取关;
-                case VisitorType.未知:
+                case VisitorType.None:
                     return Resources.仅访问;
-                case VisitorType.未应答:
+                case VisitorType.NoRespond:
                     return Resources.未应答;
-                case VisitorType.未沟通:
+                case VisitorType.NoContact:
                     return Resources.未沟通;
                 default:
                     return null;
@@ -637,7 +637,7 @@ namespace MineTec.CommunicationModule.ClientManage
         /// </summary>
         private bool canShowWeixinGroup(WeiXinMPConfigInFo appInfo, WeiXinClientInFo clientInfo)
         {
-            if (appInfo == null || appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.微店)
+            if (appInfo == null || appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Business)
             {
                 return false;
             }

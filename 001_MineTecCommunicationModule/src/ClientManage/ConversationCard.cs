@@ -256,37 +256,37 @@ namespace MineTec.CommunicationModule.ClientManage
             // type label shows an empty string.
             switch ((SessionSourceOption)this.Model.SessionSource)
             {
-                case SessionSourceOption.Unknow:
+                case SessionSourceOption.Unknown:
                     {
                         source = "未知会话";
                         break;
                     }
-                case SessionSourceOption.GuestLaunch:
+                case SessionSourceOption.ClientOpenSession:
                     {
                         source = "访客发起";
                         break;
                     }
-                case SessionSourceOption.AdminLaunch:
+                case SessionSourceOption.UserOpenSession:
                     {
                         source = "客服发起";
                         break;
                     }
-                case SessionSourceOption.SystemLaunch:
+                case SessionSourceOption.SystemOpenSession:
                     {
                         source = "系统发起";
                         break;
                     }
-                case SessionSourceOption.AutoInvite:
+                case SessionSourceOption.AutoInviteGuestSession:
                     {
                         source = "自动邀约";
                         break;
                     }
-                case SessionSourceOption.ForceInvite:
+                case SessionSourceOption.CoerceInviteGuestSession:
                     {
                         source = "强制邀请";
                         break;
                     }
-                case SessionSourceOption.MassInvite:
+                case SessionSourceOption.MassInviteGuestSession:
                     {
                         source = "群发邀请";
                         break;

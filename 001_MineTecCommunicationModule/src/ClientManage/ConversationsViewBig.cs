@@ -265,8 +265,8 @@ namespace MineTec.CommunicationModule.ClientManage
         {
             // Counts are taken by ActionType. Messages of any other action type appear in neither
             // count.
-            int clientMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.ClientMessage).Count;
-            int serviceMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.ServiceMessage).Count;
+            int clientMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.ReceiveMessage).Count;
+            int serviceMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.SendMessage).Count;
             TimeSpan span1 = TimeSpan.FromMilliseconds(session.Duration);
 
             // Duration is divided by 60 and rounded with the n0 format. For example, 170 gives
@@ -669,7 +669,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 Task.DoAsyncTask(new TaskInvoker(() =>
                 {
                     RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Find", qrCodeID, _fouresCard.Model.AppID);
-                    if (result.ResultCodeRefer == RequestResultCodeRefer.成功)
+                    if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         info = new QrcodeInFo();
                         // The JSON result is decoded into a new QrcodeInFo and cached before the

@@ -46,7 +46,7 @@ namespace MineTec.CommunicationModule.ClientManage
             
             var filter = new FilterConfigInFo
             {
-                FilterConfigType = FilterConfigTypeOption.SearchFilter,
+                FilterConfigType = FilterConfigTypeOption.Guest,
                 BelongUserID = Chb_Share.IsCheck ? string.Empty : ShellBllGlobal.User.UserID,
                 CreateUserID = ShellBllGlobal.User.UserID,
                 IsShare = Chb_Share.IsCheck,
@@ -74,7 +74,7 @@ namespace MineTec.CommunicationModule.ClientManage
 
         private string EncodeFilter(GuestFileterParam filter)
         {
-            return filter.ToEncode(CodingTypeOption.JavaScriptSerializer);
+            return filter.ToEncode(CodingTypeOption.Json);
         }
 
         protected override void Dispose(bool disposing)

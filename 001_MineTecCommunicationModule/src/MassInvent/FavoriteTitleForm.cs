@@ -207,7 +207,7 @@ namespace MineTec.CommunicationModule.MassInvent
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(452, 171);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Rect;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "FavoriteTitleForm";
             this.Opacity = 1D;
             this.Text = "FavoriteTitleForm";

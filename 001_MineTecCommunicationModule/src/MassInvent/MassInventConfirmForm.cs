@@ -119,7 +119,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 FilterRemark = Lab_FilterText.Text,
                 Status = false,
                 AppID = _editResult.MediaAppID,
-                MsgType = CompanyMsgTypeOption.批量邀请
+                MsgType = CompanyMsgTypeOption.Template
             };
             return task;
         }
@@ -182,7 +182,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     var rst = _massMessageManager.SendMassMessage(task);
                     if (!rst)
                     {
-                        task.Status = SendMassStatusOption.SendFailed;
+                        task.Status = SendMassStatusOption.Loser;
                         _massMessageManager.SetWeiXinTask(task);
                         SetTaskStatus(task.AppID, false);
                     }
@@ -216,11 +216,11 @@ namespace MineTec.CommunicationModule.MassInvent
             switch (_editResult.Type)
             {
                 case MessageEditResultType.Text:
-                    msgType = MsgTypeOption.Text;
+                    msgType = MsgTypeOption.text;
                     messageContent = _editResult.Text;
                     break;
                 case MessageEditResultType.Image://需要上传
-                    msgType = MsgTypeOption.Image;
+                    msgType = MsgTypeOption.image;
                     string path = _editResult.Path;
                     if (string.IsNullOrEmpty(path))
                     {
@@ -229,8 +229,8 @@ namespace MineTec.CommunicationModule.MassInvent
                     UploadMediaReturn rst = UploadMedia(path, appid);
                     messageContent = rst.ToEncode();
                     break;
-                case MessageEditResultType.Audio:
-                    msgType = MsgTypeOption.Voice;
+                case MessageEditResultType.Voice:
+                    msgType = MsgTypeOption.voice;
                     path = _editResult.Path;
                     if (string.IsNullOrEmpty(path))
                     {
@@ -239,7 +239,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     rst = UploadMedia(path, appid);
                     messageContent = rst.ToEncode();
                     break;
-                case MessageEditResultType.Game:
+                case MessageEditResultType.Material:
                     WeiXinMaterialInFo game = _editResult.MediaInfo;
                     if (game == null)
                     {
@@ -248,8 +248,8 @@ namespace MineTec.CommunicationModule.MassInvent
 
                     switch (game.MaterialType)
                     {
-                        case MaterialTypeOption.图文:
-                        case MaterialTypeOption.多图文:
+                        case MaterialTypeOption.news:
+                        case MaterialTypeOption.news:
                             string imgurl;
                             if (appid == MsgEditor.AppID)
                             {
@@ -261,15 +261,15 @@ namespace MineTec.CommunicationModule.MassInvent
                                 rst = UploadMedia(imgurl, appid);
                             }
                             messageContent = rst.ToEncode();
-                            msgType = MsgTypeOption.Image;
+                            msgType = MsgTypeOption.image;
                             break;
-                        case MaterialTypeOption.语音:
+                        case MaterialTypeOption.voice:
                             string audUrl = DownloadManager.GetVoiceByKey(_editResult.MediaAppID, game.MaterialUrl);
                             rst = UploadMedia(audUrl, appid);
                             messageContent = rst.ToEncode();
-                            msgType = MsgTypeOption.Voice;
+                            msgType = MsgTypeOption.voice;
                             break;
-                        case MaterialTypeOption.视频:
+                        case MaterialTypeOption.video:
                             VideoMessageTemplateModel vedTemplate = new VideoMessageTemplateModel();
                             if (appid == MsgEditor.AppID)
                             {
@@ -292,15 +292,15 @@ namespace MineTec.CommunicationModule.MassInvent
                                 messageContent = vtop2.ToEncode();
                             }
 
-                            msgType = MsgTypeOption.Video;
+                            msgType = MsgTypeOption.video;
                             break;
-                        case MaterialTypeOption.卡片:
+                        case MaterialTypeOption.Cards:
                             messageContent = game.Content;
-                            msgType = MsgTypeOption.WXCard;
+                            msgType = MsgTypeOption.wxcard;
                             break;
-                        case MaterialTypeOption.小程序:
+                        case MaterialTypeOption.MiniprogramPage:
                             messageContent = game.Content;
-                            msgType = MsgTypeOption.SmallApp;
+                            msgType = MsgTypeOption.miniprogrampage;
                             break;
                         default:
                             break;
@@ -730,7 +730,7 @@ namespace MineTec.CommunicationModule.MassInvent
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(640, 600);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Onlyedit;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "发送任务确认";
             this.ForeColor = System.Drawing.SystemColors.ControlText;
             this.Name = "MassInventConfirmForm";

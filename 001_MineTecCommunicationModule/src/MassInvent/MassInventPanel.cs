@@ -205,7 +205,7 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             try
             {
-                return WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.代公众号 && n.WeiXinMPType != WeiXinMPConfigTypeOption.订阅号 && n.WeiXinMPType != WeiXinMPConfigTypeOption.公众号 && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthFinish || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthWaiting))[0].AppID;
+                return WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe && n.WeiXinMPType != WeiXinMPConfigTypeOption.SubscribeCertified && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.NotActive))[0].AppID;
             }
             catch (Exception ex)
             { }
@@ -469,7 +469,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     // New favourites get the 计数器类型 type and are owned by the current user; init
                     // filters on exactly these two values when loading favourites.
                     FilterConfigInFo filter = new FilterConfigInFo();
-                    filter.FilterConfigType = FilterConfigTypeOption.计数器类型;
+                    filter.FilterConfigType = FilterConfigTypeOption.CustomMass;
                     filter.BelongUserID = ShellBllGlobal.User.UserID;
                     filter.CreateUserID = ShellBllGlobal.User.UserID;
                     filter.TickTime = 0;
@@ -587,7 +587,7 @@ namespace MineTec.CommunicationModule.MassInvent
             var filters = new List<FilterConfigInFo>();
             foreach (FilterConfigInFo f in list)
             {
-                if (f.FilterConfigType == FilterConfigTypeOption.计数器类型 && f.BelongUserID == ShellBllGlobal.User.UserID)
+                if (f.FilterConfigType == FilterConfigTypeOption.CustomMass && f.BelongUserID == ShellBllGlobal.User.UserID)
                 {
                     filters.Add(f);
                 }
@@ -706,21 +706,21 @@ namespace MineTec.CommunicationModule.MassInvent
             switch (description)
             {
                 case "有效沟通":
-                    return GuestSubscribeTypeOption.有效沟通;
+                    return GuestSubscribeTypeOption.All;
                 case "首次访问":
-                    return GuestSubscribeTypeOption.首次访问;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case "来访访客":
-                    return GuestSubscribeTypeOption.来访访客;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case "留言访客":
-                    return GuestSubscribeTypeOption.留言访客;
+                    return GuestSubscribeTypeOption.GuestMessage;
                 case "访客类型":
-                    return GuestSubscribeTypeOption.全部;
+                    return GuestSubscribeTypeOption.All;
                 case "错失访客":
-                    return GuestSubscribeTypeOption.错失访客;
+                    return GuestSubscribeTypeOption.MissGuest;
                 case "邀请访客":
-                    return GuestSubscribeTypeOption.邀请访客;
+                    return GuestSubscribeTypeOption.InviteGuest;
                 default:
-                    return GuestSubscribeTypeOption.未知;
+                    return GuestSubscribeTypeOption.NoSubscribe;
             }
         }
 
@@ -731,19 +731,19 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             switch (guestSubscribe)
             {
-                case GuestSubscribeTypeOption.有效沟通:
+                case GuestSubscribeTypeOption.All:
                     return "有效沟通";
-                case GuestSubscribeTypeOption.首次访问:
+                case GuestSubscribeTypeOption.GuestSubscribe:
                     return "首次访问";
-                case GuestSubscribeTypeOption.来访访客:
+                case GuestSubscribeTypeOption.GuestSubscribe:
                     return "来访访客";
-                case GuestSubscribeTypeOption.留言访客:
+                case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
-                case GuestSubscribeTypeOption.全部:
+                case GuestSubscribeTypeOption.All:
                     return "访客类型";
-                case GuestSubscribeTypeOption.错失访客:
+                case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
-                case GuestSubscribeTypeOption.邀请访客:
+                case GuestSubscribeTypeOption.InviteGuest:
                     return "邀请访客";
                 default:
                     return string.Empty;
@@ -759,22 +759,22 @@ namespace MineTec.CommunicationModule.MassInvent
             string result = string.Empty;
             switch (type)
             {
-                case GuestSourceTypeOption.全部:
+                case GuestSourceTypeOption.All:
                     result = "全部";
                     break;
-                case GuestSourceTypeOption.搜索公众号关注:
+                case GuestSourceTypeOption.DefaultSubscribe:
                     result = "搜索公众号或蓝色字关注";
                     break;
-                case GuestSourceTypeOption.默认二维码:
+                case GuestSourceTypeOption.DefaultQrcode:
                     result = "默认二维码";
                     break;
-                case GuestSourceTypeOption.渠道二维码:
+                case GuestSourceTypeOption.Qrcode:
                     result = "渠道二维码";
                     break;
-                case GuestSourceTypeOption.粉丝海报:
+                case GuestSourceTypeOption.GuestQrcode:
                     result = "粉丝海报";
                     break;
-                case GuestSourceTypeOption.按来源名称查询:
+                case GuestSourceTypeOption.SoruceName:
                     result = "按来源名称查询";
                     break;
             }
@@ -786,26 +786,26 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private GuestSourceTypeOption ParseGuestSourceTypeOption(string type)
         {
-            GuestSourceTypeOption result = GuestSourceTypeOption.全部;
+            GuestSourceTypeOption result = GuestSourceTypeOption.All;
             switch (type)
             {
                 case "全部":
-                    result = GuestSourceTypeOption.全部;
+                    result = GuestSourceTypeOption.All;
                     break;
                 case "搜索公众号或蓝色字关注":
-                    result = GuestSourceTypeOption.搜索公众号关注;
+                    result = GuestSourceTypeOption.DefaultSubscribe;
                     break;
                 case "默认二维码":
-                    result = GuestSourceTypeOption.默认二维码;
+                    result = GuestSourceTypeOption.DefaultQrcode;
                     break;
                 case "渠道二维码":
-                    result = GuestSourceTypeOption.渠道二维码;
+                    result = GuestSourceTypeOption.Qrcode;
                     break;
                 case "粉丝海报":
-                    result = GuestSourceTypeOption.粉丝海报;
+                    result = GuestSourceTypeOption.GuestQrcode;
                     break;
                 case "按来源名称查询":
-                    result = GuestSourceTypeOption.按来源名称查询;
+                    result = GuestSourceTypeOption.SoruceName;
                     break;
             }
             return result;
@@ -895,7 +895,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 {
                     if (AuthMange.CanViewFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.独立型)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Duty)
                             param.UserID = (string.Empty);
                         else
                             param.UserID = (UserManager.Instance.GetFriendsIDStr() + ShellBllGlobal.User.UserID);
@@ -982,11 +982,11 @@ namespace MineTec.CommunicationModule.MassInvent
             // one item.
             GuestSourceTypeOption type = ParseGuestSourceTypeOption(Cmb_ClientSource.Text);
             param.SourceType = type;
-            if (param.SourceType == GuestSourceTypeOption.按来源名称查询)
+            if (param.SourceType == GuestSourceTypeOption.SoruceName)
             {
                 param.QrcodeTitle = Txb_ChannelName.Text.Trim();
             }
-            if (type == GuestSourceTypeOption.渠道二维码)
+            if (type == GuestSourceTypeOption.Qrcode)
             {
                 List<object> lst = MPG_Fans.GetResult();
                 if (lst.Count == 1)
@@ -996,7 +996,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     param.QrcodeTitle = qr.Title;
                 }
             }
-            if (type == GuestSourceTypeOption.粉丝海报)
+            if (type == GuestSourceTypeOption.GuestQrcode)
             {
                 List<object> lst = MPG_Fans.GetResult();
                 if (lst.Count == 1)
@@ -1104,7 +1104,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 string id = appIDArry[i];
                 // Only accounts with finished authorization that are not of type 代公众号 are
                 // restored, a narrower set than getDefaultAppID accepts.
-                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(x => x.AppID == id && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthFinish && x.WeiXinMPType != WeiXinMPConfigTypeOption.代公众号);
+                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(x => x.AppID == id && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown);
                 if (app != null)
                 {
                     appList.Add(app);
@@ -1131,15 +1131,15 @@ namespace MineTec.CommunicationModule.MassInvent
 
             // The source text is set first; for 全部 it is decided again below from QrcodeID.
             Cmb_ClientSource.Text = ParseGuestSourceTypeOption(param.SourceType);
-            if (param.SourceType == GuestSourceTypeOption.渠道二维码)
+            if (param.SourceType == GuestSourceTypeOption.Qrcode)
             {
                 MPG_Fans.AddItems(new List<object>() { new QrcodeInFo() { SceneID = param.QrcodeID, Title = param.QrcodeTitle } });
             }
-            if (param.SourceType == GuestSourceTypeOption.粉丝海报)
+            if (param.SourceType == GuestSourceTypeOption.GuestQrcode)
             {
                 MPG_Fans.AddItems(new List<object>() { new QrcodeTemplateInFo() { ID = param.QrcodeID, Name = param.QrcodeTitle } });
             }
-            if (param.SourceType == GuestSourceTypeOption.按来源名称查询)
+            if (param.SourceType == GuestSourceTypeOption.SoruceName)
             {
                 Txb_ChannelName.Text = param.QrcodeTitle;
                 Lab_ChannelName.Visible = true;
@@ -1148,7 +1148,7 @@ namespace MineTec.CommunicationModule.MassInvent
             // Source 全部 is decoded further from QrcodeID. "ALL", "scansubscribe" and "subscribe"
             // select the matching default entries. Any other non-empty ID that has a title is
             // shown as a channel QR code, and everything else falls back to "访客来源".
-            if (param.SourceType == GuestSourceTypeOption.全部)
+            if (param.SourceType == GuestSourceTypeOption.All)
             {
                 if (param.QrcodeID == "ALL")
                 {

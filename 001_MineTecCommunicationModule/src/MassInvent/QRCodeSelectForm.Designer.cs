@@ -284,7 +284,7 @@ namespace MineTec.CommunicationModule.MassInvent
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(800, 605);
             this.Controls.Add(this.pan);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.Dialog;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "QRCodeSelectForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

@@ -197,9 +197,9 @@ namespace MineTec.CommunicationModule.MassInvent
 
             ListCode.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
             if (_isFansCode)
-                ListCode.AddRange(Manager.GetMediaGroup(_appid, WeiXinModel.MaterialTypeOption.FansCode));
+                ListCode.AddRange(Manager.GetMediaGroup(_appid, WeiXinModel.MaterialTypeOption.GuestQrcode));
             else
-                ListCode.AddRange(Manager.GetMediaGroup(_appid, WeiXinModel.MaterialTypeOption.ChannelCode));
+                ListCode.AddRange(Manager.GetMediaGroup(_appid, WeiXinModel.MaterialTypeOption.Qrcode));
 
             #endregion
 
@@ -211,7 +211,7 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             List<WeiXinMPConfigInFo> serverlist = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();//公众号类型
             //筛选,是否是服务号和企业号
-            if (serverlist.Exists(n => n.AppID == _appid && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServiceAccount || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseAccount)))
+            if (serverlist.Exists(n => n.AppID == _appid && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseWeiXin)))
             {
                 return true;
             }
@@ -268,11 +268,11 @@ namespace MineTec.CommunicationModule.MassInvent
                     PagingResult presult = null;
                     if (_isFansCode)
                     {
-                        presult = Manager.GetFansCode(_appid, WeiXinModel.MaterialTypeOption.FansCode, pageNum, pageSize, searchStr,
+                        presult = Manager.GetFansCode(_appid, WeiXinModel.MaterialTypeOption.GuestQrcode, pageNum, pageSize, searchStr,
                   groupID != "-1" ? groupID : string.Empty);
                     }
                     else {
-                        presult = Manager.GetCode(_appid, WeiXinModel.MaterialTypeOption.ChannelCode, pageNum, pageSize, searchStr,
+                        presult = Manager.GetCode(_appid, WeiXinModel.MaterialTypeOption.Qrcode, pageNum, pageSize, searchStr,
                   groupID != "-1" ? groupID : string.Empty);
                     }
 
@@ -322,9 +322,9 @@ namespace MineTec.CommunicationModule.MassInvent
             {
                 return true;
             }
-            else if (one == MaterialTypeOption.Image || one == MaterialTypeOption.NewsThumbBmp)
+            else if (one == MaterialTypeOption.image || one == MaterialTypeOption.thumb)
             {
-                if (two == MaterialTypeOption.Image || two == MaterialTypeOption.NewsThumbBmp)
+                if (two == MaterialTypeOption.image || two == MaterialTypeOption.thumb)
                 {
                     return true;
                 }

@@ -176,7 +176,7 @@ namespace MineTec.CommunicationModule.Material
                 int pos = this._model.LocalThumbUrl.LastIndexOf("Key=");
                 string key = this._model.LocalThumbUrl.Substring(pos, this._model.LocalThumbUrl.Length - pos).Replace("Key=", "");
                 GetMediaFileParam param = new GetMediaFileParam();
-                param.ToDecode(key, CodingTypeOption.Rijndael128);
+                param.ToDecode(key, CodingTypeOption.UrlCoding);
 
                 // The cache path is the app's material folder plus MediaID plus MediaFormat. If
                 // the file is missing, the thumb is downloaded to this same path, so later cards
@@ -300,7 +300,7 @@ namespace MineTec.CommunicationModule.Material
                 return null;
             }
             var infoNew = new WeiXinMaterialInFo();
-            infoNew.MaterialType = MaterialTypeOption.所有自建图文信息;
+            infoNew.MaterialType = MaterialTypeOption.news;
             var newsModel = new NewsMessageTemplateModel();
             newsModel.Articles = new List<NewsArticlesMessageTemlateModel>();
             newsModel.IsArticle = false;
@@ -325,7 +325,7 @@ namespace MineTec.CommunicationModule.Material
             for (int i = 0; i < selectedArticles.Count; i++)
             {
                 WeiXinMaterialInFo infoNew = new WeiXinMaterialInFo();
-                infoNew.MaterialType = MaterialTypeOption.所有自建图文信息;
+                infoNew.MaterialType = MaterialTypeOption.news;
                 var newsModel = new NewsMessageTemplateModel();
                 newsModel.Articles = new List<NewsArticlesMessageTemlateModel>();
                 newsModel.IsArticle = false;

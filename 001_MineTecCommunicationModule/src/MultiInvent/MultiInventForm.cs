@@ -217,7 +217,7 @@ namespace MineTec.CommunicationModule.MultiInvent
                 stateStr = "此访客已在会话中,无法邀请";
                 return false;
             }
-            if (wxMpInInfo.WeiXinMPType == WeiXinMPConfigTypeOption.XCX)
+            if (wxMpInInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
             {
                 if ((DateTime.Now - clientInfo.LastReceiveTime).TotalHours >= 48)
                 {
@@ -639,7 +639,7 @@ namespace MineTec.CommunicationModule.MultiInvent
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(630, 430);
             this.Controls.Add(this.Pan_Main);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.LabelStyle;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "邀请";
             this.Name = "MultiInventForm";
             this.Opacity = 1D;

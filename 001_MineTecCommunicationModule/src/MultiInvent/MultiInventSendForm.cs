@@ -134,7 +134,7 @@ namespace MineTec.CommunicationModule.MultiInvent
             switch (_editResult.Type)
             {
 
-                case MessageEditResultType.文字:
+                case MessageEditResultType.Text:
                     {
                         string msg = _editResult.Text;
                         string name = string.IsNullOrEmpty(clientInfo.Remark) ? clientInfo.NickName : clientInfo.Remark;
@@ -142,12 +142,12 @@ namespace MineTec.CommunicationModule.MultiInvent
                         return WeiXinInfoManager.CreateInstance().SendMsg(msg, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, false);
                     }
 
-                case MessageEditResultType.图片:
-                    return WeiXinInfoManager.CreateInstance().SendMedia(_editResult.Path, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.图片, false);
-                case MessageEditResultType.语音:
-                    return WeiXinInfoManager.CreateInstance().SendMedia(_editResult.Path, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.图片, false);
-                case MessageEditResultType.链接:
-                    if (_editResult.MediaInfo.MaterialType == MaterialTypeOption.图片)
+                case MessageEditResultType.Image:
+                    return WeiXinInfoManager.CreateInstance().SendMedia(_editResult.Path, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.image, false);
+                case MessageEditResultType.Voice:
+                    return WeiXinInfoManager.CreateInstance().SendMedia(_editResult.Path, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.image, false);
+                case MessageEditResultType.Material:
+                    if (_editResult.MediaInfo.MaterialType == MaterialTypeOption.image)
                     {
                         return WeiXinInfoManager.CreateInstance().SendLinkImg(_editResult.MediaInfo.MaterialUrl, clientInfo.City, clientInfo.OpenID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, false);
                     }
@@ -163,7 +163,7 @@ namespace MineTec.CommunicationModule.MultiInvent
             string result = string.Empty;
                 switch (_editResult.Type)
                 {
-                    case MessageEditResultType.文字:
+                    case MessageEditResultType.Text:
                         {
                             string msg = _editResult.Text;
                             string name = string.IsNullOrEmpty(clientInfo.Remark) ? clientInfo.NickName : clientInfo.Remark;
@@ -171,39 +171,39 @@ namespace MineTec.CommunicationModule.MultiInvent
                             result = con.SendMsg(msg, false, false);
                         }
                         break;
-                    case MessageEditResultType.图片:
+                    case MessageEditResultType.Image:
                         if (string.IsNullOrEmpty(_editResult.Path))
                         {
-                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.图片, false, false);
+                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.image, false, false);
                         }
                         else
                         {
-                            result = con.SendMedia(_editResult.Path, MsgTypeOption.图片, false, false);
+                            result = con.SendMedia(_editResult.Path, MsgTypeOption.image, false, false);
                         }
 
                         break;
-                    case MessageEditResultType.语音:
+                    case MessageEditResultType.Voice:
                         if (string.IsNullOrEmpty(_editResult.Path))
                         {
-                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.语音, false, false);
+                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.voice, false, false);
                         }
                         else
                         {
-                            result = con.SendMedia(_editResult.Path, MsgTypeOption.语音, false, false);
+                            result = con.SendMedia(_editResult.Path, MsgTypeOption.voice, false, false);
                         }
 
                         break;
-                    case MessageEditResultType.视频:
+                    case MessageEditResultType.Video:
                         if (string.IsNullOrEmpty(_editResult.Path))
                         {
-                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.视频, false, false);
+                            result = con.SendMedia(_editResult.Paths[0], MsgTypeOption.video, false, false);
                         }
                         else
                         {
-                            result = con.SendMedia(_editResult.Path, MsgTypeOption.视频, false, false);
+                            result = con.SendMedia(_editResult.Path, MsgTypeOption.video, false, false);
                         }
                         break;
-                    case MessageEditResultType.链接:
+                    case MessageEditResultType.Material:
                         WeiXinMaterialInFo linkInfo = _editResult.MediaInfo;
                         if (linkInfo == null)
                         {
@@ -211,36 +211,36 @@ namespace MineTec.CommunicationModule.MultiInvent
                         }
                         switch (linkInfo.MaterialType)
                         {
-                            case MaterialTypeOption.图片:
-                            case MaterialTypeOption.视频:
+                            case MaterialTypeOption.image:
+                            case MaterialTypeOption.video:
                                 result = con.SendLinkImg(linkInfo.MediaID, false, false);
                                 break;
-                            case MaterialTypeOption.音频:
+                            case MaterialTypeOption.voice:
                                 result = con.SendLinkVoice(linkInfo.MediaID, false, false);
                                 break;
-                            case MaterialTypeOption.文本:
+                            case MaterialTypeOption.other:
                                 MineTec.WeiXinModel.MessageModel.MessageTemplateModel.VideoMessageTemplateModel vv = new MineTec.WeiXinModel.MessageModel.MessageTemplateModel.VideoMessageTemplateModel();
                                 vv.ToEntity(linkInfo.Content);
                                 var vvv = vv.ToEncode(CodingTypeOption.Gzip);
                                 result = con.SendLinkVideo(vvv, false, false);
                                 break;
-                            case MaterialTypeOption.单图文:
+                            case MaterialTypeOption.news:
                                 result = con.SendArticle(linkInfo.Content, false, false);
                                 break;
-                            case MaterialTypeOption.活动模版消息:
+                            case MaterialTypeOption.TemplateMessage:
                                 result = con.SendTemplateMsg(_editResult.TemplateInfo, false, false);
                                 break;
-                            case MaterialTypeOption.外部链接:
+                            case MaterialTypeOption.other:
                                 result = con.SendLinkFile(linkInfo, false, false);
                                 break;
 
                         }
                         break;
 
-                    case MessageEditResultType.模版:
+                    case MessageEditResultType.Template:
                         result = con.SendTemplateMsg(_editResult.TemplateInfo, false, false);
                         break;
-                    case MessageEditResultType.文件:
+                    case MessageEditResultType.File:
                         if (string.IsNullOrEmpty(_editResult.Path))
                         {
                             result = con.SendFile(_editResult.Paths[0], false);
@@ -478,7 +478,7 @@ namespace MineTec.CommunicationModule.MultiInvent
             this.BackColor = Color.FromArgb(62, 62, 64);
             this.ClientSize = new Size(520, 350);
             this.Controls.Add(this.borderPanel1);
-            this.DZStyle = DZFormStyle.Dialog;
+            this.DZStyle = DZFormStyle.OnlyClose;
             this.Name = "MultiInventSendForm";
             this.Opacity = 1D;
             this.ShowInTaskbar = false;

@@ -207,7 +207,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             this.ClientSize = new System.Drawing.Size(400, 190);
             this.Controls.Add(this.Pan_Content);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyCloseButton;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "BaseNotifyForm";
             this.Opacity = 1;
             this.ShowInTaskbar = false;

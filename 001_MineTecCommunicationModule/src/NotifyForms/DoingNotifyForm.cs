@@ -49,7 +49,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             this.setPhoto();
             // The sound plays when the form is constructed, so it sounds whenever the manager
             // creates this form, including when the manager then decides not to show it.
-            ShellBLL.ShellBllGlobal.PlayAudio(ShellBLL.AudioType.NewAccess);
+            ShellBLL.ShellBllGlobal.PlayAudio(ShellBLL.AudioType.NewContact);
         }
 
         void DoingNotifyForm_Click(object sender, EventArgs e)
@@ -73,7 +73,7 @@ namespace MineTec.CommunicationModule.NotifyForms
                     {
                         switch (this._conversation.SessionType)
                         {
-                            case SessionTypeOption.WebApp:
+                            case SessionTypeOption.WeiXinWebApp:
                                 this.Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_WebApp;
                                 break;
                             case SessionTypeOption.SmallApp:
@@ -103,23 +103,23 @@ namespace MineTec.CommunicationModule.NotifyForms
             {
                 case VisitorType.None:
                     return null;
-                case VisitorType.来访:
+                case VisitorType.Visit:
                     return Properties.Resources.来访;
-                case VisitorType.邀请:
+                case VisitorType.Invent:
                     return Properties.Resources.邀请;
-                case VisitorType.退回:
+                case VisitorType.Back:
                     return Properties.Resources.退回;
-                case VisitorType.首次:
+                case VisitorType.First:
                     return Properties.Resources.首次;
-                case VisitorType.代接:
+                case VisitorType.Replace:
                     return Properties.Resources.代接;
-                case VisitorType.留言:
+                case VisitorType.LeaveMessage:
                     return Properties.Resources.留言;
-                case VisitorType.错失:
+                case VisitorType.Miss:
                     return Properties.Resources.错失;
-                case VisitorType.有效:
+                case VisitorType.Valid:
                     return Properties.Resources.有效;
-                case VisitorType.失效:
+                case VisitorType.Invalid:
                     return Properties.Resources.失效;
                 default:
                     return null;

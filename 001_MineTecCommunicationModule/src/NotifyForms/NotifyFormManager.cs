@@ -39,36 +39,36 @@ namespace MineTec.CommunicationModule.NotifyForms
             {
                 // Conversations being received get a notice unless the session has already been
                 // handed over.
-                case ConversationState.正在接待:
+                case ConversationState.Doing:
 
-                    if (conversation.SessionStatus != CompanyModel.SessionModel.SessionStatusOption.会话已移交)
+                    if (conversation.SessionStatus != CompanyModel.SessionModel.SessionStatusOption.TransferSession)
                     {
                         form = new DoingNotifyForm(conversation);
                     }
                     break;
-                case ConversationState.等待接待:
+                case ConversationState.Waitting:
                     if (setting.IsShowWaittingNotify)
                     {
                         form = new WaittingNotifyForm(conversation);
                     }
                     break;
-                case ConversationState.留言:
+                case ConversationState.Online:
                     if (setting.IsShowOnlineNotify)
                     {
                         form = new WaittingNotifyForm(conversation);
                     }
                     break;
-                case ConversationState.转接:
+                case ConversationState.Transfer:
                     form = new TransferNotifyForm(conversation);
                     break;
-                case ConversationState.协作:
+                case ConversationState.Others:
                     // Shown only when the collaborator list contains the current user's ID.
                     if (!string.IsNullOrEmpty(conversation.UserIDList) && conversation.UserIDList.Contains(ShellBLL.ShellBllGlobal.User.UserID))
                     {
                         form = new TeamworkNotifyForm(conversation);
                     }
                     break;
-                case ConversationState.已结束:
+                case ConversationState.History:
                 default:
 
                     break;

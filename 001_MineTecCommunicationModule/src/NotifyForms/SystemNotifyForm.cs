@@ -24,7 +24,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             this.Lab_NotifyTitle.Text = "转接失败";
             this.Btn_OK.Click += Btn_OK_Click;
             this.Lab_Content.Text = sysMsg;
-            ShellBllGlobal.PlayAudio(AudioType.System, false);
+            ShellBllGlobal.PlayAudio(AudioType.NewSysMsg, false);
         }
 
         private void Btn_OK_Click(object sender, EventArgs e)

@@ -72,10 +72,10 @@ namespace MineTec.CommunicationModule.NotifyForms
                     {
                         switch (_conversation.SessionType)
                         {
-                            case MineTec.CompanyModel.SessionModel.SessionTypeOption.公众号:
+                            case MineTec.CompanyModel.SessionModel.SessionTypeOption.WeiXin:
                                 this.Pic_ClientPhoto.Image = MineTec.CommunicationModule.Properties.Resources.DefaultPhoto_WebApp;
                                 break;
-                            case MineTec.CompanyModel.SessionModel.SessionTypeOption.微信小程序:
+                            case MineTec.CompanyModel.SessionModel.SessionTypeOption.SmallApp:
                                 this.Pic_ClientPhoto.Image = MineTec.CommunicationModule.Properties.Resources.DefaultPhoto_SmallApp;
                                 break;
                             default:
@@ -98,25 +98,25 @@ namespace MineTec.CommunicationModule.NotifyForms
         {
             switch (_conversation.VisitorType)
             {
-                case VisitorType.NULL:
+                case VisitorType.None:
                     return null;
-                case VisitorType.来访:
+                case VisitorType.Visit:
                     return Resources.来访;
-                case VisitorType.邀请:
+                case VisitorType.Invent:
                     return Resources.邀请;
-                case VisitorType.退回:
+                case VisitorType.Back:
                     return Resources.退回;
-                case VisitorType.首次:
+                case VisitorType.First:
                     return Resources.首次;
-                case VisitorType.代接:
+                case VisitorType.Replace:
                     return Resources.代接;
-                case VisitorType.留言:
+                case VisitorType.LeaveMessage:
                     return Resources.留言;
-                case VisitorType.错失:
+                case VisitorType.Miss:
                     return Resources.错失;
-                case VisitorType.有效:
+                case VisitorType.Valid:
                     return Resources.有效;
-                case VisitorType.失效:
+                case VisitorType.Invalid:
                     return Resources.失效;
                 default:
                     return null;

@@ -36,7 +36,7 @@ namespace MineTec.CommunicationModule.NotifyForms
 
             // FindLast takes the most recent event message whose key matches transfersession in
             // any letter case; when there is none, the fixed text below is shown instead.
-            var messageInfo = _conversation.MessageList.FindLast(n => n.ActionType == WeiXinModel.ActionTypeOption.事件消息 && n.MsgKey.ToLower() == "transfersession");
+            var messageInfo = _conversation.MessageList.FindLast(n => n.ActionType == WeiXinModel.ActionTypeOption.ReceiveEventMessage && n.MsgKey.ToLower() == "transfersession");
             if (messageInfo != null)
             {
                 Lab_Reason.Text = messageInfo.Content;
@@ -54,7 +54,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             Lab_AppName.Text = conversation.AppName;
 
             setPhoto();
-            ShellBllGlobal.PlayAudio(AudioType.转接音频, false);
+            ShellBllGlobal.PlayAudio(AudioType.NewContact, false);
             //当会话状态改变时就关闭窗体
             _conversation.StateChanged += _conversation_StateChanged;
         }
@@ -71,8 +71,8 @@ namespace MineTec.CommunicationModule.NotifyForms
         private void _conversation_StateChanged(object sender, EventArgs e)
         {
             // Any other state change leaves the notice open.
-            if (_conversation.ConversationState == ConversationState.已关闭 ||
-                 _conversation.ConversationState == ConversationState.转接错误)
+            if (_conversation.ConversationState == ConversationState.History ||
+                 _conversation.ConversationState == ConversationState.Others)
             {
                 Task.RunOnControlThread(this, () =>
                 {
@@ -104,10 +104,10 @@ namespace MineTec.CommunicationModule.NotifyForms
                     {
                         switch (_conversation.SessionType)
                         {
-                            case CompanyModel.SessionModel.SessionTypeOption.WEB会话:
+                            case CompanyModel.SessionModel.SessionTypeOption.Web:
                                 Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_WebApp;
                                 break;
-                            case CompanyModel.SessionModel.SessionTypeOption.小程序会话:
+                            case CompanyModel.SessionModel.SessionTypeOption.SmallApp:
                                 Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_SmallApp;
                                 break;
                             default:
@@ -130,25 +130,25 @@ namespace MineTec.CommunicationModule.NotifyForms
         {
             switch (_conversation.VisitorType)
             {
-                case VisitorType.不识别:
+                case VisitorType.None:
                     return null;
-                case VisitorType.来访未接入:
+                case VisitorType.Visit:
                     return Properties.Resources.来访;
-                case VisitorType.邀请:
+                case VisitorType.Invent:
                     return Properties.Resources.邀请;
-                case VisitorType.退回:
+                case VisitorType.Back:
                     return Properties.Resources.退回;
-                case VisitorType.首次发起会话:
+                case VisitorType.First:
                     return Properties.Resources.首次;
-                case VisitorType.转接:
+                case VisitorType.Replace:
                     return Properties.Resources.代接;
-                case VisitorType.留言:
+                case VisitorType.LeaveMessage:
                     return Properties.Resources.留言;
-                case VisitorType.错失会话:
+                case VisitorType.Miss:
                     return Properties.Resources.错失;
-                case VisitorType.有效会话:
+                case VisitorType.Valid:
                     return Properties.Resources.有效;
-                case VisitorType.失效会话:
+                case VisitorType.Invalid:
                     return Properties.Resources.失效;
                 default:
                     return null;

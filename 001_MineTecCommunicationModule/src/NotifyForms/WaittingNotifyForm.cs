@@ -56,7 +56,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             {
                 Lab_NotifyTitle.Text = "退回会话 - 来自：" + conversation.FromUserName;
             }
-            else if (conversation.ConversationState == ConversationState.ClientOnline)
+            else if (conversation.ConversationState == ConversationState.Online)
             {
                 Lab_NotifyTitle.Text = "新到访客 - 在线访客";
                 Btn_Accept.Text = "邀请";
@@ -83,7 +83,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             // calling into a closed form.
             this._conversation.StateChanged += new EventHandler(_conversation_StateChanged);
             this.FormClosing += new FormClosingEventHandler(WaittingNotify_FormClosing);
-            ShellBllGlobal.PlayAudio(AudioType.NewVisitorTips, false);
+            ShellBllGlobal.PlayAudio(AudioType.NewContact, false);
         }
 
         void WaittingNotifyForm_Click(object sender, EventArgs e)
@@ -103,8 +103,8 @@ namespace MineTec.CommunicationModule.NotifyForms
 
         void _conversation_StateChanged(object sender, EventArgs e)
         {
-            if (_conversation.ConversationState == ConversationState.Working
-                || _conversation.ConversationState == ConversationState.Finish)
+            if (_conversation.ConversationState == ConversationState.Doing
+                || _conversation.ConversationState == ConversationState.History)
             {
                 // Close goes through Task.RunOnControlThread with this form, not straight from the
                 // event handler; any state other than Working or Finish leaves the notice open.
@@ -130,7 +130,7 @@ namespace MineTec.CommunicationModule.NotifyForms
                         {
                             switch (_conversation.SessionType)
                             {
-                                case SessionModel.SessionTypeOption.WebApp:
+                                case SessionModel.SessionTypeOption.WeiXinWebApp:
                                     this.Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_WebApp;
                                     break;
                                 case SessionModel.SessionTypeOption.SmallApp:
@@ -154,25 +154,25 @@ namespace MineTec.CommunicationModule.NotifyForms
             // Unknow and any value not listed return null, which leaves Pic_Tag blank.
             switch (_conversation.VisitorType)
             {
-                case VisitorType.Unknow:
+                case VisitorType.None:
                     return null;
-                case VisitorType.Visitor:
+                case VisitorType.Visit:
                     return Properties.Resources.来访;
-                case VisitorType.Invitation:
+                case VisitorType.Invent:
                     return Properties.Resources.邀请;
-                case VisitorType.Backed:
+                case VisitorType.Back:
                     return Properties.Resources.退回;
                 case VisitorType.First:
                     return Properties.Resources.首次;
-                case VisitorType.Proxy:
+                case VisitorType.Replace:
                     return Properties.Resources.代接;
-                case VisitorType.Leaving:
+                case VisitorType.LeaveMessage:
                     return Properties.Resources.留言;
-                case VisitorType.Call800Failure:
+                case VisitorType.Miss:
                     return Properties.Resources.错失;
-                case VisitorType.Call800Used:
+                case VisitorType.Valid:
                     return Properties.Resources.有效;
-                case VisitorType.Call800Unused:
+                case VisitorType.Invalid:
                     return Properties.Resources.失效;
                 default:
                     return null;
@@ -191,14 +191,14 @@ namespace MineTec.CommunicationModule.NotifyForms
                 for (int i = 0; i < 10;i++) 
                 {
                     Thread.Sleep(1000);
-                    if (_conversation.ConversationState == ConversationState.Working)
+                    if (_conversation.ConversationState == ConversationState.Doing)
                     {
                         break;
                     }
                 }
                 // Checked again because the loop may end by running out of tries; in that case no
                 // card opens, but the form still closes.
-                if (_conversation.ConversationState == ConversationState.Working)
+                if (_conversation.ConversationState == ConversationState.Doing)
                 {
                     //新对话打开后在打开联系人诊断卡片
                     ModuleManager.Instance.SendCommand("CommunicationModule",

@@ -203,7 +203,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             this.BackColor = Color.FromArgb(57, 141, 238);
             this.ClientSize = new Size(260, 410);
             this.Controls.Add(this.Pan_Border);
-            this.DZStyle = DZFormStyle.CloseOnly;
+            this.DZStyle = DZFormStyle.OnlyClose;
             this.DZTitle = "选择分组";
             this.Name = "GroupSelectForm";
             this.Opacity = 1D;

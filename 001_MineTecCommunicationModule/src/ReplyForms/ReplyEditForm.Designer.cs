@@ -435,7 +435,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             this.BackColor=System.Drawing.Color.FromArgb(((int)(((byte)(57)))),((int)(((byte)(141)))),((int)(((byte)(238)))));
             this.ClientSize=new System.Drawing.Size(640,490);
             this.Controls.Add(this.Pan_Border);
-            this.DZStyle=Minetec.BaseUI.BaseForm.DZFormStyle.CloseOnly;
+            this.DZStyle=Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name="ReplyEditForm";
             this.Opacity=1D;
             this.ShowInTaskbar=false;

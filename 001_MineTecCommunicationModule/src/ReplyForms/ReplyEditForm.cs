@@ -80,7 +80,7 @@ namespace MineTec.CommunicationModule.ReplyForms
         //模板下载事件
         private void Btn_DownLoadTemplate_Click(object sender,EventArgs e)
         {
-            string url=ShellBllGlobal.GetWebManagerSite(CompanyModel.ServiceTypeOption.IM,CompanyModel.AppNameOption.YTMessage,"1");
+            string url=ShellBllGlobal.GetWebManagerSite(CompanyModel.ServiceTypeOption.CW,CompanyModel.AppNameOption.CompanyWeb,"1");
             if(string.IsNullOrEmpty(url))
             {
                 DZMessageBox.Show("无法找到[模板下载]站点的地址。","",MessageBoxButtons.OK,false);
