@@ -1459,7 +1459,7 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private void InitializeComponent()
         {
-            this.borderPanel2 = new BorderPanel();
+            this.borderPanel2 = new DZ_BorderPanelFactory().Create();
         }
         #endregion
     }
