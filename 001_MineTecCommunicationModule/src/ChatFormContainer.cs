@@ -180,7 +180,10 @@ namespace MineTec.CommunicationModule
             }
             chatFormContainer.WindowState = FormWindowState.Normal;
             chatFormContainer.Show();
-            SetForegroundWindow(chatFormContainer.Handle);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                SetForegroundWindow(chatFormContainer.Handle);
+            else
+                chatFormContainer.Activate();
 
             if (!chatFormContainer._miniCards.Exists(n => n.Conversation.ClientID == conversation.ClientID))
             {
@@ -320,7 +323,7 @@ namespace MineTec.CommunicationModule
                 ChatFormContainer chatFormContainer = _chatFormContainers.Find(n => n.IsExsit(userID));
                 if (chatFormContainer._chatFormList.Exists(n => n.Conversation.ClientID == contactID))
                 {
-                    if (chatFormContainer.WindowState == FormWindowState.Minimized || GetActiveWindow() != chatFormContainer.Handle)
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT && (chatFormContainer.WindowState == FormWindowState.Minimized || GetActiveWindow() != chatFormContainer.Handle))
                     {
                         FlashWindow(chatFormContainer.Handle, true);
                     }
@@ -386,7 +389,8 @@ namespace MineTec.CommunicationModule
                                 chatForm.pan_Contacts.Controls.SetChildIndex(tempCard, 0);
                             }
 
-                            FlashWindow(chatForm.Handle, true);
+                            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                                FlashWindow(chatForm.Handle, true);
                         }
                     }
                 }

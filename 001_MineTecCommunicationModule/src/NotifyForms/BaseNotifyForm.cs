@@ -80,6 +80,13 @@ namespace MineTec.CommunicationModule.NotifyForms
 
             this._showTime = DateTime.Now;
 
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                // No user32 under Mono: the notice is shown on top by the form itself.
+                this.TopMost = true;
+                this.Show();
+                return;
+            }
             BaseNotifyForm.ShowWindow(this.Handle, 4);
             // The -1 insert-after value equals HWND_TOPMOST and keeps the notice above other
             // windows; the current bounds are passed back unchanged, and SWP_NOACTIVATE leaves
