@@ -994,16 +994,10 @@ namespace MineTec.CommunicationModule
                         dt.Rows[i]["SubscribeStr"] = "有效沟通";
                         break;
                     case GuestSubscribeTypeOption.GuestSubscribe:
-                        dt.Rows[i]["SubscribeStr"] = "首次来访";
-                        break;
-                    case GuestSubscribeTypeOption.GuestSubscribe:
                         dt.Rows[i]["SubscribeStr"] = "来访访客";
                         break;
                     case GuestSubscribeTypeOption.GuestMessage:
                         dt.Rows[i]["SubscribeStr"] = "留言访客";
-                        break;
-                    case GuestSubscribeTypeOption.All:
-                        dt.Rows[i]["SubscribeStr"] = "普通访客";
                         break;
                     case GuestSubscribeTypeOption.MissGuest:
                         dt.Rows[i]["SubscribeStr"] = "错失访客";

@@ -1387,9 +1387,6 @@ namespace MineTec.CommunicationModule
                 case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
 
-                case GuestSubscribeTypeOption.All:
-                    return "访客类型";
-
                 case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
 
@@ -1500,9 +1497,6 @@ namespace MineTec.CommunicationModule
                         continue;
                     case GuestSubscribeTypeOption.GuestMessage:
                         table.Rows[i]["SubscribeStr"] = "留言访客";
-                        continue;
-                    case GuestSubscribeTypeOption.All:
-                        table.Rows[i]["SubscribeStr"] = "普通访客";
                         continue;
                     case GuestSubscribeTypeOption.UserSubscribe:
                         table.Rows[i]["SubscribeStr"] = "邀请访客";

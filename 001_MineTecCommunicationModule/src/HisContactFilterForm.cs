@@ -421,8 +421,6 @@ namespace MineTec.CommunicationModule
                     return "仅访问访客";
                 case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
-                case GuestSubscribeTypeOption.All:
-                    return "访客类型";      
                 case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
                 case GuestSubscribeTypeOption.UserSubscribe:

@@ -291,14 +291,6 @@ namespace MineTec.CommunicationModule
                     }, oitInfo.AppID);
                     break;
                 case CompanyMsgTypeOption.File:
-                    WeiXinMaterialInFo _l_model = new WeiXinMaterialInFo()
-                    {
-                        Content = oitInfo.Content,
-                        MaterialType = MaterialTypeOption.other
-                    };
-                    Msg_Content.AddMediaToEditor(_l_model);
-                    break;
-                case CompanyMsgTypeOption.File:
                     WeiXinMaterialInFo _file_model = oitInfo.Content.ToDecode<WeiXinMaterialInFo>(CodingTypeOption.Base64);
                     Msg_Content.AddMediaToEditor(_file_model);
                     break;

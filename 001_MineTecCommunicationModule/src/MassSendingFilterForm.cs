@@ -815,13 +815,9 @@ namespace MineTec.CommunicationModule
                 case (GuestSubscribeTypeOption.All):
                     return "有效沟通";
                 case (GuestSubscribeTypeOption.GuestSubscribe):
-                    return "首次访问";
-                case (GuestSubscribeTypeOption.GuestSubscribe):
                     return "来访访客";
                 case (GuestSubscribeTypeOption.GuestMessage):
                     return "留言访客";
-                case (GuestSubscribeTypeOption.All):
-                    return "访客类型";
                 case (GuestSubscribeTypeOption.MissGuest):
                     return "错失访客";
                 case (GuestSubscribeTypeOption.InviteGuest):

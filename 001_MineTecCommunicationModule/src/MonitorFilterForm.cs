@@ -855,7 +855,6 @@ namespace MineTec.CommunicationModule
                     return "正在接待";
 
                 case SessionStatusOption.TransferSession:
-                case SessionStatusOption.TransferSession:
                     return "转接对话";
 
                 case SessionStatusOption.BackSession:

@@ -1125,8 +1125,6 @@ namespace MineTec.CommunicationModule
                 case MsgTypeOption.AutoAnswer:
                     return string.Format("{0}发送了一个自动应答", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
                 case MsgTypeOption.SubscribeEvent:
-                    return string.Format("{0}发送了一个红包", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
-                case MsgTypeOption.SubscribeEvent:
                     return string.Format("{0}发送了一个关注事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");
                 case MsgTypeOption.UnSubscribeEvent:
                     return string.Format("{0}发送了一个取消关注事件", tickmsg.MsgActionType == MsgActionTypeOption.SendMessage ? "客服" : "访客");

@@ -441,8 +441,6 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                         default: break;
                     }
                     break;
-                case MessageEditResultType.Clear:
-                    break;
                 default:
                     break;
             }

@@ -173,7 +173,6 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 {
                     case AutoMassTaskStatusOption.Loser:
                     case AutoMassTaskStatusOption.Wait:
-                    case AutoMassTaskStatusOption.Stop:
                         DateTime sendTime = DateTime.Now.Date.AddHours(Model.SendTimeHour).AddMinutes(Model.SendTimeMinute);
                         // A non-negative span means the last send happened today, counted from
                         // midnight.

@@ -581,7 +581,7 @@ namespace MineTec.CommunicationModule.ClientManage
                         return Resources.未关注;
                     }
                     return Resources.取关;
-                case VisitorType.None:
+                case VisitorType.OnlyVisit:
                     return Resources.仅访问;
                 case VisitorType.NoRespond:
                     return Resources.未应答;

@@ -249,7 +249,6 @@ namespace MineTec.CommunicationModule.MassInvent
                     switch (game.MaterialType)
                     {
                         case MaterialTypeOption.news:
-                        case MaterialTypeOption.news:
                             string imgurl;
                             if (appid == MsgEditor.AppID)
                             {

@@ -218,12 +218,6 @@ namespace MineTec.CommunicationModule.MultiInvent
                             case MaterialTypeOption.voice:
                                 result = con.SendLinkVoice(linkInfo.MediaID, false, false);
                                 break;
-                            case MaterialTypeOption.other:
-                                MineTec.WeiXinModel.MessageModel.MessageTemplateModel.VideoMessageTemplateModel vv = new MineTec.WeiXinModel.MessageModel.MessageTemplateModel.VideoMessageTemplateModel();
-                                vv.ToEntity(linkInfo.Content);
-                                var vvv = vv.ToEncode(CodingTypeOption.Gzip);
-                                result = con.SendLinkVideo(vvv, false, false);
-                                break;
                             case MaterialTypeOption.news:
                                 result = con.SendArticle(linkInfo.Content, false, false);
                                 break;
