@@ -83,7 +83,7 @@ namespace MineTec.CommunicationModule
 		private void quitTeamwork(bool isBreak)
 		{
 			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
-			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
 			dictionary.Add("OpenID", _conversation.ClientID);
 			dictionary.Add("UserID", ShellBllGlobal.User.UserID);
@@ -121,7 +121,7 @@ namespace MineTec.CommunicationModule
 				userNames = userNames.Substring(1, userNames.Length - 1);
 			}
 			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
-			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			if (_conversation.UserIDList != userIDs)
 			{
 				Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -141,7 +141,7 @@ namespace MineTec.CommunicationModule
 
 		private void init()
 		{
-			clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			Lab_Owner.Text = string.Format("协作列表");
 			Btn_Quit.Visible = false;
 			Btn_Break.Visible = false;

@@ -207,7 +207,7 @@ namespace MineTec.CommunicationModule
                     }
 
                     string onlineState = string.Empty;
-                    var statos = UserManager.Instance.GetUserOnlineState(item.UserID,ref onlineState);
+                    var statos = UserManager.Instance.GetUserOnlineState(item.UserID,out onlineState);
                     switch (statos)
                     {
                         case MineTec.CompanyModel.UserOnlineStatusOption.OnLine:

@@ -148,7 +148,7 @@ namespace MineTec.CommunicationModule.ClientManage
             WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_clientID, _appID, false);
             // pageTotal and totalCount are filled by reference, so the paging state and the total
             // label below always match the page just fetched.
-            List<WeiXinHistorySessionInFo> hisConversations = HistoryManager.GetHistoryByClientID(_clientID, _appID, pageNum, ref pageTotal, ref totalCount, keyword);
+            List<WeiXinHistorySessionInFo> hisConversations = HistoryManager.GetHistoryByClientID(_clientID, _appID, pageNum, out pageTotal, out totalCount, keyword);
             Task.RunOnControlThread(this, new MethodInvoker(() =>
             {
                 // Built from totalCount, so it shows the total for the whole search, not the
