@@ -79,6 +79,7 @@ namespace WeldeRio.Utility.Model
         /// <summary>
         /// Web状态
         /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
         public RequestResultCodeRefer ResultCodeRefer
         {
             get
