@@ -58,5 +58,11 @@ namespace MineTec.WeiXinModel
         EnterTempSession = 1020,   /* 进入临时会话 */
         KFCloseSession = 1021,    /* 关闭多客服会话 */
         KFSwitchSession = 1022,   /* 多客服转接会话 */
+        OrderCreated = 1023, /* 订单创建 */
+        OrderPayed = 1024, /* 订单支付 */
+        OrderReceived = 1025, /* 订单签收 */
+        OrderExpressed = 1026, /* 订单发货 */
+        OrderCommented = 1027, /* 订单评价 */
+        OrderCanceled = 1028, /* 订单取消 */
     }
 }
