@@ -1,8 +1,9 @@
 /*
  * Borderless form with its own title bar: an icon, a title label and minimise, maximise and close
- * buttons, all created here so that derived designers can place and restyle them. DZStyle picks
- * which buttons show; the buttons are kept at the top right on every layout. Dragging the title
- * area moves the window with plain mouse events, so no window messages are needed.
+ * buttons that draw their own signs, all created here so that derived designers can place and
+ * restyle them. DZStyle picks which buttons show; the buttons are kept at the top right on every
+ * layout. Dragging the title area moves the window with plain mouse events, so no window messages
+ * are needed.
  */
 using System;
 using System.ComponentModel;
@@ -22,7 +23,7 @@ namespace Minetec.BaseUI.BaseForm
         /// <summary>
         /// Height of the strip at the top that drags the window.
         /// </summary>
-        protected int TitleHeight = 30;
+        private const int TitleHeight = 30;
 
         private DZFormStyle _style = DZFormStyle.Normal;
         private Point? _dragStart;
