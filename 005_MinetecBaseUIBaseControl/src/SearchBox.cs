@@ -83,6 +83,15 @@ namespace MineTec.BaseUI.BaseControl
             Txb_Keyword.SetBounds(6, (Height - Txb_Keyword.Height) / 2, Math.Max(0, Width - Btn_Search.Width - 8), Txb_Keyword.Height);
         }
 
+        /// <summary>
+        /// Focus given to the box goes on to the keyword, so the user can type at once.
+        /// </summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            Txb_Keyword.Focus();
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
