@@ -42,7 +42,7 @@ namespace MineTec.ShellBLL
             base.Dispose();
         }
 
-        protected override void OnSizeChanged(EventArgs e)
+        protected override void OnSizeChanged(System.EventArgs e)
         {
             base.OnSizeChanged(e);
 

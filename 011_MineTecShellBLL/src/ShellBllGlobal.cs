@@ -15,7 +15,7 @@ using MineTec.ShellBLL.Manager;
 using MineTec.ShellBLL.Model;
 using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
-using WeldeRio.Utility.SecretKeyCoding;
+using static WeldeRio.Utility.SecretKeyCoding;
 using Timer = System.Timers.Timer;
 
 namespace MineTec.ShellBLL

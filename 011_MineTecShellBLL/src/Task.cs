@@ -124,7 +124,7 @@ namespace MineTec.ShellBLL
             }
         }
 
-        private static void DoActionTask(Newtonsoft.Json.Serialization.Action action)
+        private static void DoActionTask(System.Action action)
         {
             try
             {
@@ -144,6 +144,8 @@ namespace MineTec.ShellBLL
         /// </summary>
         public static void ReleaseMemory()
         {
+            // kernel32 exists only on Windows; under Mono on other systems the call has no entry point.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             SetProcessWorkingSetSize(GetCurrentProcess(), -1, -1);
         }
 
