@@ -131,13 +131,13 @@ namespace MineTec.HomeInfoModule
 		{
 			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Count == 0)
 			{
-				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.微信后台管理, AppNameOption.微信管理));
+				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb));
 			}
 		}
 
 		private void Btn_CompanyManage_Click(object sender, EventArgs e)
 		{
-			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.公司后台管理, AppNameOption.公司管理);
+			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.CW, AppNameOption.CompanyWeb);
 			if (string.IsNullOrEmpty(site))
 			{
 				DZMessageBox.Show("无法找到[公司后台管理]站点的地址。");
@@ -148,7 +148,7 @@ namespace MineTec.HomeInfoModule
 
 		void Btn_Tongji_Click(object sender, EventArgs e)
 		{
-			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.报表统计分析系统, AppNameOption.报表管理);
+			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.RW, AppNameOption.ReportWeb);
 			if (string.IsNullOrEmpty(site))
 			{
 				DZMessageBox.Show("无法找到[报表管理]站点的地址。");
@@ -159,7 +159,7 @@ namespace MineTec.HomeInfoModule
 
 		private void Btn_WeChatManage_Click(object sender, EventArgs e)
 		{
-			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.微信后台管理, AppNameOption.微信管理);
+			string site = ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb);
 			if (string.IsNullOrEmpty(site))
 			{
 				DZMessageBox.Show("无法找到[微信后台管理]站点的地址。");

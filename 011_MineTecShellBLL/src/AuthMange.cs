@@ -361,7 +361,7 @@ namespace MineTec.ShellBLL
         public static int GetSessionPlusCount()
         {
             int count = 0;
-            var auth = companyAuthList.Find(n => n.FuncID == "KF0005" && n.Status == AuthFuncStatusOption.Authorize);
+            var auth = companyAuthList.Find(n => n.FuncID == "KF0005" && n.Status == AuthFuncStatusOption.Auth);
             if (auth != null)
             {
                 count = auth.Number * 1000;
@@ -542,11 +542,11 @@ namespace MineTec.ShellBLL
         {
             if (isNeedChat)
             {
-                return (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.KF) && CanChatFriends() && CanChatPublic();
+                return (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Duty) && CanChatFriends() && CanChatPublic();
             }
             else
             {
-                return (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.KF) && CanViewFriends() && CanViewPublic();
+                return (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Duty) && CanViewFriends() && CanViewPublic();
             }
         }
 

@@ -43,7 +43,7 @@ namespace MineTec.ShellBLL
             RequestResultParam result = new RequestResultParam();
             var token = TokenManager.GetReportServiceToken();
 
-            var rpath = FileHelper.UrlCombine(ShellBllGlobal.GetWebDomain(ServiceTypeOption.ReportService), path);
+            var rpath = FileHelper.UrlCombine(ShellBllGlobal.GetWebDomain(ServiceTypeOption.RS), path);
 
             int retryTimes = MaxRequestRetryTimes;
             HttpRequestResultParam cresult = new HttpRequestResultParam();

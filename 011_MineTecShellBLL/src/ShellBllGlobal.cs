@@ -393,7 +393,7 @@ namespace MineTec.ShellBLL
                         break;
                 }
             }
-            else if (response.StatusCode == -5)
+            else if (response.StatusCode == HttpRequestCodeReferOption.NotLink)
             {
                 if(IsConnected)
                 {
@@ -518,7 +518,7 @@ namespace MineTec.ShellBLL
                         break;
                 }
             }
-            else if (response.StatusCode == -5)
+            else if (response.StatusCode == HttpRequestCodeReferOption.NotLink)
             {
                 if (IsConnected)
                 {
@@ -637,7 +637,7 @@ namespace MineTec.ShellBLL
                 var requestUrl1 = WebDomin + "API/UserCheckAPI/UserLogin";
                 var content1 = CodingExtend.ToEncode(new UserLoginParam
                 {
-                    AppName = AppNameOption.MineTec,
+                    AppName = AppNameOption.Desktop,
                     CompanyCode = CompanyInfo.Code,
                     IP = "",
                     Mac = HelperUtil.GetPCInFo(PCInFoParamType.MAC),
@@ -645,7 +645,7 @@ namespace MineTec.ShellBLL
                     Password = Password,
                     SecurityCode = "",
                     UserCode = User.UserCode,
-                    UserOnlineStatus = UserOnlineStatusOption.Online,
+                    UserOnlineStatus = UserOnlineStatusOption.OnLine,
                 });
                 content1 = AES.Encrypt(content1);
                 var reqResultParam = HttpHelper.Post(requestUrl1, content1);
@@ -722,7 +722,7 @@ namespace MineTec.ShellBLL
             TotalSessionCount = totalSessionCount > TotalSessionCount ? totalSessionCount : TotalSessionCount;
             switch (CompanyInfo.ServerType)
             {
-                case ServerTypeOption.Wholesale:
+                case ServerTypeOption.Base:
                     LimitSessionCount = 1000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount();
                     IsLimited = totalSessionCount > (1000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount());
                     if (IsLimited)
@@ -740,7 +740,7 @@ namespace MineTec.ShellBLL
                         }
                     }
                     break;
-                case ServerTypeOption.Flagship:
+                case ServerTypeOption.MiddleRank:
                     LimitSessionCount = 2000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount();
                     IsLimited = totalSessionCount > (2000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount());
                     if (IsLimited)
@@ -758,7 +758,7 @@ namespace MineTec.ShellBLL
                         }
                     }
                     break;
-                case ServerTypeOption.PrivateCloud:
+                case ServerTypeOption.Advanced:
                     LimitSessionCount = 4000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount();
                     IsLimited = totalSessionCount > (4000 + CompanyInfo.UserNumber * 100 + AuthMange.GetSessionPlusCount());
                     if (IsLimited)
@@ -777,7 +777,7 @@ namespace MineTec.ShellBLL
                     }
                     break;
                 //添加对拆分部署类型的限制
-                case CompanyModel.ServerTypeOption.DismantlingDeployment:
+                case CompanyModel.ServerTypeOption.Independent:
                     IsLimited = false;//暂不进行限制
                     break;
             }
@@ -1113,10 +1113,10 @@ namespace MineTec.ShellBLL
             String viewPath = string.Empty;
             switch (type)
             {
-                case CompanyModel.ServiceTypeOption.CallCenter:
+                case CompanyModel.ServiceTypeOption.CW:
                     viewPath = @"/NewViews/Views";
                     break;
-                case CompanyModel.ServiceTypeOption.Shop:
+                case CompanyModel.ServiceTypeOption.WCS:
                     viewPath = @"/NewViews";
                     break;
                 case CompanyModel.ServiceTypeOption.TelephoneStation:

@@ -211,7 +211,7 @@ namespace MineTec.ShellBLL
                 LockManage.LockFlagEnter(lockName);
                 if (string.IsNullOrEmpty(RSToken) || DateTime.Now > RSTokenExpireTime)
                 {
-                    string url = ShellBllGlobal.GetWebDomain(ServiceTypeOption.ReportService) + "/API/AccessTokenAPI/GetAccessToken";
+                    string url = ShellBllGlobal.GetWebDomain(ServiceTypeOption.RS) + "/API/AccessTokenAPI/GetAccessToken";
                     string request = new GetAccessTokenParam() { AppID = string.Empty, Key = ShellBllGlobal.CompanyInfo.ID, Token = ShellBllGlobal.GetAccessToken() }.ToEncode();
                     request = SecretKeyCoding.AES.Encrypt(request);
                     var result = HttpHelper.Post(url, request);

@@ -146,7 +146,7 @@ namespace MineTec.ShellBLL.Manager
             if (result.ResultCodeRefer == RequestResultCodeRefer.Success)
             {
                 result.Result.ToDecode(_stateSessionTitleList);
-                _stateSessionTitleList = _stateSessionTitleList.FindAll(n => n.TitleType == SessionTitleTypeOption.W || n.TitleType == SessionTitleTypeOption.None);
+                _stateSessionTitleList = _stateSessionTitleList.FindAll(n => n.TitleType == SessionTitleTypeOption.UserStatusRemark || n.TitleType == SessionTitleTypeOption.Share);
             }
             return _stateSessionTitleList;
         }

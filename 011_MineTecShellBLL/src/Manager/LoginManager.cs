@@ -500,7 +500,7 @@ namespace MineTec.ShellBLL.Manager
                 #region [服务器验证]
                 string postdata = new UserLoginParam
                 {
-                    AppName = AppNameOption.CTWS,//默认为客服系统
+                    AppName = AppNameOption.Desktop,//默认为客服系统
                     CompanyCode = companyUrl,
                     IP = string.Empty,
                     Mac = HelperUtil.GetPCInFo(PCInFoParamType.Mac), //用户电脑Mac地址
@@ -536,7 +536,7 @@ namespace MineTec.ShellBLL.Manager
 
                         List<UserAuthFuncInFo> u1 = result.UserAuthFuncList;
                         List<CompanyAuthFuncInFo> c1 = result.CompanyAuthFuncList;
-                        int iAuth = result.Company.AuthorizeType == AuthorizeTypeOption.BusinessForm
+                        int iAuth = result.Company.AuthorizeType == AuthorizeTypeOption.Official
                             ? 0
                             : 1;
 
@@ -942,12 +942,12 @@ namespace MineTec.ShellBLL.Manager
                 //2：离开-即离开状态
                 else if (state == 2)
                 {
-                    return UserOnlineStatusOption.Leave;
+                    return UserOnlineStatusOption.Out;
                 }
                 else
                 {
                     //3：离线-即离线状态
-                    return UserOnlineStatusOption.Offline;
+                    return UserOnlineStatusOption.OffLine;
                 }
             }
             catch (Exception err)
@@ -955,7 +955,7 @@ namespace MineTec.ShellBLL.Manager
                 MyException.Record(err);
 
             }
-            return UserOnlineStatusOption.Offline;
+            return UserOnlineStatusOption.OffLine;
         }
         /// <summary>
         /// 修改用户状态
