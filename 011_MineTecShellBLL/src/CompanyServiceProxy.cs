@@ -52,14 +52,14 @@ namespace MineTec.ShellBLL
             {
                 // Any other content is turned into text and wrapped with the Insert action and the
                 // token, then encoded.
-                var cstr = new RequestParamModel() { Action = ActionOption.Insert, Content = Convert.ToString(postContent), Token = token }.ToEncode();
+                var cstr = new RequestParamModel() { Action = ActionOption.Add, Content = Convert.ToString(postContent), Token = token }.ToEncode();
                 cresult = HttpHelper.Post(rpath, cstr);
             }
             if (cresult.Status)
             {
                 // A reply with a non-success code is recorded but still returned unchanged to the
                 // caller.
-                if (cresult.ResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+                if (cresult.ResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
                 {
                     ServerError.RecordServerError(cresult.ResultParam);
                 }
@@ -69,7 +69,7 @@ namespace MineTec.ShellBLL
             {
                 // A transport failure becomes a fresh result carrying InnerServerError and the
                 // HTTP status message.
-                result.ResultCodeRefer = RequestResultCodeRefer.InnerServerError;
+                result.ResultCodeRefer = RequestResultCodeRefer.RequestFailed;
                 result.Msg = cresult.StatusMessage;
                 ServerError.RecordServerError(cresult);
                 return result;

@@ -178,7 +178,7 @@ namespace MineTec.ShellBLL
             var httpResult = HttpHelper.Get(ShellBllGlobal.GetMainServiceDomain() + string.Format("API/CompanyDataAPI/GetInform?CompanyID={0}&Version={1}&IsAdmin={2}", ShellBllGlobal.CompanyInfo.ID, (int)ShellBllGlobal.CompanyInfo.ServerType, ShellBllGlobal.IsAdmin() ? 1 : 0));
             if (httpResult.Status)
             {
-                if (httpResult.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (httpResult.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     content = httpResult.ResultParam.Msg;
                     url = httpResult.ResultParam.Result;

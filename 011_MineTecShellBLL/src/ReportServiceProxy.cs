@@ -51,7 +51,7 @@ namespace MineTec.ShellBLL
             {
                 if (postContent is string)
                 {
-                    var cstr = new RequestParamModel() { Action = ActionOption.Insert, Content = postContent as string, Token = token }.ToEncode();
+                    var cstr = new RequestParamModel() { Action = ActionOption.Add, Content = postContent as string, Token = token }.ToEncode();
                     cresult = HttpHelper.Post(rpath, cstr);
                 }
                 else if (postContent is Dictionary<string, string>)
@@ -71,11 +71,11 @@ namespace MineTec.ShellBLL
                     // read from ResultParam.
                     result.ToEntity(CodingExtend.ToDecode(cresult.ResultString));
 
-                    if (result.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         return result;
                     }
-                    else if (result.ResultCodeRefer == RequestResultCodeRefer.AuthTokenError)
+                    else if (result.ResultCodeRefer == RequestResultCodeRefer.TokenError)
                     {
                         // Invalidating first makes the next GetReportServiceToken call fetch a new
                         // token instead of returning the rejected one.
@@ -91,7 +91,7 @@ namespace MineTec.ShellBLL
                 }
                 else
                 {
-                    result.ResultCodeRefer = RequestResultCodeRefer.InnerServerError;
+                    result.ResultCodeRefer = RequestResultCodeRefer.RequestFailed;
                     result.Msg = cresult.StatusMessage;
                     ServerError.RecordServerError(cresult);
                     break;

@@ -42,7 +42,7 @@ namespace MineTec.ShellBLL
         public static void RecordServerError(RequestResultParam para)
         {
             // Only results whose code is not Success are processed.
-            if (para.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (para.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 var st = new StackTrace();
                 var frames = st.GetFrames();

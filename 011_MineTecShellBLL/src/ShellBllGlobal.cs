@@ -325,7 +325,7 @@ namespace MineTec.ShellBLL
             #region 向服务端发起请求
             RequestParamModel rq = new RequestParamModel
             {
-                Action = ActionOption.Null,
+                Action = ActionOption.Default,
                 Content = RequestTick.ToString(),
                 Token = GetAccessToken(),
             };
@@ -337,7 +337,7 @@ namespace MineTec.ShellBLL
             {
                 switch ((RequestResultCodeRefer)response.ResultParam.ResultCodeRefer)
                 {
-                    case RequestResultCodeRefer.Success:
+                    case RequestResultCodeRefer.Ok:
                         if(!IsConnected)
                         {
                             IsConnected = true;
@@ -450,7 +450,7 @@ namespace MineTec.ShellBLL
             #region 向服务端发起请求
             RequestParamModel rq = new RequestParamModel
             {
-                Action = ActionOption.Null,
+                Action = ActionOption.Default,
                 Content = RequestTick.ToString(),
                 Token = GetAccessToken(),
             };
@@ -462,7 +462,7 @@ namespace MineTec.ShellBLL
             {
                 switch ((RequestResultCodeRefer)response.ResultParam.ResultCodeRefer)
                 {
-                    case RequestResultCodeRefer.Success:
+                    case RequestResultCodeRefer.Ok:
                         if (!IsConnected)
                         {
                             IsConnected = true;
@@ -640,8 +640,8 @@ namespace MineTec.ShellBLL
                     AppName = AppNameOption.Desktop,
                     CompanyCode = CompanyInfo.Code,
                     IP = "",
-                    Mac = HelperUtil.GetPCInFo(PCInFoParamType.MAC),
-                    ClientName = HelperUtil.GetPCInFo(PCInFoParamType.PCName),
+                    Mac = HelperUtil.GetPCInFo(PCInFoParamType.MacAddress),
+                    ClientName = HelperUtil.GetPCInFo(PCInFoParamType.CumputerName),
                     Password = Password,
                     SecurityCode = "",
                     UserCode = User.UserCode,
@@ -653,7 +653,7 @@ namespace MineTec.ShellBLL
                 {
                     RequestResultParam resultParam = new RequestResultParam();
                     JsonExtend.ToEntity(resultParam, CodingExtend.ToDecode(reqResultParam.ResultString));
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         string requestResultData = AES.Decrypt(resultParam.Result);
                         UserLoginResult responseData = new UserLoginResult();
@@ -694,7 +694,7 @@ namespace MineTec.ShellBLL
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 JsonExtend.ToEntity(resultParam, CodingExtend.ToDecode(reqResultParam.ResultString));
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     string requestResultData = resultParam.Result;
                 }
@@ -862,12 +862,12 @@ namespace MineTec.ShellBLL
                 var requestUrl = WebDomin + "/API/UserDataAPI/Get";
                 var requestParam = CodingExtend.ToEncode(new RequestParamModel
                 {
-                    Action = ActionOption.Null,
+                    Action = ActionOption.Default,
                     Content = "0",
                     Token = GetAccessToken(),
                 });
                 HttpRequestResultParam resultParam = HttpHelper.Post(requestUrl, requestParam);
-                if (resultParam.Status && resultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.Status && resultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     if (resultParam.ResultParam.ParamType == RequestParamType.Json)
                     {
@@ -893,7 +893,7 @@ namespace MineTec.ShellBLL
             var requestUrl = WebDomin + "/API/DepartmentDataAPI/Get";
             var requestParam = CodingExtend.ToEncode(new RequestParamModel
             {
-                Action = ActionOption.Null,
+                Action = ActionOption.Default,
                 Content = "0",
                 Token = GetAccessToken(),
             });
@@ -918,7 +918,7 @@ namespace MineTec.ShellBLL
             var requestUrl = WebDomin + "/API/DutyDataAPI/Get";
             var requestParam = CodingExtend.ToEncode(new RequestParamModel
             {
-                Action = ActionOption.Null,
+                Action = ActionOption.Default,
                 Content = "0",
                 Token = GetAccessToken(),
             });
@@ -960,7 +960,7 @@ namespace MineTec.ShellBLL
                 string token = GetAccessToken();
                 var requestParam = CodingExtend.ToEncode(new RequestParamModel
                 {
-                    Action = ActionOption.Null,
+                    Action = ActionOption.Default,
                     Content = type.ToString(),
                     Token = token,
                 });
@@ -969,7 +969,7 @@ namespace MineTec.ShellBLL
                 {
                     RequestResultParam reqResultParam = new RequestResultParam();
                     JsonExtend.ToEntity(reqResultParam, CodingExtend.ToDecode(resultParam.ResultString));
-                    if (reqResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (reqResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         string content = reqResultParam.Result;
                         CodingExtend.ToDecode(serviceInfo, reqResultParam.Result);
@@ -1013,7 +1013,7 @@ namespace MineTec.ShellBLL
                         HttpRequestResultParam rp = HttpHelper.Post(requestUrl, requestParam);
                         if (rp.Status)
                         {
-                            if (rp.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                            if (rp.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                             {
                                 AccessTokenModel tokenModel = new AccessTokenModel();
                                 CodingExtend.ToDecode(tokenModel, AES.Decrypt(rp.ResultParam.Result));
@@ -1073,7 +1073,7 @@ namespace MineTec.ShellBLL
                 string token = GetAccessToken();
                 var requestParam1 = CodingExtend.ToEncode(new RequestParamModel
                 {
-                    Action = ActionOption.Null,
+                    Action = ActionOption.Default,
                     Content = type.ToString(),
                     Token = token,
                 });
@@ -1082,7 +1082,7 @@ namespace MineTec.ShellBLL
                 {
                     RequestResultParam reqResultParam = new RequestResultParam();
                     JsonExtend.ToEntity(reqResultParam, CodingExtend.ToDecode(resultParam.ResultString));
-                    if (reqResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (reqResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         CodingExtend.ToDecode(serviceInfo, reqResultParam.Result);
                         AuthServiceInfoList.Add(serviceInfo);
@@ -1101,7 +1101,7 @@ namespace MineTec.ShellBLL
             SingleLoginParam param = new SingleLoginParam();
             param.AppName = clientapp;
             param.CompanyID = CompanyInfo.ID;
-            param.IP = HelperUtil.GetPCInFo(PCInFoParamType.IP);
+            param.IP = HelperUtil.GetPCInFo(PCInFoParamType.IPAddress);
             param.Token = ShellBllGlobal.GetAccessToken();
             param.UserID = ShellBllGlobal.User.UserID;
             param.CompanyCode = CompanyInfo.Code;
@@ -1178,7 +1178,7 @@ namespace MineTec.ShellBLL
                 HttpRequestResultParam response = HttpHelper.Post(GetMainServiceDomain() + requestUrl, content);
                 if (response.Status)
                 {
-                    if (response.ResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+                    if (response.ResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
                     {
                         ServerError.RecordServerError(response.ResultParam);
                     }

@@ -82,7 +82,7 @@ namespace MineTec.ShellBLL
                             var result = HttpHelper.Post(WechatWebAPIDomain, request);
                             if (result.Status)
                             {
-                                if (result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                                if (result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                                 {
                                     AccessTokenModel accessToken = new AccessTokenModel();
                                     accessToken.ToDecode(SecretKeyCoding.AES.Decrypt(result.ResultParam.Result));
@@ -162,7 +162,7 @@ namespace MineTec.ShellBLL
                         //获取微信平台域名
                         var request = new RequestParamModel()
                         {
-                            Action = ActionOption.Create,
+                            Action = ActionOption.Add,
                             Content = code,
                             Token = ShellBllGlobal.GetAccessToken()
                         }.ToEncode();
@@ -173,7 +173,7 @@ namespace MineTec.ShellBLL
                             var requestResult = new RequestResultParam();
                             requestResult.ToEntity(response.ResultString.ToDecode());
 
-                            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                             {
                                 DomainModel domain = new DomainModel();
                                 domain.ToDecode(SecretKeyCoding.AES.Decrypt(requestResult.Result));
@@ -218,7 +218,7 @@ namespace MineTec.ShellBLL
                     if (result.Status)
                     {
 
-                        if (result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                        if (result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                         {
                             AccessTokenModel accessToken = new AccessTokenModel();
                             accessToken.ToDecode(SecretKeyCoding.AES.Decrypt(result.ResultParam.Result));

@@ -299,7 +299,7 @@ namespace MineTec.UpdateBLL.Manager
             {
                 try
                 {
-                    string xml = result.ResultString.ToDecode(CodingTypeOption.Default);
+                    string xml = result.ResultString.ToDecode(CodingTypeOption.Json);
                     UpdateInfo updateInfo = XmlDeserialize(xml);
 
                     byte[] manifestBytes = Encoding.UTF8.GetBytes(XmlSerialize(updateInfo));

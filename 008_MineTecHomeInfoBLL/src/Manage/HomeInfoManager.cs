@@ -163,7 +163,7 @@ namespace MineTec.HomeInfoBLL.Manage
 				string s = CodingExtend.ToEncode(param, CodingTypeOption.XML);
 				RequestResultParam result = ReportServiceProxy.Instance.Post("/API/ReportDataAPI/GetUserSessionStatistics", s);
 
-				if (result.ResultCodeRefer == RequestResultCodeRefer.成功)
+				if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
 					DataTable dt = new DataTable();
 					dt.ToEntity(result.Result);

@@ -55,7 +55,7 @@ namespace MineTec.ShellBLL.Manager
                 string token = ShellBllGlobal.GetAccessToken();
                 string conent = new RequestParamModel()
                 {
-                    Action = ActionOption.None,
+                    Action = ActionOption.Default,
                     Content = "",
                     Token = token,
                 }.ToEncode(CodingTypeOption.Rc4);
@@ -65,7 +65,7 @@ namespace MineTec.ShellBLL.Manager
                 {
                     RequestResultParam returnResult = new RequestResultParam();
                     returnResult.ToEntity(result.ResultString.ToDecode(CodingTypeOption.Rc4));
-                    if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         //获取成功
                         CompanyConfig = new CompanyConfig();
@@ -96,7 +96,7 @@ namespace MineTec.ShellBLL.Manager
                 string token = ShellBllGlobal.GetAccessToken();
                 string conent = new RequestParamModel()
                 {
-                    Action = ActionOption.None,
+                    Action = ActionOption.Default,
                     Content = "",
                     Token = token
                 }.ToEncode(CodingTypeOption.Rc4);
@@ -105,7 +105,7 @@ namespace MineTec.ShellBLL.Manager
                 {
                     RequestResultParam returnResult = new RequestResultParam();
                     returnResult.ToEntity(result.ResultString.ToDecode(CodingTypeOption.Rc4));
-                    if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         //获取成功
                         MacList = new List<MacMapping>();
@@ -143,7 +143,7 @@ namespace MineTec.ShellBLL.Manager
             }
             _stateSessionTitleList = new List<CompanyModel.SessionModel.SessionTitleInFo>();
             RequestResultParam result = CompanyServiceProxy.Instance.Post("/API/SessionConfigDataAPI/GetSessionTitle", "0");
-            if (result.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 result.Result.ToDecode(_stateSessionTitleList);
                 _stateSessionTitleList = _stateSessionTitleList.FindAll(n => n.TitleType == SessionTitleTypeOption.UserStatusRemark || n.TitleType == SessionTitleTypeOption.Share);
@@ -160,7 +160,7 @@ namespace MineTec.ShellBLL.Manager
             string token = ShellBllGlobal.GetAccessToken();
             string conent = new RequestParamModel()
             {
-                Action = ActionOption.None,
+                Action = ActionOption.Default,
                 Content = sessionTitleList.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
@@ -170,7 +170,7 @@ namespace MineTec.ShellBLL.Manager
             {
                 RequestResultParam returnResult = new RequestResultParam();
                 returnResult.ToEntity(result.ResultString.ToDecode(CodingTypeOption.Rc4));
-                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     //重置
                     _stateSessionTitleList = null;
@@ -243,7 +243,7 @@ namespace MineTec.ShellBLL.Manager
             string token = ShellBllGlobal.GetAccessToken();
             string conent = new RequestParamModel()
             {
-                Action = ActionOption.None,
+                Action = ActionOption.Default,
                 Content = companyConfig.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
@@ -253,7 +253,7 @@ namespace MineTec.ShellBLL.Manager
             {
                 RequestResultParam returnResult = new RequestResultParam();
                 returnResult.ToEntity(result.ResultString.ToDecode(CodingTypeOption.Rc4));
-                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     CompanyConfig.OutExpiresTime = companyConfig.OutExpiresTime;
                     CompanyConfig.IPList = companyConfig.IPList;
@@ -286,7 +286,7 @@ namespace MineTec.ShellBLL.Manager
             string token = ShellBllGlobal.GetAccessToken();
             string conent = new RequestParamModel()
             {
-                Action = ActionOption.None,
+                Action = ActionOption.Default,
                 Content = maclist.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
@@ -296,7 +296,7 @@ namespace MineTec.ShellBLL.Manager
             {
                 RequestResultParam returnResult = new RequestResultParam();
                 returnResult.ToEntity(result.ResultString.ToDecode(CodingTypeOption.Rc4));
-                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (returnResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     MacList = maclist;
                     return true;

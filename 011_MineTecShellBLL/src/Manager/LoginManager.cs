@@ -503,8 +503,8 @@ namespace MineTec.ShellBLL.Manager
                     AppName = AppNameOption.Desktop,//默认为客服系统
                     CompanyCode = companyUrl,
                     IP = string.Empty,
-                    Mac = HelperUtil.GetPCInFo(PCInFoParamType.Mac), //用户电脑Mac地址
-                    ClientName = HelperUtil.GetPCInFo(PCInFoParamType.LocalHostName),//电脑用户名
+                    Mac = HelperUtil.GetPCInFo(PCInFoParamType.MacAddress), //用户电脑Mac地址
+                    ClientName = HelperUtil.GetPCInFo(PCInFoParamType.CumputerName),//电脑用户名
                     Password = Password,
                     SecurityCode = CheckCode,
                     UserCode = UserUrl,

@@ -20,7 +20,7 @@ namespace MineTec.ShellBLL.Manager
 					Content = global::WeldeRio.Utility.SecretKeyCoding.AES.Encrypt(Password)
 				}.ToEncode(0);
 				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
-				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
 					result = true;
 				}
@@ -44,7 +44,7 @@ namespace MineTec.ShellBLL.Manager
 					Content = PagParam.ToEncode(0)
 				}.ToEncode(0);
 				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
-				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
 					pagingResult.ToDecode(requestResultParam.ResultParam.Result, 0);
 				}

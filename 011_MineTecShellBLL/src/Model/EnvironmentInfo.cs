@@ -65,7 +65,7 @@ namespace MineTec.ShellBLL.Model
             }
             string ent = this.ToEncode();
             HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.GetMainServiceDomain() + "API/CompanyDataAPI/UploadEnvironment", ent);
-            if (result.Status && result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (result.Status && result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 FileHelper.SaveNewFile(filepath, ent);
             }

@@ -116,7 +116,7 @@ namespace MineTec.ShellBLL.Model
                             json.ToDecode<List<OperationModel>>();
                             //上传运行统计
                             HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.GetMainServiceDomain() + "API/CompanyDataAPI/UploadOperation", json);
-                            if (result.Status && result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                            if (result.Status && result.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                             {
                                 File.Delete(item);
                             }
