@@ -1,0 +1,342 @@
+/*
+ * Part of the CompanyServer stand-in: the messaging-platform web API of each account ("W", at
+ * /wx/<DomainCode>/; the token names the account), the report service ("R", at /rs/), and the
+ * follower player ("/sim/...", plain JSON, no token).
+ */
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Text.RegularExpressions;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ReportModel;
+using MineTec.WeiXinModel;
+using Newtonsoft.Json.Linq;
+using WeldeRio.Utility.Model;
+
+namespace CompanyServer
+{
+    public static partial class Routes
+    {
+        static void RegisterPlatform()
+        {
+            var d = Store.Data;
+            On("W", "api/messageapi/sendmessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), false)));
+            On("W", "api/messageapi/sendusermessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), true)));
+            On("W", "api/messageapi/inviteguest", r => Reply.Ok(Wire.Dec<List<InviteGuestMessage>>(r.Content).Select(m =>
+            {
+                var s = Store.Invite(r.AppID, m);
+                return new InviteGuestResultMessage { ID = m.ID, SessionID = s == null ? "" : s.ID, Status = s != null, Msg = s == null ? "访客不存在" : "" };
+            }).ToList()));
+            On("W", "api/messageapi/getinviterecord", r => Reply.Ok(new SendMassPreviewRecordInFo
+            {
+                SendDate = DateTime.Today.ToString("yyyyMMdd"), StartTime = DateTime.Today, EndTime = DateTime.Today.AddDays(1),
+                SendCount = Store.Sessions.Count(s => s.AppID == r.AppID && s.StartTime >= DateTime.Today && s.SessionSource != SessionSourceOption.ClientOpenSession)
+            }));
+            On("W", "api/messageapi/getsession", r =>
+            {
+                var parts = r.Content.Split('|');
+                var s = Store.Session(parts.Length > 1 ? parts[1] : parts[0]);
+                return s == null || s.AppID != r.AppID ? Reply.Ok("") : Reply.Ok(History(s, true));
+            });
+            On("W", "api/messageapi/sendcustommassmessage", r =>
+            {
+                var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
+                var to = Store.Followers.Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
+                m.TotalCount = to.Count; m.SentCount = to.Count; m.StartTime = m.EndTime = DateTime.Now;
+                weiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
+                weiXinMass.Add(m);
+                return Reply.Ok();
+            });
+
+            // followers
+            On("W", "api/weixinclientdataapi/findclient", r =>
+            {
+                var f = Store.FindFollower(r.AppID, r.Content);
+                return f == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "访客不存在") : Reply.Json(f.Info);
+            });
+            On("W", "api/weixinclientdataapi/getgroup", r => Reply.Json(d.WeiXinGroups));
+            On("W", "api/weixinclientdataapi/setclientphone", r => SetFollower(r, f => f.Info.Phone = r["Phone"]));
+            On("W", "api/weixinclientdataapi/setclientage", r => SetFollower(r, f => { int a; int.TryParse(r["Age"], out a); f.Info.Age = a; }));
+            On("W", "api/weixinclientdataapi/setclientcomment", r => SetFollower(r, f => f.Info.Comment = r["Comment"]));
+            On("W", "api/weixinclientdataapi/setclientremark", r => SetFollower(r, f => f.Info.Remark = r["Remark"]));
+            On("W", "api/weixinclientdataapi/setclientweixincode", r => SetFollower(r, f => f.Info.WeiXinCode = r["WeiXinCode"]));
+            On("W", "api/weixinclientdataapi/setclientgroup", r => SetFollower(r, f => f.Info.GroupID = r["GroupID"]));
+            On("W", "api/weixinclientdataapi/setclienttag", r => SetFollower(r, f => { f.Info.ClientTagID = r["TagID"]; int q; if (int.TryParse(r["QuotientTotal"], out q)) f.Info.TagQuotientTotal = q; }));
+            On("W", "api/weixinclientdataapi/setclientuser", r => SetFollower(r, f => { f.Info.LastUserID = r["LastUserID"]; f.Info.LastUserName = r["LastUserName"]; }));
+            On("W", "api/weixinclientdataapi/setclientteamuser", r => SetFollower(r, f => f.Info.TeamUserIDList = r["TeamUserID"]));
+            On("W", "api/weixinclientdataapi/setclientgueststatus", r => SetFollower(r, f => f.Info.GuestStatus = 0));
+            On("W", "api/weixinclientdataapi/setclientsubscribe", r => SetFollower(r, f => { bool b; if (bool.TryParse(r["SubscribeStatus"], out b)) f.Info.SubscribeStatus = b; }));
+            On("W", "api/weixinclientdataapi/setclientinfo", r => SetFollower(r, f => { if (r["Remark"] != "") f.Info.Remark = r["Remark"]; }));
+
+            // catalogues: QR codes, materials, templates
+            On("W", "api/qrcodedataapi/find", r => { var q = d.Qrcodes.Find(x => x.SceneID == r.Content); return q == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "二维码不存在") : Reply.Ok(q); });
+            On("W", "api/qrcodedataapi/get", r => PageOf(r, d.Qrcodes));
+            On("W", "api/qrcodedataapi/getqrtemp", r => PageOf(r, d.Qrcodes));
+            On("W", "api/materialdataapi/get", r => PageOf(r, d.Materials));
+            On("W", "api/materialdataapi/getgroup", r =>
+            {
+                var groups = d.MaterialGroups.Where(g => r.Content == "" || ((long)g.MaterialType).ToString() == r.Content || g.MaterialType.ToString() == r.Content).ToList();
+                foreach (var g in groups) g.Count = d.Materials.Count(m => m.GroupID == g.ID && m.MaterialType == g.MaterialType);
+                return Reply.Ok(groups);
+            });
+            On("W", "api/materialdataapi/update", r =>
+            {
+                var m = Wire.Dec<WeiXinMaterialInFo>(r.Content);
+                d.Materials.RemoveAll(x => x.MediaID == m.MediaID);
+                d.Materials.Add(m);
+                return Reply.Ok();
+            });
+            On("W", "api/materialdataapi/delete", r => { d.Materials.RemoveAll(x => x.MediaID == r.Content); return Reply.Ok(); });
+            On("W", "api/materialdataapi/setmasterialgroup", r =>
+            {
+                int to; int.TryParse(r["ToGroupID"], out to);
+                var ids = r["MaterialID"].Split(',').Select(x => x.Trim('\'', ' ')).ToList();
+                foreach (var m in d.Materials.Where(m => ids.Contains(m.MediaID))) m.GroupID = to;
+                return Reply.Ok();
+            });
+            On("W", "api/templatemessagedataapi/gettemplatelist", r => Reply.Ok(d.Templates));
+
+            // files
+            On("W", "api/filedataapi/uploadmediamessage", UploadMedia);
+            On("W", "api/filedataapi/uploadmaterialfile", UploadMaterial);
+            foreach (var b in new[] { "W", "C" })
+            {
+                On(b, "api/filedataapi/getmediafile", GetMedia);
+                On(b, "api/filedataapi/downloadmediafile", GetMedia);
+            }
+        }
+
+        static Reply SetFollower(Req r, Action<Follower> edit)
+        {
+            return EditFollower(Store.FindFollower(r.AppID, r["OpenID"]), edit);
+        }
+
+        static Reply PageOf<T>(Req r, List<T> items)
+        {
+            var p = Wire.Dec<PagingParam>(r.Content);
+            return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(items), p.PageIndex, p.PageSize));
+        }
+
+        // ------------------------------------------------------------------ media
+
+        public static string StoreMedia(string appId, byte[] bytes, string fileName, MaterialTypeOption type)
+        {
+            string id = Guid.NewGuid().ToString("N");
+            string ext = System.IO.Path.GetExtension(fileName ?? "");
+            var p = new GetMediaFileParam { MediaID = id, AppID = appId, MediaFormat = ext, MediaType = type, Year = DateTime.Now.Year, Month = DateTime.Now.Month };
+            Store.MediaFiles[id] = new Media { Bytes = bytes ?? new byte[0], Name = fileName ?? id, Format = ext };
+            return Wire.Escape(Wire.Enc(p));
+        }
+
+        static MaterialTypeOption TypeOf(string fileName)
+        {
+            switch (System.IO.Path.GetExtension(fileName ?? "").ToLowerInvariant())
+            {
+                case ".jpg": case ".jpeg": case ".png": case ".gif": case ".bmp": return MaterialTypeOption.image;
+                case ".amr": case ".mp3": case ".wav": return MaterialTypeOption.voice;
+                case ".mp4": return MaterialTypeOption.video;
+                default: return MaterialTypeOption.other;
+            }
+        }
+
+        static Reply UploadMedia(Req r)
+        {
+            if (r.File == null) return Reply.Fail(RequestResultCodeRefer.Param_IsNull, "没有文件");
+            string key = StoreMedia(r.AppID, r.File, r.FileName, TypeOf(r.FileName));
+            var ret = new UploadMediaReturn { Key = key, FilePath = "#ActionMediaUrl#" + key, Content = "" };
+            if (TypeOf(r.FileName) == MaterialTypeOption.video)
+                ret.Content = new JObject { ["MediaID"] = key, ["Title"] = r.FileName, ["Description"] = "", ["MediaUrl"] = "#ActionMediaUrl#" + key }.ToString(Newtonsoft.Json.Formatting.None);
+            return Reply.Ok(ret);
+        }
+
+        static Reply UploadMaterial(Req r)
+        {
+            if (r.File == null) return Reply.Fail(RequestResultCodeRefer.Param_IsNull, "没有文件");
+            var type = TypeOf(r.FileName);
+            string key = StoreMedia(r.AppID, r.File, r.FileName, type);
+            int group; int.TryParse(r["GroupID"], out group);
+            string url = Program.BaseUrl + "wx/" + r.DomainCode + "/API/FileDataAPI/GetMediaFile?Key=" + key;
+            Store.Data.Materials.Add(new WeiXinMaterialInFo
+            {
+                MediaID = Guid.NewGuid().ToString("N"), Name = r.FileName, MaterialType = type, MaterialLength = r.File.Length,
+                MaterialFormat = System.IO.Path.GetExtension(r.FileName), MaterialUrl = url, GroupID = group, CreateUserID = r["UserID"], CreateTime = DateTime.Now
+            });
+            return Reply.Json(new UploadMaterialReturn { media_id = key, url = url, LocalUrl = url, errcode = 0, errmsg = "ok" });
+        }
+
+        static Reply GetMedia(Req r)
+        {
+            string key = r.Query.ContainsKey("Key") ? r.Query["Key"] : r["Key"];
+            for (int i = 0; i < 3 && !key.TrimStart().StartsWith("{") && key.Contains("%"); i++) key = Uri.UnescapeDataString(key);
+            key = key.Replace("#ActionMediaUrl#", "");
+            string id = key;
+            try { if (key.TrimStart().StartsWith("{")) id = (string)JObject.Parse(key)["MediaID"]; } catch { }
+            Media m;
+            if (id == null || !Store.MediaFiles.TryGetValue(id, out m)) return new Reply { Status = 404, RawText = "no such media" };
+            return new Reply { Raw = m.Bytes, ContentType = "application/octet-stream" };
+        }
+
+        // ------------------------------------------------------------------ report service
+
+        static WeiXinHistorySessionInFo History(CompanySessionParam s, bool withMessages)
+        {
+            var f = Store.FindFollower(s.AppID, s.ClientID);
+            var users = new[] { s.FromUserID, s.UserID }.Where(u => !string.IsNullOrEmpty(u)).Distinct().ToList();
+            var h = new WeiXinHistorySessionInFo
+            {
+                AppID = s.AppID, SessionID = s.ID, SessionSource = (int)s.SessionSource, ClientID = s.ClientID, ClientName = s.ClientName,
+                UserID = s.UserID, UserName = s.UserName, UserIDList = string.Join(",", users), UserNameList = string.Join(",", users.Select(u => Store.User(u) == null ? "" : Store.User(u).UserName)),
+                StartTime = s.StartTime, EndTime = s.EndTime, Duration = ((Store.IsOpen(s) ? DateTime.Now : s.EndTime) - s.StartTime).TotalSeconds,
+                Location = f == null ? "" : f.Info.Location ?? "", ReceiveMessageCount = s.ReceiveMessageCount, SendMessageCount = s.SendMessageCount,
+                MessageCount = s.ReceiveMessageCount + s.SendMessageCount, SessionRemark = s.SessionRemark, PhoneNumber = f == null ? "" : f.Info.Phone ?? "",
+                SessionMonth = s.StartTime.Month, First = s.IsFirst, SessionTagID = s.SessionTagID, LastSessionID = s.LastSessionID,
+                FromUserID = s.FromUserID, FromUserName = s.FromUserName, SessionCloseType = (int)s.SessionStatus
+            };
+            h.MessageList = withMessages ? Store.Messages(s) : new List<WeiXinHistoryMessageInFo>();
+            return h;
+        }
+
+        static GuestInFo Guest(Follower f)
+        {
+            var i = f.Info;
+            return new GuestInFo
+            {
+                ID = i.OpenID, ClientID = i.OpenID, AppID = f.AppID, Name = string.IsNullOrEmpty(i.Remark) ? i.NickName : i.Remark, Remark = i.Remark, Phone = i.Phone,
+                TagID = i.ClientTagID, UserID = i.LastUserID, UserName = i.LastUserName, FirstTime = i.SubscribeTime, LastTime = i.LastReceiveTime,
+                Address = i.Location, Status = i.SubscribeStatus, HeadImgUrl = i.HeadImgUrl, LastSessionID = i.LastSessionID, SessionTotal = i.SessionTotal,
+                WeiXinCode = i.WeiXinCode, Sex = i.Sex, Age = i.Age, TagQuotientTotal = i.TagQuotientTotal, LastReceiveTime = i.LastReceiveTime,
+                ComeTotal = i.ComeTotal, SuccessReceptionTotal = i.SuccessReceptionTotal, InviteTotal = i.InviteTotal, SuccessInviteTotal = i.SuccessInviteTotal,
+                ReceiveMessageTotal = i.ReceiveMessageTotal, SendMessageTotal = i.SendMessageTotal, TeamUserIDList = i.TeamUserIDList, GuestStatus = i.GuestStatus, LastSendTime = i.LastSendTime
+            };
+        }
+
+        /// <summary>Followers matching a guest filter: account, tag, owner ("All" or a CSV of user IDs), name/phone text.</summary>
+        static List<Follower> Guests(GuestFileterParam p)
+        {
+            var users = string.IsNullOrEmpty(p.UserID) || p.UserID.Equals("All", StringComparison.OrdinalIgnoreCase) ? null : p.UserID.Split(',').ToList();
+            string text = !string.IsNullOrEmpty(p.GuestName) ? p.GuestName : p.SelectValue;
+            return Store.Followers.Where(f => string.IsNullOrEmpty(p.AppID) || p.AppID.Split(',').Contains(f.AppID))
+                .Where(f => string.IsNullOrEmpty(p.TagID) || p.TagID.Split(',').Any(t => (f.Info.ClientTagID ?? "").Split(',').Contains(t)))
+                .Where(f => users == null || users.Contains(f.Info.LastUserID) || (p.ShareGuest && string.IsNullOrEmpty(f.Info.LastUserID)))
+                .Where(f => string.IsNullOrEmpty(text) || (f.Info.NickName + "|" + f.Info.Remark + "|" + f.Info.Phone).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                .OrderByDescending(f => f.Info.LastReceiveTime).ToList();
+        }
+
+        static DataTable Table<T>(IEnumerable<T> rows)
+        {
+            var dt = new DataTable(typeof(T).Name);
+            var props = typeof(T).GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToList();
+            foreach (var p in props) dt.Columns.Add(p.Name, Nullable.GetUnderlyingType(p.PropertyType) ?? (p.PropertyType.IsEnum ? typeof(string) : p.PropertyType));
+            foreach (var row in rows) dt.Rows.Add(props.Select(p => { var v = p.GetValue(row, null); return v is Enum ? v.ToString() : v; }).ToArray());
+            return dt;
+        }
+
+        static void RegisterReport()
+        {
+            On("R", "api/guestdataapi/findguestbyid", r => { var f = Store.FindFollower("", r.Content); return f == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "访客不存在") : Reply.Ok(Guest(f)); });
+            On("R", "api/guestdataapi/findguestbyphone", r => { var f = Store.Followers.Find(x => x.Info.Phone == r.Content); return f == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "访客不存在") : Reply.Ok(Guest(f)); });
+            On("R", "api/guestdataapi/paging", r =>
+            {
+                var p = Wire.Dec<GuestFileterParam>(r.Content);
+                return Reply.Ok(Filter.Page(Guests(p).Select(Guest), p.PageIndex, p.PageSize));
+            });
+            On("R", "api/guestdataapi/getguesttagreport", r => Reply.Ok(Store.Data.Tags.Select(t => new GuestTagReportInFo
+            {
+                ID = t.ID, MakeTime = DateTime.Now, GuestTotal = Store.Followers.Count(f => (f.Info.ClientTagID ?? "").Split(',').Contains(t.ID))
+            }).ToList()));
+            On("R", "api/guestdataapi/getmasslist", r =>
+            {
+                var dt = new DataTable("MassList");
+                dt.Columns.Add("AppID"); dt.Columns.Add("GuestTotalCount", typeof(int));
+                foreach (var g in Guests(Wire.Dec<GuestFileterParam>(r.Content)).GroupBy(f => f.AppID)) dt.Rows.Add(g.Key, g.Count());
+                return Reply.Ok(dt);
+            });
+            On("R", "api/guestdataapi/setguesttag", r => EditFollower(Store.FindFollower(r["AppID"], r["GuestID"]), f => f.Info.ClientTagID = r["TagID"]));
+            On("R", "api/guestdataapi/setgueststatus", r => EditFollower(Store.FindFollower(r["AppID"], r["GuestID"]), f => f.Info.GuestStatus = 0));
+            On("R", "api/weixinreportdataapi/getsession", r =>
+            {
+                var p = Wire.Dec<WeiXinHistoryFilterParam>(r.Content);
+                var list = Store.Sessions.Where(s => string.IsNullOrEmpty(p.AppID) || s.AppID == p.AppID)
+                    .Where(s => string.IsNullOrEmpty(p.ClientID) || s.ClientID == p.ClientID)
+                    .Where(s => string.IsNullOrEmpty(p.TagID) || (s.SessionTagID ?? "").Split(',').Contains(p.TagID))
+                    .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
+                    .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
+                    .OrderByDescending(s => s.StartTime).Select(s => History(s, false));
+                return Reply.Ok(Filter.Page(list, p.PageIndex, p.PageSize));
+            });
+            On("R", "api/weixinreportdataapi/getsessionmessage", r =>
+            {
+                var parts = r.Content.Split('|');
+                var s = Store.Session(parts.Length > 1 ? parts[1] : parts[0]);
+                return s == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "会话不存在") : Reply.Ok(History(s, true));
+            });
+            On("R", "api/weixinreportdataapi/getweixinguestreport", r => Reply.Ok(new List<WeiXinGuestReportInFo>()));
+            On("R", "api/reportdataapi/getusersessionstatistics", r =>
+            {
+                var from = Day(r.Content, "StartDay", DateTime.Today.AddDays(-1));
+                var to = Day(r.Content, "EndDay", from).AddDays(1);
+                return Reply.Ok(Table(Store.Statistics(from, to)));
+            });
+        }
+
+        static DateTime Day(string filter, string field, DateTime fallback)
+        {
+            var m = Regex.Match(filter ?? "", field + @"\W{1,3}(\d{8})");
+            DateTime d;
+            return m.Success && DateTime.TryParseExact(m.Groups[1].Value, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out d) ? d : fallback;
+        }
+
+        // ------------------------------------------------------------------ the follower player
+
+        static Reply Sim(object o)
+        {
+            return new Reply { RawText = Wire.Enc(o), ContentType = "application/json; charset=utf-8" };
+        }
+
+        static void RegisterSim()
+        {
+            // POST /sim/message?appId=&openId=&nickName=&msgType=text|image&content=  (an image as the body, raw or multipart)
+            On("S", "sim/message", r =>
+            {
+                string appId = r["appId"] != "" ? r["appId"] : Store.Data.Accounts[0].AppID;
+                string openId = r["openId"];
+                if (openId == "") return new Reply { Status = 400, RawText = "openId is required" };
+                MsgTypeOption type;
+                if (!Enum.TryParse(r["msgType"] == "" ? "text" : r["msgType"], true, out type)) type = MsgTypeOption.text;
+                string content = r["content"];
+                if (type == MsgTypeOption.image)
+                {
+                    if (r.File == null || r.File.Length == 0) return new Reply { Status = 400, RawText = "an image message needs the image as the body" };
+                    content = "#ActionMediaUrl#" + StoreMedia(appId, r.File, r.FileName == "" ? "image.jpg" : r.FileName, MaterialTypeOption.image);
+                }
+                var s = Store.VisitorMessage(appId, openId, r["nickName"], r["headImg"], type, content);
+                return Sim(new Dictionary<string, string> { { "SessionID", s.ID }, { "Status", s.SessionStatus.ToString() }, { "UserID", s.UserID } });
+            });
+            // GET /sim/outbox?appId=&openId=&since=<tick>: what agents sent to the follower
+            On("S", "sim/outbox", r =>
+            {
+                long since; long.TryParse(r["since"], out since);
+                var list = Store.Sessions.Where(s => (r["appId"] == "" || s.AppID == r["appId"]) && s.ClientID == r["openId"])
+                    .SelectMany(s => s.MessageList.Where(m => m.TickTime > since && m.MsgActionType == Store.AgentAction))
+                    .Select(m => { var h = Wire.Dec<WeiXinHistoryMessageInFo>(m.MessageContent); return new { Tick = m.TickTime, h.SessionID, h.UserID, h.UserName, MsgType = h.MsgType.ToString(), h.Content, h.MessageTime }; })
+                    .ToList();
+                return Sim(list);
+            });
+            // POST /sim/close?appId=&openId=: the follower leaves
+            On("S", "sim/close", r =>
+            {
+                var s = Store.OpenSession(r["appId"] != "" ? r["appId"] : Store.Data.Accounts[0].AppID, r["openId"]);
+                return s == null ? new Reply { Status = 404, RawText = "no open session" } : Sim(Store.Close("", s.ID, "", Store.VisitorClosed) ?? "closed");
+            });
+            // GET /sim/state: sessions and presence
+            On("S", "sim/state", r => Sim(new
+            {
+                Tick = Store.CurrentTick,
+                Sessions = Store.Sessions.Select(s => new { s.ID, s.AppID, s.ClientID, Status = s.SessionStatus.ToString(), s.UserID, s.FromUserID, s.ReceiveMessageCount, s.SendMessageCount }),
+                Users = Store.Presence.Values.Select(p => new { p.UserID, Status = p.UserOnlineStatus.ToString() })
+            }));
+        }
+    }
+}

@@ -1,0 +1,195 @@
+/*
+ * Part of the CompanyServer stand-in: the company's lists that the client edits (session settings,
+ * tags, quick replies, search filters, invitation tasks, mass tasks, broadcasts). Each Set/Add/
+ * Update/Delete changes what the matching Get returns.
+ */
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.ConfigModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.WeiXinModel;
+using WeldeRio.Utility.Model;
+
+namespace CompanyServer
+{
+    public static partial class Routes
+    {
+        static List<CustomMassTaskInFo> massTasks = new List<CustomMassTaskInFo>();
+        static List<CustomWeiXinMassMessageInFo> weiXinMass = new List<CustomWeiXinMassMessageInFo>();
+        static List<AutoMassTaskInfo> autoMass = new List<AutoMassTaskInfo>();
+
+        /// <summary>Replaces a whole list from the request content and tells clients it changed.</summary>
+        static Reply ReplaceAll<T>(Req r, Action<List<T>> set, string model) where T : class, new()
+        {
+            set(Wire.Dec<List<T>>(r.Content));
+            Store.Touch(model);
+            return Reply.Ok();
+        }
+
+        static string Id(string id)
+        {
+            return string.IsNullOrEmpty(id) || id == "0" ? Guid.NewGuid().ToString("N") : id;
+        }
+
+        static void RegisterSettings()
+        {
+            var d = Store.Data;
+            On("C", "api/sessionconfigdataapi/getsessionconfig", r => Reply.Ok(d.SessionConfig));
+            On("C", "api/sessionconfigdataapi/setsessionconfig", r => { d.SessionConfig = Wire.Dec<SessionConfig>(r.Content); Store.Touch("SessionConfig"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessiontitle", r => Reply.Ok(d.SessionTitles));
+            On("C", "api/sessionconfigdataapi/setsessiontitle", r => ReplaceAll<SessionTitleInFo>(r, l => d.SessionTitles = l, "SessionTitleInFo"));
+            On("C", "api/sessionconfigdataapi/getguesttaggroup", r => Reply.Ok(d.TagGroups.Select(g => { g.GuestTagList = d.Tags.Where(t => t.GroupID == g.ID).ToList(); return g; }).ToList()));
+            On("C", "api/sessionconfigdataapi/getguesttag", r => Reply.Ok(d.Tags.Select(t => { var g = d.TagGroups.Find(x => x.ID == t.GroupID); t.GroupTitle = g == null ? "" : g.Title; return t; }).ToList()));
+            On("C", "api/sessionconfigdataapi/setguesttaggroup", r => ReplaceAll<GuestTagGroupInFo>(r, l => d.TagGroups = l.Select(g => { g.ID = Id(g.ID); return g; }).ToList(), "GuestTagGroupInFo"));
+            On("C", "api/sessionconfigdataapi/setguesttag", r => ReplaceAll<GuestTagInFo>(r, l => d.Tags = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "GuestTagInFo"));
+            On("C", "api/sessionconfigdataapi/deleteguesttag", r => { d.Tags.RemoveAll(t => t.ID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/deleteguesttaggroup", r => { d.TagGroups.RemoveAll(g => g.ID == r.Content); d.Tags.RemoveAll(t => t.GroupID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessiontypeconfig", r => Reply.Ok(d.SessionTypes));
+            On("C", "api/sessionconfigdataapi/setsessiontypeconfig", r =>
+            {
+                var t = Wire.Dec<SessionTypeConfig>(r.Content);
+                if (t.ID == 0) t.ID = d.SessionTypes.Count == 0 ? 1 : d.SessionTypes.Max(x => x.ID) + 1;
+                d.SessionTypes.RemoveAll(x => x.ID == t.ID);
+                d.SessionTypes.Add(t);
+                Store.Touch("SessionTypeConfig");
+                return Reply.Ok(t);
+            });
+            On("C", "api/sessionconfigdataapi/deletesessiontypeconfig", r => { d.SessionTypes.RemoveAll(x => x.ID.ToString() == r.Content); Store.Touch("SessionTypeConfig"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessionallotmode", r => Reply.Ok(d.AllotModes));
+            On("C", "api/sessionconfigdataapi/setsessionallotmode", r => ReplaceAll<SessionAllotModeInFo>(r, l => d.AllotModes = l, "SessionAllotModeInFo"));
+            On("C", "api/sessionconfigdataapi/getautoinvitetemplate", r => Reply.Ok(d.InviteTemplates));
+            On("C", "api/sessionconfigdataapi/setautoinvitetemplate", r => ReplaceAll<AutoInviteTemplateInfo>(r, l => d.InviteTemplates = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "AutoInviteTemplateInfo"));
+
+            // quick replies, per owner (BelongUserID; empty = the whole company)
+            On("C", "api/shortcutreplydataapi/get", r => Reply.Ok(d.ReplyGroups.Where(g => string.IsNullOrEmpty(g.BelongUserID) || g.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).OrderBy(g => g.ShowIndex).ToList()));
+            On("C", "api/shortcutreplydataapi/addgroup", r =>
+            {
+                var g = Wire.Dec<ShortcutReplyGroupInFo>(r.Content);
+                g.ID = Guid.NewGuid().ToString("N"); g.CreateUserID = r.UserID; g.CreateTime = DateTime.Now;
+                if (g.ShortcutReplyList == null) g.ShortcutReplyList = new List<ShortcutReplyInFo>();
+                d.ReplyGroups.Add(g);
+                Store.Touch("ShortcutReplyInFo");
+                return Reply.Ok(g);
+            });
+            On("C", "api/shortcutreplydataapi/addshortcutreply", r =>
+            {
+                var x = Wire.Dec<ShortcutReplyInFo>(r.Content);
+                var g = d.ReplyGroups.Find(y => y.ID == x.GroupID);
+                if (g == null) return Reply.Fail(RequestResultCodeRefer.Param_NotExist, "分组不存在");
+                x.ID = Guid.NewGuid().ToString("N"); x.CreateUserID = r.UserID; x.CreateTime = DateTime.Now;
+                g.ShortcutReplyList.Add(x);
+                Store.Touch("ShortcutReplyInFo");
+                return Reply.Ok(x);
+            });
+            On("C", "api/shortcutreplydataapi/updategroup", r => UpdateGroups(new List<ShortcutReplyGroupInFo> { Wire.Dec<ShortcutReplyGroupInFo>(r.Content) }));
+            On("C", "api/shortcutreplydataapi/setgroup", r => UpdateGroups(Wire.Dec<List<ShortcutReplyGroupInFo>>(r.Content)));
+            On("C", "api/shortcutreplydataapi/updateshortcutreply", r => UpdateReplies(new List<ShortcutReplyInFo> { Wire.Dec<ShortcutReplyInFo>(r.Content) }));
+            On("C", "api/shortcutreplydataapi/setshortcutreply", r => UpdateReplies(Wire.Dec<List<ShortcutReplyInFo>>(r.Content)));
+            On("C", "api/shortcutreplydataapi/deletegroup", r => { d.ReplyGroups.RemoveAll(g => g.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
+            On("C", "api/shortcutreplydataapi/deleteshortcutreply", r => { foreach (var g in d.ReplyGroups) g.ShortcutReplyList.RemoveAll(x => x.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
+
+            // saved search filters, per user (shared ones for all)
+            On("C", "api/filterconfigdataapi/get", r => Reply.Ok(d.Filters.Where(f => f.IsShare || f.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).ToList()));
+            On("C", "api/filterconfigdataapi/set", r =>
+            {
+                var f = Wire.Dec<FilterConfigInFo>(r.Content);
+                f.ID = Id(f.ID);
+                if (string.IsNullOrEmpty(f.BelongUserID)) f.BelongUserID = r.UserID;
+                if (string.IsNullOrEmpty(f.CreateUserID)) { f.CreateUserID = r.UserID; f.CreateTime = DateTime.Now; }
+                d.Filters.RemoveAll(x => x.ID == f.ID);
+                d.Filters.Add(f);
+                return Reply.Ok(f);
+            });
+            On("C", "api/filterconfigdataapi/delete", r => { d.Filters.RemoveAll(x => x.ID == r.Content); return Reply.Ok(); });
+
+            // invitation tasks
+            On("C", "api/autoinviteguestdataapi/set", r =>
+            {
+                var t = Wire.Dec<AutoInviteGuestTaskInFo>(r.Content);
+                t.ID = Id(t.ID);
+                if (string.IsNullOrEmpty(t.CreateUserID)) { t.CreateUserID = r.UserID; t.CreateTime = DateTime.Now; }
+                Store.InviteTasks.RemoveAll(x => x.ID == t.ID);
+                Store.InviteTasks.Add(t);
+                Store.Stamps["task" + t.ID] = Store.NextTick();
+                return Reply.Ok(t);
+            });
+            On("C", "api/autoinviteguestdataapi/paging", r =>
+            {
+                var p = Wire.Dec<PagingParam>(r.Content);
+                return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(Store.InviteTasks), p.PageIndex, p.PageSize));
+            });
+            On("C", "api/autoinviteguestdataapi/delete", r => { Store.InviteTasks.RemoveAll(x => x.ID == r.Content); return Reply.Ok(); });
+
+            // mass messages and broadcasts
+            On("C", "api/custommassdataapi/paging", r =>
+            {
+                var p = Wire.Dec<PagingParam>(r.Content);
+                return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(massTasks), p.PageIndex, p.PageSize));
+            });
+            On("C", "api/custommassdataapi/add", r =>
+            {
+                var t = Wire.Dec<CustomMassTaskInFo>(r.Content);
+                t.ID = Id(t.ID);
+                massTasks.RemoveAll(x => x.ID == t.ID);
+                massTasks.Add(t);
+                return Reply.Ok(t);
+            });
+            On("C", "api/custommassdataapi/getweixinmass", r => Reply.Ok(weiXinMass.Where(m => m.MassID == r["MassID"]).ToList()));
+            On("C", "api/custommassdataapi/addweixinmass", r => { var l = Wire.Dec<List<CustomWeiXinMassMessageInFo>>(r.Content); weiXinMass.AddRange(l); return Reply.Ok(l); });
+            On("C", "api/custommassdataapi/setweixinmass", r =>
+            {
+                var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
+                weiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
+                weiXinMass.Add(m);
+                return Reply.Ok();
+            });
+            On("C", "api/custommassdataapi/getmasstask", r => Reply.Ok(autoMass));
+            On("C", "api/custommassdataapi/setmasstask", r =>
+            {
+                string c = r.Content.TrimStart();
+                var list = c.StartsWith("[") ? Wire.Dec<List<AutoMassTaskInfo>>(c) : new List<AutoMassTaskInfo> { Wire.Dec<AutoMassTaskInfo>(c) };
+                foreach (var t in list)
+                {
+                    t.ID = Id(t.ID);
+                    autoMass.RemoveAll(x => x.ID == t.ID);
+                    if (r["TickTime"] != "-1") autoMass.Add(t);
+                }
+                return Reply.Ok();
+            });
+            On("C", "api/broadcastmessagedataapi/sendbroadcastmessage", r =>
+            {
+                var b = Wire.Dec<BroadcastMessageInFo>(r.Content);
+                b.ID = Id(b.ID); b.UserID = r.UserID; b.CompanyID = Store.Company.ID; b.CreateTime = new DateTime(Store.NextTick());
+                Store.Broadcasts.Add(b);
+                return Reply.Ok();
+            });
+        }
+
+        static Reply UpdateGroups(List<ShortcutReplyGroupInFo> groups)
+        {
+            foreach (var g in groups)
+            {
+                var old = Store.Data.ReplyGroups.Find(x => x.ID == g.ID);
+                if (old == null) continue;
+                old.Title = g.Title; old.ShowIndex = g.ShowIndex;
+            }
+            Store.Touch("ShortcutReplyInFo");
+            return Reply.Ok();
+        }
+
+        static Reply UpdateReplies(List<ShortcutReplyInFo> replies)
+        {
+            foreach (var x in replies)
+            {
+                foreach (var g in Store.Data.ReplyGroups) g.ShortcutReplyList.RemoveAll(y => y.ID == x.ID);
+                var group = Store.Data.ReplyGroups.Find(g => g.ID == x.GroupID);
+                if (group != null) group.ShortcutReplyList.Add(x);
+            }
+            foreach (var g in Store.Data.ReplyGroups) g.ShortcutReplyList = g.ShortcutReplyList.OrderBy(y => y.ShowIndex).ToList();
+            Store.Touch("ShortcutReplyInFo");
+            return Reply.Ok();
+        }
+    }
+}
