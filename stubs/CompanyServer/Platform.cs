@@ -12,6 +12,17 @@ using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel;
 using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.ClientModel;
+using MineTec.WeiXinModel.ConfigModel;
+using MineTec.WeiXinModel.MaterialModel;
+using MineTec.WeiXinModel.MessageModel;
+using MineTec.WeiXinModel.MessageModel.MassMessageModel;
+using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
+using MineTec.WeiXinModel.ParamModel;
+using MineTec.WeiXinModel.QrcodeModel;
+using MineTec.WeiXinModel.ReturnModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ReportModel.ReportModels;
 using Newtonsoft.Json.Linq;
 using WeldeRio.Utility.Model;
 
@@ -224,7 +235,7 @@ namespace CompanyServer
                 .OrderByDescending(f => f.Info.LastReceiveTime).ToList();
         }
 
-        static DataTable Table<T>(IEnumerable<T> rows)
+        static DataTable ToTable<T>(IEnumerable<T> rows)
         {
             var dt = new DataTable(typeof(T).Name);
             var props = typeof(T).GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0).ToList();
@@ -277,7 +288,7 @@ namespace CompanyServer
             {
                 var from = Day(r.Content, "StartDay", DateTime.Today.AddDays(-1));
                 var to = Day(r.Content, "EndDay", from).AddDays(1);
-                return Reply.Ok(Table(Store.Statistics(from, to)));
+                return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
         }
 

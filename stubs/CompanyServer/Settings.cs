@@ -10,6 +10,17 @@ using MineTec.CompanyModel;
 using MineTec.CompanyModel.ConfigModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.ClientModel;
+using MineTec.WeiXinModel.ConfigModel;
+using MineTec.WeiXinModel.MaterialModel;
+using MineTec.WeiXinModel.MessageModel;
+using MineTec.WeiXinModel.MessageModel.MassMessageModel;
+using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
+using MineTec.WeiXinModel.ParamModel;
+using MineTec.WeiXinModel.QrcodeModel;
+using MineTec.WeiXinModel.ReturnModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ReportModel.ReportModels;
 using WeldeRio.Utility.Model;
 
 namespace CompanyServer

@@ -8,7 +8,19 @@ using System.Linq;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.CompanyModel.ParamModel;
+using MineTec.CompanyModel.ConfigModel;
 using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.ClientModel;
+using MineTec.WeiXinModel.ConfigModel;
+using MineTec.WeiXinModel.MaterialModel;
+using MineTec.WeiXinModel.MessageModel;
+using MineTec.WeiXinModel.MessageModel.MassMessageModel;
+using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
+using MineTec.WeiXinModel.ParamModel;
+using MineTec.WeiXinModel.QrcodeModel;
+using MineTec.WeiXinModel.ReturnModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ReportModel.ReportModels;
 using WeldeRio.Utility.Model;
 
 namespace CompanyServer
@@ -342,7 +354,7 @@ namespace CompanyServer
                 if (s == null) return "会话不存在";
                 if (!IsOpen(s)) return "会话已关闭";
                 var u = User(caller);
-                if (how == Closed && !string.IsNullOrEmpty(s.UserID) && s.UserID != caller && (u == null || !u.IsAdmin)) return "只能关闭自己正在接待的会话";
+                if (how == Closed && s.UserID != caller && (u == null || !u.IsAdmin)) return "只能关闭自己正在接待的会话";
                 s.SessionStatus = how;
                 s.EndTime = DateTime.Now;
                 AddInfo(s, (how == Closed ? Name(caller) + " 关闭了会话" : "会话已结束") + (string.IsNullOrEmpty(message) ? "" : "：" + message));
