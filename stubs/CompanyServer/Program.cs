@@ -91,13 +91,18 @@ namespace CompanyServer
     {
         static readonly Regex FormPart = new Regex(@"^[A-Za-z_][\w\.\[\]]*=", RegexOptions.Compiled);
 
+        /// <summary>
+        /// A payload as JSON with each '%' written as \u0025: callers read Result either as JSON or URL-decoded
+        /// JSON (the codec's default), and this one text gives the same object both ways.
+        /// </summary>
         public static string Enc(object o)
         {
-            return o.ToEncode();
+            return o.ToEncode(CodingTypeOption.Json).Replace("%", "\\u0025");
         }
 
         public static T Dec<T>(string text) where T : class, new()
         {
+            text = Unwrap(text);
             if (string.IsNullOrEmpty(text)) return new T();
             return text.ToEntity<T>() ?? new T();
         }
@@ -124,7 +129,7 @@ namespace CompanyServer
             string t = s.Trim();
             if (t.StartsWith("%") || (t.Contains("%") && !t.StartsWith("{") && !t.StartsWith("[")))
             {
-                try { t = Uri.UnescapeDataString(t.Replace("+", "%20")); } catch { }
+                try { t = Uri.UnescapeDataString(t); } catch { }
             }
             if (t.Length >= 2 && t.StartsWith("\"") && t.EndsWith("\""))
             {
@@ -165,7 +170,7 @@ namespace CompanyServer
             }
             if (s.StartsWith("%"))
             {
-                ReadBody(req, Uri.UnescapeDataString(s.Replace("+", "%20")), depth + 1);
+                ReadBody(req, Uri.UnescapeDataString(s), depth + 1);
                 return;
             }
             string[] parts = s.Split('&');
@@ -182,8 +187,8 @@ namespace CompanyServer
             {
                 try
                 {
-                    string b = Encoding.UTF8.GetString(Convert.FromBase64String(s));
-                    if (b.TrimStart().StartsWith("{")) { ReadBody(req, b, depth + 1); return; }
+                    string b = Encoding.UTF8.GetString(Convert.FromBase64String(s)).Trim();
+                    if (b.StartsWith("{") && JObject.Parse(b) != null) { ReadBody(req, b, depth + 1); return; }
                 }
                 catch { }
                 string plain = UnAes(s);
@@ -266,7 +271,7 @@ namespace CompanyServer
                 else
                 {
                     var envelope = new RequestResultParam { Code = reply.Code, Msg = reply.Msg ?? "", Result = reply.Result ?? "", ParamType = reply.ParamType };
-                    bytes = Encoding.UTF8.GetBytes(Wire.Escape(envelope.ToEncode()));
+                    bytes = Encoding.UTF8.GetBytes(Wire.Escape(envelope.ToEncode(CodingTypeOption.Json)));
                 }
                 resp.ContentType = reply.ContentType;
                 resp.ContentLength64 = bytes.Length;
@@ -302,11 +307,12 @@ namespace CompanyServer
                 string ct = http.ContentType ?? "";
                 req.Body = Encoding.UTF8.GetString(data);
                 if (ct.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase)) Wire.ReadMultipart(req, data, ct);
-                else if ((req.Base == "S" || req.Path.Contains("upload")) && !req.Body.TrimStart().StartsWith("{") && !ct.Contains("form-urlencoded"))
+                else if (req.Base == "S" && !req.Body.TrimStart().StartsWith("{") || req.Path.Contains("upload") && !ct.Contains("form-urlencoded"))
                 {
                     // a file sent as the body, its name in the query
                     req.File = data;
                     req.FileName = req.Query.ContainsKey("FileName") ? req.Query["FileName"] : "";
+                    if (req.Base == "S") Wire.ReadBody(req, req.Body, 1);
                 }
                 else Wire.ReadBody(req, req.Body);
             }

@@ -58,6 +58,8 @@ namespace CompanyServer
             if (req.Base != "S" && !Open.Contains(key))
             {
                 req.Auth = Store.Check(req.Token, req.Base);
+                // an unknown token at the poll asks the client to sign in again (UserOffline with no message)
+                if (req.Auth == null && key == "C:api/messageapi/getcompanypacke") return Reply.Fail(RequestResultCodeRefer.UserOffline, "");
                 if (req.Auth == null) return BadToken(req.Base);
             }
             lock (Store.Lock) return handler(req);
@@ -264,14 +266,14 @@ namespace CompanyServer
         static Reply GetLeaveMessage(Req r)
         {
             string who = r.Content;
-            var users = who == "all" || who == "" ? null : who.Split(',').ToList();
+            var users = who == "all" ? null : who == "" ? new List<string> { r.UserID } : who.Split(',').ToList();
             HashSet<string> deleted;
             Store.DeletedContacts.TryGetValue(r.UserID + "#leave", out deleted);
             var list = Store.Sessions.Where(s => !Store.IsOpen(s) && s.ReceiveMessageCount > 0 && s.SendMessageCount == 0)
                 .Where(s => users == null || users.Contains(s.UserID) || s.UserID == "")
                 .Where(s => deleted == null || !deleted.Contains(s.ClientID))
                 .GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
-                .Select(s => { var c = Store.Contact(s); c.SessionStatus = Store.TimedOut; return c; }).ToList();
+                .Select(s => { var c = Store.Contact(s); c.SessionStatus = Store.LeftMessage; return c; }).ToList();
             return Reply.Ok(list);
         }
 

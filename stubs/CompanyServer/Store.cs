@@ -97,17 +97,18 @@ namespace CompanyServer
         public const MsgActionTypeOption VisitorAction = MsgActionTypeOption.ReceiveMessage;
         public const MsgActionTypeOption AgentAction = MsgActionTypeOption.SendMessage;
         public const MsgActionTypeOption TeamAction = MsgActionTypeOption.UserMessage;
-        public const MsgActionTypeOption InfoAction = MsgActionTypeOption.SystemMessage;
+        public const MsgActionTypeOption InfoAction = MsgActionTypeOption.InformMessage;
         public const ActionTypeOption VisitorSend = ActionTypeOption.ReceiveMessage;
         public const ActionTypeOption AgentSend = ActionTypeOption.SendMessage;
         public const ActionTypeOption TeamSend = ActionTypeOption.UserMessage;
-        public const SessionStatusOption Waiting = SessionStatusOption.NewSession;
+        public const SessionStatusOption Waiting = SessionStatusOption.NewClient;
         public const SessionStatusOption Accepted = SessionStatusOption.UserReception;
         public const SessionStatusOption Transferred = SessionStatusOption.TransferSession;
         public const SessionStatusOption SentBack = SessionStatusOption.BackSession;
         public const SessionStatusOption Closed = SessionStatusOption.UserCloseSession;
         public const SessionStatusOption VisitorClosed = SessionStatusOption.ClientCloseSession;
         public const SessionStatusOption TimedOut = SessionStatusOption.AutoCloseSession;
+        public const SessionStatusOption LeftMessage = SessionStatusOption.LeaveSession;
 
         public static void Load(string json)
         {
@@ -181,7 +182,7 @@ namespace CompanyServer
 
         public static bool IsOpen(CompanySessionParam s)
         {
-            return s.SessionStatus != Closed && s.SessionStatus != VisitorClosed && s.SessionStatus != TimedOut && s.SessionStatus != SessionStatusOption.Default;
+            return s.SessionStatus != Closed && s.SessionStatus != VisitorClosed && s.SessionStatus != TimedOut && s.SessionStatus != SessionStatusOption.BlockSession && s.SessionStatus != SessionStatusOption.Default;
         }
 
         public static CompanySessionParam Session(string id)
@@ -469,6 +470,7 @@ namespace CompanyServer
         {
             lock (Lock)
             {
+                Sweep();
                 var pack = new CompanyPackeModel { CompanyID = Company.ID, ServerTickTime = tick };
                 foreach (var s in Sessions.Where(s => since == 0 ? IsOpen(s) : s.TickTime > since))
                     pack.SessionList.Add(Copy(s, since));
@@ -483,6 +485,15 @@ namespace CompanyServer
                 pack.UserSessionStatistics = Statistics(DateTime.Today, DateTime.Today.AddDays(1));
                 return pack;
             }
+        }
+
+        /// <summary>Closes sessions idle longer than SessionConfig.SessionExpiresTime minutes, as the platform would.</summary>
+        static void Sweep()
+        {
+            int minutes = Data.SessionConfig == null ? 0 : Data.SessionConfig.SessionExpiresTime;
+            if (minutes <= 0) return;
+            foreach (var s in Sessions.Where(s => IsOpen(s) && s.LastTime < DateTime.Now.AddMinutes(-minutes)).ToList())
+                Close("", s.ID, "会话超时", TimedOut);
         }
 
         public static long Stamp(string key)
