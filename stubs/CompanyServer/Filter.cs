@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text.RegularExpressions;
-using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Model;
 
 namespace CompanyServer
@@ -48,7 +47,7 @@ namespace CompanyServer
             if (pageIndex <= 0) pageIndex = 1;
             return new PagingResult
             {
-                Content = list.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList().ToEncode(),
+                Content = Wire.Enc(list.Skip((pageIndex - 1) * pageSize).Take(pageSize).ToList()),
                 TotalCount = list.Count,
                 PageTotal = (list.Count + pageSize - 1) / pageSize
             };

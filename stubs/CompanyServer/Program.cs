@@ -270,7 +270,8 @@ namespace CompanyServer
                 else if (reply.RawText != null) bytes = Encoding.UTF8.GetBytes(reply.RawText);
                 else
                 {
-                    var envelope = new RequestResultParam { Code = reply.Code, Msg = reply.Msg ?? "", Result = reply.Result ?? "", ParamType = reply.ParamType };
+                    // RequestResultParam's fields alone: its computed ResultCodeRefer, read back, would overwrite Msg
+                    var envelope = new Dictionary<string, object> { { "Code", reply.Code }, { "Msg", reply.Msg ?? "" }, { "Result", reply.Result ?? "" }, { "ParamType", reply.ParamType }, { "CompressResult", false } };
                     bytes = Encoding.UTF8.GetBytes(Wire.Escape(envelope.ToEncode(CodingTypeOption.Json)));
                 }
                 resp.ContentType = reply.ContentType;
