@@ -272,6 +272,9 @@ namespace CompanyServer
                 var list = Store.Sessions.Where(s => string.IsNullOrEmpty(p.AppID) || s.AppID == p.AppID)
                     .Where(s => string.IsNullOrEmpty(p.ClientID) || s.ClientID == p.ClientID)
                     .Where(s => string.IsNullOrEmpty(p.TagID) || (s.SessionTagID ?? "").Split(',').Contains(p.TagID))
+                    .Where(s => string.IsNullOrEmpty(p.DoingUserIDList) || p.DoingUserIDList.Split(',').Contains(s.UserID) || p.DoingUserIDList.Split(',').Contains(s.FromUserID))
+                    .Where(s => string.IsNullOrEmpty(p.ClientName) || (s.ClientName ?? "").Contains(p.ClientName))
+                    .Where(s => string.IsNullOrEmpty(p.SearchStr) || (s.ClientName + "|" + s.SessionRemark + "|" + string.Join("|", Store.Messages(s).Select(m => m.Content))).Contains(p.SearchStr))
                     .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
                     .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
                     .OrderByDescending(s => s.StartTime).Select(s => History(s, false));

@@ -35,6 +35,7 @@ namespace CompanyServer
         public byte[] File;
         public string FileName = "";
         public TokenInfo Auth;
+        public bool Rc4;                   // the body came RC4-coded: the reply goes back the same way
 
         public string this[string key]
         {
@@ -192,9 +193,17 @@ namespace CompanyServer
                 }
                 catch { }
                 string plain = UnAes(s);
-                if (plain.Length > 0) { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
+                if (Plausible(plain)) { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
+                try { plain = s.ToDecode(CodingTypeOption.Rc4); } catch { plain = ""; }
+                if (Plausible(plain) && (plain.StartsWith("{") || plain.StartsWith("%"))) { req.Rc4 = true; ReadBody(req, plain, depth + 1); return; }
             }
             req.Fields["Content"] = s;
+        }
+
+        /// <summary>Text that a wrong key would not give: no control characters, no undecodable bytes.</summary>
+        static bool Plausible(string s)
+        {
+            return !string.IsNullOrEmpty(s) && s.All(c => c >= ' ' || c == '\r' || c == '\n' || c == '\t') && !s.Contains('\uFFFD');
         }
 
         /// <summary>multipart/form-data: text parts into Fields, the file part into req.File.</summary>
@@ -251,9 +260,11 @@ namespace CompanyServer
         static void Serve(HttpListenerContext ctx)
         {
             Reply reply;
+            bool rc4 = false;
             try
             {
                 var req = Read(ctx.Request);
+                rc4 = req.Rc4;
                 reply = Routes.Dispatch(req);
             }
             catch (Exception ex)
@@ -271,8 +282,11 @@ namespace CompanyServer
                 else
                 {
                     // RequestResultParam's fields alone: its computed ResultCodeRefer, read back, would overwrite Msg
-                    var envelope = new Dictionary<string, object> { { "Code", reply.Code }, { "Msg", reply.Msg ?? "" }, { "Result", reply.Result ?? "" }, { "ParamType", reply.ParamType }, { "CompressResult", false } };
-                    bytes = Encoding.UTF8.GetBytes(Wire.Escape(envelope.ToEncode(CodingTypeOption.Json)));
+                    string result = reply.Result ?? "";
+                    if (rc4 && result != "") result = result.ToEncode(CodingTypeOption.Rc4);
+                    var envelope = new Dictionary<string, object> { { "Code", reply.Code }, { "Msg", reply.Msg ?? "" }, { "Result", result }, { "ParamType", reply.ParamType }, { "CompressResult", false } };
+                    string text = envelope.ToEncode(CodingTypeOption.Json);
+                    bytes = Encoding.UTF8.GetBytes(rc4 ? text.ToEncode(CodingTypeOption.Rc4) : Wire.Escape(text));
                 }
                 resp.ContentType = reply.ContentType;
                 resp.ContentLength64 = bytes.Length;

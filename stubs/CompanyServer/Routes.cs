@@ -33,7 +33,7 @@ namespace CompanyServer
             "C:api/companydataapi/getdomainbycompanycode", "C:api/companydataapi/getversion", "C:api/companydataapi/getinform",
             "C:api/companydataapi/uploadexception", "C:api/companydataapi/uploadoperation", "C:api/companydataapi/uploadenvironment",
             "C:api/usercheckapi/userlogin", "C:api/accesstokenapi/getaccesstoken", "C:api/securitycodeapi/getsecuritycode", "C:checklogin.aspx",
-            "R:api/accesstokenapi/getaccesstoken", "R:checklogin.aspx", "W:api/accesstokenapi/getaccesstoken",
+            "R:api/accesstokenapi/getaccesstoken", "W:api/accesstokenapi/getaccesstoken",
             "W:api/filedataapi/getmediafile", "W:api/filedataapi/downloadmediafile", "C:api/filedataapi/getmediafile", "C:api/filedataapi/downloadmediafile",
         };
 
@@ -53,6 +53,7 @@ namespace CompanyServer
             if (Table.Count == 0) Register();
             string key = (req.Base == "S" ? "S" : req.Base) + ":" + req.Path;
             Func<Req, Reply> handler;
+            if (req.Path.EndsWith("checklogin.aspx")) key = "C:checklogin.aspx";   // the web manager pages, under any view path
             if (!Table.TryGetValue(key, out handler))
                 return new Reply { Status = 404, RawText = "not found: " + req.Path };
             if (req.Base != "S" && !Open.Contains(key))
@@ -73,7 +74,6 @@ namespace CompanyServer
             On("C", "api/companydataapi/getinform", r => new Reply { Code = (int)RequestResultCodeRefer.Defalut });
             foreach (var p in new[] { "uploadexception", "uploadoperation", "uploadenvironment" }) On("C", "api/companydataapi/" + p, r => Reply.Ok());
             On("C", "checklogin.aspx", r => new Reply { RawText = "<html><body>MineTec</body></html>", ContentType = "text/html; charset=utf-8" });
-            On("R", "checklogin.aspx", r => new Reply { RawText = "<html><body>MineTec</body></html>", ContentType = "text/html; charset=utf-8" });
             On("C", "api/securitycodeapi/getsecuritycode", r => new Reply { Raw = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/x8AAwMCAO+ip1sAAAAASUVORK5CYII="), ContentType = "image/png" });
 
             // sign-in and tokens

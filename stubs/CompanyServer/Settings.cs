@@ -47,6 +47,10 @@ namespace CompanyServer
         static void RegisterSettings()
         {
             var d = Store.Data;
+            On("C", "api/companydataapi/getcompanyconfig", r => Reply.Ok(d.CompanyConfig));
+            On("C", "api/companydataapi/setcompanyconfig", r => { d.CompanyConfig = Wire.Dec<CompanyConfig>(r.Content); return Reply.Ok(); });
+            On("C", "api/companydataapi/getmac", r => Reply.Ok(d.MacMappings));
+            On("C", "api/companydataapi/setmac", r => ReplaceAll<MacMapping>(r, l => d.MacMappings = l, "MacMapping"));
             On("C", "api/sessionconfigdataapi/getsessionconfig", r => Reply.Ok(d.SessionConfig));
             On("C", "api/sessionconfigdataapi/setsessionconfig", r => { d.SessionConfig = Wire.Dec<SessionConfig>(r.Content); Store.Touch("SessionConfig"); return Reply.Ok(); });
             On("C", "api/sessionconfigdataapi/getsessiontitle", r => Reply.Ok(d.SessionTitles));

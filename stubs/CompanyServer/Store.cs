@@ -58,6 +58,8 @@ namespace CompanyServer
         public List<QrcodeInFo> Qrcodes { get; set; }
         public List<TemplateMessageInFo> Templates { get; set; }
         public List<WeiXinGroupInFo> WeiXinGroups { get; set; }
+        public CompanyConfig CompanyConfig { get; set; }
+        public List<MacMapping> MacMappings { get; set; }
         public Dictionary<string, string> Version { get; set; }
     }
 
