@@ -62,6 +62,8 @@ namespace CompanyServer
                 // an unknown token at the poll asks the client to sign in again (UserOffline with no message)
                 if (req.Auth == null && key == "C:api/messageapi/getcompanypacke") return Reply.Fail(RequestResultCodeRefer.UserOffline, "");
                 if (req.Auth == null) return BadToken(req.Base);
+                // a platform token holds for its own account's web API only
+                if (req.Base == "W" && Store.Account(req.AppID) != null && Store.Account(req.AppID).DomainCode != req.DomainCode) return BadToken(req.Base);
             }
             lock (Store.Lock) return handler(req);
         }

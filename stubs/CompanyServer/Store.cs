@@ -473,6 +473,7 @@ namespace CompanyServer
             lock (Lock)
             {
                 Sweep();
+                RunInviteTasks();
                 var pack = new CompanyPackeModel { CompanyID = Company.ID, ServerTickTime = tick };
                 foreach (var s in Sessions.Where(s => since == 0 ? IsOpen(s) : s.TickTime > since))
                     pack.SessionList.Add(Copy(s, since));
@@ -496,6 +497,23 @@ namespace CompanyServer
             if (minutes <= 0) return;
             foreach (var s in Sessions.Where(s => IsOpen(s) && s.LastTime < DateTime.Now.AddMinutes(-minutes)).ToList())
                 Close("", s.ID, "会话超时", TimedOut);
+        }
+
+        /// <summary>Sends the invitation tasks whose time has come.</summary>
+        static void RunInviteTasks()
+        {
+            foreach (var t in InviteTasks.Where(t => t.Status == AutoInviteGuestStatusOption.Wait && t.CallTime <= DateTime.Now).ToList())
+            {
+                var s = Invite(t.AppID, new InviteGuestMessage
+                {
+                    ID = t.ID, AppID = t.AppID, GuestID = t.GuestID, MsgType = t.MsgType, MessageContent = t.Content, UserID = t.UserID,
+                    InviteUserID = t.UserID, InviteType = SessionSourceOption.AutoInviteGuestSession, CoerceInvite = t.CoerceInvite
+                });
+                t.Status = s == null ? AutoInviteGuestStatusOption.Lose : AutoInviteGuestStatusOption.Ok;
+                t.SessionID = s == null ? "" : s.ID;
+                t.Result = s == null ? "访客不存在" : "";
+                Stamps["task" + t.ID] = NextTick();
+            }
         }
 
         public static long Stamp(string key)
