@@ -32,7 +32,6 @@ namespace CompanyServer
     {
         static void RegisterPlatform()
         {
-            var d = Store.Data;
             On("W", "api/messageapi/sendmessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), false)));
             On("W", "api/messageapi/sendusermessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), true)));
             On("W", "api/messageapi/inviteguest", r => Reply.Ok(Wire.Dec<List<InviteGuestMessage>>(r.Content).Select(m =>
@@ -67,7 +66,7 @@ namespace CompanyServer
                 var f = Store.FindFollower(r.AppID, r.Content);
                 return f == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "访客不存在") : Reply.Json(f.Info);
             });
-            On("W", "api/weixinclientdataapi/getgroup", r => Reply.Json(d.WeiXinGroups));
+            On("W", "api/weixinclientdataapi/getgroup", r => Reply.Json(Store.Data.WeiXinGroups));
             On("W", "api/weixinclientdataapi/setclientphone", r => SetFollower(r, f => f.Info.Phone = r["Phone"]));
             On("W", "api/weixinclientdataapi/setclientage", r => SetFollower(r, f => { int a; int.TryParse(r["Age"], out a); f.Info.Age = a; }));
             On("W", "api/weixinclientdataapi/setclientcomment", r => SetFollower(r, f => f.Info.Comment = r["Comment"]));
@@ -82,32 +81,32 @@ namespace CompanyServer
             On("W", "api/weixinclientdataapi/setclientinfo", r => SetFollower(r, f => { if (r["Remark"] != "") f.Info.Remark = r["Remark"]; }));
 
             // catalogues: QR codes, materials, templates
-            On("W", "api/qrcodedataapi/find", r => { var q = d.Qrcodes.Find(x => x.SceneID == r.Content); return q == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "二维码不存在") : Reply.Ok(q); });
-            On("W", "api/qrcodedataapi/get", r => PageOf(r, d.Qrcodes));
-            On("W", "api/qrcodedataapi/getqrtemp", r => PageOf(r, d.Qrcodes));
-            On("W", "api/materialdataapi/get", r => PageOf(r, d.Materials));
+            On("W", "api/qrcodedataapi/find", r => { var q = Store.Data.Qrcodes.Find(x => x.SceneID == r.Content); return q == null ? Reply.Fail(RequestResultCodeRefer.Param_NotExist, "二维码不存在") : Reply.Ok(q); });
+            On("W", "api/qrcodedataapi/get", r => PageOf(r, Store.Data.Qrcodes));
+            On("W", "api/qrcodedataapi/getqrtemp", r => PageOf(r, Store.Data.Qrcodes));
+            On("W", "api/materialdataapi/get", r => PageOf(r, Store.Data.Materials));
             On("W", "api/materialdataapi/getgroup", r =>
             {
-                var groups = d.MaterialGroups.Where(g => r.Content == "" || ((long)g.MaterialType).ToString() == r.Content || g.MaterialType.ToString() == r.Content).ToList();
-                foreach (var g in groups) g.Count = d.Materials.Count(m => m.GroupID == g.ID && m.MaterialType == g.MaterialType);
+                var groups = Store.Data.MaterialGroups.Where(g => r.Content == "" || ((long)g.MaterialType).ToString() == r.Content || g.MaterialType.ToString() == r.Content).ToList();
+                foreach (var g in groups) g.Count = Store.Data.Materials.Count(m => m.GroupID == g.ID && m.MaterialType == g.MaterialType);
                 return Reply.Ok(groups);
             });
             On("W", "api/materialdataapi/update", r =>
             {
                 var m = Wire.Dec<WeiXinMaterialInFo>(r.Content);
-                d.Materials.RemoveAll(x => x.MediaID == m.MediaID);
-                d.Materials.Add(m);
+                Store.Data.Materials.RemoveAll(x => x.MediaID == m.MediaID);
+                Store.Data.Materials.Add(m);
                 return Reply.Ok();
             });
-            On("W", "api/materialdataapi/delete", r => { d.Materials.RemoveAll(x => x.MediaID == r.Content); return Reply.Ok(); });
+            On("W", "api/materialdataapi/delete", r => { Store.Data.Materials.RemoveAll(x => x.MediaID == r.Content); return Reply.Ok(); });
             On("W", "api/materialdataapi/setmasterialgroup", r =>
             {
                 int to; int.TryParse(r["ToGroupID"], out to);
                 var ids = r["MaterialID"].Split(',').Select(x => x.Trim('\'', ' ')).ToList();
-                foreach (var m in d.Materials.Where(m => ids.Contains(m.MediaID))) m.GroupID = to;
+                foreach (var m in Store.Data.Materials.Where(m => ids.Contains(m.MediaID))) m.GroupID = to;
                 return Reply.Ok();
             });
-            On("W", "api/templatemessagedataapi/gettemplatelist", r => Reply.Ok(d.Templates));
+            On("W", "api/templatemessagedataapi/gettemplatelist", r => Reply.Ok(Store.Data.Templates));
 
             // files
             On("W", "api/filedataapi/uploadmediamessage", UploadMedia);

@@ -244,17 +244,33 @@ namespace CompanyServer
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
             string seed = args.Length > 1 ? args[1] : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
+            Start(port, seed);
+            Console.WriteLine("CompanyServer listening on " + BaseUrl + " (company " + Store.Company.Code + ")");
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+
+        /// <summary>Seeds the state from the data file and serves on 127.0.0.1:port until the listener is stopped.</summary>
+        public static HttpListener Start(int port, string seedFile)
+        {
             BaseUrl = "http://127.0.0.1:" + port + "/";
-            Store.Load(File.ReadAllText(seed, Encoding.UTF8));
+            Store.Load(File.ReadAllText(seedFile, Encoding.UTF8));
             var listener = new HttpListener();
             listener.Prefixes.Add(BaseUrl);
             listener.Start();
-            Console.WriteLine("CompanyServer listening on " + BaseUrl + " (company " + Store.Company.Code + ")");
-            while (true)
+            new Thread(() =>
             {
-                var ctx = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
-            }
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var ctx = listener.GetContext();
+                        ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
+                    }
+                    catch (Exception) { if (!listener.IsListening) break; }
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
         }
 
         static void Serve(HttpListenerContext ctx)

@@ -46,52 +46,51 @@ namespace CompanyServer
 
         static void RegisterSettings()
         {
-            var d = Store.Data;
-            On("C", "api/companydataapi/getcompanyconfig", r => Reply.Ok(d.CompanyConfig));
-            On("C", "api/companydataapi/setcompanyconfig", r => { d.CompanyConfig = Wire.Dec<CompanyConfig>(r.Content); return Reply.Ok(); });
-            On("C", "api/companydataapi/getmac", r => Reply.Ok(d.MacMappings));
-            On("C", "api/companydataapi/setmac", r => ReplaceAll<MacMapping>(r, l => d.MacMappings = l, "MacMapping"));
-            On("C", "api/sessionconfigdataapi/getsessionconfig", r => Reply.Ok(d.SessionConfig));
-            On("C", "api/sessionconfigdataapi/setsessionconfig", r => { d.SessionConfig = Wire.Dec<SessionConfig>(r.Content); Store.Touch("SessionConfig"); return Reply.Ok(); });
-            On("C", "api/sessionconfigdataapi/getsessiontitle", r => Reply.Ok(d.SessionTitles));
-            On("C", "api/sessionconfigdataapi/setsessiontitle", r => ReplaceAll<SessionTitleInFo>(r, l => d.SessionTitles = l, "SessionTitleInFo"));
-            On("C", "api/sessionconfigdataapi/getguesttaggroup", r => Reply.Ok(d.TagGroups.Select(g => { g.GuestTagList = d.Tags.Where(t => t.GroupID == g.ID).ToList(); return g; }).ToList()));
-            On("C", "api/sessionconfigdataapi/getguesttag", r => Reply.Ok(d.Tags.Select(t => { var g = d.TagGroups.Find(x => x.ID == t.GroupID); t.GroupTitle = g == null ? "" : g.Title; return t; }).ToList()));
-            On("C", "api/sessionconfigdataapi/setguesttaggroup", r => ReplaceAll<GuestTagGroupInFo>(r, l => d.TagGroups = l.Select(g => { g.ID = Id(g.ID); return g; }).ToList(), "GuestTagGroupInFo"));
-            On("C", "api/sessionconfigdataapi/setguesttag", r => ReplaceAll<GuestTagInFo>(r, l => d.Tags = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "GuestTagInFo"));
-            On("C", "api/sessionconfigdataapi/deleteguesttag", r => { d.Tags.RemoveAll(t => t.ID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
-            On("C", "api/sessionconfigdataapi/deleteguesttaggroup", r => { d.TagGroups.RemoveAll(g => g.ID == r.Content); d.Tags.RemoveAll(t => t.GroupID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
-            On("C", "api/sessionconfigdataapi/getsessiontypeconfig", r => Reply.Ok(d.SessionTypes));
+            On("C", "api/companydataapi/getcompanyconfig", r => Reply.Ok(Store.Data.CompanyConfig));
+            On("C", "api/companydataapi/setcompanyconfig", r => { Store.Data.CompanyConfig = Wire.Dec<CompanyConfig>(r.Content); return Reply.Ok(); });
+            On("C", "api/companydataapi/getmac", r => Reply.Ok(Store.Data.MacMappings));
+            On("C", "api/companydataapi/setmac", r => ReplaceAll<MacMapping>(r, l => Store.Data.MacMappings = l, "MacMapping"));
+            On("C", "api/sessionconfigdataapi/getsessionconfig", r => Reply.Ok(Store.Data.SessionConfig));
+            On("C", "api/sessionconfigdataapi/setsessionconfig", r => { Store.Data.SessionConfig = Wire.Dec<SessionConfig>(r.Content); Store.Touch("SessionConfig"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessiontitle", r => Reply.Ok(Store.Data.SessionTitles));
+            On("C", "api/sessionconfigdataapi/setsessiontitle", r => ReplaceAll<SessionTitleInFo>(r, l => Store.Data.SessionTitles = l, "SessionTitleInFo"));
+            On("C", "api/sessionconfigdataapi/getguesttaggroup", r => Reply.Ok(Store.Data.TagGroups.Select(g => { g.GuestTagList = Store.Data.Tags.Where(t => t.GroupID == g.ID).ToList(); return g; }).ToList()));
+            On("C", "api/sessionconfigdataapi/getguesttag", r => Reply.Ok(Store.Data.Tags.Select(t => { var g = Store.Data.TagGroups.Find(x => x.ID == t.GroupID); t.GroupTitle = g == null ? "" : g.Title; return t; }).ToList()));
+            On("C", "api/sessionconfigdataapi/setguesttaggroup", r => ReplaceAll<GuestTagGroupInFo>(r, l => Store.Data.TagGroups = l.Select(g => { g.ID = Id(g.ID); return g; }).ToList(), "GuestTagGroupInFo"));
+            On("C", "api/sessionconfigdataapi/setguesttag", r => ReplaceAll<GuestTagInFo>(r, l => Store.Data.Tags = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "GuestTagInFo"));
+            On("C", "api/sessionconfigdataapi/deleteguesttag", r => { Store.Data.Tags.RemoveAll(t => t.ID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/deleteguesttaggroup", r => { Store.Data.TagGroups.RemoveAll(g => g.ID == r.Content); Store.Data.Tags.RemoveAll(t => t.GroupID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessiontypeconfig", r => Reply.Ok(Store.Data.SessionTypes));
             On("C", "api/sessionconfigdataapi/setsessiontypeconfig", r =>
             {
                 var t = Wire.Dec<SessionTypeConfig>(r.Content);
-                if (t.ID == 0) t.ID = d.SessionTypes.Count == 0 ? 1 : d.SessionTypes.Max(x => x.ID) + 1;
-                d.SessionTypes.RemoveAll(x => x.ID == t.ID);
-                d.SessionTypes.Add(t);
+                if (t.ID == 0) t.ID = Store.Data.SessionTypes.Count == 0 ? 1 : Store.Data.SessionTypes.Max(x => x.ID) + 1;
+                Store.Data.SessionTypes.RemoveAll(x => x.ID == t.ID);
+                Store.Data.SessionTypes.Add(t);
                 Store.Touch("SessionTypeConfig");
                 return Reply.Ok(t);
             });
-            On("C", "api/sessionconfigdataapi/deletesessiontypeconfig", r => { d.SessionTypes.RemoveAll(x => x.ID.ToString() == r.Content); Store.Touch("SessionTypeConfig"); return Reply.Ok(); });
-            On("C", "api/sessionconfigdataapi/getsessionallotmode", r => Reply.Ok(d.AllotModes));
-            On("C", "api/sessionconfigdataapi/setsessionallotmode", r => ReplaceAll<SessionAllotModeInFo>(r, l => d.AllotModes = l, "SessionAllotModeInFo"));
-            On("C", "api/sessionconfigdataapi/getautoinvitetemplate", r => Reply.Ok(d.InviteTemplates));
-            On("C", "api/sessionconfigdataapi/setautoinvitetemplate", r => ReplaceAll<AutoInviteTemplateInfo>(r, l => d.InviteTemplates = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "AutoInviteTemplateInfo"));
+            On("C", "api/sessionconfigdataapi/deletesessiontypeconfig", r => { Store.Data.SessionTypes.RemoveAll(x => x.ID.ToString() == r.Content); Store.Touch("SessionTypeConfig"); return Reply.Ok(); });
+            On("C", "api/sessionconfigdataapi/getsessionallotmode", r => Reply.Ok(Store.Data.AllotModes));
+            On("C", "api/sessionconfigdataapi/setsessionallotmode", r => ReplaceAll<SessionAllotModeInFo>(r, l => Store.Data.AllotModes = l, "SessionAllotModeInFo"));
+            On("C", "api/sessionconfigdataapi/getautoinvitetemplate", r => Reply.Ok(Store.Data.InviteTemplates));
+            On("C", "api/sessionconfigdataapi/setautoinvitetemplate", r => ReplaceAll<AutoInviteTemplateInfo>(r, l => Store.Data.InviteTemplates = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "AutoInviteTemplateInfo"));
 
             // quick replies, per owner (BelongUserID; empty = the whole company)
-            On("C", "api/shortcutreplydataapi/get", r => Reply.Ok(d.ReplyGroups.Where(g => string.IsNullOrEmpty(g.BelongUserID) || g.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).OrderBy(g => g.ShowIndex).ToList()));
+            On("C", "api/shortcutreplydataapi/get", r => Reply.Ok(Store.Data.ReplyGroups.Where(g => string.IsNullOrEmpty(g.BelongUserID) || g.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).OrderBy(g => g.ShowIndex).ToList()));
             On("C", "api/shortcutreplydataapi/addgroup", r =>
             {
                 var g = Wire.Dec<ShortcutReplyGroupInFo>(r.Content);
                 g.ID = Guid.NewGuid().ToString("N"); g.CreateUserID = r.UserID; g.CreateTime = DateTime.Now;
                 if (g.ShortcutReplyList == null) g.ShortcutReplyList = new List<ShortcutReplyInFo>();
-                d.ReplyGroups.Add(g);
+                Store.Data.ReplyGroups.Add(g);
                 Store.Touch("ShortcutReplyInFo");
                 return Reply.Ok(g);
             });
             On("C", "api/shortcutreplydataapi/addshortcutreply", r =>
             {
                 var x = Wire.Dec<ShortcutReplyInFo>(r.Content);
-                var g = d.ReplyGroups.Find(y => y.ID == x.GroupID);
+                var g = Store.Data.ReplyGroups.Find(y => y.ID == x.GroupID);
                 if (g == null) return Reply.Fail(RequestResultCodeRefer.Param_NotExist, "分组不存在");
                 x.ID = Guid.NewGuid().ToString("N"); x.CreateUserID = r.UserID; x.CreateTime = DateTime.Now;
                 g.ShortcutReplyList.Add(x);
@@ -102,22 +101,22 @@ namespace CompanyServer
             On("C", "api/shortcutreplydataapi/setgroup", r => UpdateGroups(Wire.Dec<List<ShortcutReplyGroupInFo>>(r.Content)));
             On("C", "api/shortcutreplydataapi/updateshortcutreply", r => UpdateReplies(new List<ShortcutReplyInFo> { Wire.Dec<ShortcutReplyInFo>(r.Content) }));
             On("C", "api/shortcutreplydataapi/setshortcutreply", r => UpdateReplies(Wire.Dec<List<ShortcutReplyInFo>>(r.Content)));
-            On("C", "api/shortcutreplydataapi/deletegroup", r => { d.ReplyGroups.RemoveAll(g => g.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
-            On("C", "api/shortcutreplydataapi/deleteshortcutreply", r => { foreach (var g in d.ReplyGroups) g.ShortcutReplyList.RemoveAll(x => x.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
+            On("C", "api/shortcutreplydataapi/deletegroup", r => { Store.Data.ReplyGroups.RemoveAll(g => g.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
+            On("C", "api/shortcutreplydataapi/deleteshortcutreply", r => { foreach (var g in Store.Data.ReplyGroups) g.ShortcutReplyList.RemoveAll(x => x.ID == r.Content); Store.Touch("ShortcutReplyInFo"); return Reply.Ok(); });
 
             // saved search filters, per user (shared ones for all)
-            On("C", "api/filterconfigdataapi/get", r => Reply.Ok(d.Filters.Where(f => f.IsShare || f.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).ToList()));
+            On("C", "api/filterconfigdataapi/get", r => Reply.Ok(Store.Data.Filters.Where(f => f.IsShare || f.BelongUserID == (r.Content == "" ? r.UserID : r.Content)).ToList()));
             On("C", "api/filterconfigdataapi/set", r =>
             {
                 var f = Wire.Dec<FilterConfigInFo>(r.Content);
                 f.ID = Id(f.ID);
                 if (string.IsNullOrEmpty(f.BelongUserID)) f.BelongUserID = r.UserID;
                 if (string.IsNullOrEmpty(f.CreateUserID)) { f.CreateUserID = r.UserID; f.CreateTime = DateTime.Now; }
-                d.Filters.RemoveAll(x => x.ID == f.ID);
-                d.Filters.Add(f);
+                Store.Data.Filters.RemoveAll(x => x.ID == f.ID);
+                Store.Data.Filters.Add(f);
                 return Reply.Ok(f);
             });
-            On("C", "api/filterconfigdataapi/delete", r => { d.Filters.RemoveAll(x => x.ID == r.Content); return Reply.Ok(); });
+            On("C", "api/filterconfigdataapi/delete", r => { Store.Data.Filters.RemoveAll(x => x.ID == r.Content); return Reply.Ok(); });
 
             // invitation tasks
             On("C", "api/autoinviteguestdataapi/set", r =>

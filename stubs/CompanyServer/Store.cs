@@ -115,6 +115,8 @@ namespace CompanyServer
         public static void Load(string json)
         {
             Data = Wire.Dec<Seed>(json);
+            Followers.Clear(); Sessions.Clear(); Tokens.Clear(); Presence.Clear(); MediaFiles.Clear(); DeletedContacts.Clear();
+            Informs.Clear(); Broadcasts.Clear(); InviteTasks.Clear(); Stamps.Clear();
             foreach (var kv in Data.Followers ?? new Dictionary<string, List<WeiXinClientInFo>>())
                 foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = f });
             foreach (var u in Data.Users)
