@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Minetec.BaseUI.BaseForm;
 using Minetec.BaseUI.BaseControl;
+using Minetec.BaseUI.BaseControl.Cmb;
 using System.IO;
 using System.Windows.Forms;
 using MineTec.WeiXinModel.MaterialModel;
