@@ -1,5 +1,4 @@
 using System;
-using MineTec.CommunicationBLL;
 using System.Windows.Forms;
 
 namespace MineTec.CommunicationModule.Controls

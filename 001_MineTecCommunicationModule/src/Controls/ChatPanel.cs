@@ -11,7 +11,6 @@
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule.ReplyForms;
-using MineTec.CommunicationModule.TaskForms;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
@@ -38,7 +37,6 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.WeiXinModel.QrcodeModel;
 using MineTec.WeiXinModel.MaterialModel;
-using MineTec.CommunicationBLL;
 using System.Threading;
 using System.Diagnostics;
 
@@ -77,7 +75,7 @@ namespace MineTec.CommunicationModule.Controls
         /// _replyForm_ReplyOptionEvent, and the chat menu's recommended-reply item drives it
         /// through SearchReplyKey.
         /// </summary>
-        public ReplyForm _replyView = new ReplyForm();
+        public ReplyForms.ReplyForm _replyView = new ReplyForms.ReplyForm();
         /// <summary>
         /// Cover laid over the whole panel from construction until the first SetConversation
         /// removes it.
@@ -2015,9 +2013,9 @@ namespace MineTec.CommunicationModule.Controls
                     return;
                 }
 
-                // The dialog is built with the owner's ID; the chosen target and reason are
-                // captured before the background Transfer.
-                TransferForm transform = new TransferForm(_conversation.UserID);
+                // The dialog offers the candidates gathered above; the chosen target and reason
+                // are captured before the background Transfer.
+                TransferSelectForm transform = new TransferSelectForm(currentExistUserIDList);
 
                 if (transform.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {

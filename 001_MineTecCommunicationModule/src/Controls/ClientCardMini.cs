@@ -8,7 +8,6 @@
 using System;
 
 using System.Windows.Forms;
-using Minetec.BaseUI;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using MineTec.ShellBLL;

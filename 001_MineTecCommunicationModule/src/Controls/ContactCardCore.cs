@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.ShellBLL;
-using MineTec.CommunicationBLL.Model.Event;
 using System.Threading;
 using Minetec.BaseUI.BaseControl;
 

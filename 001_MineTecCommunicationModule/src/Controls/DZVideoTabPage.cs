@@ -1,5 +1,4 @@
 using System;
-using Minetec.BaseUI;
 using Minetec.BaseUI.BaseControl;
 using System.Windows.Forms;
 using MineTec.ShellBLL;

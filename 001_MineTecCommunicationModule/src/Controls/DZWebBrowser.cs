@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using MineTec.ShellBLL;
 using WeldeRio.Utility;
 using System.IO;
-using MineTec.CommunicationBLL;
 using mshtml;
 using MineTec.CommunicationModule.Controls;
 using System.Text.RegularExpressions;
@@ -30,7 +29,7 @@ namespace MineTec.CommunicationModule.Controls
             get
             {
                 String content = "";
-                if (this.Document.Body != null)
+                if (this.Document != null && this.Document.Body != null)
                 {
                     return this.Document.Body.InnerHtml;
                 }
@@ -48,7 +47,7 @@ namespace MineTec.CommunicationModule.Controls
                 try
                 {
                     
-                    if (this.Document.Body != null)
+                    if (this.Document != null && this.Document.Body != null)
                     {
                         string strPrevious = this.Document.Body.InnerHtml;
                         this.Document.Body.InnerHtml = string.Empty;
@@ -309,7 +308,7 @@ namespace MineTec.CommunicationModule.Controls
 
         public void AppendToTop(string html)
         {
-            int oldHeight = this.Document.Body.ScrollRectangle.Height;
+            int oldHeight = this.Document != null && this.Document.Body != null ? this.Document.Body.ScrollRectangle.Height : 0;
             if (string.IsNullOrEmpty(html))
             {
                 html = "";
@@ -319,7 +318,7 @@ namespace MineTec.CommunicationModule.Controls
 
             try
             {
-                if (this.Document.Body != null)
+                if (this.Document != null && this.Document.Body != null)
                 {
                     string strPrevious = this.Document.Body.InnerHtml;
 
@@ -350,7 +349,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <param name="html"></param>
         public void AppendToEnd(string html)
         {
-            int oldHeight = this.Document.Body.ScrollRectangle.Height;
+            int oldHeight = this.Document != null && this.Document.Body != null ? this.Document.Body.ScrollRectangle.Height : 0;
             if (string.IsNullOrEmpty(html))
             {
                 html = "";
@@ -362,7 +361,7 @@ namespace MineTec.CommunicationModule.Controls
 
             try
             {
-                if (this.Document.Body != null)
+                if (this.Document != null && this.Document.Body != null)
                 {
                     bool isScrollBottom = this.IsScrollBottom();
                     int oldTop = this.Document.Body.ScrollTop;

@@ -7,11 +7,7 @@
  * with an image or file list on the clipboard goes to subscribers. Insert methods append HTML to
  * the body, and Text flattens it back to plain text while keeping anchor tags as markup.
  */
-using Minetec.BaseUI;
 using MineTec.CommunicationBLL.Manage;
-using MineTec.CommunicationModule.BLL;
-using MineTec.CommunicationModule.BLL.Control;
-using MineTec.CommunicationModule.BLL.ViewControls;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

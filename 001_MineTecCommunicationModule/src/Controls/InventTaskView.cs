@@ -26,7 +26,6 @@ using MineTec.WeiXinModel.MaterialModel;
 using MineTec.WeiXinModel.MessageModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.ReturnModel;
-using MineTec.WeiXinModel.TemplateMessageModel;
 using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Model;
 

@@ -12,7 +12,6 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.UserModel;
 using MineTec.ShellBLL;
 using System;
 using System.Collections.Generic;

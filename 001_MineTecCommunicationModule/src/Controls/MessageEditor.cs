@@ -13,13 +13,11 @@ using MineTec.WeiXinModel.QrcodeModel;
 using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
 using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
-using MineTec.CommunicationBLL.Controls;
 using MineTec.CommunicationModule.Material;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
-using WeldeRio.Utility.Data;
 using Minetec.BaseUI.BaseForm;
 using Minetec.BaseUI.BaseControl;
 

@@ -20,7 +20,6 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.ShellBLL;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.CommunicationModule.ReplyForms;
-using Minetec.BaseUI;
 using MineTec.BaseUI.BaseControl;
 
 namespace MineTec.CommunicationModule.Controls

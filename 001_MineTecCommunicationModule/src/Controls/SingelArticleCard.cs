@@ -14,7 +14,6 @@ using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel;
 using System.IO;
 using MineTec.WeiXinModel.MaterialModel;
-using MineTec.WeiXinModel.WeiXinAppInfoModel;
 using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
 

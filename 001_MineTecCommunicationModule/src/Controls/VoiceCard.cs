@@ -7,7 +7,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Minetec.BaseUI;
 using MineTec.WeiXinModel.MaterialModel;
 using MineTec.ShellBLL;
 
