@@ -1668,7 +1668,6 @@ namespace MineTec.CommunicationModule.Controls
             switch (mediaInfo.MaterialType)
             {
                 case MaterialTypeOption.image:
-                case MaterialTypeOption.image:
                     WeiXinMaterialInFo ImgMediaInfo = mediaInfo;
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertLinkImg(ImgMediaInfo.Content, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
@@ -1963,7 +1962,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             string reason = "您暂时无法转接此会话";
 
-            if (_conversation.CanTransfer(ref reason))
+            if (_conversation.CanTransfer(out reason))
             {
                 if (ShellBllGlobal.UserFriendList.Count == 0)
                 {
@@ -2047,7 +2046,7 @@ namespace MineTec.CommunicationModule.Controls
             string reason = "您暂时无法关闭此会话";
             // The reason form opens only when closing is allowed. On OK, Close runs in the
             // background and NeedClose is raised at once.
-            if (_conversation.CanClose(ref reason))
+            if (_conversation.CanClose(out reason))
             {
                 ReasonForm form = new ReasonForm(2);
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -2065,7 +2064,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             string reason = "您暂时无法退回此会话";
             // Same flow as closing, with the hand-back reason form and SendBack.
-            if (_conversation.CanSendBack(ref reason))
+            if (_conversation.CanSendBack(out reason))
             {
                 ReasonForm form = new ReasonForm(1);
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)

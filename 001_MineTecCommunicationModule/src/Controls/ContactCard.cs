@@ -238,7 +238,7 @@ namespace MineTec.CommunicationModule.Controls
             foreach (var item in e.NewMessages)
             {
                 WeiXinHistoryMessageInFo message = new WeiXinHistoryMessageInFo();
-                message.ToDecode<WeiXinHistoryMessageInFo>(item.MessageContent, CodingTypeOption.DataContractJson);
+                message.ToDecode<WeiXinHistoryMessageInFo>(item.MessageContent, CodingTypeOption.Json);
                 if (message.ActionType == ActionTypeOption.InformMessage && message.UserID != ShellBllGlobal.User.UserID)
                 {
                     hasNewPlusNumber = true;
@@ -277,7 +277,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 if (item.MsgActionType == MsgActionTypeOption.SystemMessage)
                 {
-                    WeiXinHistoryMessageInFo message = item.MessageContent.ToDecode<WeiXinHistoryMessageInFo>(CodingTypeOption.DataContractJson);
+                    WeiXinHistoryMessageInFo message = item.MessageContent.ToDecode<WeiXinHistoryMessageInFo>(CodingTypeOption.Json);
                     if (message.ActionType == ActionTypeOption.InformMessage && message.UserID != ShellBllGlobal.User.UserID)
                     {
                         Task.RunOnControlThread(this, () =>

@@ -183,7 +183,7 @@ namespace MineTec.CommunicationModule.Controls
                         MineTec.ShellBLL.Task.DoAsyncTask(() =>
                         {
                             string path = DownloadManager.GetImgByKey(Task.AppID, Task.GuestID, upimg.Key);
-                            this.RunOnControlThread(() =>
+                            MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
                             {
                                 Msg_Content.AddImgToEditor(path);
                             });
@@ -211,7 +211,7 @@ namespace MineTec.CommunicationModule.Controls
                         MineTec.ShellBLL.Task.DoAsyncTask(() =>
                         {
                             string path = DownloadManager.GetVoiceByKey(Task.AppID, Task.GuestID, upVoice.Key);
-                            this.RunOnControlThread(() =>
+                            MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
                             {
                                 Msg_Content.AddVoiceToEditor(path);
                             });

@@ -584,7 +584,7 @@ namespace MineTec.CommunicationModule.Controls
                         if (lbl.Image == _imageStatic)
                         {
                             lbl.Image = _imageSport;
-                            PlayerForm.Play(filePath, this.Handle.ToString());
+                            PlayerForm.Play(filePath, this.Handle.ToString(), false);
                         }
                         else
                         {
@@ -621,7 +621,7 @@ namespace MineTec.CommunicationModule.Controls
                 if (lbl.Image == _imageStatic)
                 {
                     lbl.Image = _imageSport;
-                    PlayerForm.Play(path, this.Handle.ToString());
+                    PlayerForm.Play(path, this.Handle.ToString(), false);
                 }
                 else
                 {
@@ -870,7 +870,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 n.Name = n.Name.Replace(".DATA", string.Empty);
             });
-            string html = MsgHtmlConverter.ConvertTemplate(info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Html));
+            string html = MsgHtmlConverter.ConvertTemplate(info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             RTxb_ChatInput.HtmlText = html;
             _editResult.Type = MessageEditResultType.Template;
             foreach (var item in info.Data)
@@ -900,7 +900,7 @@ namespace MineTec.CommunicationModule.Controls
                     if (lbl.Image == _imageStatic)
                     {
                         lbl.Image = _imageSport;
-                        PlayerForm.Play(info.MaterialUrl, this.Handle.ToString());
+                        PlayerForm.Play(info.MaterialUrl, this.Handle.ToString(), false);
                     }
                     else
                     {

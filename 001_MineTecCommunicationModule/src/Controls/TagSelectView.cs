@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseForm;
-using Message = Minetec.BaseUI.BaseControl.Message;
 
 namespace MineTec.CommunicationModule.Controls
 {

@@ -176,7 +176,7 @@ namespace MineTec.CommunicationModule.Controls {
                         // Each item's Content is decoded with Escape coding into the parameters
                         // the card shows, and the card also receives the creation date as year,
                         // month and day.
-                        param.ToDecode(item.Content, CodingTypeOption.Escape);
+                        param.ToDecode(item.Content, CodingTypeOption.UrlCoding);
                         TemplateMessageCard card = new TemplateMessageCard(param, item.CreateTime.ToString("yyyy年MM月dd日"));
                         card.Margin = new System.Windows.Forms.Padding(10, 10, 0, 0);
                         this.contentPanel.Controls.Add(card);
