@@ -11,7 +11,6 @@
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule.ReplyForms;
-using MineTec.CommunicationModule.TaskForms;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
@@ -38,7 +37,6 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.WeiXinModel.QrcodeModel;
 using MineTec.WeiXinModel.MaterialModel;
-using MineTec.CommunicationBLL;
 using System.Threading;
 using System.Diagnostics;
 
@@ -77,7 +75,7 @@ namespace MineTec.CommunicationModule.Controls
         /// _replyForm_ReplyOptionEvent, and the chat menu's recommended-reply item drives it
         /// through SearchReplyKey.
         /// </summary>
-        public ReplyForm _replyView = new ReplyForm();
+        public ReplyForms.ReplyForm _replyView = new ReplyForms.ReplyForm();
         /// <summary>
         /// Cover laid over the whole panel from construction until the first SetConversation
         /// removes it.
@@ -1670,7 +1668,6 @@ namespace MineTec.CommunicationModule.Controls
             switch (mediaInfo.MaterialType)
             {
                 case MaterialTypeOption.image:
-                case MaterialTypeOption.image:
                     WeiXinMaterialInFo ImgMediaInfo = mediaInfo;
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertLinkImg(ImgMediaInfo.Content, ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
@@ -1965,7 +1962,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             string reason = "您暂时无法转接此会话";
 
-            if (_conversation.CanTransfer(ref reason))
+            if (_conversation.CanTransfer(out reason))
             {
                 if (ShellBllGlobal.UserFriendList.Count == 0)
                 {
@@ -2015,9 +2012,9 @@ namespace MineTec.CommunicationModule.Controls
                     return;
                 }
 
-                // The dialog is built with the owner's ID; the chosen target and reason are
-                // captured before the background Transfer.
-                TransferForm transform = new TransferForm(_conversation.UserID);
+                // The dialog offers the candidates gathered above; the chosen target and reason
+                // are captured before the background Transfer.
+                TransferSelectForm transform = new TransferSelectForm(currentExistUserIDList);
 
                 if (transform.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
@@ -2049,7 +2046,7 @@ namespace MineTec.CommunicationModule.Controls
             string reason = "您暂时无法关闭此会话";
             // The reason form opens only when closing is allowed. On OK, Close runs in the
             // background and NeedClose is raised at once.
-            if (_conversation.CanClose(ref reason))
+            if (_conversation.CanClose(out reason))
             {
                 ReasonForm form = new ReasonForm(2);
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -2067,7 +2064,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             string reason = "您暂时无法退回此会话";
             // Same flow as closing, with the hand-back reason form and SendBack.
-            if (_conversation.CanSendBack(ref reason))
+            if (_conversation.CanSendBack(out reason))
             {
                 ReasonForm form = new ReasonForm(1);
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)

@@ -13,13 +13,11 @@ using MineTec.WeiXinModel.QrcodeModel;
 using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
 using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
-using MineTec.CommunicationBLL.Controls;
 using MineTec.CommunicationModule.Material;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
-using WeldeRio.Utility.Data;
 using Minetec.BaseUI.BaseForm;
 using Minetec.BaseUI.BaseControl;
 
@@ -586,7 +584,7 @@ namespace MineTec.CommunicationModule.Controls
                         if (lbl.Image == _imageStatic)
                         {
                             lbl.Image = _imageSport;
-                            PlayerForm.Play(filePath, this.Handle.ToString());
+                            PlayerForm.Play(filePath, this.Handle.ToString(), false);
                         }
                         else
                         {
@@ -623,7 +621,7 @@ namespace MineTec.CommunicationModule.Controls
                 if (lbl.Image == _imageStatic)
                 {
                     lbl.Image = _imageSport;
-                    PlayerForm.Play(path, this.Handle.ToString());
+                    PlayerForm.Play(path, this.Handle.ToString(), false);
                 }
                 else
                 {
@@ -872,7 +870,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 n.Name = n.Name.Replace(".DATA", string.Empty);
             });
-            string html = MsgHtmlConverter.ConvertTemplate(info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Html));
+            string html = MsgHtmlConverter.ConvertTemplate(info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             RTxb_ChatInput.HtmlText = html;
             _editResult.Type = MessageEditResultType.Template;
             foreach (var item in info.Data)
@@ -902,7 +900,7 @@ namespace MineTec.CommunicationModule.Controls
                     if (lbl.Image == _imageStatic)
                     {
                         lbl.Image = _imageSport;
-                        PlayerForm.Play(info.MaterialUrl, this.Handle.ToString());
+                        PlayerForm.Play(info.MaterialUrl, this.Handle.ToString(), false);
                     }
                     else
                     {
