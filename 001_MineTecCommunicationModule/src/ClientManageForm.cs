@@ -2076,7 +2076,7 @@ namespace MineTec.CommunicationModule
                 //加载二维码详情
                 WeiXinServiceProxy wxProxy = WeiXinServiceProxy.Instance;
                 RequestResultParam rrparam = wxProxy.Post("/API/QrcodeDataAPI/Find", qrcodeID, _cruttenHistoryInfo.AppID);
-                if (rrparam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (rrparam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     qrCodeInfo = new QrcodeInFo();
                     qrCodeInfo.ToDecode<QrcodeInFo>(rrparam.Result);

@@ -823,7 +823,7 @@ namespace MineTec.CommunicationModule
             MineTec.ShellBLL.Task.DoAsyncTask(() =>
             {
                 list = ConversationCenter.Instance.GetGuestInfo(filter.MakeNewEntity(),
-                    PageNum_HisContact, ref totalHisContact, ref PageTotal_HisContact, 20);
+                    PageNum_HisContact, out totalHisContact, out PageTotal_HisContact, 20);
                 MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
                 {
                     _currentGuests.Clear();
@@ -1241,7 +1241,7 @@ namespace MineTec.CommunicationModule
                     return;
                 }
                 PagingResult result = WeiXinInfoManager.CreateInstance().GetCode(appInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Unknown,
-                    e.Page, e.PageSize, e.Keyword);
+                    e.Page, e.PageSize, e.Keyword, string.Empty);
                 if (result != null)
                 {
                     e.TotalCount = result.TotalCount;
@@ -1559,7 +1559,7 @@ namespace MineTec.CommunicationModule
                 SetTextAsync(Lab_ExportState, "正在导出...");
                 GuestFileterParam param = _filterParam.MakeNewEntity();
                 List<GuestInFo> list = ConversationCenter.Instance.GetGuestInfo(param,
-                    pageIndex, ref totalRows, ref pageTotal, 50);
+                    pageIndex, out totalRows, out pageTotal, 50);
                 DataTable dt = SetDatatable(list);
                 for (int i = 2; i <= pageTotal; i++)
                 {
@@ -1570,7 +1570,7 @@ namespace MineTec.CommunicationModule
                     }
                     SetTextAsync(Lab_ExportState, string.Format("正在导出...", i));
                     list = ConversationCenter.Instance.GetGuestInfo(param,
-                            i, ref totalRows, ref pageTotal, 50);
+                            i, out totalRows, out pageTotal, 50);
 
                     DataTable d = SetDatatable(list);
                     foreach (DataRow row in d.Rows)

@@ -251,7 +251,7 @@ namespace MineTec.CommunicationModule
             HistoryContactCardList[0].RemoveAll();
             Task.DoAsyncTask(new TaskInvoker(() =>
             {
-                List<Conversation> conversations = ConversationCenter.Instance.GetHistoryContact(FilterParam.MakeNewEntity<GuestFileterParam>(), PageNum_HisContact, ref totalHisContact);
+                List<Conversation> conversations = ConversationCenter.Instance.GetHistoryContact(FilterParam.MakeNewEntity<GuestFileterParam>(), PageNum_HisContact, out totalHisContact);
                 Task.RunOnControlThread(this, () =>
                 {
                     List<Conversation> onlineConversations = ConversationCenter.Instance.Conversations.ToList<Conversation>();

@@ -75,14 +75,14 @@ namespace MineTec.CommunicationModule
             // is the only result used here.
             String returnMessage=String.Empty;
 
-            Btn_Back.BackColor = _conversation.CanSendBack(ref returnMessage) ? WhiteColor : GrayColor; 
-            Btn_Close.BackColor = _conversation.CanClose(ref returnMessage) ? WhiteColor : GrayColor;
-            Btn_Transfer.BackColor = _conversation.CanTransfer(ref returnMessage) ? WhiteColor : GrayColor;
+            Btn_Back.BackColor = _conversation.CanSendBack(out returnMessage) ? WhiteColor : GrayColor; 
+            Btn_Close.BackColor = _conversation.CanClose(out returnMessage) ? WhiteColor : GrayColor;
+            Btn_Transfer.BackColor = _conversation.CanTransfer(out returnMessage) ? WhiteColor : GrayColor;
             Btn_OrderInvent.BackColor = _canOrderInvent? WhiteColor : GrayColor;
 
             String resultMessage = String.Empty;
 
-            Btn_Team.BackColor = _conversation.CanTeamWork(ref resultMessage) ? WhiteColor : GrayColor;
+            Btn_Team.BackColor = _conversation.CanTeamWork(out resultMessage) ? WhiteColor : GrayColor;
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace MineTec.CommunicationModule
             // Whatever the string holds after the call is what the user sees.
             String returnMessage = "您暂时无法转接此会话";
 
-            if (!_conversation.CanTransfer(ref returnMessage))
+            if (!_conversation.CanTransfer(out returnMessage))
             {
                 DZUI.BaseForm.DZMessageBox.Show(returnMessage, "", MessageBoxButtons.OK, false);
                 return;
@@ -157,7 +157,7 @@ namespace MineTec.CommunicationModule
         {
             String returnMessage = "您暂时无法关闭此会话";
 
-            if (!_conversation.CanClose(ref returnMessage))
+            if (!_conversation.CanClose(out returnMessage))
             {
                 DZUI.BaseForm.DZMessageBox.Show(returnMessage, "", MessageBoxButtons.OK, false);
                 return;
@@ -173,7 +173,7 @@ namespace MineTec.CommunicationModule
         {
             String returnMessage = "您暂时无法退回此会话";
 
-            if (!_conversation.CanSendBack(ref returnMessage))
+            if (!_conversation.CanSendBack(out returnMessage))
             {
                 DZUI.BaseForm.DZMessageBox.Show(returnMessage, "", MessageBoxButtons.OK, false);
                 return;
@@ -198,7 +198,7 @@ namespace MineTec.CommunicationModule
                     {
                         String resultMessage = "您暂时无法发起协作";
 
-                        if (!_conversation.CanTeamWork(ref resultMessage))
+                        if (!_conversation.CanTeamWork(out resultMessage))
                         {
                             DZUI.BaseForm.DZMessageBox.Show(resultMessage, "", MessageBoxButtons.OK, false);
                             return;

@@ -64,7 +64,7 @@ namespace MineTec.CommunicationModule
         {
             try
             {
-                SessionModel.SessionConfig setting = ConversationSettingManager.GetSetting();
+                CompanyModel.SessionModel.SessionConfig setting = ConversationSettingManager.GetSetting();
                 setting.GuestSpeak = true;
                 ConversationSettingManager.SetSessionConfig(setting);
                 DZMessageBox.Show(this, "您已成功开启 [仅显示说话访客]。如需关闭，请在会话设置中进行设置。", "", System.Windows.Forms.MessageBoxButtons.OK);

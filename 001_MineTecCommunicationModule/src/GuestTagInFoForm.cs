@@ -26,5 +26,25 @@ namespace MineTec.CommunicationModule
 
         }
 
+        void Btn_OK_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+            this.Close();
+        }
+
+        void Btn_Cancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        //选择标签颜色
+        void Btn_SelectColor_Click(object sender, EventArgs e)
+        {
+            if (colorDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                dzLable4.BackColor = colorDialog.Color;
+            }
+        }
+
     }
 }

@@ -137,7 +137,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
             var weixinManager = WeiXinInfoManager.CreateInstance();
-            var paginResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword);
+            var paginResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword, string.Empty);
             if (paginResult != null)
             {
                 e.TotalCount = paginResult.TotalCount;

@@ -130,10 +130,10 @@ namespace MineTec.CommunicationModule
         {
             string type = this.Cmb_MediaType.SelectedItem.ToString();
             if (type == "全部") HistoryFilter.MsgType = string.Empty;
-            if (type == "图片") HistoryFilter.MsgType = ((int)MineTec.CompanyModel.DataBinder.MsgType.Image).ToString();
-            if (type == "语音") HistoryFilter.MsgType = ((int)MineTec.CompanyModel.DataBinder.MsgType.Voice).ToString();
-            if (type == "视频") HistoryFilter.MsgType = ((int)MineTec.CompanyModel.DataBinder.MsgType.Video).ToString();
-            if (type == "位置") HistoryFilter.MsgType = ((int)MineTec.CompanyModel.DataBinder.MsgType.Location).ToString();
+            if (type == "图片") HistoryFilter.MsgType = ((int)MineTec.WeiXinModel.MsgTypeOption.image).ToString();
+            if (type == "语音") HistoryFilter.MsgType = ((int)MineTec.WeiXinModel.MsgTypeOption.voice).ToString();
+            if (type == "视频") HistoryFilter.MsgType = ((int)MineTec.WeiXinModel.MsgTypeOption.video).ToString();
+            if (type == "位置") HistoryFilter.MsgType = ((int)MineTec.WeiXinModel.MsgTypeOption.location).ToString();
         }
 
         private void Cmb_SessionType_SelectionChangeCommitted(object sender, EventArgs e)
@@ -349,19 +349,19 @@ namespace MineTec.CommunicationModule
                 this.Cmb_MediaType.Text = "全部";
             }
             //媒体类型
-            if (HistoryFilter.MsgType == ((int)MineTec.CompanyModel.DataBinder.MsgType.Image).ToString())
+            if (HistoryFilter.MsgType == ((int)MineTec.WeiXinModel.MsgTypeOption.image).ToString())
             {
                 this.Cmb_MediaType.Text = "图片";
             }
-            if (HistoryFilter.MsgType == ((int)MineTec.CompanyModel.DataBinder.MsgType.Voice).ToString())
+            if (HistoryFilter.MsgType == ((int)MineTec.WeiXinModel.MsgTypeOption.voice).ToString())
             {
                 this.Cmb_MediaType.Text = "语音";
             }
-            if (HistoryFilter.MsgType == ((int)MineTec.CompanyModel.DataBinder.MsgType.Video).ToString())
+            if (HistoryFilter.MsgType == ((int)MineTec.WeiXinModel.MsgTypeOption.video).ToString())
             {
                 this.Cmb_MediaType.Text = "视频";
             }
-            if (HistoryFilter.MsgType == ((int)MineTec.CompanyModel.DataBinder.MsgType.Location).ToString())
+            if (HistoryFilter.MsgType == ((int)MineTec.WeiXinModel.MsgTypeOption.location).ToString())
             {
                 this.Cmb_MediaType.Text = "位置";
             }

@@ -224,7 +224,7 @@ namespace MineTec.CommunicationModule
             switch (oitInfo.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    string _text = oitInfo.Content.ReplaceWXSymbol();
+                    string _text = ConvertWeiXinMessage.ReplaceWXSymbol(oitInfo.Content);
                     Msg_Content.HtmlText = _text;
                     break;
                 case CompanyMsgTypeOption.Image:
@@ -239,7 +239,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddImgToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {
@@ -266,7 +266,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddVoiceToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {
@@ -390,7 +390,7 @@ namespace MineTec.CommunicationModule
             switch (Task.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    string _text = Task.Content.ReplaceWXSymbol();
+                    string _text = ConvertWeiXinMessage.ReplaceWXSymbol(Task.Content);
                     Msg_Content.HtmlText = _text;
                     break;
                 case CompanyMsgTypeOption.Image:
@@ -405,7 +405,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddImgToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {
@@ -431,7 +431,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddVoiceToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {

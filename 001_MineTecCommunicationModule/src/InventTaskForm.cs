@@ -216,7 +216,7 @@ namespace MineTec.CommunicationModule
 
         private void InventTaskForm_Load(object sender, EventArgs e)
         {
-            _state = ((int)InviteGuestTaskState.wait).ToString();
+            _state = ((int)AutoInviteGuestStatusOption.Wait).ToString();
             DateTime tempTime = DateTime.Parse(DateTime.Now.ToShortDateString() + " 00:00:00");
             Dtp_StartTime.Value = tempTime;
             Dtp_EndTime.Value = tempTime.AddDays(1);
@@ -410,15 +410,15 @@ namespace MineTec.CommunicationModule
             }
             else if (Cmb_State.SelectedItem.ToString() == "等待")
             {
-                _state = ((int)InviteGuestTaskState.wait).ToString();
+                _state = ((int)AutoInviteGuestStatusOption.Wait).ToString();
             }
             else if (Cmb_State.SelectedItem.ToString() == "完成")
             {
-                _state = ((int)InviteGuestTaskState.success).ToString();
+                _state = ((int)AutoInviteGuestStatusOption.Ok).ToString();
             }
             else if (Cmb_State.SelectedItem.ToString() == "失败")
             {
-                _state = ((int)InviteGuestTaskState.fail).ToString();
+                _state = ((int)AutoInviteGuestStatusOption.Lose).ToString();
             }
         }
 

@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule
             }
 
             var configInfo = ((object[])this.Cmb_Apps.CheckedItems)[0] as WeiXinMPConfigInFo;
-            var result = WeiXinInfoManager.CreateInstance().GetCode(configInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword);
+            var result = WeiXinInfoManager.CreateInstance().GetCode(configInfo.AppID, MineTec.WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword, string.Empty);
             
             if (result != null)
             {

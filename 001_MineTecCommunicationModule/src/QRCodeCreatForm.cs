@@ -69,7 +69,7 @@ namespace MineTec.CommunicationModule
             info.CreateUserID = ShellBllGlobal.User.UserID;
             info.CreateTime = DateTime.Now;
             RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Add", info.ToEncode(CodingTypeOption.Json), _appID);
-            if (result.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (result.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 DZMessageBox.Show("登记二维码失败 " + result.Msg, "提示", MessageBoxButtons.OK, false);
                 return;

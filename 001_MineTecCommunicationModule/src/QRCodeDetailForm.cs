@@ -1,6 +1,7 @@
 using Minetec.BaseUI.BaseForm;
 using MineTec.WeiXinModel.QrcodeModel;
 using WeldeRio.Utility;
+using WeldeRio.Utility.ConvertEntity;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MineTec.ShellBLL;

@@ -66,7 +66,7 @@ namespace MineTec.CommunicationModule
 
             // CustomPopupWidth is switched on just above, and this gives the drop-down the combo's
             // own width, which is 340 from the designer size.
-            this.Cmb_Reason.PopupWidth = this.Cmb_Reason.Width;
+            this.Cmb_Reason.PopupWidth = (uint)this.Cmb_Reason.Width;
 
             // Binding waits for Load, by which time _flag has already been stored.
             this.Load += new EventHandler(StateChangeForm_Load);

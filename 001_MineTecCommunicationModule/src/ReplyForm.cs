@@ -1,5 +1,6 @@
 using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.ReplyForms;
 using MineTec.CompanyModel.SessionModel;
 using System;
 using System.Collections.Generic;
@@ -100,7 +101,7 @@ namespace MineTec.CommunicationModule
                 {
                     SelectedGroup = ShortcutReplyGrouopList.Find(n => n.ID == System.Guid.Empty.ToString());
                 }
-                ShortcutReplyCreatForm src = new ShortcutReplyCreatForm(SelectedGroup.ID);
+                ShortcutReplyCreatForm src = new ShortcutReplyCreatForm(SelectedGroup.ID, new List<ShortcutReplyInFo>(), false);
                 src.ShowDialog(this);
 
                 if (src.model != null)
@@ -302,7 +303,7 @@ namespace MineTec.CommunicationModule
                     if (Dag_Reply.SelectedRows.Count == 1)
                     {
                         ShortcutReplyInFo tempReply = Dag_Reply.SelectedRows[0].Tag as ShortcutReplyInFo;
-                        ShortcutReplyCreatForm src = new ShortcutReplyCreatForm(tempReply);
+                        ShortcutReplyCreatForm src = new ShortcutReplyCreatForm(tempReply, new List<ShortcutReplyInFo>(), false);
                         if (src.ShowDialog() == DialogResult.OK)
                         {
                             tempReply.Title = src.model.Title;

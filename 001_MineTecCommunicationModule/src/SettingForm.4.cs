@@ -431,7 +431,7 @@ namespace MineTec.CommunicationModule
         {
             var rootDepartment = root.Tag as DepartmentInFo;
 
-            var nodeDepartments = departments.FindAll(x => x.ParentID == rootDepartment.ID);
+            var nodeDepartments = departments.FindAll(x => x.PID == rootDepartment.ID);
 
             foreach (var department in nodeDepartments)
             {

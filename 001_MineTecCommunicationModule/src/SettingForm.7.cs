@@ -1,6 +1,7 @@
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel.SessionModel;
+using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.MaterialModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
@@ -176,7 +177,7 @@ namespace MineTec.CommunicationModule
             switch (oitInfo.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    Msg_Content.HtmlText = oitInfo.Content.ReplaceWXSymbol();
+                    Msg_Content.HtmlText = ConvertWeiXinMessage.ReplaceWXSymbol(oitInfo.Content);
                     break;
                 case CompanyMsgTypeOption.Image:
                     UploadMediaReturn _model = new UploadMediaReturn();
@@ -190,7 +191,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddImgToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {
@@ -217,7 +218,7 @@ namespace MineTec.CommunicationModule
                             {
                                 Msg_Content.AddVoiceToEditor(_path);
                             });
-                        }, loadingText: "   " + "加载中，请稍候..." + "");
+                        }, text: "   " + "加载中，请稍候..." + "");
                     }
                     else
                     {

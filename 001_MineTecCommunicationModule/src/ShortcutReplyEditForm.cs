@@ -1,4 +1,5 @@
 using Minetec.BaseUI.BaseForm;
+using MineTec.CommunicationModule.ReplyForms;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel;
 using System;
@@ -106,7 +107,7 @@ namespace MineTec.CommunicationModule
             if (ListV_Reply.SelectedItems[0].Tag is ShortcutReplyGroupInFo)
             {
                 ShortcutReplyGroupInFo selectedGroup = ListV_Reply.SelectedItems[0].Tag as ShortcutReplyGroupInFo;
-                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(selectedGroup.ID);
+                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(selectedGroup.ID, new List<ShortcutReplyInFo>(), false);
                 en.ShowDialog(this);
                 ShortcutReplyInFo enr = en.model;
                 if (enr != null)
@@ -127,7 +128,7 @@ namespace MineTec.CommunicationModule
             else
             {
                 ShortcutReplyInFo seletedReply = ListV_Reply.SelectedItems[0].Tag as ShortcutReplyInFo;
-                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(seletedReply.GroupID);
+                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(seletedReply.GroupID, new List<ShortcutReplyInFo>(), false);
                 en.ShowDialog(this);
                 ShortcutReplyInFo enr = en.model;
                 if (enr != null)

@@ -99,7 +99,7 @@ namespace MineTec.CommunicationModule
 				dictionary.Add("TeamUserName", ShellBllGlobal.User.UserName);
 			}
 			RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
-			if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+			if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
 			{
 				DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
 			}
@@ -131,7 +131,7 @@ namespace MineTec.CommunicationModule
 				dictionary.Add("TeamUserID", userIDs);
 				dictionary.Add("TeamUserName", userNames);
 				RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
-				if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+				if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
 				{
 					DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
 				}
@@ -202,7 +202,7 @@ namespace MineTec.CommunicationModule
 
 		private void Btn_Add_Click(object sender, EventArgs e)
 		{
-			UserSelectForm userSelectForm = new UserSelectForm(show: true, isSelectSelf: false, userIDs, -1, isOnlyUp: false);
+			UserSelectForm userSelectForm = new UserSelectForm(true, false, userIDs, -1, false);
 			userSelectForm.IsMutiSelect = true;
 			if (userSelectForm.ShowDialog(this) == DialogResult.OK)
 			{

@@ -628,7 +628,7 @@ namespace MineTec.CommunicationModule.MassInvent
             Cmb_Gender.SelectedIndex = 0;
 
             // Users are keyed by UserID; GetStrResult and SetValueToUI work with these IDs.
-            MPG_User.SetBind("UserID", "UserName");
+            MPG_User.SetBind("UserID", "UserName", false);
         }
 
         /// <summary>

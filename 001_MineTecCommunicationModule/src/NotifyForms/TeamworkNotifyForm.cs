@@ -41,7 +41,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             this.Lab_AppName.Text = conversation.AppName;
             this.Lab_Creater.Text = string.Format("{0} 发起的协作", conversation.UserName);
             this.setPhoto();
-            ShellBllGlobal.PlayAudio(AudioType.Message, false);
+            ShellBllGlobal.PlayAudio(AudioType.NewMsg, false);
             this.Btn_Known.Click += this.Btn_Known_Click;
         }
 

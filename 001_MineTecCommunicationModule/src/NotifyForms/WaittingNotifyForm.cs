@@ -52,7 +52,7 @@ namespace MineTec.CommunicationModule.NotifyForms
 
             // Invited is checked first, so a handed-back session gets the returned title even if
             // its state is also ClientOnline; only the online case relabels the button.
-            if (conversation.SessionStatus == SessionModel.SessionStatusOption.Invited)
+            if (conversation.SessionStatus == CompanyModel.SessionModel.SessionStatusOption.BackSession)
             {
                 Lab_NotifyTitle.Text = "退回会话 - 来自：" + conversation.FromUserName;
             }
@@ -130,10 +130,10 @@ namespace MineTec.CommunicationModule.NotifyForms
                         {
                             switch (_conversation.SessionType)
                             {
-                                case SessionModel.SessionTypeOption.WeiXinWebApp:
+                                case CompanyModel.SessionModel.SessionTypeOption.WeiXinWebApp:
                                     this.Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_WebApp;
                                     break;
-                                case SessionModel.SessionTypeOption.SmallApp:
+                                case CompanyModel.SessionModel.SessionTypeOption.SmallApp:
                                     this.Pic_ClientPhoto.Image = Properties.Resources.DefaultPhoto_SmallApp;
                                     break;
                                 default:
