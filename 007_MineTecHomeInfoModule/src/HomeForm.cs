@@ -934,8 +934,8 @@ namespace MineTec.HomeInfoModule
 		void Instance_ConversationChanged(object sender, ConversationEventArg e)
 		{
 			int allonline = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Online).Count;
-			int alldoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing || n.ConversationState == ConversationState.OnlineNoRead).Count;
-			int waitting = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Waiting).Count;
+			int alldoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing || n.ConversationState == ConversationState.Others).Count;
+			int waitting = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Waitting).Count;
 			int myonline = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Online && n.UserID == ShellBllGlobal.User.UserID).Count;
 			int mydoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing).Count;
 			int leave = ConversationCenter.Instance.LeaveMessageContacts.Count;
