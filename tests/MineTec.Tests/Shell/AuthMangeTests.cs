@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using MineTec.CompanyModel;
 using MineTec.ShellBLL;
@@ -9,8 +10,16 @@ namespace MineTec.Tests.Shell
     /// AuthMange decides from the lists and trial flag that LoginManager hands to Init and from ShellBllGlobal.User.
     /// </summary>
     [Collection("ShellBllGlobal")]
-    public class AuthMangeTests
+    public class AuthMangeTests : IDisposable
     {
+        // Other tests of this collection run as the signed-in agent: give the user back afterwards.
+        readonly UserInFo _signedIn = ShellBllGlobal.User;
+
+        public void Dispose()
+        {
+            ShellBllGlobal.User = _signedIn;
+        }
+
         const string Home = "MineTec.HomeInfoModule.HomeForm";
         const string Monitor = "MineTec.CommunicationModule.MonitorForm";
         const string MassSending = "MineTec.CommunicationModule.MassSendingForm";
