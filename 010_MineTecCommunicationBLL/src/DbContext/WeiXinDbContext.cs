@@ -6,10 +6,10 @@
  */
 #region
 
+using WeldeRio.Utility;
 using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.DataBase;
 using MineTec.ShellBLL;
-using WeldeRio.Utility.Tool;
 using MineTec.WeiXinModel.MessageModel;
 #endregion
 

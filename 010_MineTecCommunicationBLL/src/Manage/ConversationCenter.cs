@@ -8,8 +8,6 @@ using WeldeRio.Utility.Model;
 using System.Text;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.GroupMessageModel;
-using MineTec.CompanyModel.GuestModel;
 using MineTec.ReportModel;
 using MineTec.ReportModel.FilterParam;
 

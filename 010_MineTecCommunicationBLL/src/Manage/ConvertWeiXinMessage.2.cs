@@ -416,7 +416,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 string dialoguePart2 = isNewView ? "dialoguePart_right" : "dialoguePart";
                                 if (!string.IsNullOrEmpty(KefuSendMsg.UserID))
                                 {
-                                    UserInFo userinfo = ShellBllGlobal.AllUserList.Find(delegate(UserInFo u1) { return u1.ID.Equals(KefuSendMsg.UserID); });
+                                    UserInFo userinfo = ShellBllGlobal.AllUserList.Find(delegate(UserInFo u1) { return u1.UserID.Equals(KefuSendMsg.UserID); });
                                     string userOrz = KefuSendMsg.UserName;
                                     if (userinfo != null && userOrz != userinfo.UserName)
                                     {

@@ -1,4 +1,3 @@
-using MineTec.CommunicationBLL.FactoryControl;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.CompanyModel.SessionModel;
@@ -407,12 +406,12 @@ namespace MineTec.CommunicationBLL.Manage
                                     if (!string.IsNullOrEmpty(tmpInfo.WeiXinMessage.UserID))
                                     {
                                         UserInFo model = ShellBllGlobal.AllUserList.Find(u => u.UserID == tmpInfo.WeiXinMessage.UserID);
-                                        string userName = tmpInfo.WeiXinMessage.UserName;
-                                        if (model != null && userName != model.UserName)
+                                        string sendUserName = tmpInfo.WeiXinMessage.UserName;
+                                        if (model != null && sendUserName != model.UserName)
                                         {
-                                            userName = string.Format("{0}({1})", userName, model.UserName);
+                                            sendUserName = string.Format("{0}({1})", sendUserName, model.UserName);
                                         }
-                                        userName = WebUtility.HtmlEncode(userName);
+                                        sendUserName = WebUtility.HtmlEncode(sendUserName);
 
                                         if (!tmpInfo.WeiXinMessage.Status)
                                         {
@@ -428,11 +427,11 @@ namespace MineTec.CommunicationBLL.Manage
                                             string imageErrorPath = System.AppDomain.CurrentDomain.BaseDirectory + "img\\error.png";
                                             if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.WxMessageText)
                                             {
-                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + userName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + tmpInfo.WeiXinMessage.ResultContent + "</span></div></div><div style='clear:both;'></div>");
+                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + tmpInfo.WeiXinMessage.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                             }
                                             else
                                             {
-                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + userName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + tmpInfo.WeiXinMessage.ResultContent + "</span></div></div><div style='clear:both;'></div>");
+                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + tmpInfo.WeiXinMessage.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                             }
                                         }
                                         else
@@ -448,11 +447,11 @@ namespace MineTec.CommunicationBLL.Manage
 
                                             if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.StructMessageTextMixPictrue)
                                             {
-                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + userName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p>" + messageContentHtml + "</div><div style='clear:both;'></div>");
+                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p>" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                             }
                                             else
                                             {
-                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + userName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
+                                                body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                             }
 
                                         }

@@ -8,20 +8,10 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using MineTec.WeiXinModel.ParamModel;
-using WeldeRio.Utility.ResultHelperSpace;
 using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility;
-using MineTec.ShellBLL.ReportOperate;
-using MineTec.ReportModel.ParamModel;
-using MineTec.ShellBLL.SessionSearch;
-using MineTec.ShellModel.ParamModel;
-using MineTec.ShellBLL.LogOperate;
-using MineTec.SystemBll.Cache;
-using MineTec.WeiXinModel.ServiceModel;
-using WeldeRio.Utility.ConvertEntity.Compress.Zip;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.WeiXinModel.Enum;
 
 namespace MineTec.CommunicationBLL.Manage
 {

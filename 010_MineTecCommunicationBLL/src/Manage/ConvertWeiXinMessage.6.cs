@@ -13,7 +13,6 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.MessageModel.ReceiveMessageModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.QrcodeModel;
-using MineTec.WeiXinModel.UserModel;
 using MineTec.CompanyModel;
 using MineTec.ShellBLL;
 using System.Drawing;

@@ -13,7 +13,6 @@ using MineTec.CompanyModel;
 using MineTec.WeiXinModel;
 using System.Windows.Forms;
 using WeldeRio.Utility.Util;
-using WeldeRio.Utility.Drawing;
 using System.Text.RegularExpressions;
 using MineTec.CompanyModel.ConfigModel;
 
@@ -49,7 +48,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// 值：是md5长度32位 CongfigID+CacheValue
         /// 键：是对应的菜单列表[返回JSON格式]
         /// </summary>
-        private Dictionary<string, MenuModel.MenuResult> CacheWeiXinMenu = new Dictionary<string, MenuModel.MenuResult>();
+        private Dictionary<string, MineTec.WeiXinModel.MenuModel.MenuResult> CacheWeiXinMenu = new Dictionary<string, MineTec.WeiXinModel.MenuModel.MenuResult>();
         /// <summary>
         /// 是否关闭会话列表缓存 线程锁
         /// </summary>

@@ -7,19 +7,10 @@ using MineTec.WeiXinModel.MessageModel;
 using MineTec.WeiXinModel.MessageModel.ReceiveMessageModel;
 
 using WeldeRio.Utility;
-using WeldeRio.Utility.ReadConfig;
-using WeldeRio.Communication;
-using MineTec.CompanyInterface;
-using MineTec.CompanyDAL;
 using MineTec.CompanyModel;
-using MineTec.ReportInterface;
-using MineTec.ReportDAL;
 using MineTec.ShellBLL.Model;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using MineTec.WeiXinModel.SendMessageModel;
-using MineTec.WeiXinInterface;
-using MineTec.WeiXinDAL;
 namespace MineTec.CommunicationBLL.Manage
 {
     public partial class ConvertWeiXinMessage

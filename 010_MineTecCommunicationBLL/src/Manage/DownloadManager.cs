@@ -12,7 +12,6 @@ using MineTec.CompanyModel.ParamModel;
 using MineTec.ShellBLL;
 using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.ParamModel;
-using MineTec.WeiXinModel.WebServiceReference;
 
 namespace MineTec.CommunicationBLL.Manage
 {

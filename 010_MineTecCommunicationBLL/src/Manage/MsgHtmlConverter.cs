@@ -24,7 +24,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 转化文字发送时返回的html的样式
         /// </summary>
-        public static String ConvertText(String text, String userName, String time, bool isNewView)
+        public static String ConvertText(String text, String userName, String time, bool isNewView = false)
         {
             String loading = System.AppDomain.CurrentDomain.BaseDirectory + "img\\loadingsmall.gif";
             StringBuilder sb = new StringBuilder();
@@ -88,7 +88,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 转化图片发送时返回的html的样式
         /// </summary>
-        public static String ConvertImg(String imgpath, String userName, String time, bool isNewView)
+        public static String ConvertImg(String imgpath, String userName, String time, bool isNewView = false)
         {
             String loading = System.AppDomain.CurrentDomain.BaseDirectory + "img\\loadingsmall.gif";
             StringBuilder sb = new StringBuilder();
@@ -112,7 +112,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 转化网络图片发送时返回的html的样式
         /// </summary>
-        public static String ConvertLinkImg(String Url, String userName, String time, bool isNewView)
+        public static String ConvertLinkImg(String Url, String userName, String time, bool isNewView = false)
         {
             String loading = System.AppDomain.CurrentDomain.BaseDirectory + "img\\loadingsmall.gif";
             StringBuilder sb = new StringBuilder();
@@ -134,7 +134,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 转化语音发送时返回的html的样式
         /// </summary>
-        public static String ConvertVoice(String userName, String time, bool isNewView)
+        public static String ConvertVoice(String userName, String time, bool isNewView = false)
         {
             String loading = System.AppDomain.CurrentDomain.BaseDirectory + "img\\loadingsmall.gif";
             StringBuilder sb = new StringBuilder();
@@ -252,7 +252,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 转化视频发送时返回的html的样式
         /// </summary>
-        public static String ConvertVideo(String userName, String time, bool isNewView)
+        public static String ConvertVideo(String userName, String time, bool isNewView = false)
         {
             String loading = System.AppDomain.CurrentDomain.BaseDirectory + "img\\loadingsmall.gif";
             StringBuilder sb = new StringBuilder();

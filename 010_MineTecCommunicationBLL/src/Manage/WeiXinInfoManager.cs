@@ -14,7 +14,6 @@ namespace MineTec.CommunicationBLL.Manage
     using WeldeRio.Utility;
     using WeldeRio.Utility.ConvertEntity;
     using System;
-    using WeldeRio.Utility.LogicRule;
     using MineTec.CompanyModel.SessionModel;
     using MineTec.WeiXinModel.ClientModel;
     using System.Collections.Concurrent;

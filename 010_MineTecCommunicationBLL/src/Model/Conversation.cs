@@ -12,7 +12,6 @@ using System.IO;
 using WeldeRio.Utility.Model;
 using MineTec.WeiXinModel.ReturnModel;
 using MineTec.WeiXinModel.MessageModel;
-using MineTec.CommunicationBLL.Api;
 using WeldeRio.Utility;
 using WeldeRio.Utility.Util;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
@@ -916,7 +915,7 @@ namespace MineTec.CommunicationBLL.Model
                     {
                         if (AuthMange.CanForceInvent() && SessionType != SessionTypeOption.SmallApp)
                         {
-                            string inventLeft = Manage.WeiXinInfoManager.CreateInstance().GetInventLeft(AppID);
+                            string inventLeft = Manage.WeiXinInfoManager.CreateInstance().GetInventLeft(AppID).ToString();
                             info = string.Format(" 提示 : 访客超过48小时未沟通，无法正常邀请");
                             isRedInfo = true;
                             isNeedForceInvent = true;
