@@ -44,7 +44,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool Broadcast(BroadcastMessageInFo info)
         {
             var rst = CompanyServiceProxy.Instance.Post(@"/API/BroadcastMessageDataAPI/SendBroadcastMessage", info.ToEncode());
-            if (rst.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Successed)
+            if (rst.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 return true;
             }

@@ -117,7 +117,7 @@ namespace MineTec.CommunicationBLL.Manage
                 if (conversation == null)
                 {
                     conversation = new Conversation(companySession);
-                    if (conversation.ConversationState != ConversationState.NotInTeamwork)
+                    if (conversation.ConversationState != ConversationState.History)
                     {
                         Conversation conversation1 = dealConversationForLeaveMessageContact(companySession);
                         if (conversation1 != null)
@@ -144,7 +144,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         conversationEventArg1.Conversations.Add(conversation);
                     }
-                    if (conversation.ConversationState == ConversationState.NotInTeamwork)
+                    if (conversation.ConversationState == ConversationState.History)
                     {
                         _conversations.Remove(conversation);
                         conversationEventArg1.Conversations.Add(conversation);
@@ -204,7 +204,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             GuestInFo guestModel = null;
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/FindGuestByID", clientID);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 guestModel = new GuestInFo();
                 guestModel.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
@@ -239,7 +239,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     if (AuthMange.CanChatFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Boss)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.All)
                         {
                             FilterParam.UserID = "";
                         }
@@ -260,7 +260,7 @@ namespace MineTec.CommunicationBLL.Manage
             FilterParam.PageIndex = pageNum;
 
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/Paging", FilterParam.ToEncode());
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
                 pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
@@ -281,7 +281,7 @@ namespace MineTec.CommunicationBLL.Manage
             string strMsg = string.Empty;
             string reqStr = info.ToEncode(CodingTypeOption.Normal);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -294,7 +294,7 @@ namespace MineTec.CommunicationBLL.Manage
             string strMsg = string.Empty;
             string reqStr = info.ToEncode(CodingTypeOption.Normal);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -362,7 +362,7 @@ namespace MineTec.CommunicationBLL.Manage
             string reqStr = new PagingParam { PageIndex = pageNum, PageSize = pageSize, Content = filterStr.ToString() }.ToEncode();
             
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Paging", reqStr);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
             }
@@ -385,7 +385,7 @@ namespace MineTec.CommunicationBLL.Manage
             filterStr.Append(" ORDER BY CallTime DESC");
             string reqStr = new PagingParam { PageIndex = 0, PageSize = 1000, Content = filterStr.ToString() }.ToEncode();
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Paging", reqStr);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
                 pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
@@ -400,7 +400,7 @@ namespace MineTec.CommunicationBLL.Manage
             string strMsg = string.Empty;
             string reqStr = task.ID;
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Delete", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -432,7 +432,7 @@ namespace MineTec.CommunicationBLL.Manage
             foreach (CompanySessionParam companySession in companySessions)
             {
                 Conversation conversation = _conversations.Find(n => n.ClientID == companySession.ClientID);
-                if (conversation != null && conversation.ConversationState != ConversationState.NotInTeamwork)
+                if (conversation != null && conversation.ConversationState != ConversationState.History)
                 {
                     Conversation tempConversation = LeaveMessageContacts.Find(n => n.ClientID == conversation.ClientID);
                     if (tempConversation != null)
@@ -656,7 +656,7 @@ namespace MineTec.CommunicationBLL.Manage
             }
 
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/RecentContactDataAPI/GetUser", "");
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 RecentContacts = new List<Conversation>();
                 List<RecentContactInfo> tempRecentContactList = new List<RecentContactInfo>();
@@ -738,7 +738,7 @@ namespace MineTec.CommunicationBLL.Manage
                 return -1;
             });
 
-            LeaveMessageContacts = LeaveMessageContacts.FindAll(n => n.SessionStatus == SessionStatusOption.LeaveMessage || n.SessionStatus == SessionStatusOption.Lose);
+            LeaveMessageContacts = LeaveMessageContacts.FindAll(n => n.SessionStatus == SessionStatusOption.LeaveSession || n.SessionStatus == SessionStatusOption.LeaveSession);
             return LeaveMessageContacts;
         }
         private List<RecentContactInfo> requestLeaveMessageContact()
@@ -754,7 +754,7 @@ namespace MineTec.CommunicationBLL.Manage
                 filter = UserManager.Instance.GetFriendsIDStr() + ShellBllGlobal.User.UserID;
             }
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/RecentContactDataAPI/GetLeaveMessage", filter);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 LeaveMessageContacts = new List<Conversation>();
                 recentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Normal);
@@ -774,7 +774,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private bool isInCache(RecentContactInfo recentContactInfo)
         {
-            if (_conversations.Exists(n => n.ClientID == recentContactInfo.GuestID && n.ConversationState != ConversationState.NotInTeamwork))
+            if (_conversations.Exists(n => n.ClientID == recentContactInfo.GuestID && n.ConversationState != ConversationState.History))
             {
                 return true;
             }
@@ -815,7 +815,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private bool isLeaveMessage(RecentContactInfo recentContact)
         {
-            if (recentContact.NotResponseMessageCount > 0 && recentContact.SessionStatus == SessionStatusOption.LeaveMessage)
+            if (recentContact.NotResponseMessageCount > 0 && recentContact.SessionStatus == SessionStatusOption.LeaveSession)
             {
                 return true;
             }
@@ -836,7 +836,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             GuestInFo model = null;
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/FindGuestByID", clientid);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 model = new GuestInFo();
                 model.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
@@ -858,7 +858,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     if (AuthMange.CanViewFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Boss)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.All)
                         {
                             FilterParam.UserID = "";
                         }
@@ -879,7 +879,7 @@ namespace MineTec.CommunicationBLL.Manage
             FilterParam.PageIndex = pageNum;
 
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/Paging", FilterParam.ToEncode());
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
                 pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);

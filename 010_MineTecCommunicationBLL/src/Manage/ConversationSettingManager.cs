@@ -63,7 +63,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                 string postString = new RequestParamModel
                 {
-                    Action = ActionOption.Org,
+                    Action = ActionOption.Default,
                     Content = "SessionCofing",
                     Token = authToken
                 }.ToEncode();
@@ -74,7 +74,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     RequestResultParam resultParam = new RequestResultParam();
                     resultParam.ToEntity(reValue.ResultString.ToDecode());
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         SessionConfig = new SessionConfig();
                         SessionConfig.ToDecode(resultParam.Result);
@@ -106,7 +106,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                 string postString = new RequestParamModel
                 {
-                    Action = ActionOption.Org,
+                    Action = ActionOption.Default,
                     Content = "0",//查询所有小标题
                     Token = authToken
                 }.ToEncode();
@@ -117,7 +117,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     RequestResultParam resultParam = new RequestResultParam();
                     resultParam.ToEntity(reValue.ResultString.ToDecode());
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         SessionTitleList.ToDecode(resultParam.Result);
                     }
@@ -138,7 +138,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                     string postString = new RequestParamModel
                     {
-                        Action = ActionOption.Org,
+                        Action = ActionOption.Default,
                         Content = ShellBllGlobal.CompanyInfo.ID,
                         Token = authToken
                     }.ToEncode();
@@ -149,7 +149,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         RequestResultParam resultParam = new RequestResultParam();
                         resultParam.ToEntity(reValue.ResultString.ToDecode());
-                        if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                        if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                         {
                             GuestTagGroupList = new List<GuestTagGroupInFo>();
                             GuestTagGroupList.ToDecode(resultParam.Result);
@@ -178,7 +178,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                     string postString = new RequestParamModel
                     {
-                        Action = ActionOption.Org,
+                        Action = ActionOption.Default,
                         Content = ShellBllGlobal.CompanyInfo.ID,
                         Token = authToken
                     }.ToEncode();
@@ -189,7 +189,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         RequestResultParam resultParam = new RequestResultParam();
                         resultParam.ToEntity(reValue.ResultString.ToDecode());
-                        if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                        if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                         {
                             SessionTagList = new List<GuestTagInFo>();
                             SessionTagList.ToDecode(resultParam.Result);
@@ -211,7 +211,7 @@ namespace MineTec.CommunicationBLL.Manage
             string url = ShellBllGlobal.WebDomin + "/API/SessionConfigDataAPI/GetSessionAllotMode";
             string json = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = ShellBllGlobal.User.UserID,
                 Token = ShellBllGlobal.GetAccessToken()
             }.ToEncode();
@@ -221,7 +221,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     List<SessionAllotModeInFo> allotList = new List<SessionAllotModeInFo>();
                     allotList.ToDecode(resultParam.Result);
@@ -241,7 +241,7 @@ namespace MineTec.CommunicationBLL.Manage
                 OrderInventTemplateList = new List<AutoInviteTemplateInfo>();
 
                 RequestResultParam resultParam = CompanyServiceProxy.Instance.Post("/API/SessionConfigDataAPI/GetAutoInviteTemplate", "");
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     OrderInventTemplateList.ToDecode(resultParam.Result);
                 }
@@ -256,7 +256,7 @@ namespace MineTec.CommunicationBLL.Manage
             string authToken = ShellBllGlobal.GetAccessToken();
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = sessionTitleList.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -266,7 +266,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionTitleList.Clear();
                     return true;
@@ -290,7 +290,7 @@ namespace MineTec.CommunicationBLL.Manage
             string url = ShellBllGlobal.WebDomin + "/API/SessionConfigDataAPI/SetSessionAllotMode";
             string json = new RequestParamModel
                             {
-                                Action = ActionOption.Org,
+                                Action = ActionOption.Default,
                                 Content = allotList.ToEncode(),
                                 Token = ShellBllGlobal.GetAccessToken()
                             }.ToEncode();
@@ -300,7 +300,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     return true;
                 }
@@ -323,7 +323,7 @@ namespace MineTec.CommunicationBLL.Manage
             string authToken = ShellBllGlobal.GetAccessToken();
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = list.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -333,7 +333,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     GuestTagGroupList.Clear();
                     return true;
@@ -358,7 +358,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = tagList.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -369,7 +369,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionTagList.Clear();
                     return true;
@@ -417,7 +417,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = sessionConfig.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -428,7 +428,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionConfig.SessionExpiresTime = sessionConfig.SessionExpiresTime;
                     SessionConfig.ClientAwayMinute = sessionConfig.ClientAwayMinute;
@@ -468,7 +468,7 @@ namespace MineTec.CommunicationBLL.Manage
         public static bool SetOrderInventTemplate(List<AutoInviteTemplateInfo> list)
         {
             RequestResultParam resultParam = CompanyServiceProxy.Instance.Post("/API/SessionConfigDataAPI/SetAutoInviteTemplate", list.ToEncode());
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 OrderInventTemplateList = list;
                 return true;
@@ -515,7 +515,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = id.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -526,7 +526,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionTagList.Clear();
                     return true;
@@ -549,7 +549,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = id.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -560,7 +560,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     GuestTagGroupList.Clear();
                     return true;
@@ -591,7 +591,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                 string postString = new RequestParamModel
                 {
-                    Action = ActionOption.Org,
+                    Action = ActionOption.Default,
                     Content = "0",
                     Token = authToken
                 }.ToEncode();
@@ -602,7 +602,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     RequestResultParam resultParam = new RequestResultParam();
                     resultParam.ToEntity(reValue.ResultString.ToDecode());
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         SessionTypeList.ToDecode(resultParam.Result);
                     }
@@ -619,7 +619,7 @@ namespace MineTec.CommunicationBLL.Manage
             string authToken = ShellBllGlobal.GetAccessToken();
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = sessionType.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -629,7 +629,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionTypeList.Clear();
                     return true;
@@ -655,7 +655,7 @@ namespace MineTec.CommunicationBLL.Manage
             string authToken = ShellBllGlobal.GetAccessToken();
             string postString = new RequestParamModel
             {
-                Action = ActionOption.Org,
+                Action = ActionOption.Default,
                 Content = id.ToEncode(),
                 Token = authToken
             }.ToEncode();
@@ -665,7 +665,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     SessionTypeList.Clear();
                     return true;

@@ -46,7 +46,7 @@ namespace MineTec.CommunicationBLL.Manage
                              {
                                  if (x.MsgActionType != y.MsgActionType)
                                  {
-                                     if (x.MsgActionType.Equals(MsgActionTypeOption.ChatToClient))
+                                     if (x.MsgActionType.Equals(MsgActionTypeOption.SendMessage))
                                      {
                                          return 1;
                                      }
@@ -89,8 +89,8 @@ namespace MineTec.CommunicationBLL.Manage
                         switch (SessionParam.SessionSource)
                         {
 
-                            case SessionSourceOption.Manual:
-                                if (SessionParam.SessionType==SessionTypeOption.InnerPlatform)
+                            case SessionSourceOption.ClientOpenSession:
+                                if (SessionParam.SessionType==SessionTypeOption.Interact)
                                 {
                                     sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由[互动平台]访客发起会话&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 }
@@ -100,19 +100,19 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 
                                 break;
-                            case SessionSourceOption.Kefu:
+                            case SessionSourceOption.UserOpenSession:
                                 sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起会话&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 break;    // 由客服发起
-                            case SessionSourceOption.Appointment:
+                            case SessionSourceOption.AutoInviteGuestSession:
                                 sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起预约会话&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 break;        // 由客服发起预约
-                            case SessionSourceOption.ForcedInvit:
+                            case SessionSourceOption.CoerceInviteGuestSession:
                                 sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起强制邀请&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 break;    // 由客服发起强制接待
-                            case SessionSourceOption.Invit:
+                            case SessionSourceOption.SystemOpenSession:
                                 sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由系统发起会话&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 break;    // 由平台发起或者邀请
-                            case SessionSourceOption.InvitInstall:
+                            case SessionSourceOption.MassInviteGuestSession:
                                 sessionTime = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由批量邀请发起会话&nbsp;" + StartTimeHtml + "</p></div><div style='clear:both;'></div>";
                                 break;    // 批量邀请安装
 
@@ -133,34 +133,34 @@ namespace MineTec.CommunicationBLL.Manage
                         switch (Message.MsgActionType)
                         {
 
-                            case (MsgActionTypeOption.Order):
+                            case (MsgActionTypeOption.SystemMessage):
                                 string sessionTitle = "操作消息";
                                 if (!string.IsNullOrEmpty(Message.MsgKey))
                                 {
                                     switch ((SessionStatusOption)Enum.Parse(typeof(SessionStatusOption), Message.MsgKey, false))
                                     {
-                                        case SessionStatusOption.None:
-                                        case SessionStatusOption.Wait:
+                                        case SessionStatusOption.Default:
+                                        case SessionStatusOption.NewClient:
                                             break;
-                                        case SessionStatusOption.On:
+                                        case SessionStatusOption.UserReception:
                                             sessionTitle = "客服接待";
                                             break;
-                                        case SessionStatusOption.Transfer:
+                                        case SessionStatusOption.TransferSession:
                                             sessionTitle = "转接对话";
                                             break;
-                                        case (SessionStatusOption.Return):
+                                        case (SessionStatusOption.BackSession):
                                             sessionTitle = "退回对话";
                                             break;
-                                        case SessionStatusOption.KefuClose:
+                                        case SessionStatusOption.UserCloseSession:
                                             sessionTitle = "客服关闭";
                                             break;
-                                        case SessionStatusOption.ClientClose:
+                                        case SessionStatusOption.ClientCloseSession:
                                             sessionTitle = "访客关闭";
                                             break;
-                                        case SessionStatusOption.SystemClose:
+                                        case SessionStatusOption.AutoCloseSession:
                                             sessionTitle = "系统关闭";
                                             break;
-                                        case SessionStatusOption.Invit:
+                                        case SessionStatusOption.NewSession:
                                             break;
                                         default:
                                             break;
@@ -172,49 +172,49 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 sb.Append("<div style=\"text-align:center;margin-top:10px;padding:3px 5px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;\"><span style=\"color:#5aabe4;\">" + sessionTitle + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + Message.MessageContent + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + MsgTimeHtml + "</span></p></div><div style='clear:both;'></div>");
                                 break;
-                            case (MsgActionTypeOption.Set):
+                            case (MsgActionTypeOption.EventMessage):
                                 string sessionTitle2 = "设置消息";
                                 if (!string.IsNullOrEmpty(Message.MsgKey))
                                 {
                                     switch ((SessionSetOption)Enum.Parse(typeof(SessionSetOption), Message.MsgKey, false))
                                     {
-                                        case SessionSetOption.ClientGuanzhu:
+                                        case SessionSetOption.SetGuestTag:
                                             sessionTitle2 = "设置访客标签";
                                             break;
-                                        case SessionSetOption.Laiyuan:
+                                        case SessionSetOption.SetSessionTag:
                                             sessionTitle2 = "设置会话标签";
                                             break;
-                                        case SessionSetOption.Beizhu:
+                                        case SessionSetOption.SetSessionRemark:
                                             sessionTitle2 = "设置会话备注";
                                             break;
-                                        case SessionSetOption.KehuBeizhu:
+                                        case SessionSetOption.SetGuestRemark:
                                             sessionTitle2 = "设置访客备注";
                                             break;
-                                        case (SessionSetOption.KehuBieming):
+                                        case (SessionSetOption.SetGuestAlias):
                                             sessionTitle2 = "设置访客别名";
                                             break;
-                                        case SessionSetOption.KehuDianhua:
+                                        case SessionSetOption.SetGuestPhone:
                                             sessionTitle2 = "设置访客电话";
                                             break;
-                                        case SessionSetOption.KehuFenzu:
+                                        case SessionSetOption.SetGuestGroup:
                                             sessionTitle2 = "设置访客分组";
                                             break;
-                                        case SessionSetOption.KehuGuanzhu:
+                                        case SessionSetOption.SetGuestSubscribe:
                                             sessionTitle2 = "设置访客关注";
                                             break;
-                                        case SessionSetOption.KehuKefu:
+                                        case SessionSetOption.SetGuestUser:
                                             sessionTitle2 = "设置访客客服";
                                             break;
-                                        case SessionSetOption.KehuWeixin:
+                                        case SessionSetOption.SetGuestWeiXinCode:
                                             sessionTitle2 = "设置微信号";
                                             break;
-                                        case SessionSetOption.Invit:
+                                        case SessionSetOption.SetInvite:
                                             sessionTitle2 = "主动邀请";
                                             break;
-                                        case SessionSetOption.KehuNianling:
+                                        case SessionSetOption.SetGuestAge:
                                             sessionTitle2 = "设置访客年龄";
                                             break;
-                                        case SessionSetOption.KehuMingcheng:
+                                        case SessionSetOption.SetGuestName:
                                             sessionTitle2 = "设置访客名称";
                                             break;
                                         default:
@@ -223,17 +223,17 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 sb.Append("<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#666666;\"><span style='color:#048ed6'>" + sessionTitle2 + "：</span>" + Message.MessageContent + "&nbsp;" + MsgTimeHtml + "</p></div><div style='clear:both;'></div>");
                                 break;
-                            case (MsgActionTypeOption.ClientToChat):
-                            case (MsgActionTypeOption.InnerClientToChat):
+                            case (MsgActionTypeOption.ReceiveMessage):
+                            case (MsgActionTypeOption.ReceiveMessage):
                                 WeiXinHistoryMessageInFo WeiXinMessage = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(WeiXinMessage, Message.MessageContent, CodingTypeOption.JSON);
                                 string platform = string.Empty;
                                 WeiXinMPConfigInFo weixinMPInfo = WeiXinInfoManager.CreateInstance().GetWeixinInfo(SessionParam.AppID);
                                 if (weixinMPInfo != null)
                                 {
-                                    if (WeiXinMessage.ActionType == ActionTypeOption.YaoQingPeer || WeiXinMessage.ActionType == ActionTypeOption.YaoQingKefu)
+                                    if (WeiXinMessage.ActionType == ActionTypeOption.AutoInviteGuestMessage || WeiXinMessage.ActionType == ActionTypeOption.CoerceInviteGuestMessage)
                                     {
-                                        if (weixinMPInfo.WeiXinMPType == WeiXinMPConfigTypeOption.WeiKeFuPlugin)
+                                        if (weixinMPInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                                         {
                                             platform = "[微客服插件]";
                                         }
@@ -256,7 +256,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 string clientNameHtml = WebUtility.HtmlEncode(SessionParam.ClientName);
                                 switch (WeiXinMessage.MsgType)
                                 {
-                                    case (MsgTypeOption.Text):
+                                    case (MsgTypeOption.text):
                                         if (WeiXinMessage.ActionType == lastMsgType)
                                         {
                                             if ((WeiXinMessage.MessageTime - lastMsgTime).TotalSeconds < 10)
@@ -267,21 +267,21 @@ namespace MineTec.CommunicationBLL.Manage
                                         }
                                         sb.Append("<div class=\"dialoguePart\"><p class=\"" + ReceiveHtmlClass + "\">" + clientNameHtml + "&nbsp;" + WeiXinMessage.MessageTime.ToString("HH:mm:ss") + platform + "</p><div class=\"dialogueCont\">" + msgContent + "</div></div><div style='clear:both;'></div>");
                                         break;
-                                    case (MsgTypeOption.Voice):
-                                    case (MsgTypeOption.Image):
-                                    case (MsgTypeOption.Video):
-                                    case (MsgTypeOption.Link):
+                                    case (MsgTypeOption.voice):
+                                    case (MsgTypeOption.image):
+                                    case (MsgTypeOption.video):
+                                    case (MsgTypeOption.link):
                                         break;
-                                    case (MsgTypeOption.Channel):
-                                    case (MsgTypeOption.TextInvit):
-                                    case (MsgTypeOption.UrlInvit):
-                                    case (MsgTypeOption.ImageInvit):
-                                    case (MsgTypeOption.ProductInvit):
+                                    case (MsgTypeOption.ScanEvent):
+                                    case (MsgTypeOption.CustomMass):
+                                    case (MsgTypeOption.CustomMass):
+                                    case (MsgTypeOption.CustomMass):
+                                    case (MsgTypeOption.CustomMass):
                                         sb.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
-                                    case (MsgTypeOption.VideoContext):
-                                    case (MsgTypeOption.VoiceContext):
-                                    case (MsgTypeOption.ImageContext):
+                                    case (MsgTypeOption.video):
+                                    case (MsgTypeOption.voice):
+                                    case (MsgTypeOption.image):
                                     case (MsgTypeOption.OrderCreated):
                                     case (MsgTypeOption.OrderPayed):
                                     case (MsgTypeOption.OrderReceived):
@@ -290,7 +290,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     case (MsgTypeOption.OrderCanceled):
                                         sb.Append("<div class=\"dialoguePart\">" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
-                                    case (MsgTypeOption.BroadcastInvit):
+                                    case (MsgTypeOption.CustomMass):
                                         sb.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
                                     default:
@@ -307,7 +307,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 this.lastMsgType = WeiXinMessage.ActionType;
                                 break;
-                            case (MsgActionTypeOption.ChatToClient):
+                            case (MsgActionTypeOption.SendMessage):
                                 WeiXinHistoryMessageInFo SendWeiXinMessage = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(SendWeiXinMessage, Message.MessageContent, CodingTypeOption.JSON);
                                 string sendHtml = string.Empty;
@@ -327,86 +327,86 @@ namespace MineTec.CommunicationBLL.Manage
                                 {
                                     switch ((TriggerResponseTypeOption)Enum.Parse(typeof(TriggerResponseTypeOption), SendWeiXinMessage.MsgKey, false))
                                     {
-                                        case (TriggerResponseTypeOption.Unsubscribe):
+                                        case (TriggerResponseTypeOption.SubscribeEvent):
                                             sendMsgTitle = "关注回复";
                                             break;
-                                        case (TriggerResponseTypeOption.ScanLogin):
+                                        case (TriggerResponseTypeOption.ScanEvent):
                                             sendMsgTitle = "扫码回复";
                                             break;
-                                        case (TriggerResponseTypeOption.LocationEvent):
+                                        case (TriggerResponseTypeOption.AutoLocationEvent):
                                             sendMsgTitle = "自动获取位置";
                                             break;
-                                        case (TriggerResponseTypeOption.LocationCountEvent):
+                                        case (TriggerResponseTypeOption.Location):
                                             sendMsgTitle = "访客上报位置";
                                             break;
-                                        case (TriggerResponseTypeOption.KeyWord):
+                                        case (TriggerResponseTypeOption.Text):
                                             sendMsgTitle = "关键字回复";
                                             break;
-                                        case (TriggerResponseTypeOption.StartWord):
+                                        case (TriggerResponseTypeOption.Prologue):
                                             sendMsgTitle = "开场白";
                                             break;
-                                        case (TriggerResponseTypeOption.NoKefuOnline):
+                                        case (TriggerResponseTypeOption.NotUserOnline):
                                             sendMsgTitle = "无客服在线";
                                             break;
-                                        case (TriggerResponseTypeOption.ReplyClick):
+                                        case (TriggerResponseTypeOption.Menu_TextKey):
                                             sendMsgTitle = "关键字回复";
                                             break;
-                                        case (TriggerResponseTypeOption.MenuClick):
+                                        case (TriggerResponseTypeOption.Menu_ClickEvent):
                                             sendMsgTitle = "点击菜单";
                                             break;
-                                        case (TriggerResponseTypeOption.MenuView):
+                                        case (TriggerResponseTypeOption.Menu_ViewEvent):
                                             sendMsgTitle = "菜单跳转";
                                             break;
-                                        case (TriggerResponseTypeOption.ScanPIC):
+                                        case (TriggerResponseTypeOption.Menu_ScanCode_Push):
                                             sendMsgTitle = "扫描二维码";
                                             break;
-                                        case (TriggerResponseTypeOption.ScanQR):
+                                        case (TriggerResponseTypeOption.ScanEvent):
                                             sendMsgTitle = "扫描二维码";
                                             break;
-                                        case (TriggerResponseTypeOption.MenuPP):
+                                        case (TriggerResponseTypeOption.Menu_Pic_SysPhoto):
                                             sendMsgTitle = "打开摄像头";
                                             break;
-                                        case (TriggerResponseTypeOption.MenuPIC):
+                                        case (TriggerResponseTypeOption.Menu_Pic_Photo_OR_Album):
                                             sendMsgTitle = "发送图片";
                                             break;
-                                        case (TriggerResponseTypeOption.menuAPhoto):
+                                        case (TriggerResponseTypeOption.Menu_Pic_WeiXin):
                                             sendMsgTitle = "微信相册";
                                             break;
-                                        case (TriggerResponseTypeOption.menuLocation):
+                                        case (TriggerResponseTypeOption.Menu_Location_Select):
                                             sendMsgTitle = "上报地理位置";
                                             break;
-                                        case (TriggerResponseTypeOption.ClickOnlineKefu):
+                                        case (TriggerResponseTypeOption.Chat):
                                             sendMsgTitle = "呼叫客服";
                                             break;
-                                        case (TriggerResponseTypeOption.AIReply):
+                                        case (TriggerResponseTypeOption.AutoSendMessage):
                                             sendMsgTitle = "智能接待";
                                             break;
-                                        case (TriggerResponseTypeOption.QrcodeParam):
+                                        case (TriggerResponseTypeOption.MakeQrcode):
                                             sendMsgTitle = "生成二维码";
                                             break;
-                                        case (TriggerResponseTypeOption.MsgNotice):
+                                        case (TriggerResponseTypeOption.InformMessage):
                                             sendMsgTitle = "通知消息";
                                             break;
                                     }
                                 }
-                                if (SendWeiXinMessage.Keyword.Equals(TriggerResponseTypeOption.ClickOnlineKefu.ToString()))
+                                if (SendWeiXinMessage.Keyword.Equals(TriggerResponseTypeOption.Chat.ToString()))
                                 {
                                     sendMsgWord = "呼叫客服";
                                 }
 
                                 sb.Append("<div class=\"" + dialoguePart + "\"><p class=\"" + dialogueClass1 + "\">" + sendMsgWord + "&nbsp;&nbsp;<span style='color:#048ed6'>[" + sendMsgTitle + "]</span>&nbsp;&nbsp;" + SendWeiXinMessage.MessageTime.ToString("HH:mm:ss") + "&nbsp;&nbsp;</p><div class=\"dialogueCont\">" + sendHtml + "</div></div><div style='clear:both;'></div>");
                                 break;
-                            case (MsgActionTypeOption.ChatToClientSend):
-                            case (MsgActionTypeOption.KefuSend):
+                            case (MsgActionTypeOption.ResponseMessage):
+                            case (MsgActionTypeOption.MassMessage):
                                 WeiXinHistoryMessageInFo KefuSendMsg = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(KefuSendMsg, Message.MessageContent, CodingTypeOption.JSON);
                                 string imgHtml = string.Empty;
-                                if (KefuSendMsg.ActionType == ActionTypeOption.MassXinXi)
+                                if (KefuSendMsg.ActionType == ActionTypeOption.MassMessage)
                                 {
                                     WeiXinInfoManager.CreateInstance().ReduceLeft(KefuSendMsg.AppID, KefuSendMsg.ID);
                                     imgHtml = "[必达消息]";
                                 }
-                                if (Message.MsgActionType == MsgActionTypeOption.KefuSend)
+                                if (Message.MsgActionType == MsgActionTypeOption.MassMessage)
                                 {
                                     imgHtml = "[批量邀请]";
                                 }
@@ -435,7 +435,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         }
 
                                         string path = AppDomain.CurrentDomain.BaseDirectory + @"img\error.png";
-                                        if (KefuSendMsg.MsgType == MsgTypeOption.Text)
+                                        if (KefuSendMsg.MsgType == MsgTypeOption.text)
                                         {
                                             sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + path + "\"/>" + body + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + KefuSendMsg.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                         }
@@ -459,7 +459,7 @@ namespace MineTec.CommunicationBLL.Manage
                                             && KefuSendMsg.UserID.Equals(lastUserID)
                                             && !string.IsNullOrEmpty(lastUserID))
                                         {
-                                            if (KefuSendMsg.MsgType == MsgTypeOption.NoticeContext)
+                                            if (KefuSendMsg.MsgType == MsgTypeOption.TemplateMessage)
                                             {
                                                 sb.Append("<div class=\"" + dialoguePart2 + "\">" + body + "</div><div style='clear:both;'></div>");
                                             }
@@ -470,7 +470,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         }
                                         else
                                         {
-                                            if (KefuSendMsg.MsgType == MsgTypeOption.NoticeContext)
+                                            if (KefuSendMsg.MsgType == MsgTypeOption.TemplateMessage)
                                             {
                                                 sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p>" + body + "</div><div style='clear:both;'></div>");
                                             }
@@ -507,13 +507,13 @@ namespace MineTec.CommunicationBLL.Manage
                                     {
                                         switch ((TriggerResponseTypeOption)Enum.Parse(typeof(TriggerResponseTypeOption), KefuSendMsg.MsgKey, false))
                                         {
-                                            case (TriggerResponseTypeOption.StartWord):
+                                            case (TriggerResponseTypeOption.Prologue):
                                                 sendMsgTitle2 = "开场白";
                                                 break;
-                                            case (TriggerResponseTypeOption.KeyWord):
+                                            case (TriggerResponseTypeOption.Text):
                                                 sendMsgTitle2 = "关键字回复";
                                                 break;
-                                            case (TriggerResponseTypeOption.AIReply):
+                                            case (TriggerResponseTypeOption.AutoSendMessage):
                                                 sendMsgTitle2 = "智能接待";
                                                 break;
                                         }
@@ -531,7 +531,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                 }
                                 break;
-                            case (MsgActionTypeOption.KefuSendInner):
+                            case (MsgActionTypeOption.UserMessage):
                                 WeiXinHistoryMessageInFo KefuSendInnerMsg = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(KefuSendInnerMsg, Message.MessageContent, CodingTypeOption.JSON);
                                 string msgContentInner = string.Empty;
@@ -554,7 +554,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         && KefuSendInnerMsg.UserID.Equals(lastUserID)
                                         && !string.IsNullOrEmpty(lastUserID))
                                     {
-                                        if (KefuSendInnerMsg.MsgType == MsgTypeOption.NoticeContext)
+                                        if (KefuSendInnerMsg.MsgType == MsgTypeOption.TemplateMessage)
                                         {
                                             sb.Append("<div class=\"" + dialoguePart3 + "\">" + msgContentInner + "</div><div style='clear:both;'></div>");
                                         }
@@ -565,7 +565,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                     else
                                     {
-                                        if (KefuSendInnerMsg.MsgType == MsgTypeOption.NoticeContext)
+                                        if (KefuSendInnerMsg.MsgType == MsgTypeOption.TemplateMessage)
                                         {
                                             sb.Append("<div class=\"" + dialoguePart3 + "\"><p class=\"" + dialogueClass3 + "\">[内部消息] " + KefuSendInnerMsg.UserName + " &nbsp;" + KefuSendInnerMsg.MessageTime.ToString("HH:mm:ss") + "</p>" + msgContentInner + "</div><div style='clear:both;'></div>");
                                         }
@@ -582,9 +582,9 @@ namespace MineTec.CommunicationBLL.Manage
                                 break;
                         }
                     }
-                    if (SessionParam.SessionStatus == SessionStatusOption.SystemClose
-                        || SessionParam.SessionStatus == SessionStatusOption.ClientClose
-                        || SessionParam.SessionStatus == SessionStatusOption.KefuClose)
+                    if (SessionParam.SessionStatus == SessionStatusOption.AutoCloseSession
+                        || SessionParam.SessionStatus == SessionStatusOption.ClientCloseSession
+                        || SessionParam.SessionStatus == SessionStatusOption.UserCloseSession)
                     {
                         string sessionDate = SessionParam.StartTime.ToString("yyyy-MM-dd");
                         string dateLine = "<div style='border-bottom:1px solid #ccc;margin:15px 5px 0 5px;'></div>";

@@ -108,7 +108,7 @@ namespace MineTec.CommunicationBLL.Manage
                     string titleinfo = string.Empty;
                     switch ((SessionSourceOption)SessionInfo.SessionSource)
                     {
-                        case SessionSourceOption.Guest:
+                        case SessionSourceOption.ClientOpenSession:
                             if (SessionInfo.SessionType == 2)
                             {
                                 titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由[互动平台]访客发起会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
@@ -118,19 +118,19 @@ namespace MineTec.CommunicationBLL.Manage
                                 titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由访客发起会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             }
                             break;
-                        case SessionSourceOption.Kefu:
+                        case SessionSourceOption.UserOpenSession:
                             titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             break;
-                        case SessionSourceOption.Order:
+                        case SessionSourceOption.AutoInviteGuestSession:
                             titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起预约会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             break;
-                        case SessionSourceOption.Honker:
+                        case SessionSourceOption.CoerceInviteGuestSession:
                             titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由客服发起强制邀请&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             break;
-                        case SessionSourceOption.System:
+                        case SessionSourceOption.SystemOpenSession:
                             titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由系统发起会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             break;
-                        case SessionSourceOption.BulkInvite:
+                        case SessionSourceOption.MassInviteGuestSession:
                             titleinfo = "<div style=\"margin:10px 0;text-align:center\"><p class='borderRadius' style=\"font-size:12px;margin:0 auto;background:#e0eafa;color:#333333;display:inline;padding:3px 5px;\">由批量邀请发起会话&nbsp;" + beginTime + "</p></div><div style='clear:both;'></div>";
                             break;
                         default:
@@ -145,34 +145,34 @@ namespace MineTec.CommunicationBLL.Manage
                         var msgSendTime = message.MessageTime.ToString("HH:mm:ss");
                         switch (message.ActionType)
                         {
-                            case ActionTypeOption.WeiXinHistory:
+                            case ActionTypeOption.SystemMessage:
                                 {
                                     string operateName = "系统操作";
                                     if (!string.IsNullOrEmpty(message.MsgKey))
                                     {
                                         switch ((SessionStatusOption)Enum.Parse(typeof(SessionStatusOption), message.MsgKey))
                                         {
-                                            case SessionStatusOption.Wait:
-                                            case SessionStatusOption.Untreat:
-                                            case SessionStatusOption.SecKill:
-                                            case SessionStatusOption.MissingKill:
+                                            case SessionStatusOption.NewClient:
+                                            case SessionStatusOption.NewClient:
+                                            case SessionStatusOption.AutoAllot:
+                                            case SessionStatusOption.LeaveSession:
                                                 break;
-                                            case SessionStatusOption.ShiftUp:
+                                            case SessionStatusOption.TransferSession:
                                                 operateName = "转接对话";
                                                 break;
-                                            case SessionStatusOption.BackToUp:
+                                            case SessionStatusOption.BackSession:
                                                 operateName = "退回对话";
                                                 break;
-                                            case SessionStatusOption.KefuColse:
+                                            case SessionStatusOption.UserCloseSession:
                                                 operateName = "客服关闭";
                                                 break;
-                                            case SessionStatusOption.GuestClose:
+                                            case SessionStatusOption.ClientCloseSession:
                                                 operateName = "访客关闭";
                                                 break;
-                                            case SessionStatusOption.SystemClose:
+                                            case SessionStatusOption.AutoCloseSession:
                                                 operateName = "系统关闭";
                                                 break;
-                                            case SessionStatusOption.Kefu:
+                                            case SessionStatusOption.UserReception:
                                                 operateName = "客服接待";
                                                 if (string.IsNullOrEmpty(message.Content))
                                                 {
@@ -192,53 +192,53 @@ namespace MineTec.CommunicationBLL.Manage
                                     body.Append("<div style=\"text-align:center;margin-top:10px;padding:3px 5px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;\"><span style=\"color:#5aabe4;\">" + operateName + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + WebUtility.HtmlEncode(message.Content) + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + msgSendTime + "</span></p></div><div style='clear:both;'></div>");
                                 }
                                 break;
-                            case ActionTypeOption.WeiXinGuest:
+                            case ActionTypeOption.ReceiveMessage:
                                 {
                                     string CZRZ = "系统操作";
                                     if (!string.IsNullOrEmpty(message.MsgKey))
                                     {
                                         switch ((SessionSetOption)Enum.Parse(typeof(SessionSetOption), message.MsgKey))
                                         {
-                                            case SessionSetOption.SessionTag:
+                                            case SessionSetOption.SetSessionTag:
                                                 CZRZ = "设置会话标签";
                                                 break;
-                                            case SessionSetOption.GuestTag:
+                                            case SessionSetOption.SetGuestTag:
                                                 CZRZ = "设置访客标签";
                                                 break;
-                                            case SessionSetOption.SessionRemark:
+                                            case SessionSetOption.SetSessionRemark:
                                                 CZRZ = "设置会话备注";
                                                 break;
-                                            case SessionSetOption.GuestRemark:
+                                            case SessionSetOption.SetGuestRemark:
                                                 CZRZ = "设置访客备注";
                                                 break;
-                                            case SessionSetOption.GuestAlias:
+                                            case SessionSetOption.SetGuestAlias:
                                                 CZRZ = "设置访客别名";
                                                 break;
-                                            case SessionSetOption.GuestPhone:
+                                            case SessionSetOption.SetGuestPhone:
                                                 CZRZ = "设置访客电话";
                                                 break;
-                                            case SessionSetOption.GuestLevel:
+                                            case SessionSetOption.SetGuestGroup:
                                                 CZRZ = "设置访客分组";
                                                 break;
-                                            case SessionSetOption.GuestWeiXin:
+                                            case SessionSetOption.SetGuestWeiXinCode:
                                                 CZRZ = "设置访客微信号";
                                                 break;
-                                            case SessionSetOption.UserID:
+                                            case SessionSetOption.SetGuestUser:
                                                 CZRZ = "设置接待客服";
                                                 break;
-                                            case SessionSetOption.Focus:
+                                            case SessionSetOption.SetGuestSubscribe:
                                                 CZRZ = "设置访客关注";
                                                 break;
-                                            case SessionSetOption.YaoQing:
+                                            case SessionSetOption.SetInvite:
                                                 CZRZ = "设置邀请";
                                                 break;
-                                            case SessionSetOption.Age:
+                                            case SessionSetOption.SetGuestAge:
                                                 CZRZ = "设置访客年龄";
                                                 break;
-                                            case SessionSetOption.GuestName:
+                                            case SessionSetOption.SetGuestName:
                                                 CZRZ = "设置访客姓名";
                                                 break;
-                                            case SessionSetOption.YaoQingAuto:
+                                            case SessionSetOption.SetAutoCallGuest:
                                                 CZRZ = "设置自动邀约邀请";
                                                 break;
                                             default:
@@ -248,8 +248,8 @@ namespace MineTec.CommunicationBLL.Manage
                                     body.Append("<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#666666;\"><span style='color:#048ed6'>" + CZRZ + "：</span>" + WebUtility.HtmlEncode(message.Content) + "&nbsp;" + msgSendTime + "</p></div><div style='clear:both;'></div>");
                                 }
                                 break;
-                            case ActionTypeOption.GuestSend:
-                            case ActionTypeOption.Subscribe:
+                            case ActionTypeOption.ReceiveMessage:
+                            case ActionTypeOption.ReceiveEventMessage:
                                 {
                                     string messageContentHtml = string.Empty;
                                     string className = isNewView ? "receTitleNew" : "receTitle";
@@ -264,7 +264,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         messageContentHtml = GetReceiveMessageHtml(SessionInfo.AppID, SessionInfo.ClientID, message, false);
                                     }
 
-                                    if (inFo.MsgType == MsgTypeOption.WxMessageText)
+                                    if (inFo.MsgType == MsgTypeOption.text)
                                     {
                                         body.Append("<div class=\"dialoguePart\"><p class=\"" + className + "\">" + WebUtility.HtmlEncode(SessionInfo.ClientName) + "&nbsp;" + inFo.MessageTime.ToString("HH:mm:ss") + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                     }
@@ -282,7 +282,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                 }
                                 break;
-                            case ActionTypeOption.WeiXinKefu:
+                            case ActionTypeOption.SendMessage:
                                 {
                                     WeiXinHistoryMessageInFo inFo = message;
                                     string messageContentHtml = string.Empty;
@@ -298,7 +298,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                                     switch (inFo.MsgType)
                                     {
-                                        case MsgTypeOption.WxMessageText:
+                                        case MsgTypeOption.text:
                                         default:
                                             {
                                                 string autoHandleLog = "消息";
@@ -310,63 +310,63 @@ namespace MineTec.CommunicationBLL.Manage
                                                         case TriggerResponseTypeOption.InviteShiQianTiXing:
                                                         case TriggerResponseTypeOption.InviteMustSendMsg:
                                                             break;
-                                                        case TriggerResponseTypeOption.Keywords:
+                                                        case TriggerResponseTypeOption.Text:
                                                             autoHandleLog = "关键字回复";
                                                             break;
-                                                        case TriggerResponseTypeOption.Focus:
+                                                        case TriggerResponseTypeOption.SubscribeEvent:
                                                             autoHandleLog = "关注回复";
                                                             break;
-                                                        case TriggerResponseTypeOption.ScanQR:
+                                                        case TriggerResponseTypeOption.ScanEvent:
                                                             autoHandleLog = "扫码回复";
                                                             break;
-                                                        case TriggerResponseTypeOption.WhereAmI:
+                                                        case TriggerResponseTypeOption.AutoLocationEvent:
                                                             autoHandleLog = "自动获取位置";
                                                             break;
-                                                        case TriggerResponseTypeOption.Position:
+                                                        case TriggerResponseTypeOption.Location:
                                                             autoHandleLog = "访客上报位置";
                                                             break;
-                                                        case TriggerResponseTypeOption.WelCome:
+                                                        case TriggerResponseTypeOption.Prologue:
                                                             autoHandleLog = "开场白";
                                                             break;
-                                                        case TriggerResponseTypeOption.IfNoKefu:
+                                                        case TriggerResponseTypeOption.NotUserOnline:
                                                             autoHandleLog = "无客服在线";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_GZKeywords:
+                                                        case TriggerResponseTypeOption.Menu_TextKey:
                                                             autoHandleLog = "关键字回复";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_ClickMenu:
+                                                        case TriggerResponseTypeOption.Menu_ClickEvent:
                                                             autoHandleLog = "点击菜单";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_UrlJump:
+                                                        case TriggerResponseTypeOption.Menu_ViewEvent:
                                                             autoHandleLog = "菜单跳转";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_ScanCodeWaitMsg:
+                                                        case TriggerResponseTypeOption.Menu_ScanCode_WaitMsg:
                                                             autoHandleLog = "扫描二维码";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_ScanCodePush:
+                                                        case TriggerResponseTypeOption.Menu_ScanCode_Push:
                                                             autoHandleLog = "扫描二维码";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_PicPhotoOrAlbum:
+                                                        case TriggerResponseTypeOption.Menu_Pic_Photo_OR_Album:
                                                             autoHandleLog = "打开摄像头";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_PicSysPhoto:
+                                                        case TriggerResponseTypeOption.Menu_Pic_SysPhoto:
                                                             autoHandleLog = "发送图片";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_PicWeixinphoto:
+                                                        case TriggerResponseTypeOption.Menu_Pic_WeiXin:
                                                             autoHandleLog = "微信相册";
                                                             break;
-                                                        case TriggerResponseTypeOption.WX_LocationSelect:
+                                                        case TriggerResponseTypeOption.Menu_Location_Select:
                                                             autoHandleLog = "上报地理位置";
                                                             break;
-                                                        case TriggerResponseTypeOption.CallKefu:
+                                                        case TriggerResponseTypeOption.Chat:
                                                             autoHandleLog = "呼叫客服";
                                                             break;
-                                                        case TriggerResponseTypeOption.ZhiNengJieDai:
+                                                        case TriggerResponseTypeOption.AutoSendMessage:
                                                             autoHandleLog = "智能接待";
                                                             break;
                                                     }
                                                 }
-                                                if (inFo.Keyword.Equals(TriggerResponseTypeOption.CallKefu.ToString()))
+                                                if (inFo.Keyword.Equals(TriggerResponseTypeOption.Chat.ToString()))
                                                 {
                                                     acttype = "呼叫客服";
                                                 }
@@ -380,9 +380,9 @@ namespace MineTec.CommunicationBLL.Manage
 
                                 }
                                 break;
-                            case ActionTypeOption.WeiXinAutoBodyDefined:
-                            case ActionTypeOption.BulkInvite:
-                            case ActionTypeOption.MustSendInvite:
+                            case ActionTypeOption.AutoInviteGuestMessage:
+                            case ActionTypeOption.CustomMassMessage:
+                            case ActionTypeOption.MassMessage:
                                 {
                                     var tmpInfo = new
                                     {
@@ -390,12 +390,12 @@ namespace MineTec.CommunicationBLL.Manage
                                     };
 
                                     string inviteType = string.Empty;
-                                    if (tmpInfo.WeiXinMessage.ActionType == ActionTypeOption.MustSendInvite)
+                                    if (tmpInfo.WeiXinMessage.ActionType == ActionTypeOption.MassMessage)
                                     {
                                         inviteType = "[必达消息]";
                                     }
 
-                                    if (message.ActionType == ActionTypeOption.BulkInvite)
+                                    if (message.ActionType == ActionTypeOption.CustomMassMessage)
                                     {
                                         inviteType = "[批量邀请]";
                                     }
@@ -425,7 +425,7 @@ namespace MineTec.CommunicationBLL.Manage
                                             }
 
                                             string imageErrorPath = System.AppDomain.CurrentDomain.BaseDirectory + "img\\error.png";
-                                            if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.WxMessageText)
+                                            if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.text)
                                             {
                                                 body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + tmpInfo.WeiXinMessage.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                             }
@@ -445,7 +445,7 @@ namespace MineTec.CommunicationBLL.Manage
                                                 messageContentHtml = GetReceiveMessageHtml(SessionInfo.AppID, SessionInfo.ClientID, message, true);
                                             }
 
-                                            if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.StructMessageTextMixPictrue)
+                                            if (tmpInfo.WeiXinMessage.MsgType == MsgTypeOption.news)
                                             {
                                                 body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">" + sendUserName + " &nbsp;" + tmpInfo.WeiXinMessage.MessageTime.ToString("HH:mm:ss") + inviteType + "</p>" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                             }
@@ -481,13 +481,13 @@ namespace MineTec.CommunicationBLL.Manage
                                         {
                                             switch ((TriggerResponseTypeOption)Enum.Parse(typeof(TriggerResponseTypeOption), tmpInfo.WeiXinMessage.MsgKey))
                                             {
-                                                case TriggerResponseTypeOption.WelCome:
+                                                case TriggerResponseTypeOption.Prologue:
                                                     autoHandleLog = "开场白";
                                                     break;
-                                                case TriggerResponseTypeOption.Keywords:
+                                                case TriggerResponseTypeOption.Text:
                                                     autoHandleLog = "关键字回复";
                                                     break;
-                                                case TriggerResponseTypeOption.ZhiNengJieDai:
+                                                case TriggerResponseTypeOption.AutoSendMessage:
                                                     autoHandleLog = "智能接待";
                                                     break;
                                             }
@@ -505,7 +505,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                 }
                                 break;
-                            case ActionTypeOption.InternalMessage:
+                            case ActionTypeOption.UserMessage:
                                 {
                                     WeiXinHistoryMessageInFo inFo = message;
                                     string dialogPartClass = isNewView ? "dialoguePart_right" : "dialoguePart";
@@ -535,7 +535,7 @@ namespace MineTec.CommunicationBLL.Manage
                                                 messageContentHtml = GetReceiveMessageHtml(SessionInfo.AppID, SessionInfo.ClientID, message, true);
                                             }
 
-                                            if (inFo.MsgType == MsgTypeOption.StructMessageTextMixPictrue)
+                                            if (inFo.MsgType == MsgTypeOption.news)
                                             {
                                                 body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">[内部消息] " + WebUtility.HtmlEncode(inFo.UserName) + " &nbsp;" + inFo.MessageTime.ToString("HH:mm:ss") + "</p>" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                             }
@@ -547,8 +547,8 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                 }
                                 break;
-                            case ActionTypeOption.WeiXinAutoSendMessage:
-                            case ActionTypeOption.WeiXinAutoSendAddedFriend:
+                            case ActionTypeOption.ResponseMessage:
+                            case ActionTypeOption.ResponseMessage:
                                 {
                                     WeiXinHistoryMessageInFo inFo = message;
                                     string messageContentHtml = string.Empty;
@@ -563,14 +563,14 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                     switch (inFo.MsgType)
                                     {
-                                        case MsgTypeOption.WxMessageText:
+                                        case MsgTypeOption.text:
                                             string keyhandle = isNewView ? "receTitleNew" : "receTitle";
 
                                             string autoSendContenHtml = string.Empty;
                                             var appInfo = WeiXinInfoManager.CreateInstance().GetWeixinInfo(SessionInfo.AppID);
                                             if (appInfo != null)
                                             {
-                                                if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.WeikefuPlugIn)
+                                                if (appInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                                                 {
                                                     autoSendContenHtml = "[微客服插件]";
                                                 }
@@ -581,24 +581,24 @@ namespace MineTec.CommunicationBLL.Manage
                                             }
                                             body.Append("<div class=\"dialoguePart\"><p class=\"" + keyhandle + "\">" + WebUtility.HtmlEncode(SessionInfo.ClientName) + "&nbsp;" + message.MessageTime.ToString("HH:mm:ss") + "&nbsp;" + autoSendContenHtml + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                             break;
-                                        case MsgTypeOption.OpenIDMSG_Time_cond:
-                                        case MsgTypeOption.OpenIDMSG_Visit_cond:
+                                        case MsgTypeOption.ReadNews:
+                                        case MsgTypeOption.ReadNews:
                                             string actionType = "访客阅读";
-                                            if (message.MsgType == MsgTypeOption.WXDialogClose)
+                                            if (message.MsgType == MsgTypeOption.CloseNews)
                                             {
                                                 actionType = "访客关闭";
                                             }
 
                                             body.Append("<div class=\"dialoguePart\"><p class=\"sendMsgTitle\">访客操作&nbsp;&nbsp;<span style='color:#048ed6'>[" + actionType + "]</span>&nbsp;&nbsp;" + message.MessageTime.ToString("HH:mm:ss") + "&nbsp;&nbsp;</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                             break;
-                                        case MsgTypeOption.MessageDirectregister:
-                                        case MsgTypeOption.MessageDirectOffLine:
+                                        case MsgTypeOption.KFCreateSession:
+                                        case MsgTypeOption.KFCloseSession:
                                             body.Append("<div class=\"dialoguePart\">" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                             break;
-                                        case MsgTypeOption.SaoMiao_pushScene:
+                                        case MsgTypeOption.ScanEvent:
                                             body.Append(messageContentHtml + DivClearStyle);
                                             break;
-                                        case MsgTypeOption.RedirectMessage:
+                                        case MsgTypeOption.KFSwitchSession:
                                             body.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                             break;
                                         default:

@@ -30,7 +30,7 @@ namespace MineTec.CommunicationBLL.Manage
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < msgList.Count; i++)
             {
-                if (msgList[i].ActionType == ActionTypeOption.ReceiveMessage || msgList[i].ActionType == ActionTypeOption.RealSendMessage)
+                if (msgList[i].ActionType == ActionTypeOption.ReceiveMessage || msgList[i].ActionType == ActionTypeOption.SendMessage)
                 {
                     string content = GetReceiveMessageHtml(msgList[i].AppID, msgList[i].ResultCode, msgList[i], true, false) + "</div>";
                     sb.Append("<div class=\"dialoguePart\"><p class=\"sendMsgTitle\"><span style='float:left'>"
@@ -64,7 +64,7 @@ namespace MineTec.CommunicationBLL.Manage
             StringBuilder sb = new StringBuilder();
             foreach (var item in list)
             {
-                if (item.SendStatus == SendBroadcastStatusOption.SuccessSend || item.SendStatus == SendBroadcastStatusOption.Fail)
+                if (item.SendStatus == SendBroadcastStatusOption.Ok || item.SendStatus == SendBroadcastStatusOption.Lose)
                 {
                     try
                     {
@@ -74,7 +74,7 @@ namespace MineTec.CommunicationBLL.Manage
                         WeiXinHistoryMessageInFo viewModel = new WeiXinHistoryMessageInFo();
                         switch (param.MsgType)
                         {
-                            case MsgTypeOption.Voice:
+                            case MsgTypeOption.voice:
                                 VoiceMessageRecord record = new VoiceMessageRecord();
                                 UploadMediaReturn ret = new UploadMediaReturn();
                                 ret.ToDecode(param.MessageContent);
@@ -107,19 +107,19 @@ namespace MineTec.CommunicationBLL.Manage
                         string content = GetReceiveMessageHtml(viewModel.AppID, viewModel.ResultCode, viewModel, true, false) + "</div>";
                         string sendTypeTip = string.Empty;
                         string failString = "";
-                        if (item.SendStatus == SendBroadcastStatusOption.Fail)
+                        if (item.SendStatus == SendBroadcastStatusOption.Lose)
                         {
                             failString = "(发送失败)";
                         }
                         switch (item.SendType)
                         {
-                            case SendBroadcastTypeOption.OnlineVisitor:
+                            case SendBroadcastTypeOption.All:
                                 sendTypeTip = "<span style='float:left;color:#ff9c00'>(在线访客)</span><span style='float:left;color:#999999;margin-left:5px;'>" + item.SendCount + "人收到广播" + failString + "</span>";
                                 break;
-                            case SendBroadcastTypeOption.ReadSubscribe:
+                            case SendBroadcastTypeOption.Subscribe:
                                 sendTypeTip = "<span style='float:left;'>(订阅访客)</span><span style='float:left;color:#999999;margin-left:5px;'>" + item.SendCount + "人收到广播" + failString + "</span>";
                                 break;
-                            case SendBroadcastTypeOption.UnReadSubscribe:
+                            case SendBroadcastTypeOption.Unsubscribe:
                                 sendTypeTip = "<span style='float:left;'>(未订阅访客)</span><span style='float:left;color:#999999;margin-left:5px;'>" + item.SendCount + "人收到广播" + failString + "</span>";
                                 break;
                             default:

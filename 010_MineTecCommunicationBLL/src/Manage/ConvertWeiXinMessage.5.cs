@@ -290,7 +290,7 @@ namespace MineTec.CommunicationBLL.Manage
                             //播放图片
                             var playerImg = AppDomain.CurrentDomain.BaseDirectory + "img\\videoplay.png";
 
-                            if (Message.ActionType == ActionTypeOption.mass_success || Message.ActionType == ActionTypeOption.mass_error || Message.ActionType == ActionTypeOption.open_batch_send_from_sms)
+                            if (Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage)
                             {
                                 if (Message.ResultCode == "BroadcastHost")
                                 {
@@ -410,7 +410,7 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(locationLink);
                         }
                         ; break;
-                    case MsgTypeOption.Event_Location:
+                    case MsgTypeOption.LocationEvent:
                         {
                             var location = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                             if (string.IsNullOrEmpty(location.Label))
@@ -443,7 +443,7 @@ namespace MineTec.CommunicationBLL.Manage
                             string fileImg = MsgHtmlConverter.ConvertFile(Message.Content, Message.MessageTime, noTip);
                             sb.Append(fileImg);
                         }; break;
-                    case MsgTypeOption.Articles:
+                    case MsgTypeOption.news:
                         {
                             string artical = MsgHtmlConverter.ConvertArticle(Message.Content, Message.MessageTime, noTip);
                             sb.Append(artical);
@@ -451,7 +451,7 @@ namespace MineTec.CommunicationBLL.Manage
                         break;
                     case MsgTypeOption.music:
                         break;
-                    case MsgTypeOption.ArticlesWeb:
+                    case MsgTypeOption.mpnews:
                         {
                             var data = new ArticleWebMessageTemplateModel();
                             data.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -475,7 +475,7 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(CopyHTML);
                         }
                         ; break;
-                    case MsgTypeOption.ArticlesSmallApp:
+                    case MsgTypeOption.mpnews:
                         {
                             var data = new ArticleWebMessageTemplateModel();
                             data.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -499,19 +499,19 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(CopyHTML);
                         }
                         ; break;
-                    case MsgTypeOption.chatbegin:
+                    case MsgTypeOption.EnterSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客进入对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }
                         ; break;
-                    case MsgTypeOption.chatend:
+                    case MsgTypeOption.LeaveSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客离开对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }
                         break;
-                    case MsgTypeOption.QRCode:
+                    case MsgTypeOption.ScanEvent:
                         {
                             //转载
                             var Web = new ArticleWebMessageTemplateModel();
@@ -589,7 +589,7 @@ namespace MineTec.CommunicationBLL.Manage
                             }
                             sb.Append(cont);
                         }; break;
-                    case MsgTypeOption.MiniprogramPage:
+                    case MsgTypeOption.miniprogrampage:
                         //卡片
                         {
                             var cont = string.Empty;
@@ -699,10 +699,10 @@ namespace MineTec.CommunicationBLL.Manage
 
                         }
                         break;
-                    case MsgTypeOption.QrScene:
-                    case MsgTypeOption.SubScribe:
+                    case MsgTypeOption.SubscribeEvent:
+                    case MsgTypeOption.ScanEvent:
                         {
-                            var titleLabel = (Message.MsgType == MsgTypeOption.QrScene ? "扫码关注：" : "扫码进入：");
+                            var titleLabel = (Message.MsgType == MsgTypeOption.SubscribeEvent ? "扫码关注：" : "扫码进入：");
                             //二维码标题
                             var titleLabel2 = "渠道二维码：";
 
@@ -753,9 +753,9 @@ namespace MineTec.CommunicationBLL.Manage
                                     imgUrl = new Uri(imgUrl).ToString();
 
                                     title11 = dataV11.Title;
-                                    var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.Temporary ? "" : ".perpetual";
+                                    var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.QR_SCENE ? "" : ".perpetual";
                                     QrcodeID = dataV11.QrcodeID + perpetualMarck;
-                                    titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.CanalQrcode ? "渠道二维码：" : "粉丝二维码：";
+                                    titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
 
 
                                     if (title11.Contains("[扫码]未知"))
@@ -825,7 +825,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                         }
                         break;
-                    case MsgTypeOption.UnSubscribe:
+                    case MsgTypeOption.UnSubscribeEvent:
                         {
                             var cont = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:red;\">访客取消关注</span>&nbsp;&nbsp;<span>对话已关闭</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
 
@@ -833,25 +833,25 @@ namespace MineTec.CommunicationBLL.Manage
                         }
                         break;
 
-                    case MsgTypeOption.Event_ClickMenu:
-                    case MsgTypeOption.CLICK_Survey:
-                    case MsgTypeOption.CLICK_SmallApp:
-                    case MsgTypeOption.CLICK_Web:
-                    case MsgTypeOption.CLICK_Qrcode:
-                    case MsgTypeOption.CLICK_CommunityQrcode:
-                    case MsgTypeOption.CLICK_PublicAccount:
-                    case MsgTypeOption.CLICK_SetMark:
-                    case MsgTypeOption.CLICK_MoveGroup:
+                    case MsgTypeOption.Menu_ClickEvent:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
+                    case MsgTypeOption.Menu_TextKey:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">用户操作菜单&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }; break;
-                    case MsgTypeOption.Template:
+                    case MsgTypeOption.TemplateMessage:
                         {
                             sb.Append(MsgHtmlConverter.ConvertTemplate(Message.Content));
                         }
                         break;
-                    case MsgTypeOption.EnterSmallApp:
+                    case MsgTypeOption.EnterTempSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:#5aabe4;\">进入小程序</span>&nbsp;&nbsp;<span>" + Message.Content + "</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);

@@ -38,7 +38,7 @@ namespace MineTec.CommunicationBLL.Manage
                 switch (Message.MsgType)
                 {
                     //文本
-                    case MsgTypeOption.Text:
+                    case MsgTypeOption.text:
                         {
                             string msgStr = "";
                             if (isSendMsg)
@@ -105,7 +105,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //图片
-                    case MsgTypeOption.Image:
+                    case MsgTypeOption.image:
                         {
                             string filePath = MediaMsgManager.GetLocalFile(AppID, ClientID, Message.Content);
                             if (!string.IsNullOrEmpty(filePath))
@@ -198,7 +198,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //声音
-                    case MsgTypeOption.Voice:
+                    case MsgTypeOption.voice:
                         {
 
                             string play_pic_href = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
@@ -210,7 +210,7 @@ namespace MineTec.CommunicationBLL.Manage
                             string span = string.Empty;
                             if (!String.IsNullOrEmpty(voice_recognition))
                             {
-                                if (Message.ActionType == ActionTypeOption.ClientInvite || Message.ActionType == ActionTypeOption.ClientAgentInvite)
+                                if (Message.ActionType == ActionTypeOption.AutoInviteGuestMessage || Message.ActionType == ActionTypeOption.CoerceInviteGuestMessage)
                                 {
                                     span = "<span style='margin-left:15px;'>" + voice_recognition + "</span>";
                                 }
@@ -235,7 +235,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                             MediaMsgManager.GetLocalFile(AppID, ClientID, voiceId);
                             string link_voice = "<a href =\"" + Message.ID + ".voice\"><img id =\"" + Message.ID + "\" src=\"" + play_pic_href + "\"/></a>";
-                            string voiceDivClass = Message.ActionType == ActionTypeOption.ClientInvite || Message.ActionType == ActionTypeOption.ClientAgentInvite ? "audioDiv" : "audioDiv_right";
+                            string voiceDivClass = Message.ActionType == ActionTypeOption.AutoInviteGuestMessage || Message.ActionType == ActionTypeOption.CoerceInviteGuestMessage ? "audioDiv" : "audioDiv_right";
                             if (isSendMsg)
                             {
                                 if (noTip)
@@ -263,15 +263,15 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //视频小视频
-                    case MsgTypeOption.Video:
-                    case MsgTypeOption.ShortVideo:
+                    case MsgTypeOption.video:
+                    case MsgTypeOption.shortvideo:
                         {
                             string ThumbID = string.Empty;
                             string thumb_path = string.Empty;
                             string play_pic = AppDomain.CurrentDomain.BaseDirectory + @"img\videoplay.png";
-                            if (Message.ActionType == ActionTypeOption.PushMaterialMsg
-                                || Message.ActionType == ActionTypeOption.TemplateMsg
-                                || Message.ActionType == ActionTypeOption.SendTextAndImageAndArtical)
+                            if (Message.ActionType == ActionTypeOption.CustomMassMessage
+                                || Message.ActionType == ActionTypeOption.InformMessage
+                                || Message.ActionType == ActionTypeOption.SendMessage)
                             {
                                 if (Message.ResultCode == "BroadcastHost")
                                 {
@@ -358,7 +358,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //位置
-                    case MsgTypeOption.Location:
+                    case MsgTypeOption.location:
                         {
                             ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                             string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStatuicMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "500", "240");
@@ -377,7 +377,7 @@ namespace MineTec.CommunicationBLL.Manage
                             sb_html.Append(MapMedia);
                             break;
                         }
-                    case MsgTypeOption.SendLocation:
+                    case MsgTypeOption.location:
                         {
 
                             ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
@@ -394,7 +394,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //链接
-                    case MsgTypeOption.Link:
+                    case MsgTypeOption.link:
                         {
                             string link_picHref = AppDomain.CurrentDomain.BaseDirectory + @"img\link_article.png";
                             ReceiveLinkMessageRecordModel linkMsg = new ReceiveLinkMessageRecordModel();
@@ -404,21 +404,21 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //文件
-                    case MsgTypeOption.File:
+                    case MsgTypeOption.file:
                         {
                             string fileMedia = MsgHtmlConverter.ConvertFile(Message.Content, Message.MessageTime, noTip);
                             sb_html.Append(fileMedia);
                             break;
                         }
                     //文章
-                    case MsgTypeOption.Article:
+                    case MsgTypeOption.news:
                         {
                             string newsMedia = MsgHtmlConverter.ConvertArticle(Message.Content, Message.MessageTime, noTip);
                             sb_html.Append(newsMedia);
                             break;
                         }
                     //发送图文
-                    case MsgTypeOption.SendNews:
+                    case MsgTypeOption.mpnews:
                         {
                             ArticleWebMessageTemplateModel wxTemplateMessage = new ArticleWebMessageTemplateModel();
                             wxTemplateMessage.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -431,7 +431,7 @@ namespace MineTec.CommunicationBLL.Manage
                             sb_html.Append(ArticleMedia);
                             break;
                         }
-                    case MsgTypeOption.AgentSendNews:
+                    case MsgTypeOption.mpnews:
                         {
                             ArticleWebMessageTemplateModel wxTemplateMessage = new ArticleWebMessageTemplateModel();
                             wxTemplateMessage.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -445,21 +445,21 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //访客发起对话
-                    case MsgTypeOption.Invite:
+                    case MsgTypeOption.EnterSession:
                         {
                             string StartSession = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客进入对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(StartSession);
                             break;
                         }
                     //访客发起结束对话
-                    case MsgTypeOption.Quit:
+                    case MsgTypeOption.LeaveSession:
                         {
                             string EndSession = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客离开对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(EndSession);
                             break;
                         }
                     //二维码
-                    case MsgTypeOption.QRCode:
+                    case MsgTypeOption.ScanEvent:
                         {
                             ArticleWebMessageTemplateModel QRCodeModel = new ArticleWebMessageTemplateModel();
                             QRCodeModel.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -529,10 +529,10 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //扫码关注/扫码进入
-                    case MsgTypeOption.Subscribe:
-                    case MsgTypeOption.Scan:
+                    case MsgTypeOption.SubscribeEvent:
+                    case MsgTypeOption.ScanEvent:
                         {
-                            string scanMedia = Message.MsgType == MsgTypeOption.Subscribe ? "扫码关注：" : "扫码进入：";
+                            string scanMedia = Message.MsgType == MsgTypeOption.SubscribeEvent ? "扫码关注：" : "扫码进入：";
                             string qrcodeKind = "渠道二维码：";
                             string qrcodeTitle = "";
                             string qrcodeHref = "";
@@ -570,9 +570,9 @@ namespace MineTec.CommunicationBLL.Manage
                                     string qrcodeImg = AppDomain.CurrentDomain.BaseDirectory + @"img\defaultQRCode.png";
                                     qrcodeImg = new Uri(qrcodeImg).ToString();
                                     qrcodeTitle = qrcodeModel.Title;
-                                    string perpetual = qrcodeModel.QrcodeType == QrcodeTypeOption.Perpetual ? ".perpetual" : "";
+                                    string perpetual = qrcodeModel.QrcodeType == QrcodeTypeOption.QR_LIMIT_SCENE ? ".perpetual" : "";
                                     qrcodeHref = qrcodeModel.QrcodeID + perpetual;
-                                    qrcodeKind = qrcodeModel.RelationType == QrcodeRelationTypeOption.Channel ? "渠道二维码：" : "粉丝二维码：";
+                                    qrcodeKind = qrcodeModel.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
                                     if (qrcodeTitle.Contains("[扫码]未知"))
                                     {
                                         qrcodeKind = "未知二维码 : ";
@@ -624,28 +624,28 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //取消关注
-                    case MsgTypeOption.Unsubscribe:
+                    case MsgTypeOption.UnSubscribeEvent:
                         {
                             string unsubscribeMedia = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:red;\">访客取消关注</span>&nbsp;&nbsp;<span>对话已关闭</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(unsubscribeMedia);
                             break;
                         }
                     //菜单操作
-                    case MsgTypeOption.Click:
-                    case MsgTypeOption.View:
-                    case MsgTypeOption.ScancodePush:
-                    case MsgTypeOption.ScancodeWaitmsg:
-                    case MsgTypeOption.PicSysphoto:
-                    case MsgTypeOption.PicPhotoOrAlbum:
-                    case MsgTypeOption.PicWeixin:
-                    case MsgTypeOption.LocationSelect:
+                    case MsgTypeOption.Menu_ClickEvent:
+                    case MsgTypeOption.Menu_ViewEvent:
+                    case MsgTypeOption.Menu_ScanCode_Push:
+                    case MsgTypeOption.Menu_ScanCode_WaitMsg:
+                    case MsgTypeOption.Menu_Pic_SysPhoto:
+                    case MsgTypeOption.Menu_Pic_Photo_OR_Album:
+                    case MsgTypeOption.Menu_Pic_WeiXin:
+                    case MsgTypeOption.Menu_Location_Select:
                         {
                             string menuMedia = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">用户操作菜单&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(menuMedia);
                             break;
                         }
                     //模板消息
-                    case MsgTypeOption.Template:
+                    case MsgTypeOption.TemplateMessage:
                         {
                             sb_html.Append(MsgHtmlConverter.ConvertTemplate(Message.Content));
                             break;
@@ -655,7 +655,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //小程序
-                    case MsgTypeOption.Miniprogrampage:
+                    case MsgTypeOption.miniprogrampage:
                         {
                             string Media = string.Empty;
                             MiniprogramPageTemplateModel model = new MiniprogramPageTemplateModel();

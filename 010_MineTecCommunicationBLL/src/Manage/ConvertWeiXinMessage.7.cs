@@ -76,7 +76,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 switch (Message.MsgType)
                 {
-                    case MsgTypeOption.Text:
+                    case MsgTypeOption.text:
                         HTML.Append(Message.Content);
                         break;
                 }

@@ -67,11 +67,11 @@ namespace MineTec.CommunicationBLL.Manage
                         bool isCustomerService = false;
                         switch (msgModel.ActionType)
                         {
-                            case ActionTypeOption.客服发送:
-                            case ActionTypeOption.转移会话:
+                            case ActionTypeOption.SendMessage:
+                            case ActionTypeOption.SystemMessage:
                                 isCustomerService = true;
                                 break;
-                            case ActionTypeOption.自动回复:
+                            case ActionTypeOption.ResponseMessage:
                                 {
                                     string autoReplyHtml = GetReceiveMessageHtml(appID, clientID, msgModel, true, false);
                                     string triggerName = "消息";
@@ -80,108 +80,108 @@ namespace MineTec.CommunicationBLL.Manage
                                     {
                                         switch ((TriggerResponseTypeOption)Enum.Parse(typeof(TriggerResponseTypeOption), msgModel.MsgKey, false))
                                         {
-                                            case TriggerResponseTypeOption.关键字回复:
+                                            case TriggerResponseTypeOption.Text:
                                                 triggerName = "关键字回复";
                                                 break;
-                                            case TriggerResponseTypeOption.关注回复:
+                                            case TriggerResponseTypeOption.SubscribeEvent:
                                                 triggerName = "关注回复";
                                                 break;
-                                            case TriggerResponseTypeOption.扫码回复:
+                                            case TriggerResponseTypeOption.ScanEvent:
                                                 triggerName = "扫码回复";
                                                 break;
-                                            case TriggerResponseTypeOption.自动获取位置:
+                                            case TriggerResponseTypeOption.AutoLocationEvent:
                                                 triggerName = "自动获取位置";
                                                 break;
-                                            case TriggerResponseTypeOption.访客上报位置:
+                                            case TriggerResponseTypeOption.Location:
                                                 triggerName = "访客上报位置";
                                                 break;
-                                            case TriggerResponseTypeOption.开场白:
+                                            case TriggerResponseTypeOption.Prologue:
                                                 triggerName = "开场白";
                                                 break;
-                                            case TriggerResponseTypeOption.无客服在线:
+                                            case TriggerResponseTypeOption.NotUserOnline:
                                                 triggerName = "无客服在线";
                                                 break;
-                                            case TriggerResponseTypeOption.呼叫客服:
+                                            case TriggerResponseTypeOption.Chat:
                                                 triggerName = "呼叫客服";
                                                 break;
-                                            case TriggerResponseTypeOption.菜单关键字回复:
+                                            case TriggerResponseTypeOption.Menu_TextKey:
                                                 triggerName = "关键字回复";
                                                 break;
-                                            case TriggerResponseTypeOption.点击菜单:
+                                            case TriggerResponseTypeOption.Menu_ClickEvent:
                                                 triggerName = "点击菜单";
                                                 break;
-                                            case TriggerResponseTypeOption.菜单跳转:
+                                            case TriggerResponseTypeOption.Menu_ViewEvent:
                                                 triggerName = "菜单跳转";
                                                 break;
-                                            case TriggerResponseTypeOption.扫码推送:
-                                            case TriggerResponseTypeOption.扫码等待:
+                                            case TriggerResponseTypeOption.Menu_ScanCode_Push:
+                                            case TriggerResponseTypeOption.Menu_ScanCode_WaitMsg:
                                                 triggerName = "扫描二维码";
                                                 break;
-                                            case TriggerResponseTypeOption.打开摄像头:
+                                            case TriggerResponseTypeOption.Menu_Pic_SysPhoto:
                                                 triggerName = "打开摄像头";
                                                 break;
-                                            case TriggerResponseTypeOption.拍照或相册发图:
+                                            case TriggerResponseTypeOption.Menu_Pic_Photo_OR_Album:
                                                 triggerName = "发送图片";
                                                 break;
-                                            case TriggerResponseTypeOption.微信相册:
+                                            case TriggerResponseTypeOption.Menu_Pic_WeiXin:
                                                 triggerName = "微信相册";
                                                 break;
-                                            case TriggerResponseTypeOption.上报地理位置:
+                                            case TriggerResponseTypeOption.Menu_Location_Select:
                                                 triggerName = "上报地理位置";
                                                 break;
                                             default:
                                                 break;
                                         }
                                     }
-                                    if (msgModel.Keyword.Equals(TriggerResponseTypeOption.呼叫客服.ToString()))
+                                    if (msgModel.Keyword.Equals(TriggerResponseTypeOption.Chat.ToString()))
                                         replyTitle = "呼叫客服";
                                     sb.Append("<div class=\"dialoguePart\"><p class=\"sendMsgTitle\">" + replyTitle + "&nbsp;&nbsp;<span style='color:#048ed6'>[" + triggerName + "]</span>&nbsp;&nbsp;" + msgModel.MessageTime.ToString("HH:mm:ss") + "&nbsp;&nbsp;</p><div class=\"dialogueCont\">" + autoReplyHtml + "</div></div>" + DivClearStyle + "");
                                     continue;
                                 }
-                            case ActionTypeOption.访客发送:
-                            case ActionTypeOption.机器人发送:
-                            case ActionTypeOption.访客接受:
-                            case ActionTypeOption.访客开关会话:
+                            case ActionTypeOption.ReceiveMessage:
+                            case ActionTypeOption.ResponseMessage:
+                            case ActionTypeOption.ReceiveEventMessage:
+                            case ActionTypeOption.ReceiveWebEventMessage:
                             default:
                                 continue;
                         }
                         string senderName = string.Empty;
-                        if (msgModel.ActionType != ActionTypeOption.机器人发送)
+                        if (msgModel.ActionType != ActionTypeOption.ResponseMessage)
                             senderName = msgModel.ActionType.ToString();
                         string wxMsgHtml = GetReceiveMessageHtml(appID, clientID, msgModel, false, false);
 
                         switch (msgModel.MsgType)
                         {
-                            case MsgTypeOption.微信默认文字:
+                            case MsgTypeOption.text:
                                 //客户发送                                
                                 sb.Append("<div class=\"dialoguePart\" style='margin-top:10px;'>" + wxMsgHtml + "</div>" + DivClearStyle + "");
                                 break;
-                            case MsgTypeOption.阅读:
-                            case MsgTypeOption.关闭:
+                            case MsgTypeOption.ReadNews:
+                            case MsgTypeOption.CloseNews:
                                 string msgTypeStr = "访客阅读";
-                                if (msgModel.MsgType == MsgTypeOption.关闭)
+                                if (msgModel.MsgType == MsgTypeOption.CloseNews)
                                     msgTypeStr = "访客关闭";                               
                                 sb.Append("<div class=\"dialoguePart\"><p class=\"sendMsgTitle\">访客操作&nbsp;&nbsp;<span style='color:#048ed6'>[" + msgTypeStr + "]</span>&nbsp;&nbsp;" + msgModel.MessageTime.ToString("HH:mm:ss") + "&nbsp;&nbsp;</p><div class=\"dialogueCont\">" + wxMsgHtml + "</div></div>" + DivClearStyle + "");
                                 break;           
-                            case MsgTypeOption.打开:
-                            case MsgTypeOption.分享:
+                            case MsgTypeOption.EnterSession:
+                            case MsgTypeOption.WebSessionSource:
                                 sb.Append("<div class=\"dialoguePart\" style='margin-top:10px;'>" + wxMsgHtml + "</div>" + DivClearStyle + "");
                                 break;
-                            case MsgTypeOption.图片:
-                            case MsgTypeOption.语音:
-                            case MsgTypeOption.视频:
-                            case MsgTypeOption.小视频:
+                            case MsgTypeOption.image:
+                            case MsgTypeOption.voice:
+                            case MsgTypeOption.video:
+                            case MsgTypeOption.shortvideo:
                                 sb.Append("<div class=\"dialoguePart\" style='margin-top:10px;'>" + wxMsgHtml + "</div>" + DivClearStyle + "");
                                 break;
-                            case MsgTypeOption.链接:
-                            case MsgTypeOption.位置:
-                            case MsgTypeOption.音乐:
-                            case MsgTypeOption.文件:
-                            case MsgTypeOption.新闻:
-                            case MsgTypeOption.微信自定义文字:
-                            case MsgTypeOption.客服快捷菜单:
-                            case MsgTypeOption.邀请评价:
-                            case MsgTypeOption.客服消息:
+                            case MsgTypeOption.link:
+                            case MsgTypeOption.location:
+                            case MsgTypeOption.music:
+                            case MsgTypeOption.file:
+                            case MsgTypeOption.news:
+                            case MsgTypeOption.CustomMass:
+                            case MsgTypeOption.Menu_TextKey:
+                            case MsgTypeOption.CustomMass:
+                            case MsgTypeOption.KFCreateSession:
                                 sb.Append("<div class=\"dialoguePart\">" + wxMsgHtml + "</div>" + DivClearStyle + "");
                                 break;
                             default:

@@ -760,7 +760,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                         FFmpegUtil ffmpeg = new FFmpegUtil();
                         ffmpeg.SetMediaInFo(orignPath);
-                        ffmpeg.ToEncode(ToEncodeMediaTypeOpation.VoiceToWav, tempPath);
+                        ffmpeg.ToEncode(ToEncodeMediaTypeOpation.WAV, tempPath);
 
                         return tempPath;
                     }

@@ -67,7 +67,7 @@ namespace MineTec.CommunicationBLL.Manage
             totalCount = 0;
             DataTable dt = new DataTable();
             WeldeRio.Utility.Model.RequestResultParam resultParam = MineTec.ShellBLL.ReportServiceProxy.Instance.Post("/API/WeiXinReportDataAPI/GetSession", filterm.ToEncode(ConvertEntity.CodingTypeOption.Json));
-            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
             {
                 WeldeRio.Utility.Model.PagingResult pagingResultParam = new Utility.Model.PagingResult();
                 pagingResultParam.ToDecode(resultParam.Result);
@@ -154,11 +154,11 @@ namespace MineTec.CommunicationBLL.Manage
                         MineTec.CompanyModel.SessionModel.SessionSourceOption actiontype = (MineTec.CompanyModel.SessionModel.SessionSourceOption)Enum.Parse(typeof(MineTec.CompanyModel.SessionModel.SessionSourceOption), sessionType);
                         switch (actiontype)
                         {
-                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.ForceInvitation: sessionType = "强制邀请"; break;
-                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.ClientLaunched: sessionType = "访客发起"; break;
-                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.StaffLaunched: sessionType = "客服发起"; break;
-                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.SystemLaunched: sessionType = "系统发起"; break;
-                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.AppointmentInvitation: sessionType = "预约邀请"; break;
+                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.CoerceInviteGuestSession: sessionType = "强制邀请"; break;
+                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.ClientOpenSession: sessionType = "访客发起"; break;
+                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.UserOpenSession: sessionType = "客服发起"; break;
+                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.SystemOpenSession: sessionType = "系统发起"; break;
+                            case MineTec.CompanyModel.SessionModel.SessionSourceOption.AutoInviteGuestSession: sessionType = "预约邀请"; break;
                             default: sessionType = "未知"; break;
                         }
                         dt.Rows[Index]["SessionSource"] = sessionType;
@@ -166,7 +166,7 @@ namespace MineTec.CommunicationBLL.Manage
                 }
                 catch (Exception ex) { WeldeRio.Utility.MyException.Record(ex); }
             }
-            if (viewtype == ReportModel.FilterParam.WeiXinHistoryViewTypeOption.HistorySession)
+            if (viewtype == ReportModel.FilterParam.WeiXinHistoryViewTypeOption.SessionView)
             {
                 if (!dt.Columns.Contains("ReceiveCount"))
                 {
@@ -270,7 +270,7 @@ namespace MineTec.CommunicationBLL.Manage
             MineTec.ReportModel.FilterParam.WeiXinHistoryFilterParam weiFilter = new ReportModel.FilterParam.WeiXinHistoryFilterParam();
             weiFilter.AppID = appID;
             weiFilter.ClientID = clientID;
-            weiFilter.ViewType = ReportModel.FilterParam.WeiXinHistoryViewTypeOption.HistorySession;
+            weiFilter.ViewType = ReportModel.FilterParam.WeiXinHistoryViewTypeOption.SessionView;
             weiFilter.PageIndex = pageNum;
             weiFilter.PageSize = 5;
             weiFilter.ClientName = keyword;
@@ -278,7 +278,7 @@ namespace MineTec.CommunicationBLL.Manage
             totalCount = 0;
             List<WeiXinHistorySessionInFo> SessionList = new List<WeiXinHistorySessionInFo>();
             WeldeRio.Utility.Model.RequestResultParam resultParam = MineTec.ShellBLL.ReportServiceProxy.Instance.Post("/API/WeiXinReportDataAPI/GetSession", weiFilter.ToEncode(ConvertEntity.CodingTypeOption.Json));
-            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
             {
                 WeldeRio.Utility.Model.PagingResult pagingResultParam = new Utility.Model.PagingResult();
                 pagingResultParam.ToDecode(resultParam.Result);
@@ -378,11 +378,11 @@ namespace MineTec.CommunicationBLL.Manage
                 List<string> imgKeyList = new List<string>();
                 foreach (WeiXinHistoryMessageInFo msg in SessionInfo.MessageList)
                 {
-                    if (msg.MsgType == MsgTypeOption.Image)
+                    if (msg.MsgType == MsgTypeOption.image)
                     {
                         imgKeyList.Add(msg.Content);
                     }
-                    if (msg.MsgType == MsgTypeOption.Video || msg.MsgType == MsgTypeOption.ShortVideo)
+                    if (msg.MsgType == MsgTypeOption.video || msg.MsgType == MsgTypeOption.shortvideo)
                     {
                         if (msg.ActionType == ActionTypeOption.ReceiveMessage)
                         {
@@ -416,11 +416,11 @@ namespace MineTec.CommunicationBLL.Manage
                 List<string> imgKeyList = new List<string>();
                 foreach (WeiXinHistoryMessageInFo msg in SessionInfo.MessageList)
                 {
-                    if (msg.MsgType == MsgTypeOption.Image)
+                    if (msg.MsgType == MsgTypeOption.image)
                     {
                         imgKeyList.Add(msg.Content);
                     }
-                    if (msg.MsgType == MsgTypeOption.Video || msg.MsgType == MsgTypeOption.ShortVideo)
+                    if (msg.MsgType == MsgTypeOption.video || msg.MsgType == MsgTypeOption.shortvideo)
                     {
                         MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel videoInfo = ConvertEntity.JsonExtend.ToEntity<MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel>(msg.Content);
                         imgKeyList.Add(videoInfo.VideoThumbID + ".videoImg");
@@ -603,13 +603,13 @@ namespace MineTec.CommunicationBLL.Manage
             paramm.AppID = appid;
             paramm.OpenID = ClientID;
             paramm.Content = Msg;
-            paramm.MsgType = MineTec.WeiXinModel.MsgTypeOption.Text;
+            paramm.MsgType = MineTec.WeiXinModel.MsgTypeOption.text;
             paramm.UserID = MineTec.ShellBLL.ShellBllGlobal.User.UserID;
             paramm.UserName = MineTec.ShellBLL.ShellBllGlobal.User.UserName;
             paramm.UserHeadUrl = MineTec.ShellBLL.ShellBllGlobal.User.HeadImgUrl;
             string paramstr = paramm.ToEncode(ConvertEntity.CodingTypeOption.Json);
             WeldeRio.Utility.Model.RequestParamModel sendparam = new WeldeRio.Utility.Model.RequestParamModel();
-            sendparam.Action = Utility.Model.ActionOption.Get;
+            sendparam.Action = Utility.Model.ActionOption.Select;
             sendparam.Content = paramstr;
             sendparam.Token = token;
             WeldeRio.Utility.HttpRequestResultParam httpResult = WeldeRio.Utility.HttpHelper.Post(TokenManager.GetWeiXinWebAPIDomain(domaincode) + "/API/MessageAPI/SendMessage", sendparam.ToEncode(ConvertEntity.CodingTypeOption.Json));
@@ -617,14 +617,14 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     string ds = resultParam.Result;
                 }
                 else
                 {
                     MyLog.Record("historymanager", resultParam.Msg);
-                    if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.TokenException)
+                    if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.TokenError)
                     {
                         ShellBLL.ShellBllGlobal.ReStart(null);
                     }
@@ -654,7 +654,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer != WeldeRio.Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer != WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     MyLog.Record("修改访客电话号码失败", resultParam.Msg);
                 }
@@ -687,7 +687,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer != WeldeRio.Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer != WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     MyLog.Record("修改访客备注失败", resultParam.Msg);
                 }
@@ -721,7 +721,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     return true;
                 }
@@ -760,7 +760,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     return true;
                 }
@@ -788,7 +788,7 @@ namespace MineTec.CommunicationBLL.Manage
                 string token = ShellBLL.ShellBllGlobal.GetAccessToken();
                 string url = ShellBLL.ShellBllGlobal.WebDomin + "/API/SessionConfigDataAPI/GetSessionTypeConfig";
                 WeldeRio.Utility.Model.RequestParamModel sendparam = new WeldeRio.Utility.Model.RequestParamModel();
-                sendparam.Action = Utility.Model.ActionOption.Get;
+                sendparam.Action = Utility.Model.ActionOption.Select;
                 sendparam.Content = "SessionTypeConfig";
                 sendparam.Token = token;
                 string paramstr = sendparam.ToEncode(ConvertEntity.CodingTypeOption.Json);
@@ -797,7 +797,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                     resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                    if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                    if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                     {
                         string OtherConfigStr = resultParam.Result;
                         SessionTypeList.ToDecode<List<MineTec.CompanyModel.SessionModel.SessionTypeConfig>>(resultParam.Result);
@@ -805,7 +805,7 @@ namespace MineTec.CommunicationBLL.Manage
                     else
                     {
                         MyLog.Record("historymanager", resultParam.Msg);
-                        if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.TokenException)
+                        if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.TokenError)
                         {
                             ShellBLL.ShellBllGlobal.ReStart(null);
                         }
@@ -838,7 +838,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 WeldeRio.Utility.Model.RequestResultParam resultParam = new WeldeRio.Utility.Model.RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     string OtherConfigStr = resultParam.Result;
                 }
@@ -999,7 +999,7 @@ namespace MineTec.CommunicationBLL.Manage
                             string sessionid = SessionID;
                             if (!string.IsNullOrEmpty(OpenID)) { sessionid = OpenID + "|" + SessionID; }
                             WeldeRio.Utility.Model.RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/GetSession", sessionid, AppID);
-                            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                            if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                             {
                                 if (!string.IsNullOrEmpty(resultParam.Result))
                                 {
@@ -1019,7 +1019,7 @@ namespace MineTec.CommunicationBLL.Manage
                             if (SessionInfo == null)
                             {
                                 resultParam = MineTec.ShellBLL.ReportServiceProxy.Instance.Post("/API/WeiXinReportDataAPI/GetSessionMessage", AppID + "|" + SessionID);
-                                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Sucess)
+                                if (resultParam.ResultCodeRefer == Utility.Model.RequestResultCodeRefer.Ok)
                                 {
                                     if (!string.IsNullOrEmpty(resultParam.Result))
                                     {

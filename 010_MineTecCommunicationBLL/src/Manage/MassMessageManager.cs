@@ -21,7 +21,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             WeldeRio.Utility.Model.PagingResult result = new WeldeRio.Utility.Model.PagingResult();
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Paging", param.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
-            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
             }
@@ -34,7 +34,7 @@ namespace MineTec.CommunicationBLL.Manage
         public CustomMassTaskInFo AddTask(CustomMassTaskInFo taskInfo)
         {
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Add", taskInfo.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
-            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 CustomMassTaskInFo info = new CustomMassTaskInFo();
                 info.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
@@ -50,7 +50,7 @@ namespace MineTec.CommunicationBLL.Manage
             p.Add("MassID", taskId);
             p.Add("Year", year.ToString());
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/GetWeiXinMass", p);
-            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 infos.ToDecode( taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
             }
@@ -63,7 +63,7 @@ namespace MineTec.CommunicationBLL.Manage
         public List<CustomWeiXinMassMessageInFo> AddWeiXinTask(List<CustomWeiXinMassMessageInFo> list)
         {
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/AddWeiXinMass", list.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
-            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 List<CustomWeiXinMassMessageInFo> result = new List<CustomWeiXinMassMessageInFo>();
                 result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
@@ -75,7 +75,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool SetWeiXinTask(CustomWeiXinMassMessageInFo info)
         {
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetWeiXinMass", info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
-            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 return true;
             }
@@ -89,7 +89,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             DataTable result = new DataTable();
             var historyResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/GetMassList", FilterParam.ToEncode(CodingTypeOption.NONE));
-            if (historyResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (historyResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 result.ToEntity(historyResult.Result);
             }
@@ -102,7 +102,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool SendMassMessage(CustomWeiXinMassMessageInFo info)
         {
             var result = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/SendCustomMassMessage", info.ToEncode(CodingTypeOption.NONE), info.AppID);
-            if (result.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+            if (result.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 return true;
             }
@@ -135,7 +135,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 AutoMassTaskList = new List<AutoMassTaskInfo>();
                 var handResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/GetMassTask", "");
-                if (handResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Success)
+                if (handResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
                 {
                     AutoMassTaskList.ToDecode(handResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
                 }

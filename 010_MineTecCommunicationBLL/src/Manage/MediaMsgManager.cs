@@ -37,7 +37,7 @@ namespace MineTec.CommunicationBLL.Manage
                 else
                 {
                     mediaPath = WeldeRio.Utility.FileHelper.PathCombine(mediaPath, "\\" + param.MediaID + param.MediaFormat);
-                    if (param.MediaType == MaterialTypeOption.IMAGE && param.MediaFormat != ".jpg")
+                    if (param.MediaType == MaterialTypeOption.image && param.MediaFormat != ".jpg")
                     {
                         mediaPath = mediaPath.Replace(param.MediaFormat, ".jpg");
                     }

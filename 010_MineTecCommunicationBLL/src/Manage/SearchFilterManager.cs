@@ -44,7 +44,7 @@ namespace MineTec.CommunicationBLL.Manage
             string Token = ShellBllGlobal.GetAccessToken();
 
             RequestParamModel Param = new RequestParamModel();
-            Param.Action = ActionOption.Get;
+            Param.Action = ActionOption.Select;
             Param.Content = ShellBllGlobal.User.UserID;
             Param.Token = Token;
 
@@ -57,7 +57,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam RequestResult = new RequestResultParam();
                 JsonExtend.ToEntity(RequestResult, Result.ResultString.ToDecode());
-                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     string resultdata = RequestResult.Result;
                     CodingExtend.ToDecode(FilterConfigs, resultdata);
@@ -84,7 +84,7 @@ namespace MineTec.CommunicationBLL.Manage
             string Token = ShellBllGlobal.GetAccessToken();
 
             RequestParamModel Param = new RequestParamModel();
-            Param.Action = ActionOption.Get;
+            Param.Action = ActionOption.Select;
             Param.Content = id.ToEncode();
             Param.Token = Token;
 
@@ -97,7 +97,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam RequestResult = new RequestResultParam();
                 JsonExtend.ToEntity(RequestResult, Result.ResultString.ToDecode());
-                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     return true;
                 }
@@ -125,7 +125,7 @@ namespace MineTec.CommunicationBLL.Manage
             string Token = ShellBllGlobal.GetAccessToken();
 
             RequestParamModel Param = new RequestParamModel();
-            Param.Action = ActionOption.Get;
+            Param.Action = ActionOption.Select;
             Param.Content = model.ToEncode();
             Param.Token = Token;
 
@@ -138,7 +138,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam RequestResult = new RequestResultParam();
                 JsonExtend.ToEntity(RequestResult, Result.ResultString.ToDecode());
-                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (RequestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     FilterConfigInFo rtn = new FilterConfigInFo();
                     CodingExtend.ToDecode(rtn, RequestResult.Result);

@@ -39,7 +39,7 @@ namespace MineTec.CommunicationBLL.Manage
                 // The content is the signed-in user's ID, so the request asks for that user's
                 // groups.
                 string content = new RequestParamModel {
-                     Action = ActionOption.Get,
+                     Action = ActionOption.Select,
                       Content = ShellBllGlobal.User.UserID,
                        Token= token
                 }.ToEncode();
@@ -52,7 +52,7 @@ namespace MineTec.CommunicationBLL.Manage
                     // Success is decided by the result code checked below, not by the HTTP status
                     // alone.
                     resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         string resultStr = resultParam.Result;
                         // The cache list is passed as the target of the decode, so on success the
@@ -122,7 +122,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = group.ToEncode(), Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = group.ToEncode(), Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/AddGroup", content);
@@ -130,7 +130,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     // The cache is dropped on success so that the next GetReply includes the new
                     // group.
@@ -162,7 +162,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = group.ToEncode(), Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = group.ToEncode(), Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/UpdateGroup", content);
@@ -170,7 +170,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
 
@@ -200,7 +200,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = reply.ToEncode(), Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = reply.ToEncode(), Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/AddShortcutReply", content);
@@ -208,7 +208,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     ShortcutReplyInFo result = new ShortcutReplyInFo();
 
@@ -238,7 +238,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool UpdateReplyGroup(List<ShortcutReplyGroupInFo> list)
         {
             string content = new RequestParamModel {
-                 Action = ActionOption.Get,
+                 Action = ActionOption.Select,
                   Content = list.ToEncode(),
                    Token = ShellBllGlobal.GetAccessToken()
             }.ToEncode();
@@ -248,7 +248,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
 
@@ -276,7 +276,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool UpdateReply(List<ShortcutReplyInFo> list)
         {
             string content = new RequestParamModel {
-                 Action = ActionOption.Get,
+                 Action = ActionOption.Select,
                   Content = list.ToEncode(),
                    Token = ShellBllGlobal.GetAccessToken()
             }.ToEncode();
@@ -286,7 +286,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
 
@@ -315,7 +315,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = reply.ToEncode(), Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = reply.ToEncode(), Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/UpdateShortcutReply", content);
@@ -323,7 +323,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
 
@@ -352,7 +352,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = group.ID, Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = group.ID, Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/DeleteGroup", content);
@@ -360,7 +360,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
                     return true;
@@ -388,7 +388,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string token = ShellBllGlobal.GetAccessToken();
 
-            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Get, Content = reply.ID, Token = token };
+            RequestParamModel reqModel = new RequestParamModel { Action = ActionOption.Select, Content = reply.ID, Token = token };
             string content = reqModel.ToEncode();
 
             var httpResult = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/ShortcutReplyDataAPI/DeleteShortcutReply", content);
@@ -396,7 +396,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam resultParam = new RequestResultParam();
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.OK)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     cacheList = null;
 

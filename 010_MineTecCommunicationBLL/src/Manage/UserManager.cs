@@ -88,8 +88,8 @@ namespace MineTec.CommunicationBLL.Manage
 
                     // Any of these six offline statuses removes every entry for that user on that
                     // app. All other statuses count as online.
-                    if (item.UserOnlineStatus == UserOnlineStatusOption.Offline || item.UserOnlineStatus == UserOnlineStatusOption.OfflineBecauseChangePwd || item.UserOnlineStatus == UserOnlineStatusOption.OfflineBecauseTokenChange
-                            || item.UserOnlineStatus == UserOnlineStatusOption.OfflineBecauseTokenOvertime || item.UserOnlineStatus == UserOnlineStatusOption.OfflineBecauseNoVerity || item.UserOnlineStatus == UserOnlineStatusOption.OfflineKick)  //如果离线从缓存列表里删除
+                    if (item.UserOnlineStatus == UserOnlineStatusOption.OffLine || item.UserOnlineStatus == UserOnlineStatusOption.ForceOffLine || item.UserOnlineStatus == UserOnlineStatusOption.Logout
+                            || item.UserOnlineStatus == UserOnlineStatusOption.AutoOffLine || item.UserOnlineStatus == UserOnlineStatusOption.ForceOffLine || item.UserOnlineStatus == UserOnlineStatusOption.AdminForceOffLine)  //如果离线从缓存列表里删除
                     {
                         if (OnlineUserList.Exists(n => n.UserID == item.UserID && n.AppName == item.AppName))
                         {
@@ -147,22 +147,22 @@ namespace MineTec.CommunicationBLL.Manage
                     group.DeviceName = deviceName;
                     // The GroupState numbers set the sort order: 0 is PC, 1 is Android, 2 is Apple
                     // and 3 is offline.
-                    if (state == UserOnlineStatusOption.OnlinePC)
+                    if (state == UserOnlineStatusOption.OnLine)
                     {
                         group.GroupState = 0;
                         arg.GroupList.Add(group);
                     }
-                    else if (state == UserOnlineStatusOption.OnlineAndroid)
+                    else if (state == UserOnlineStatusOption.OnLine)
                     {
                         group.GroupState = 1;
                         arg.GroupList.Add(group);
                     }
-                    else if (state == UserOnlineStatusOption.OnlineApple)
+                    else if (state == UserOnlineStatusOption.OnLine)
                     {
                         group.GroupState = 2;
                         arg.GroupList.Add(group);
                     }
-                    else if (state == UserOnlineStatusOption.Offline)
+                    else if (state == UserOnlineStatusOption.OffLine)
                     {
                         group.GroupState = 3;
                         arg.GroupList.Add(group);
@@ -205,10 +205,10 @@ namespace MineTec.CommunicationBLL.Manage
         public UserOnlineStatusOption GetUserOnlineState(string userID, out string deviceName)
         {
             deviceName = "pc";
-            if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlinePC))  //在线优先
+            if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine))  //在线优先
             {
-                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlinePC);
-                if (list.Exists(n => n.AppName == AppNameOption.WindowsDesktop))
+                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine);
+                if (list.Exists(n => n.AppName == AppNameOption.Desktop))
                 {
                     deviceName = "pc";
                 }
@@ -220,16 +220,16 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     deviceName = "android";
                 }
-                else if (list.Exists(n => n.AppName == AppNameOption.WeiXin))
+                else if (list.Exists(n => n.AppName == AppNameOption.WeiXinWeb))
                 {
                     deviceName = "weixin";
                 }
-                return UserOnlineStatusOption.OnlinePC;
+                return UserOnlineStatusOption.OnLine;
             }
-            else if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlineApple))
+            else if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine))
             {
-                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlineApple);
-                if (list.Exists(n => n.AppName == AppNameOption.WindowsDesktop))
+                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine);
+                if (list.Exists(n => n.AppName == AppNameOption.Desktop))
                 {
                     deviceName = "pc";
                 }
@@ -241,16 +241,16 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     deviceName = "android";
                 }
-                else if (list.Exists(n => n.AppName == AppNameOption.WeiXin))
+                else if (list.Exists(n => n.AppName == AppNameOption.WeiXinWeb))
                 {
                     deviceName = "weixin";
                 }
-                return UserOnlineStatusOption.OnlineApple;
+                return UserOnlineStatusOption.OnLine;
             }
-            else if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlineAndroid))
+            else if (OnlineUserList.Exists(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine))
             {
-                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnlineAndroid);
-                if (list.Exists(n => n.AppName == AppNameOption.WindowsDesktop))
+                List<CacheUserParam> list = OnlineUserList.FindAll(n => n.UserID == userID && n.UserOnlineStatus == UserOnlineStatusOption.OnLine);
+                if (list.Exists(n => n.AppName == AppNameOption.Desktop))
                 {
                     deviceName = "pc";
                 }
@@ -262,15 +262,15 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     deviceName = "android";
                 }
-                else if (list.Exists(n => n.AppName == AppNameOption.WeiXin))
+                else if (list.Exists(n => n.AppName == AppNameOption.WeiXinWeb))
                 {
                     deviceName = "weixin";
                 }
-                return UserOnlineStatusOption.OnlineAndroid;
+                return UserOnlineStatusOption.OnLine;
             }
             else
             {
-                return UserOnlineStatusOption.Offline;
+                return UserOnlineStatusOption.OffLine;
             }
         }
 

@@ -76,9 +76,9 @@ namespace MineTec.CommunicationBLL.Manage
             List<WeiXinMPConfigInFo> RetList = GetWeinMPInfoList();
             if (valid)
             {
-                RetList = RetList.FindAll(n => n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Valid);
+                RetList = RetList.FindAll(n => n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open);
             }
-            RetList = RetList.FindAll(n => n.WeiXinMPType == WeiXinMPConfigTypeOption.Client || n.WeiXinMPType == WeiXinMPConfigTypeOption.Enterprise);
+            RetList = RetList.FindAll(n => n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.Serve);
             return RetList;
         }
 
@@ -125,7 +125,7 @@ namespace MineTec.CommunicationBLL.Manage
         public void GetAppInfo()
         {
             RequestParamModel Param = new RequestParamModel();
-            Param.Action = ActionOption.Query;
+            Param.Action = ActionOption.Select;
             Param.Content = string.Empty;
             Param.Token = ShellBllGlobal.GetAccessToken();
 
@@ -136,7 +136,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             if (resultParam.Status)
             {
-                if (resultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     List<WeiXinMPConfigInFo> curTaglist = new List<WeiXinMPConfigInFo>();
                     WeiXinAppInfoList.Clear();
@@ -194,7 +194,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/FindClient", openID, appid);
 
-                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                    if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         if (Model == null)
                         {
@@ -229,7 +229,7 @@ namespace MineTec.CommunicationBLL.Manage
                 AppID = appid,
                 OpenID = openID,
                 Content = msg,
-                MsgType = MsgTypeOption.Text,
+                MsgType = MsgTypeOption.text,
                 UserID = ShellBllGlobal.User.UserID,
                 UserName = ShellBllGlobal.User.UserName,
                 UserHeadUrl = ShellBllGlobal.User.HeadImgUrl
@@ -237,7 +237,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/SendMessage", param1, appid);
 
-            return (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success);
+            return (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok);
         }
         /// <summary>
         /// 设置手机号
@@ -256,7 +256,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientPhone", param, appid, string.Empty);
-            if (resultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strError = string.Format("修改访客电话号码失败&{0}", resultParam.Msg);
                 MyLog.Record("修改访客电话号码失败", resultParam.Msg);
@@ -278,7 +278,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("Age", age.ToString());
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientAge", param, appid).ResultCodeRefer == RequestResultCodeRefer.Success;
+            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientAge", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
             return result;
         }
         /// <summary>
@@ -295,7 +295,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("Comment", Comment);
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientComment", param, appid).ResultCodeRefer == RequestResultCodeRefer.Success;
+            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientComment", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
             return result;
         }
         /// <summary>
@@ -318,7 +318,7 @@ namespace MineTec.CommunicationBLL.Manage
             remarkParam.Add("GuestID", openid);
             remarkParam.Add("Name", Remark);
             CompanyServiceProxy.Instance.Post("/API/RecentContactDataAPI/SetRecentContactName", remarkParam);
-            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Success;
+            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 修改微信号(字母)
@@ -334,7 +334,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("WeiXinCode", WeixinID);
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientWeiXinCode", param, appid).ResultCodeRefer == RequestResultCodeRefer.Success;
+            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientWeiXinCode", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
             return result;
         }
         /// <summary>
@@ -353,7 +353,7 @@ namespace MineTec.CommunicationBLL.Manage
             else
             {
                 RequestResultParam resultParam =  WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/GetGroup",openID, appid);
-                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+                if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     string result = resultParam.Result;
                     weixinGroupList.ToDecode(result, CodingTypeOption.Json);
@@ -388,11 +388,11 @@ namespace MineTec.CommunicationBLL.Manage
             GuestSubscribeTypeOption gst;
             if (isAttend)
             {
-                gst = GuestSubscribeTypeOption.Valid;
+                gst = GuestSubscribeTypeOption.All;
             }
             else
             {
-                gst = GuestSubscribeTypeOption.Invalid;
+                gst = GuestSubscribeTypeOption.NotSubscribe;
             }
             Dictionary<string, string> param = new Dictionary<string, string>();
             param.Add("Subscribe", gst.ToString());
@@ -438,7 +438,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("QuotientTotal", tagQuotient.ToString());
             MyLog.Record("TagID:", tagID);
             MyLog.Record("TagName", tagName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTag", param, appid).ResultCodeRefer == RequestResultCodeRefer.Success;
+            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTag", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
             if (result)
             {
                 Dictionary<string, string> param2 = new Dictionary<string, string>();
@@ -478,12 +478,12 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("UserName", ShellBllGlobal.User.UserName);
 
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientUser", param, appid);
-            if (resultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 result = resultParam.Msg;
             }
 
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 if (ClientUserChangedEvent != null)
                 {
@@ -511,7 +511,7 @@ namespace MineTec.CommunicationBLL.Manage
                 return GuestReportInfoList;
             }
             RequestResultParam resultParam = ReportServiceProxy.Instance.Post("/API/WeiXinReportDataAPI/GetWeiXinGuestReport", ShellBllGlobal.CompanyInfo.ID);
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 GuestReportInfoList.ToDecode(resultParam.Result, CodingTypeOption.Json);
             }
@@ -525,7 +525,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             GuestInFo model = new GuestInFo();
             RequestResultParam resultparam = ReportServiceProxy.Instance.Post("API/GuestDataAPI/FindGuestByPhone", phone);
-            if (resultparam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultparam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 model.ToDecode(resultparam.Result, CodingTypeOption.Json);
             }
@@ -538,7 +538,7 @@ namespace MineTec.CommunicationBLL.Manage
         public List<GuestTagReportInFo> GetTagReportInfo()
         {
             RequestResultParam resultParam = ReportServiceProxy.Instance.Post("/API/GuestDataAPI/GetGuestTagReport", ShellBllGlobal.CompanyInfo.ID);
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 TagReportInfoList = new List<GuestTagReportInFo>();
                 TagReportInfoList.ToDecode(resultParam.Result, CodingTypeOption.Json);
@@ -578,7 +578,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string param1 = new PagingParam() { PageIndex = pageNum, PageSize = pageSize, Content = strRequest }.ToEncode(CodingTypeOption.Json);
             RequestResultParam QRTempResultparam = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/GetQRTemp", param1, appid);
-            if (QRTempResultparam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (QRTempResultparam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 Model.ToDecode(QRTempResultparam.Result, CodingTypeOption.Json);
             }
@@ -616,7 +616,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             string param1 = new PagingParam() { PageIndex = pageNum, PageSize = pageSize, Content = strRequest }.ToEncode(CodingTypeOption.Json);
             RequestResultParam QRparam = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Get", param1, appid);
-            if (QRparam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (QRparam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 Model.ToDecode(QRparam.Result, CodingTypeOption.Json);
             }
@@ -637,7 +637,7 @@ namespace MineTec.CommunicationBLL.Manage
             PagingResult Model = new PagingResult();
             StringBuilder sqlStr = new StringBuilder();
             string strRequest = string.Empty;
-            if (mediaType == MaterialTypeOption.Image || mediaType == MaterialTypeOption.KaiYing)
+            if (mediaType == MaterialTypeOption.image || mediaType == MaterialTypeOption.ShopImg)
             {
                 sqlStr.Append(strRequest);
                 sqlStr.Append("(MaterialType=1 OR MaterialType=4)");
@@ -667,7 +667,7 @@ namespace MineTec.CommunicationBLL.Manage
             sqlStr.Append(" Order By CreateTime DESC ");
             string param = new PagingParam() { PageIndex = pageNum, PageSize = pageSize, Content = sqlStr.ToString() }.ToEncode(CodingTypeOption.Json);
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MaterialDataAPI/Get", param, appid);
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 Model.ToDecode(resultParam.Result, CodingTypeOption.Json);
             }
@@ -684,7 +684,7 @@ namespace MineTec.CommunicationBLL.Manage
             List<WeiXinMaterialGroupInFo> list = new List<WeiXinMaterialGroupInFo>();
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MaterialDataAPI/GetGroup", ((int)mediaType).ToString(), appid);
 
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 list.ToDecode(resultParam.Result, CodingTypeOption.Json);
             }
@@ -709,7 +709,7 @@ namespace MineTec.CommunicationBLL.Manage
             uploadUtil.RequestParam.Add("UserID", ShellBllGlobal.User.UserID);
             uploadUtil.RequestParam.Add("GroupID", groupID);
             uploadUtil.Upload();
-            if (uploadUtil.Status == HttpRequestStatusOption.Success)
+            if (uploadUtil.Status == HttpRequestStatusOption.Ok)
             {
                 Model.ToDecode(uploadUtil.ResultParam.Result, CodingTypeOption.Json);
             }
@@ -730,7 +730,7 @@ namespace MineTec.CommunicationBLL.Manage
         public bool DelWeiXinMaterial(string appid, string materialID)
         {
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MaterialDataAPI/Delete", materialID, appid);
-            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Success;
+            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 修改微信素材
@@ -742,7 +742,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string param = Model.ToEncode(CodingTypeOption.Json);
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MaterialDataAPI/Update", param, appid);
-            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Success;
+            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 修改微信素材分组
@@ -759,7 +759,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("FromGroupID", oldgroupid);
             param.Add("MaterialID", string.Format("'{0}'", materialid));
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MaterialDataAPI/SetMasterialGroup", param, appid);
-            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Success;
+            return resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 获取模板信息
@@ -769,7 +769,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             List<TemplateMessageInFo> ModelList = new List<TemplateMessageInFo>();
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/TemplateMessageDataAPI/GetTemplateList", string.Empty, appid);
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 ModelList.ToDecode(resultParam.Result, CodingTypeOption.Json);
             }
@@ -793,29 +793,29 @@ namespace MineTec.CommunicationBLL.Manage
             CompanyMsgTypeOption msgType = CompanyMsgTypeOption.Text;
             switch (type)
             {
-                case MsgTypeOption.Text:
+                case MsgTypeOption.text:
                     msgType = CompanyMsgTypeOption.Text;
                     break;
-                case MsgTypeOption.Image:
+                case MsgTypeOption.image:
                     msgType = CompanyMsgTypeOption.Image;
                     break;
-                case MsgTypeOption.Voice:
+                case MsgTypeOption.voice:
                     msgType = CompanyMsgTypeOption.Voice;
                     break;
-                case MsgTypeOption.Video:
+                case MsgTypeOption.video:
                     msgType = CompanyMsgTypeOption.Video;
                     break;
-                case MsgTypeOption.News:
-                    msgType = CompanyMsgTypeOption.Article;
+                case MsgTypeOption.news:
+                    msgType = CompanyMsgTypeOption.News;
                     break;
-                case MsgTypeOption.LinkFile:
-                    msgType = CompanyMsgTypeOption.LinkFile;
+                case MsgTypeOption.file:
+                    msgType = CompanyMsgTypeOption.File;
                     break;
-                case MsgTypeOption.TemplateMsg:
-                    msgType = CompanyMsgTypeOption.TemplateMsg;
+                case MsgTypeOption.TemplateMessage:
+                    msgType = CompanyMsgTypeOption.Template;
                     break;
-                case MsgTypeOption.MinApp:
-                    msgType = CompanyMsgTypeOption.MinApp;
+                case MsgTypeOption.miniprogrampage:
+                    msgType = CompanyMsgTypeOption.Miniprogrampage;
                     break;
                 default:
                     break;
@@ -831,7 +831,7 @@ namespace MineTec.CommunicationBLL.Manage
                 CompanyID = ShellBllGlobal.CompanyInfo.ID,
                 ID = Guid.NewGuid().ToString(),
                 InviteContent = string.Empty,
-                InviteType = SessionSourceOption.Manual,
+                InviteType = SessionSourceOption.ClientOpenSession,
                 InviteUserID = ShellBllGlobal.User.UserID,
                 InviteUserName = ShellBllGlobal.User.UserName,
                 CoerceInvite = isforce,
@@ -843,7 +843,7 @@ namespace MineTec.CommunicationBLL.Manage
 
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/InviteGuest", param, appid);
 
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 List<InviteGuestResultMessage> list = new List<InviteGuestResultMessage>();
                 list.ToDecode(resultParam.Result, CodingTypeOption.Json);
@@ -872,7 +872,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendMsg(string msg, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(msg, appid, openid, isforce, userid, username, MsgTypeOption.Text, showNameAndPhoto);
+            return this.SendMsgToServer(msg, appid, openid, isforce, userid, username, MsgTypeOption.text, showNameAndPhoto);
         }
         /// <summary>
         /// 发送媒体消息(图片、音频、视频)
@@ -906,7 +906,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendFile(string content, string appid, string openid, bool isforce, string userid, string username, MsgTypeOption type, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(content, appid, openid, isforce, userid, username, MsgTypeOption.LinkFile, showNameAndPhoto);
+            return this.SendMsgToServer(content, appid, openid, isforce, userid, username, MsgTypeOption.file, showNameAndPhoto);
         }
         /// <summary>
         /// 发送图文消息
@@ -921,7 +921,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendArticle(string html, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(html, appid, openid, isforce, userid, username, MsgTypeOption.News, showNameAndPhoto);
+            return this.SendMsgToServer(html, appid, openid, isforce, userid, username, MsgTypeOption.news, showNameAndPhoto);
         }
         /// <summary>
         /// 发送小程序
@@ -936,7 +936,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendMinApp(string content, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(content, appid, openid, isforce, userid, username, MsgTypeOption.MinApp, showNameAndPhoto);
+            return this.SendMsgToServer(content, appid, openid, isforce, userid, username, MsgTypeOption.miniprogrampage, showNameAndPhoto);
         }
         /// <summary>
         /// 发送文件链接
@@ -951,7 +951,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendLinkFile(string html, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(html, appid, openid, isforce, userid, username, MsgTypeOption.LinkFile, showNameAndPhoto);
+            return this.SendMsgToServer(html, appid, openid, isforce, userid, username, MsgTypeOption.file, showNameAndPhoto);
         }
         /// <summary>
         /// 发送图文链接
@@ -966,7 +966,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendLinkImg(string url, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.Image, showNameAndPhoto);
+            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.image, showNameAndPhoto);
         }
         /// <summary>
         /// 发送音频消息
@@ -981,7 +981,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendLinkVoice(string url, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.Voice, showNameAndPhoto);
+            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.voice, showNameAndPhoto);
         }
         /// <summary>
         /// 发送视频链接
@@ -996,7 +996,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendLinkVideo(string url, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.Video, showNameAndPhoto);
+            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.video, showNameAndPhoto);
         }
         /// <summary>
         /// 发送模板消息
@@ -1011,7 +1011,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public string SendTemplateMsg(string url, string appid, string openid, bool isforce, string userid, string username, bool showNameAndPhoto)
         {
-            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.TemplateMsg,showNameAndPhoto);
+            return this.SendMsgToServer(url, appid, openid, isforce, userid, username, MsgTypeOption.TemplateMessage,showNameAndPhoto);
         }
         /// <summary>
         /// 上传媒体文件
@@ -1072,7 +1072,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             string result = string.Empty;
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/GetInviteRecord", "Record", appID);
-            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 SendMassPreviewRecordInFo model = new SendMassPreviewRecordInFo();
                 model.ToDecode(resultParam.Result, CodingTypeOption.Json);

@@ -212,7 +212,7 @@ namespace MineTec.CommunicationBLL.Manage
             var result = new RequestResultParam();
             // Preset to ParamError so that a validation failure returns this code without any
             // request being made.
-            result.ResultCodeRefer = RequestResultCodeRefer.ParamError;
+            result.ResultCodeRefer = RequestResultCodeRefer.Param_IsNull;
 
             if (!ValidateParam(appID, ref domainCode, path))
             {
@@ -247,7 +247,7 @@ namespace MineTec.CommunicationBLL.Manage
                     // token in a RequestParamModel, whose Base64 encoding is the post body.
                     var param = new RequestParamModel
                     {
-                        Action = ActionOption.Other,
+                        Action = ActionOption.Default,
                         Content = Convert.ToString(postContent),
                         Token = token
                     };
@@ -266,13 +266,13 @@ namespace MineTec.CommunicationBLL.Manage
                     result.ToEntity(returnResult.ResultString.ToDecode());
 
                     // 请求成功
-                    if (result.ResultCodeRefer == RequestResultCodeRefer.OK)
+                    if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         return result;
                     }
 
                     // Token失效
-                    if (result.ResultCodeRefer == RequestResultCodeRefer.TokenValid)
+                    if (result.ResultCodeRefer == RequestResultCodeRefer.TokenError)
                     {
                         // 重新获取Token
                         TokenManager.InvalidateToken(appID);

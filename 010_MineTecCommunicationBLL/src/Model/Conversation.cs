@@ -50,14 +50,14 @@ namespace MineTec.CommunicationBLL.Model
             ClientID = guestInfo.ID;
             ClientName = guestInfo.Name;
             ConversationID = string.Empty;
-            First = guestInfo.Subscribe == GuestSubscribeTypeOption.FirstCome;
+            First = guestInfo.Subscribe == GuestSubscribeTypeOption.NoSubscribe;
             LastRecieveTime = guestInfo.LastReceiveTime;
             LastTime = guestInfo.LastTime;
             LastSessionID = guestInfo.LastSessionID;
             SendMsgState = true;
             Remark = guestInfo.Remark;
-            SessionSource = SessionSourceOption.Visit;
-            SessionStatus = SessionStatusOption.Close;
+            SessionSource = SessionSourceOption.ClientOpenSession;
+            SessionStatus = SessionStatusOption.UserCloseSession;
             SessionTotal = guestInfo.ComeTotal;
             SessionType = convertGuestType(guestInfo.GuestType);
             UserID = guestInfo.UserID;
@@ -82,8 +82,8 @@ namespace MineTec.CommunicationBLL.Model
             Remark = weixinClientInfo.Comment;
             LastSessionID = weixinClientInfo.LastSessionID;
 
-            SessionSource = SessionSourceOption.Visit;
-            SessionStatus = SessionStatusOption.Close;
+            SessionSource = SessionSourceOption.ClientOpenSession;
+            SessionStatus = SessionStatusOption.UserCloseSession;
             SessionTotal = weixinClientInfo.SessionTotal;
             SessionType = convertWeiXinType(CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeixinInfo(appID), weixinClientInfo);
             GuestSubscribeType = (GuestSubscribeTypeOption)weixinClientInfo.SubscribeGuest;
@@ -97,7 +97,7 @@ namespace MineTec.CommunicationBLL.Model
         {
             if (weixinInfo == null)
             {
-                return SessionTypeOption.WebChat;
+                return SessionTypeOption.Web;
             }
 
             WeiXinMPConfigTypeOption type = weixinInfo.WeiXinMPType;
@@ -343,7 +343,7 @@ namespace MineTec.CommunicationBLL.Model
                             return VisitorType.Invalid;
                         }
 
-                        if ((NotResponseCount > 0) && (SessionStatus == SessionStatusOption.TimeoutClose))
+                        if ((NotResponseCount > 0) && (SessionStatus == SessionStatusOption.AutoCloseSession))
                         {
                             return VisitorType.LeaveMessage;
                         }
@@ -364,7 +364,7 @@ namespace MineTec.CommunicationBLL.Model
                     {
                         switch (GuestSubscribeType)
                         {
-                            case GuestSubscribeTypeOption.Cancel:
+                            case GuestSubscribeTypeOption.NotSubscribe:
                                 if (Status)
                                 {
                                     return VisitorType.None;
@@ -373,19 +373,19 @@ namespace MineTec.CommunicationBLL.Model
                                 {
                                     return VisitorType.Invalid;
                                 }
-                            case GuestSubscribeTypeOption.Normal:
+                            case GuestSubscribeTypeOption.All:
                                 return VisitorType.None;
-                            case GuestSubscribeTypeOption.FirstCome:
+                            case GuestSubscribeTypeOption.NoSubscribe:
                                 return VisitorType.NoContact;
-                            case GuestSubscribeTypeOption.FirstVisit:
+                            case GuestSubscribeTypeOption.GuestSubscribe:
                                 return VisitorType.OnlyVisit;
-                            case GuestSubscribeTypeOption.LeaveMessage:
+                            case GuestSubscribeTypeOption.GuestMessage:
                                 return VisitorType.LeaveMessage;
-                            case GuestSubscribeTypeOption.NotIntercat:
+                            case GuestSubscribeTypeOption.All:
                                 return VisitorType.None;
-                            case GuestSubscribeTypeOption.NotIntercatEnd:
+                            case GuestSubscribeTypeOption.GuestMessage:
                                 return VisitorType.LeaveMessage;
-                            case GuestSubscribeTypeOption.CantIntercat:
+                            case GuestSubscribeTypeOption.UserSubscribe:
                                 return VisitorType.NoRespond;
                             default:
                                 return VisitorType.None;
@@ -393,7 +393,7 @@ namespace MineTec.CommunicationBLL.Model
                     }
                 }
 
-                if (SessionStatus == SessionStatusOption.Back && string.IsNullOrEmpty(UserID))
+                if (SessionStatus == SessionStatusOption.BackSession && string.IsNullOrEmpty(UserID))
                 {
                     return VisitorType.Back;
                 }
@@ -413,7 +413,7 @@ namespace MineTec.CommunicationBLL.Model
                     return VisitorType.Replace;
                 }
 
-                if (SessionSource == SessionSourceOption.SystemInvent || SessionSource == SessionSourceOption.OrderInvent || SessionSource == SessionSourceOption.WeiXinMenu)
+                if (SessionSource == SessionSourceOption.SystemOpenSession || SessionSource == SessionSourceOption.AutoInviteGuestSession || SessionSource == SessionSourceOption.SystemOpenSession)
                 {
                     return VisitorType.Invent;
                 }
@@ -428,12 +428,12 @@ namespace MineTec.CommunicationBLL.Model
             {
                 if (!isClosed())
                 {
-                    if (SessionStatus == SessionStatusOption.Transfer)
+                    if (SessionStatus == SessionStatusOption.TransferSession)
                         return ConversationState.Transfer;
 
                     if (string.IsNullOrEmpty(UserID))
                     {
-                        if (SessionStatus == SessionStatusOption.Online)
+                        if (SessionStatus == SessionStatusOption.NewSession)
                         {
                             return ConversationState.Online;
                         }
@@ -443,7 +443,7 @@ namespace MineTec.CommunicationBLL.Model
 
                     if (UserID == ShellBllGlobal.User.UserID||UserID.Contains(ShellBllGlobal.User.UserID))
                     {
-                        if (SessionStatus == SessionStatusOption.Online)
+                        if (SessionStatus == SessionStatusOption.NewSession)
                         {
                             return ConversationState.Online;
                         }
@@ -451,7 +451,7 @@ namespace MineTec.CommunicationBLL.Model
                         return ConversationState.Doing;
                     }
 
-                    if (SessionStatus != SessionStatusOption.Transfer && SessionStatus != SessionStatusOption.Online)
+                    if (SessionStatus != SessionStatusOption.TransferSession && SessionStatus != SessionStatusOption.NewSession)
                     {
                         return ConversationState.Others;
                     }
@@ -609,7 +609,7 @@ namespace MineTec.CommunicationBLL.Model
                 {
                     if (!string.IsNullOrEmpty(FromUserName))
                     {
-                        if(SessionStatus == SessionStatusOption.Back)
+                        if(SessionStatus == SessionStatusOption.BackSession)
                         {
                             return string.Format("来源客服 : {0}", this.FromUserName);
                         }
@@ -751,7 +751,7 @@ namespace MineTec.CommunicationBLL.Model
                         return true;
 
                     if ((DateTime.Now - LastRecieveTime).TotalMinutes > ConversationSettingManager.GetSetting().ClientAwayMinute
-                        && SessionSource == SessionSourceOption.LeaveMessage)
+                        && SessionSource == SessionSourceOption.ClientOpenSession)
                         return true;
 
                     reason = string.Format("访客超过{0}分钟没说话，客服才可以主动关闭会话", ConversationSettingManager.GetSetting().ClientAwayMinute);
@@ -1210,25 +1210,25 @@ namespace MineTec.CommunicationBLL.Model
                 GotNewMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList });
             }
 
-            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.ClientMessage))
+            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.ReceiveMessage))
             {
                 notifyNewMessage();
 
                 if (GotNewClientMessage != null)
                 {
-                    GotNewClientMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.ClientMessage) });
+                    GotNewClientMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.ReceiveMessage) });
                 }
             }
 
-            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.TeamMessage))
+            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.UserMessage))
             {
                 foreach (TickMessageParam message in companySession.MessageList)
                 {
-                    if (message.MsgActionType == MsgActionTypeOption.TeamMessage)
+                    if (message.MsgActionType == MsgActionTypeOption.UserMessage)
                     {
                         WeiXinHistoryMessageInFo teamMessage = message.MessageContent.ToDecode<WeiXinHistoryMessageInFo>();
 
-                        if (teamMessage.ActionType == ActionTypeOption.TeamSend && teamMessage.UserID != ShellBllGlobal.User.UserID)
+                        if (teamMessage.ActionType == ActionTypeOption.UserMessage && teamMessage.UserID != ShellBllGlobal.User.UserID)
                         {
                             notifyNewMessage();
                             break;
@@ -1242,9 +1242,9 @@ namespace MineTec.CommunicationBLL.Model
                 GotNewUserMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.UserMessage) });
             }
 
-            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.Info) && GotNewInfoMessage != null)
+            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.InformMessage) && GotNewInfoMessage != null)
             {
-                GotNewInfoMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.Info) });
+                GotNewInfoMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.InformMessage) });
             }
         }
 
@@ -1299,7 +1299,7 @@ namespace MineTec.CommunicationBLL.Model
             UserID = companySession.UserID;
             UserIDList = companySession.TeamUserIDList;
             UserName = companySession.UserName;
-            Status = companySession.SessionStatus != SessionStatusOption.InvalidClose;
+            Status = companySession.SessionStatus != SessionStatusOption.BlockSession;
 
             _lastWord = string.Empty;
             ReadUserIDs = companySession.ReadUserIDList;
@@ -1319,10 +1319,10 @@ namespace MineTec.CommunicationBLL.Model
             {
                 switch (message.MsgActionType)
                 {
-                    case MsgActionTypeOption.SessionVisit:
+                    case MsgActionTypeOption.SystemMessage:
                         messageList.Add(convertSystemMessage(message));
                         break;
-                    case MsgActionTypeOption.Info:
+                    case MsgActionTypeOption.InformMessage:
                         messageList.Add(convertInfoMessage(message));
                         break;
                     default:
@@ -1342,7 +1342,7 @@ namespace MineTec.CommunicationBLL.Model
             {
                 if (!IsRecentContact)
                 {
-                    ShellBllGlobal.PlayAudio(AudioType.Message);
+                    ShellBllGlobal.PlayAudio(AudioType.NewMsg);
                 }
             }
         }
@@ -1353,7 +1353,7 @@ namespace MineTec.CommunicationBLL.Model
             return new WeiXinHistoryMessageInFo()
             {
                 AppID = AppID,
-                ActionType = ActionTypeOption.Visit,
+                ActionType = ActionTypeOption.ReceiveEventMessage,
                 ID = Guid.NewGuid().ToString(),
                 MessageTime = tickMessage.MessageTime,
                 MsgKey = tickMessage.MsgKey,
@@ -1366,7 +1366,7 @@ namespace MineTec.CommunicationBLL.Model
             return new WeiXinHistoryMessageInFo()
             {
                 AppID = AppID,
-                ActionType = ActionTypeOption.Info,
+                ActionType = ActionTypeOption.InformMessage,
                 ID = Guid.NewGuid().ToString(),
                 MessageTime = tickMessage.MessageTime,
                 MsgKey = tickMessage.MsgKey,
@@ -1378,8 +1378,8 @@ namespace MineTec.CommunicationBLL.Model
         {
             switch (guestType)
             {
-                case GuestTypeOption.WebChat:
-                    return SessionTypeOption.WebChat;
+                case GuestTypeOption.Web:
+                    return SessionTypeOption.Web;
                 case GuestTypeOption.WeiXin:
                     return SessionTypeOption.WeiXin;
                 case GuestTypeOption.Interact:
@@ -1394,7 +1394,7 @@ namespace MineTec.CommunicationBLL.Model
                     return SessionTypeOption.SmallApp;
             }
 
-            return SessionTypeOption.WebChat;
+            return SessionTypeOption.Web;
         }
 
         #endregion
@@ -1436,13 +1436,13 @@ namespace MineTec.CommunicationBLL.Model
             {
                 if (string.IsNullOrEmpty(UserID))
                 {
-                    GuestSubscribeType = GuestSubscribeTypeOption.LeaveMessage;
+                    GuestSubscribeType = GuestSubscribeTypeOption.GuestMessage;
                 }
                 else
                 {
                     if (UserID == ShellBllGlobal.User.UserID)
                     {
-                        GuestSubscribeType = GuestSubscribeTypeOption.NotIntercatEnd;
+                        GuestSubscribeType = GuestSubscribeTypeOption.GuestMessage;
                     }
                 }
             }
@@ -1450,33 +1450,33 @@ namespace MineTec.CommunicationBLL.Model
             {
                 if (SendMessageCount > 0 && ReceiveMessageCount == 0)
                 {
-                    GuestSubscribeType = GuestSubscribeTypeOption.CantIntercat;
+                    GuestSubscribeType = GuestSubscribeTypeOption.UserSubscribe;
                 }
                 else
                 {
-                    GuestSubscribeType = GuestSubscribeTypeOption.NotIntercat;
+                    GuestSubscribeType = GuestSubscribeTypeOption.All;
                 }
             }
         }
 
         private bool isClosed()
         {
-            if (SessionStatus == SessionStatusOption.TimeoutClose)
+            if (SessionStatus == SessionStatusOption.AutoCloseSession)
             {
                 return true;
             }
 
-            if (SessionStatus == SessionStatusOption.InvalidClose)
+            if (SessionStatus == SessionStatusOption.BlockSession)
             {
                 return true;
             }
 
-            if (SessionStatus == SessionStatusOption.Close)
+            if (SessionStatus == SessionStatusOption.UserCloseSession)
             {
                 return true;
             }
 
-            if (SessionStatus == SessionStatusOption.None)
+            if (SessionStatus == SessionStatusOption.Default)
             {
                 return true;
             }
@@ -1493,16 +1493,16 @@ namespace MineTec.CommunicationBLL.Model
 
                 WeiXinHistoryMessageInFo lastMessage = MessageList.FindLast(
                     n =>
-                        n.ActionType == ActionTypeOption.ClientReceive ||
-                        n.ActionType == ActionTypeOption.ClientSend ||
-                        n.ActionType == ActionTypeOption.TeamSend ||
-                        n.ActionType == ActionTypeOption.NetWorkReceive ||
-                        n.ActionType == ActionTypeOption.WeiXinMenuClick ||
-                        n.MsgType == MsgTypeOption.LOCATION ||
-                        n.MsgType == MsgTypeOption.WeiXinMenuLocation ||
-                        n.MsgType == MsgTypeOption.WeiXinMenuScan ||
-                        n.MsgType == MsgTypeOption.WeiXinMenuReceive ||
-                        n.MsgType == MsgTypeOption.WeiXinMenuView);
+                        n.ActionType == ActionTypeOption.ReceiveMessage ||
+                        n.ActionType == ActionTypeOption.SendMessage ||
+                        n.ActionType == ActionTypeOption.UserMessage ||
+                        n.ActionType == ActionTypeOption.ReceiveWebMessage ||
+                        n.ActionType == ActionTypeOption.ReceiveEventMessage ||
+                        n.MsgType == MsgTypeOption.location ||
+                        n.MsgType == MsgTypeOption.LocationEvent ||
+                        n.MsgType == MsgTypeOption.ScanEvent ||
+                        n.MsgType == MsgTypeOption.SubscribeEvent ||
+                        n.MsgType == MsgTypeOption.Menu_ViewEvent);
 
                 if (lastMessage == null)
                 {
@@ -1511,34 +1511,34 @@ namespace MineTec.CommunicationBLL.Model
 
                 switch (lastMessage.MsgType)
                 {
-                    case MsgTypeOption.Text:
+                    case MsgTypeOption.text:
                         lastWord = lastMessage.Content;
                         break;
-                    case MsgTypeOption.Image:
+                    case MsgTypeOption.image:
                         lastWord = "[图片]";
                         break;
-                    case MsgTypeOption.Voice:
-                    case MsgTypeOption.Music:
+                    case MsgTypeOption.voice:
+                    case MsgTypeOption.music:
                         lastWord = "[语音]";
                         break;
-                    case MsgTypeOption.Video:
-                    case MsgTypeOption.ShortVideo:
+                    case MsgTypeOption.video:
+                    case MsgTypeOption.shortvideo:
                         lastWord = "[视频]";
                         break;
-                    case MsgTypeOption.LOCATION:
+                    case MsgTypeOption.location:
                         ReceiveLocationMessageRecordModel locationModel = lastMessage.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                         lastWord = "[位置]" + locationModel.Label;
                         break;
-                    case MsgTypeOption.Visit:
+                    case MsgTypeOption.EnterSession:
                         lastWord = "[来访]";
                         break;
-                    case MsgTypeOption.GRAPHIC:
+                    case MsgTypeOption.news:
                         lastWord = "[图文]";
                         break;
-                    case MsgTypeOption.File:
+                    case MsgTypeOption.file:
                         lastWord = "[文件]";
                         break;
-                    case MsgTypeOption.SmallApp:
+                    case MsgTypeOption.miniprogrampage:
                         lastWord = "[小程序]";
                         break;
                     default:
@@ -1546,7 +1546,7 @@ namespace MineTec.CommunicationBLL.Model
 
                         switch (msgType)
                         {
-                            case (int)MsgTypeOption.WeiXinMenuReceive:
+                            case (int)MsgTypeOption.SubscribeEvent:
                                 lastWord = "[关注]";
                                 if (!string.IsNullOrEmpty(lastMessage.Content))
                                 {
@@ -1555,30 +1555,30 @@ namespace MineTec.CommunicationBLL.Model
                                     lastWord = "[关注]" + model.Title;
                                 }
                                 break;
-                            case (int)MsgTypeOption.WeiXinMenuUnSubscribe:
+                            case (int)MsgTypeOption.UnSubscribeEvent:
                                 lastWord = "[取关]";
                                 break;
-                            case (int)MsgTypeOption.WeiXinMenuScan:
+                            case (int)MsgTypeOption.ScanEvent:
                                 QrcodeMessageTemplateModel qrcodeModel = new QrcodeMessageTemplateModel();
                                 qrcodeModel.ToEntity<QrcodeMessageTemplateModel>(lastMessage.Content);
                                 lastWord = "[扫码]" + qrcodeModel.Title;
                                 break;
-                            case (int)MsgTypeOption.WeiXinMenuLocation:
+                            case (int)MsgTypeOption.LocationEvent:
                                 ReceiveLocationMessageRecordModel menuLocationModel = lastMessage.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                                 lastWord = "[位置]" + menuLocationModel.Label;
                                 break;
-                            case (int)MsgTypeOption.WeiXinMenuClick:
-                            case (int)MsgTypeOption.WeiXinMenuView:
-                            case (int)MsgTypeOption.WeiXinMenuScanCode:
-                            case (int)MsgTypeOption.WeiXinMenuScanCodeWaitMsg:
-                            case (int)MsgTypeOption.WeiXinMenuPic:
-                            case (int)MsgTypeOption.WeiXinMenuPicAlim:
-                            case (int)MsgTypeOption.WeiXinMenuPicSysAlim:
-                            case (int)MsgTypeOption.WeiXinMenuLocationSelect:
-                            case (int)MsgTypeOption.WeiXinMenuViewMiniProgram:
+                            case (int)MsgTypeOption.Menu_ClickEvent:
+                            case (int)MsgTypeOption.Menu_ViewEvent:
+                            case (int)MsgTypeOption.Menu_ScanCode_Push:
+                            case (int)MsgTypeOption.Menu_ScanCode_WaitMsg:
+                            case (int)MsgTypeOption.Menu_Pic_WeiXin:
+                            case (int)MsgTypeOption.Menu_Pic_Photo_OR_Album:
+                            case (int)MsgTypeOption.Menu_Pic_SysPhoto:
+                            case (int)MsgTypeOption.Menu_Location_Select:
+                            case (int)MsgTypeOption.Menu_ViewEvent:
                                 lastWord = "[点击]" + lastMessage.Content;
                                 break;
-                            case (int)MsgTypeOption.TemplateMsg:
+                            case (int)MsgTypeOption.TemplateMessage:
                                 lastWord = "[模板消息]";
                                 break;
                         }
@@ -1586,14 +1586,14 @@ namespace MineTec.CommunicationBLL.Model
                         break;
                 }
 
-                if (lastMessage.ActionType == ActionTypeOption.ClientSend)
+                if (lastMessage.ActionType == ActionTypeOption.SendMessage)
                 {
                     if (lastMessage.UserID != ShellBllGlobal.User.UserID)
                     {
                         lastWord = string.Format("{0}:{1}", lastMessage.UserName, lastWord);
                     }
                 }
-                else if (lastMessage.ActionType == ActionTypeOption.TeamSend)
+                else if (lastMessage.ActionType == ActionTypeOption.UserMessage)
                 {
                     if (lastMessage.UserID != ShellBllGlobal.User.UserID)
                     {
@@ -1650,27 +1650,27 @@ namespace MineTec.CommunicationBLL.Model
 
                     switch (material.MaterialType)
                     {
-                        case MaterialTypeOption.Link:
+                        case MaterialTypeOption.other:
                             lastWord = "[草稿] [其他素材]";
                             break;
-                        case MaterialTypeOption.Img:
-                        case MaterialTypeOption.Images:
+                        case MaterialTypeOption.image:
+                        case MaterialTypeOption.image:
                             lastWord = "[草稿] [图片素材]";
                             break;
-                        case MaterialTypeOption.Voice:
+                        case MaterialTypeOption.voice:
                             lastWord = "[草稿] [语音素材]";
                             break;
-                        case MaterialTypeOption.Video:
+                        case MaterialTypeOption.video:
                             lastWord = "[草稿] [视频素材]";
                             break;
-                        case MaterialTypeOption.Article:
+                        case MaterialTypeOption.news:
                             lastWord = "[草稿] [图文素材]";
                             break;
-                        case MaterialTypeOption.QrCode:
-                        case MaterialTypeOption.LinkQrCode:
+                        case MaterialTypeOption.Qrcode:
+                        case MaterialTypeOption.Qrcode:
                             lastWord = "[草稿] [二维码素材]";
                             break;
-                        case MaterialTypeOption.Template:
+                        case MaterialTypeOption.TemplateMessage:
                             lastWord = "[草稿] [模板消息素材]";
                             break;
                         case MaterialTypeOption.File:
@@ -1705,13 +1705,13 @@ namespace MineTec.CommunicationBLL.Model
             {
                 List<WeiXinHistoryMessageInFo> list = new List<WeiXinHistoryMessageInFo>(MessageList);
 
-                int startIndex = list.FindLastIndex(n => n.ActionType == ActionTypeOption.ClientReceive);
+                int startIndex = list.FindLastIndex(n => n.ActionType == ActionTypeOption.ReceiveMessage);
 
                 if (startIndex > -1)
                 {
                     List<WeiXinHistoryMessageInFo> realMessageList = list.GetRange(startIndex, list.Count - startIndex);
 
-                    int left = 5 - realMessageList.FindAll(n => n.ActionType == ActionTypeOption.ClientSend).Count;
+                    int left = 5 - realMessageList.FindAll(n => n.ActionType == ActionTypeOption.SendMessage).Count;
 
                     if (left <= 0)
                     {
@@ -1836,7 +1836,7 @@ namespace MineTec.CommunicationBLL.Model
             {
                 int index = MessageList.Count - 1;
                 WeiXinHistoryMessageInFo chatclient = MessageList[index];
-                if (chatclient.ActionType == ActionTypeOption.ClientReceive || chatclient.ActionType == ActionTypeOption.ClientSend)
+                if (chatclient.ActionType == ActionTypeOption.ReceiveMessage || chatclient.ActionType == ActionTypeOption.SendMessage)
                 {
                     int indexex = MessageList.Count - 1;
                     WeiXinHistoryMessageInFo chatclientex = MessageList[indexex];
@@ -1854,7 +1854,7 @@ namespace MineTec.CommunicationBLL.Model
                     htmlContent = Manage.MsgHtmlConverter.WeiXinHtml.ToSessionHtml(ShellBllGlobal.GetUserSetting().IsNewView, 
                                                                                    companySession, 
                                                                                    isNewConversation,
-                                                                                   ActionTypeOption.Visit,
+                                                                                   ActionTypeOption.ReceiveEventMessage,
                                                                                    DateTime.MinValue,
                                                                                    string.Empty,
                                                                                    isInCache);
@@ -1865,7 +1865,7 @@ namespace MineTec.CommunicationBLL.Model
                 htmlContent = Manage.MsgHtmlConverter.WeiXinHtml.ToSessionHtml(ShellBllGlobal.GetUserSetting().IsNewView,
                                                                                companySession, 
                                                                                isNewConversation,
-                                                                               ActionTypeOption.Visit,
+                                                                               ActionTypeOption.ReceiveEventMessage,
                                                                                DateTime.MinValue, 
                                                                                string.Empty,
                                                                                isInCache);
@@ -1886,7 +1886,7 @@ namespace MineTec.CommunicationBLL.Model
                 {
                     foreach (WeiXinHistoryMessageInFo msgSession in MessageList)
                     {
-                        if (msgSession.MsgType == MsgTypeOption.Image)
+                        if (msgSession.MsgType == MsgTypeOption.image)
                         {
                             if (!DownloadManager.CheckExist(AppID, ClientID, msgSession.Content) || _content.Contains(msgSession.Content))
                             {
@@ -1895,7 +1895,7 @@ namespace MineTec.CommunicationBLL.Model
 
                         }
 
-                        if (msgSession.MsgType == MsgTypeOption.SmallApp)
+                        if (msgSession.MsgType == MsgTypeOption.miniprogrampage)
                         {
                             
                             MiniprogramPageTemplateModel mp = new MiniprogramPageTemplateModel();
@@ -1907,9 +1907,9 @@ namespace MineTec.CommunicationBLL.Model
                             
                            
                         }
-                        if (msgSession.MsgType==MsgTypeOption.Video || msgSession.MsgType == MsgTypeOption.ShortVideo)
+                        if (msgSession.MsgType==MsgTypeOption.video || msgSession.MsgType == MsgTypeOption.shortvideo)
                         {
-                            if (msgSession.ActionType == ActionTypeOption.ClientReceive||msgSession.ActionType==ActionTypeOption.UserReceive)
+                            if (msgSession.ActionType == ActionTypeOption.ReceiveMessage||msgSession.ActionType==ActionTypeOption.ReceiveMessage)
                             {
                                 ReceiveVideoMessageRecordModel model = msgSession.Content.ToEntity<ReceiveVideoMessageRecordModel>();
                                 if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(model.VideoThumbID))
@@ -1943,7 +1943,7 @@ namespace MineTec.CommunicationBLL.Model
                         {
                             if (msgSession != null)
                             {
-                                if (msgSession.MsgType == MsgTypeOption.Image)
+                                if (msgSession.MsgType == MsgTypeOption.image)
                                 {
                                     if (!DownloadManager.CheckExist(AppID, ClientID, msgSession.Content))
                                     {
@@ -1952,9 +1952,9 @@ namespace MineTec.CommunicationBLL.Model
 
                                 }
 
-                                if (msgSession.MsgType == MsgTypeOption.Video || msgSession.MsgType == MsgTypeOption.ShortVideo)
+                                if (msgSession.MsgType == MsgTypeOption.video || msgSession.MsgType == MsgTypeOption.shortvideo)
                                 {
-                                    if (msgSession.ActionType == ActionTypeOption.ClientReceive)
+                                    if (msgSession.ActionType == ActionTypeOption.ReceiveMessage)
                                     {
                                         ReceiveVideoMessageRecordModel model = msgSession.Content.ToEntity<ReceiveVideoMessageRecordModel>();
                                         if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(model.VideoThumbID))
@@ -2087,7 +2087,7 @@ namespace MineTec.CommunicationBLL.Model
 
             RequestResultParam requestResult = ShellBLL.CompanyServiceProxy.Instance.Post("/API/MessageAPI/ReceptionClient", param);
 
-            return requestResult.ResultCodeRefer == RequestResultCodeRefer.Success;
+            return requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
 
         public void Transfer(string targetID, string reason)
@@ -2186,11 +2186,11 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(msg,MsgTypeOption.Text,isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(msg,MsgTypeOption.text,isTeamwork, showNameAndPhoto);
             }
         }
 
-        private string SendMsgToServer(string msg, MsgTypeOption type = MsgTypeOption.Text, bool isTeamwork = false, bool showNameAndPhoto = false)
+        private string SendMsgToServer(string msg, MsgTypeOption type = MsgTypeOption.text, bool isTeamwork = false, bool showNameAndPhoto = false)
         {
             if (isNeedInvent() && isTeamwork)
             {
@@ -2225,7 +2225,7 @@ namespace MineTec.CommunicationBLL.Model
 
             RequestResultParam sendResult = CommunicationBLL.Manage.WeiXinServiceProxy.Instance.Post(sendAPI, sendingMessage, AppID, domainCode);
 
-            if (sendResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (sendResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 return sendResult.Msg;
             }
@@ -2242,7 +2242,7 @@ namespace MineTec.CommunicationBLL.Model
             else
             {
                 UploadMediaReturn uploadResult = this.UploadMedia(mediaPath, this.AppID);
-                if (type == MsgTypeOption.Video)
+                if (type == MsgTypeOption.video)
                 {
                     return SendMsgToServer(uploadResult.Content, type, isTeamwork, showNameAndPhoto);
                 }
@@ -2265,11 +2265,11 @@ namespace MineTec.CommunicationBLL.Model
             string content = getSendFileContent(fileName, description, ext, fileLength, downloadURL);
             if (isNeedInvent())
             {
-                return CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().SendFile(content, this.AppID, this.ClientID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.File, showNameAndPhoto);
+                return CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().SendFile(content, this.AppID, this.ClientID, true, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, MsgTypeOption.file, showNameAndPhoto);
             }
             else
             {
-                return SendMsgToServer(content, MsgTypeOption.File, false, showNameAndPhoto);
+                return SendMsgToServer(content, MsgTypeOption.file, false, showNameAndPhoto);
             }
         }
 
@@ -2323,7 +2323,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(html, MsgTypeOption.GRAPHIC, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(html, MsgTypeOption.news, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2335,7 +2335,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(content, MsgTypeOption.SmallApp, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(content, MsgTypeOption.miniprogrampage, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2350,7 +2350,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(param, MsgTypeOption.File, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(param, MsgTypeOption.file, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2362,7 +2362,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(url, MsgTypeOption.Image, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(url, MsgTypeOption.image, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2374,7 +2374,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(url, MsgTypeOption.Voice, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(url, MsgTypeOption.voice, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2386,7 +2386,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(url, MsgTypeOption.Video, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(url, MsgTypeOption.video, isTeamwork, showNameAndPhoto);
             }
         }
 
@@ -2398,7 +2398,7 @@ namespace MineTec.CommunicationBLL.Model
             }
             else
             {
-                return SendMsgToServer(model.ToEncode(), MsgTypeOption.TemplateMsg, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(model.ToEncode(), MsgTypeOption.TemplateMessage, isTeamwork, showNameAndPhoto);
             }
 
         }
