@@ -22,6 +22,7 @@ namespace MineTec.WeiXinModel
         Unknown = 11,
         File = 12,
         MiniprogramPage = 13,
-        SmallAppButton = 14
+        SmallAppButton = 14,
+        Cards = 15 /* 卡券 */
     }
 }
