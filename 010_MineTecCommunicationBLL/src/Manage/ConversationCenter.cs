@@ -207,7 +207,7 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 guestModel = new GuestInFo();
-                guestModel.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
+                guestModel.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Json);
             }
             if (guestModel != null)
             {
@@ -263,8 +263,8 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Json);
                 total = pagingResult.TotalCount;
             }
             foreach (GuestInFo item in guestlist)
@@ -279,7 +279,7 @@ namespace MineTec.CommunicationBLL.Manage
         public string CreatInventTask(AutoInviteGuestTaskInFo info)
         {
             string strMsg = string.Empty;
-            string reqStr = info.ToEncode(CodingTypeOption.Normal);
+            string reqStr = info.ToEncode(CodingTypeOption.Json);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
             if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
@@ -292,7 +292,7 @@ namespace MineTec.CommunicationBLL.Manage
         public string UpdateInventTask(AutoInviteGuestTaskInFo info)
         {
             string strMsg = string.Empty;
-            string reqStr = info.ToEncode(CodingTypeOption.Normal);
+            string reqStr = info.ToEncode(CodingTypeOption.Json);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
             if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
@@ -364,7 +364,7 @@ namespace MineTec.CommunicationBLL.Manage
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Paging", reqStr);
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
             }
             return pagingResult;
         }
@@ -388,8 +388,8 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                tasks.ToDecode<List<AutoInviteGuestTaskInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                tasks.ToDecode<List<AutoInviteGuestTaskInFo>>(pagingResult.Content, CodingTypeOption.Json);
             }
             return tasks;
         }
@@ -660,7 +660,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RecentContacts = new List<Conversation>();
                 List<RecentContactInfo> tempRecentContactList = new List<RecentContactInfo>();
-                tempRecentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Normal);
+                tempRecentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Json);
                 foreach (RecentContactInfo item in tempRecentContactList)
                 {
                     Conversation conversation = new Conversation(item);
@@ -757,7 +757,7 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 LeaveMessageContacts = new List<Conversation>();
-                recentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Normal);
+                recentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Json);
 
                 if (recentContactList.Count >= MAX_LeaveMessageContactCount)
                 {
@@ -839,7 +839,7 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 model = new GuestInFo();
-                model.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
+                model.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Json);
             }
             return model;
         }
@@ -882,8 +882,8 @@ namespace MineTec.CommunicationBLL.Manage
             if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Json);
                 total = pagingResult.TotalCount;
                 pagetotal = pagingResult.PageTotal;
             }

@@ -226,7 +226,7 @@ namespace MineTec.CommunicationBLL.Manage
                             case (MsgActionTypeOption.ReceiveMessage):
                             case (MsgActionTypeOption.ReceiveMessage):
                                 WeiXinHistoryMessageInFo WeiXinMessage = new WeiXinHistoryMessageInFo();
-                                CodingExtend.ToDecode(WeiXinMessage, Message.MessageContent, CodingTypeOption.JSON);
+                                CodingExtend.ToDecode(WeiXinMessage, Message.MessageContent, CodingTypeOption.Json);
                                 string platform = string.Empty;
                                 WeiXinMPConfigInFo weixinMPInfo = WeiXinInfoManager.CreateInstance().GetWeixinInfo(SessionParam.AppID);
                                 if (weixinMPInfo != null)
@@ -309,7 +309,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 break;
                             case (MsgActionTypeOption.SendMessage):
                                 WeiXinHistoryMessageInFo SendWeiXinMessage = new WeiXinHistoryMessageInFo();
-                                CodingExtend.ToDecode(SendWeiXinMessage, Message.MessageContent, CodingTypeOption.JSON);
+                                CodingExtend.ToDecode(SendWeiXinMessage, Message.MessageContent, CodingTypeOption.Json);
                                 string sendHtml = string.Empty;
                                 if (isNewView)
                                 {
@@ -399,7 +399,7 @@ namespace MineTec.CommunicationBLL.Manage
                             case (MsgActionTypeOption.ResponseMessage):
                             case (MsgActionTypeOption.MassMessage):
                                 WeiXinHistoryMessageInFo KefuSendMsg = new WeiXinHistoryMessageInFo();
-                                CodingExtend.ToDecode(KefuSendMsg, Message.MessageContent, CodingTypeOption.JSON);
+                                CodingExtend.ToDecode(KefuSendMsg, Message.MessageContent, CodingTypeOption.Json);
                                 string imgHtml = string.Empty;
                                 if (KefuSendMsg.ActionType == ActionTypeOption.MassMessage)
                                 {
@@ -533,7 +533,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 break;
                             case (MsgActionTypeOption.UserMessage):
                                 WeiXinHistoryMessageInFo KefuSendInnerMsg = new WeiXinHistoryMessageInFo();
-                                CodingExtend.ToDecode(KefuSendInnerMsg, Message.MessageContent, CodingTypeOption.JSON);
+                                CodingExtend.ToDecode(KefuSendInnerMsg, Message.MessageContent, CodingTypeOption.Json);
                                 string msgContentInner = string.Empty;
                                 
                                 string dialogueClass3 = isNewView ? "sendMsgTitleNew" : "sendMsgTitle";

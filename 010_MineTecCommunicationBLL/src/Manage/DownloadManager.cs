@@ -12,6 +12,7 @@ using MineTec.CompanyModel.ParamModel;
 using MineTec.ShellBLL;
 using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.ParamModel;
+using GetMediaFileParam = MineTec.WeiXinModel.ParamModel.GetMediaFileParam;
 
 namespace MineTec.CommunicationBLL.Manage
 {

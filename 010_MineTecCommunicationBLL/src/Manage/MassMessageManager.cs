@@ -20,10 +20,10 @@ namespace MineTec.CommunicationBLL.Manage
         public WeldeRio.Utility.Model.PagingResult GetMassMessageTasks(WeldeRio.Utility.Model.PagingParam param)
         {
             WeldeRio.Utility.Model.PagingResult result = new WeldeRio.Utility.Model.PagingResult();
-            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Paging", param.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
+            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Paging", param.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
-                result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
+                result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json);
             }
             return result;
         }
@@ -33,11 +33,11 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         public CustomMassTaskInFo AddTask(CustomMassTaskInFo taskInfo)
         {
-            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Add", taskInfo.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
+            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/Add", taskInfo.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 CustomMassTaskInFo info = new CustomMassTaskInFo();
-                info.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
+                info.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json);
                 return info;
             }
             return null;
@@ -52,7 +52,7 @@ namespace MineTec.CommunicationBLL.Manage
             WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/GetWeiXinMass", p);
             if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
-                infos.ToDecode( taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
+                infos.ToDecode( taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json);
             }
             return infos;
         }
@@ -62,11 +62,11 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         public List<CustomWeiXinMassMessageInFo> AddWeiXinTask(List<CustomWeiXinMassMessageInFo> list)
         {
-            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/AddWeiXinMass", list.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
+            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/AddWeiXinMass", list.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 List<CustomWeiXinMassMessageInFo> result = new List<CustomWeiXinMassMessageInFo>();
-                result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
+                result.ToDecode(taskResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json);
                 return result;
             }
             return null;
@@ -74,7 +74,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         public bool SetWeiXinTask(CustomWeiXinMassMessageInFo info)
         {
-            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetWeiXinMass", info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE));
+            WeldeRio.Utility.Model.RequestResultParam taskResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetWeiXinMass", info.ToEncode(WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json));
             if (taskResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 return true;
@@ -88,7 +88,7 @@ namespace MineTec.CommunicationBLL.Manage
         public DataTable GetMassAppList(GuestFileterParam FilterParam)
         {
             DataTable result = new DataTable();
-            var historyResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/GetMassList", FilterParam.ToEncode(CodingTypeOption.NONE));
+            var historyResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/GetMassList", FilterParam.ToEncode(CodingTypeOption.Json));
             if (historyResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 result.ToEntity(historyResult.Result);
@@ -101,7 +101,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         public bool SendMassMessage(CustomWeiXinMassMessageInFo info)
         {
-            var result = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/SendCustomMassMessage", info.ToEncode(CodingTypeOption.NONE), info.AppID);
+            var result = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/SendCustomMassMessage", info.ToEncode(CodingTypeOption.Json), info.AppID);
             if (result.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
             {
                 return true;
@@ -115,18 +115,18 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 info.TickTime = 1;
             }
-            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", infos.ToEncode(CodingTypeOption.NONE));
+            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", infos.ToEncode(CodingTypeOption.Json));
         }
 
         public void DelAutoMassMessge(AutoMassTaskInfo info)
         {
             info.TickTime = -1;
-            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", info.ToEncode(CodingTypeOption.NONE));
+            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", info.ToEncode(CodingTypeOption.Json));
         }
 
         public void AddAutoMassMessage(AutoMassTaskInfo info)
         {
-            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", info.ToEncode(CodingTypeOption.NONE));
+            var result = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/SetMassTask", info.ToEncode(CodingTypeOption.Json));
         }
 
         public List<AutoMassTaskInfo> GetAutoMassMessage(bool isSync = false)
@@ -137,7 +137,7 @@ namespace MineTec.CommunicationBLL.Manage
                 var handResult = CompanyServiceProxy.Instance.Post("/API/CustomMassDataAPI/GetMassTask", "");
                 if (handResult.ResultCodeRefer == WeldeRio.Utility.Model.RequestResultCodeRefer.Ok)
                 {
-                    AutoMassTaskList.ToDecode(handResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.NONE);
+                    AutoMassTaskList.ToDecode(handResult.Result, WeldeRio.Utility.ConvertEntity.CodingTypeOption.Json);
                 }
             }
             return AutoMassTaskList;

@@ -22,7 +22,7 @@ namespace MineTec.CommunicationBLL.Manage
             string localpath = string.Empty;
             try
             {
-                GetMediaFileParam param = key.ToDecode<GetMediaFileParam>(CodingTypeOption.NONE);
+                GetMediaFileParam param = key.ToDecode<GetMediaFileParam>(CodingTypeOption.Json);
                 string mediaPath = ShellBllGlobal.GetWeiXinClientDataPath(appid, openID);
                 if (string.IsNullOrEmpty(param.MediaID))
                 {
@@ -66,7 +66,7 @@ namespace MineTec.CommunicationBLL.Manage
         public static string GetLocalFile(string appid, string key)
         {
             string localpath = string.Empty;
-            GetMediaFileParam param = key.ToDecode<GetMediaFileParam>(CodingTypeOption.NONE);
+            GetMediaFileParam param = key.ToDecode<GetMediaFileParam>(CodingTypeOption.Json);
             string mediaPath = ShellBllGlobal.GetWeiXinMaterialPath(appid);
             mediaPath = WeldeRio.Utility.FileHelper.PathCombine(mediaPath, "\\" + param.MediaID + param.MediaFormat);
             if (param.MediaFormat == ".png")

@@ -176,7 +176,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             FileMessageTemplateModel msg = new FileMessageTemplateModel();
             msg.ToEntity(Content);
-            var input = Content.ToEncode(CodingTypeOption.NONE);
+            var input = Content.ToEncode(CodingTypeOption.Json);
             String externalHtml = String.Empty;
             string title = HtmlConvert(msg.Title);
             string imgsrc = getFileImg(msg.Format);
@@ -296,7 +296,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             NewsMessageTemplateModel msg = new NewsMessageTemplateModel();
             msg.ToEntity(Content);
-            var input = Content.ToEncode(CodingTypeOption.NONE);
+            var input = Content.ToEncode(CodingTypeOption.Json);
             String externalHtml = String.Empty;
             if (msg.Articles.Count == 1)
             {
@@ -397,7 +397,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             String externalHtml = String.Empty;
             TemplateMessageParam msg = new TemplateMessageParam();
-            msg.ToDecode(Content, CodingTypeOption.NONE);
+            msg.ToDecode(Content, CodingTypeOption.Json);
             String value = HtmlConvert(msg.Format);
             for (int i = 0; i < msg.Data.Count; i++)
             {
