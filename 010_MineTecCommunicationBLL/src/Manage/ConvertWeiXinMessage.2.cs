@@ -224,7 +224,6 @@ namespace MineTec.CommunicationBLL.Manage
                                 sb.Append("<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#666666;\"><span style='color:#048ed6'>" + sessionTitle2 + "：</span>" + Message.MessageContent + "&nbsp;" + MsgTimeHtml + "</p></div><div style='clear:both;'></div>");
                                 break;
                             case (MsgActionTypeOption.ReceiveMessage):
-                            case (MsgActionTypeOption.ReceiveMessage):
                                 WeiXinHistoryMessageInFo WeiXinMessage = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(WeiXinMessage, Message.MessageContent, CodingTypeOption.Json);
                                 string platform = string.Empty;
@@ -274,14 +273,8 @@ namespace MineTec.CommunicationBLL.Manage
                                         break;
                                     case (MsgTypeOption.ScanEvent):
                                     case (MsgTypeOption.CustomMass):
-                                    case (MsgTypeOption.CustomMass):
-                                    case (MsgTypeOption.CustomMass):
-                                    case (MsgTypeOption.CustomMass):
                                         sb.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
-                                    case (MsgTypeOption.video):
-                                    case (MsgTypeOption.voice):
-                                    case (MsgTypeOption.image):
                                     case (MsgTypeOption.OrderCreated):
                                     case (MsgTypeOption.OrderPayed):
                                     case (MsgTypeOption.OrderReceived):
@@ -289,9 +282,6 @@ namespace MineTec.CommunicationBLL.Manage
                                     case (MsgTypeOption.OrderCommented):
                                     case (MsgTypeOption.OrderCanceled):
                                         sb.Append("<div class=\"dialoguePart\">" + msgContent + "</div><div style='clear:both;'></div>");
-                                        break;
-                                    case (MsgTypeOption.CustomMass):
-                                        sb.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
                                     default:
                                         if (WeiXinMessage.ActionType == lastMsgType)
@@ -358,9 +348,6 @@ namespace MineTec.CommunicationBLL.Manage
                                             sendMsgTitle = "菜单跳转";
                                             break;
                                         case (TriggerResponseTypeOption.Menu_ScanCode_Push):
-                                            sendMsgTitle = "扫描二维码";
-                                            break;
-                                        case (TriggerResponseTypeOption.ScanEvent):
                                             sendMsgTitle = "扫描二维码";
                                             break;
                                         case (TriggerResponseTypeOption.Menu_Pic_SysPhoto):

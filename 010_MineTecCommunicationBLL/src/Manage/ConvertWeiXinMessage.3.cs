@@ -153,7 +153,6 @@ namespace MineTec.CommunicationBLL.Manage
                                         switch ((SessionStatusOption)Enum.Parse(typeof(SessionStatusOption), message.MsgKey))
                                         {
                                             case SessionStatusOption.NewClient:
-                                            case SessionStatusOption.NewClient:
                                             case SessionStatusOption.AutoAllot:
                                             case SessionStatusOption.LeaveSession:
                                                 break;
@@ -190,62 +189,6 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                               
                                     body.Append("<div style=\"text-align:center;margin-top:10px;padding:3px 5px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;\"><span style=\"color:#5aabe4;\">" + operateName + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + WebUtility.HtmlEncode(message.Content) + "</span>&nbsp;&nbsp;<span style='color:#666666;'>" + msgSendTime + "</span></p></div><div style='clear:both;'></div>");
-                                }
-                                break;
-                            case ActionTypeOption.ReceiveMessage:
-                                {
-                                    string CZRZ = "系统操作";
-                                    if (!string.IsNullOrEmpty(message.MsgKey))
-                                    {
-                                        switch ((SessionSetOption)Enum.Parse(typeof(SessionSetOption), message.MsgKey))
-                                        {
-                                            case SessionSetOption.SetSessionTag:
-                                                CZRZ = "设置会话标签";
-                                                break;
-                                            case SessionSetOption.SetGuestTag:
-                                                CZRZ = "设置访客标签";
-                                                break;
-                                            case SessionSetOption.SetSessionRemark:
-                                                CZRZ = "设置会话备注";
-                                                break;
-                                            case SessionSetOption.SetGuestRemark:
-                                                CZRZ = "设置访客备注";
-                                                break;
-                                            case SessionSetOption.SetGuestAlias:
-                                                CZRZ = "设置访客别名";
-                                                break;
-                                            case SessionSetOption.SetGuestPhone:
-                                                CZRZ = "设置访客电话";
-                                                break;
-                                            case SessionSetOption.SetGuestGroup:
-                                                CZRZ = "设置访客分组";
-                                                break;
-                                            case SessionSetOption.SetGuestWeiXinCode:
-                                                CZRZ = "设置访客微信号";
-                                                break;
-                                            case SessionSetOption.SetGuestUser:
-                                                CZRZ = "设置接待客服";
-                                                break;
-                                            case SessionSetOption.SetGuestSubscribe:
-                                                CZRZ = "设置访客关注";
-                                                break;
-                                            case SessionSetOption.SetInvite:
-                                                CZRZ = "设置邀请";
-                                                break;
-                                            case SessionSetOption.SetGuestAge:
-                                                CZRZ = "设置访客年龄";
-                                                break;
-                                            case SessionSetOption.SetGuestName:
-                                                CZRZ = "设置访客姓名";
-                                                break;
-                                            case SessionSetOption.SetAutoCallGuest:
-                                                CZRZ = "设置自动邀约邀请";
-                                                break;
-                                            default:
-                                                break;
-                                        }
-                                    }
-                                    body.Append("<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#666666;\"><span style='color:#048ed6'>" + CZRZ + "：</span>" + WebUtility.HtmlEncode(message.Content) + "&nbsp;" + msgSendTime + "</p></div><div style='clear:both;'></div>");
                                 }
                                 break;
                             case ActionTypeOption.ReceiveMessage:
@@ -548,7 +491,6 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 break;
                             case ActionTypeOption.ResponseMessage:
-                            case ActionTypeOption.ResponseMessage:
                                 {
                                     WeiXinHistoryMessageInFo inFo = message;
                                     string messageContentHtml = string.Empty;
@@ -581,7 +523,6 @@ namespace MineTec.CommunicationBLL.Manage
                                             }
                                             body.Append("<div class=\"dialoguePart\"><p class=\"" + keyhandle + "\">" + WebUtility.HtmlEncode(SessionInfo.ClientName) + "&nbsp;" + message.MessageTime.ToString("HH:mm:ss") + "&nbsp;" + autoSendContenHtml + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                             break;
-                                        case MsgTypeOption.ReadNews:
                                         case MsgTypeOption.ReadNews:
                                             string actionType = "访客阅读";
                                             if (message.MsgType == MsgTypeOption.CloseNews)

@@ -475,30 +475,6 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(CopyHTML);
                         }
                         ; break;
-                    case MsgTypeOption.mpnews:
-                        {
-                            var data = new ArticleWebMessageTemplateModel();
-                            data.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-
-                            var title = MsgHtmlConverter.HtmlConvert(data.Title);
-                            var thumbUrl = data.ThumbUrl;
-
-                            if (string.IsNullOrEmpty(thumbUrl))
-                            {
-                                thumbUrl = AppDomain.CurrentDomain.BaseDirectory + "img\\smallAppLogo.png";
-                            }
-
-                            var description = MsgHtmlConverter.HtmlConvert(data.Description);
-
-                            var time = Message.MessageTime.ToString("HH:mm:ss");
-
-                            var url = data.SourceUrl;
-
-
-                            var CopyHTML = "<div class='dialogueCont' style=\"font-size:12px;background:#fff;border:1px solid #ebebeb;width:200px;height:75px;overflow:hidden;padding:4px 8px\"><p style='font-size:12px;color:#111111;margin-bottom:2px;width:190px;overflow:hidden;text-overflow: ellipsis;white-space: nowrap;'>" + title + "</p><a id=\"Article\" style=\"text-decoration:none;\" href=\"" + url + "\"><img style=\"width:40px;height:40px\" src=\"" + thumbUrl + "\"/></a><div style=\"word-wrap:break-word;word-break:break-all;width:155px;height:40px;overflow:hidden;margin-top:-40px;margin-left:45px;color:#b6b6b6;line-height:13px;\">" + description + "</div></div>";
-                            sb.Append(CopyHTML);
-                        }
-                        ; break;
                     case MsgTypeOption.EnterSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客进入对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
@@ -511,84 +487,6 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(cont);
                         }
                         break;
-                    case MsgTypeOption.ScanEvent:
-                        {
-                            //转载
-                            var Web = new ArticleWebMessageTemplateModel();
-                            Web.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-
-
-                            var barTitle = Web.Title;
-                            if (!string.IsNullOrEmpty(Web.Remark))
-                            {
-                                barTitle = Web.Remark;
-                            }
-
-                            if (Web.Keyword.ToUpper().IndexOf("C_") == 0)
-                            {
-                                Web.Remark = "由监控[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else if (Web.Keyword.ToUpper().IndexOf("L_") == 0)
-                            {
-                                Web.Remark = "由外链[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else if (Web.Keyword.ToUpper().IndexOf("Q_") == 0)
-                            {
-                                Web.Remark = "由二维码[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else
-                            {
-                                Web.Remark = "由[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-
-                            var cont = "";
-                            if (string.IsNullOrEmpty(Web.RelationID))
-                            {
-
-                                if (!string.IsNullOrEmpty(Web.Title) && !string.IsNullOrEmpty(Web.SourceUrl))
-                                {
-                                    var title = MsgHtmlConverter.HtmlConvert(Web.Title);
-                                    var thumbUrl = Web.ThumbUrl;
-                                    if (string.IsNullOrEmpty(thumbUrl))
-                                    {
-                                        if (Web.Keyword.StartsWith("smallApp"))
-                                        {
-                                            //获取图片路径
-                                            thumbUrl = new Uri(AppDomain.CurrentDomain.BaseDirectory + "img\\smallAppLogo.png").ToString();
-                                        }
-                                    }
-
-                                    var description = MsgHtmlConverter.HtmlConvert(Web.Description);
-                                    var time = Message.MessageTime.ToString("HH:mm:ss");
-                                    var url = Web.SourceUrl;
-                                    var Keyword = getWebSorcekeyword(Web.Keyword);
-
-                                    cont += "<div style='text-align:center;margin:10px;'><div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'><img src='" + thumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/><div style='overflow-x:auto;width:185px;margin-top:-8px;'><p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0}", Keyword) + "</p><a href='" + url + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + title + "</p></a><p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + time + "</p></div></div>";
-                                }
-
-                            }
-                            else
-                            {
-
-                                MineTec.WeiXinModel.ClientModel.WeiXinClientInFo clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(Web.RelationID, AppID, false);
-
-                                if (clientInfo != null)
-                                {
-                                    var titleImg = clientInfo.HeadImgUrl + "/64";
-
-                                    var nickName = clientInfo.NickName;
-
-                                    var time = Message.MessageTime.ToString("HH:mm:ss");
-
-                                    var url = Web.SourceUrl;
-                                    var title = MsgHtmlConverter.HtmlConvert(Web.Title);
-                                    var description = MsgHtmlConverter.HtmlConvert(Web.Description);
-
-                                    cont += "<div style='text-align:center;margin:10px;'><div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'><img src='" + titleImg + "' style='width:40px;height:40px;float:left;margin-right:5px;'/><div style='overflow-x:auto;width:185px;margin-top:-8px;'><p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0} 转载", nickName) + "</p><a href='" + url + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + title + "</p></a><p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + time + "</p></div></div>";
-                                }
-                            }
-                            sb.Append(cont);
-                        }; break;
                     case MsgTypeOption.miniprogrampage:
                         //卡片
                         {
@@ -834,13 +732,6 @@ namespace MineTec.CommunicationBLL.Manage
                         break;
 
                     case MsgTypeOption.Menu_ClickEvent:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
-                    case MsgTypeOption.Menu_TextKey:
                     case MsgTypeOption.Menu_TextKey:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">用户操作菜单&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";

@@ -377,22 +377,6 @@ namespace MineTec.CommunicationBLL.Manage
                             sb_html.Append(MapMedia);
                             break;
                         }
-                    case MsgTypeOption.location:
-                        {
-
-                            ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
-                            if (string.IsNullOrEmpty(wxLocation.Label))
-                            {
-                                wxLocation.Label = "未能识别访客具体位置";
-                            }
-                            string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStatuicMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "400", "240");
-
-                            string label = WebUtility.HtmlEncode(wxLocation.Label);
-                            string href = WebUtility.HtmlEncode(wxLocation.Longitude + "&" + wxLocation.Latitude + "&") + label;
-                            string Media = "<div class=\"sysText\" style='margin:0'><p class=\"sysText\">自动获取&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p><p class='dialogueCont' style='margin-top:0'><a href=\"" + href + ".location\"><img style=\"margin-top:4px;border:1px solid #ccc;width:200px;height:120px\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" class=\"maxWidthImg\" src =\"" + location_url + "\";/></a><span class=\"receTitle\" style=\"background:#000;color:#e9ebe9;opacity:0.7;filter:alpha(opacity=70);width:202px;display:block;overflow:hidden;margin-top:-27px;padding:5px;white-space:nowrap;text-overflow:ellipsis;\">" + label + "</span></p></div><div style='clear:both;'></div>";
-                            sb_html.Append(Media);
-                            break;
-                        }
                     //链接
                     case MsgTypeOption.link:
                         {
@@ -431,19 +415,6 @@ namespace MineTec.CommunicationBLL.Manage
                             sb_html.Append(ArticleMedia);
                             break;
                         }
-                    case MsgTypeOption.mpnews:
-                        {
-                            ArticleWebMessageTemplateModel wxTemplateMessage = new ArticleWebMessageTemplateModel();
-                            wxTemplateMessage.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-                            string Title = MsgHtmlConverter.HtmlConvert(wxTemplateMessage.Title);
-                            string ThumbUrl = wxTemplateMessage.ThumbUrl;
-                            string Description = MsgHtmlConverter.HtmlConvert(wxTemplateMessage.Description);
-                            string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                            string SourceUrl = wxTemplateMessage.SourceUrl;
-                            string ArticleMedia = "<div class='dialogueCont' style=\"font-size:12px;background:#fff;border:1px solid #ebebeb;width:200px;height:75px;overflow:hidden;padding:4px 8px\"><p style='font-size:12px;color:#111111;margin-bottom:2px;width:190px;overflow:hidden;text-overflow: ellipsis;white-space: nowrap;'>" + Title + "</p><a id=\"Article\" style=\"text-decoration:none;\" href=\"" + SourceUrl + "\"><img style=\"width:40px;height:40px\" src=\"" + ThumbUrl + "\"/></a><div style=\"word-wrap:break-word;word-break:break-all;width:155px;height:40px;overflow:hidden;margin-top:-40px;margin-left:45px;color:#b6b6b6;line-height:13px;\">" + Description + "</div></div>";
-                            sb_html.Append(ArticleMedia);
-                            break;
-                        }
                     //访客发起对话
                     case MsgTypeOption.EnterSession:
                         {
@@ -459,75 +430,6 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //二维码
-                    case MsgTypeOption.ScanEvent:
-                        {
-                            ArticleWebMessageTemplateModel QRCodeModel = new ArticleWebMessageTemplateModel();
-                            QRCodeModel.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-                            if (string.IsNullOrEmpty(QRCodeModel.Keyword))
-                            {
-                                QRCodeModel.Remark = "由文章[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Title + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("C_") == 0)
-                            {
-                                QRCodeModel.Remark = "由监控[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("L_") == 0)
-                            {
-                                QRCodeModel.Remark = "由外链[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("Q_") == 0)
-                            {
-                                QRCodeModel.Remark = "由二维码[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-
-                            string QRCodeMedia = string.Empty;
-                            if (string.IsNullOrEmpty(QRCodeModel.RelationID))
-                            {
-                                if (!String.IsNullOrEmpty(QRCodeModel.Title) && !String.IsNullOrEmpty(QRCodeModel.SourceUrl))
-                                {
-                                    string Title = MsgHtmlConverter.HtmlConvert(QRCodeModel.Title);
-                                    string ThumbUrl = QRCodeModel.ThumbUrl;
-                                    string Description = MsgHtmlConverter.HtmlConvert(QRCodeModel.Description);
-                                    string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                                    string SourceUrl = QRCodeModel.SourceUrl;
-                                    string sourceType = getWebSorcekeyword(QRCodeModel.Keyword);
-
-                                    QRCodeMedia += "<div style='text-align:center;margin:10px;'>" +
-                                                    "<div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'>" +
-                                                    "<img src='" + ThumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/>" +
-                                                    "<div style='overflow-x:auto;width:185px;margin-top:-8px;'>" +
-                                                    "<p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0}", sourceType) + "</p>" +
-                                                    "<a href='" + SourceUrl + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + Title + "</p></a>" +
-                                                    "<p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + messageTime + "</p>" +
-                                                    "</div>" +
-                                                    "</div>";
-                                }
-                            }
-                            else
-                            {
-                                WeiXinClientInFo weiXinClient = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(QRCodeModel.RelationID, AppID, false);
-                                if (weiXinClient != null)
-                                {
-                                    string ThumbUrl = weiXinClient.HeadImgUrl + "/64";
-                                    string NiceName = weiXinClient.NickName;
-                                    string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                                    string SourceUrl = QRCodeModel.SourceUrl;
-                                    string Title = MsgHtmlConverter.HtmlConvert(QRCodeModel.Title);
-                                    string Description = MsgHtmlConverter.HtmlConvert(QRCodeModel.Description);
-                                    QRCodeMedia += "<div style='text-align:center;margin:10px;'>" +
-                                                    "<div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'>" +
-                                                    "<img src='" + ThumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/>" +
-                                                    "<div style='overflow-x:auto;width:185px;margin-top:-8px;'>" +
-                                                    "<p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0} 转载", NiceName) + "</p>" +
-                                                    "<a href='" + SourceUrl + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + Title + "</p></a>" +
-                                                    "<p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + messageTime + "</p>" +
-                                                    "</div>" +
-                                                    "</div>";
-                                }
-                            }
-                            sb_html.Append(QRCodeMedia);
-                            break;
-                        }
                     //扫码关注/扫码进入
                     case MsgTypeOption.SubscribeEvent:
                     case MsgTypeOption.ScanEvent:

@@ -139,7 +139,6 @@ namespace MineTec.CommunicationBLL.Manage
                                     continue;
                                 }
                             case ActionTypeOption.ReceiveMessage:
-                            case ActionTypeOption.ResponseMessage:
                             case ActionTypeOption.ReceiveEventMessage:
                             case ActionTypeOption.ReceiveWebEventMessage:
                             default:
@@ -180,7 +179,6 @@ namespace MineTec.CommunicationBLL.Manage
                             case MsgTypeOption.news:
                             case MsgTypeOption.CustomMass:
                             case MsgTypeOption.Menu_TextKey:
-                            case MsgTypeOption.CustomMass:
                             case MsgTypeOption.KFCreateSession:
                                 sb.Append("<div class=\"dialoguePart\">" + wxMsgHtml + "</div>" + DivClearStyle + "");
                                 break;

@@ -381,10 +381,6 @@ namespace MineTec.CommunicationBLL.Model
                                 return VisitorType.OnlyVisit;
                             case GuestSubscribeTypeOption.GuestMessage:
                                 return VisitorType.LeaveMessage;
-                            case GuestSubscribeTypeOption.All:
-                                return VisitorType.None;
-                            case GuestSubscribeTypeOption.GuestMessage:
-                                return VisitorType.LeaveMessage;
                             case GuestSubscribeTypeOption.UserSubscribe:
                                 return VisitorType.NoRespond;
                             default:
@@ -1575,7 +1571,6 @@ namespace MineTec.CommunicationBLL.Model
                             case (int)MsgTypeOption.Menu_Pic_Photo_OR_Album:
                             case (int)MsgTypeOption.Menu_Pic_SysPhoto:
                             case (int)MsgTypeOption.Menu_Location_Select:
-                            case (int)MsgTypeOption.Menu_ViewEvent:
                                 lastWord = "[点击]" + lastMessage.Content;
                                 break;
                             case (int)MsgTypeOption.TemplateMessage:
@@ -1654,7 +1649,6 @@ namespace MineTec.CommunicationBLL.Model
                             lastWord = "[草稿] [其他素材]";
                             break;
                         case MaterialTypeOption.image:
-                        case MaterialTypeOption.image:
                             lastWord = "[草稿] [图片素材]";
                             break;
                         case MaterialTypeOption.voice:
@@ -1666,7 +1660,6 @@ namespace MineTec.CommunicationBLL.Model
                         case MaterialTypeOption.news:
                             lastWord = "[草稿] [图文素材]";
                             break;
-                        case MaterialTypeOption.Qrcode:
                         case MaterialTypeOption.Qrcode:
                             lastWord = "[草稿] [二维码素材]";
                             break;
