@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ShellBLL;
+using MineTec.ShellBLL.Manager;
+using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.MessageModel;
+using Newtonsoft.Json.Linq;
+using WeldeRio.Utility;
+using WeldeRio.Utility.ConvertEntity;
+using Xunit;
+
+namespace MineTec.Tests.Communication
+{
+    /// <summary>
+    /// The company server stand-in on a free loopback port, the client's MineTecMainDomain setting pointed at it, and
+    /// agent1 (U2) signed in through LoginManager as the program does.
+    /// </summary>
+    public class SignedInAgentFixture
+    {
+        public readonly string Url;
+
+        public SignedInAgentFixture()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            CompanyServer.Program.Start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            Url = "http://127.0.0.1:" + port + "/";
+
+            // What GetMainServiceDomain keeps once it has read MineTecMainDomain from App.config.
+            typeof(ShellBllGlobal).GetField("MainServiceDomain", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Url);
+            string dataPath = ShellBllGlobal.GetMinetecDataPath().Replace('\\', '/');
+            if (Directory.Exists(dataPath))
+            {
+                foreach (string file in Directory.GetFiles(dataPath, "*.cdat", SearchOption.AllDirectories))
+                {
+                    File.Delete(file);
+                }
+            }
+
+            LoginManager loginManager = new LoginManager();
+            loginManager.LoadCompanyInfo();
+            string result = loginManager.Login("test", "agent1", "agent123", string.Empty, false, false, 0);
+            loginManager.UnLockUserPerfile();
+            Assert.Equal("1", result);
+            // The session IDs restart with each seeding: a history cache left by an earlier run would answer for them.
+            File.Delete(Path.Combine(dataPath, ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
+        }
+
+        /// <summary>Plays a follower sending a text into the account; returns the session the server put it in.</summary>
+        public string VisitorSays(string openId, string content)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                string reply = client.UploadString(Url + "sim/message",
+                    new JObject { ["appId"] = "wxapp1", ["openId"] = openId, ["nickName"] = "访客", ["content"] = content }.ToString());
+                return (string)JToken.Parse(reply)["SessionID"];
+            }
+        }
+    }
+
+    [Collection("ShellBllGlobal")]
+    public class CommunicationTests : IClassFixture<SignedInAgentFixture>
+    {
+        readonly SignedInAgentFixture server;
+
+        public CommunicationTests(SignedInAgentFixture server)
+        {
+            this.server = server;
+        }
+
+        static WeiXinHistoryMessageInFo Text(string id, ActionTypeOption action, string content, DateTime time)
+        {
+            return new WeiXinHistoryMessageInFo
+            {
+                AppID = "wxapp1", ID = id, SessionID = "S-H1", ActionType = action, MsgType = MsgTypeOption.text, Content = content,
+                MessageTime = time, UserID = action == ActionTypeOption.SendMessage ? "U2" : string.Empty,
+                UserName = action == ActionTypeOption.SendMessage ? "客服一" : string.Empty, Status = true
+            };
+        }
+
+        static TickMessageParam Tick(MsgActionTypeOption action, WeiXinHistoryMessageInFo message)
+        {
+            return new TickMessageParam { TickTime = message.MessageTime.Ticks, MsgActionType = action, MessageContent = message.ToEncode(CodingTypeOption.Json), MessageTime = message.MessageTime };
+        }
+
+        static CompanySessionParam Session(string clientID, SessionStatusOption status, string userID)
+        {
+            return new CompanySessionParam
+            {
+                ID = "S-" + clientID, AppID = "wxapp1", ClientID = clientID, ClientName = "访客甲", SessionStatus = status, UserID = userID,
+                StartTime = DateTime.Now, SessionSource = SessionSourceOption.ClientOpenSession, MessageList = new List<TickMessageParam>()
+            };
+        }
+
+        static void AssertInOrder(string html, string first, string second)
+        {
+            int a = html.IndexOf(first, StringComparison.Ordinal);
+            Assert.True(a >= 0, "missing: " + first);
+            Assert.True(html.IndexOf(second, a + first.Length, StringComparison.Ordinal) > a, "missing after the first: " + second);
+        }
+
+        [Fact]
+        public void LiveSessionHtmlShowsTheVisitorTextThenTheAgentReply()
+        {
+            DateTime start = DateTime.Now.AddMinutes(-2);
+            CompanySessionParam session = Session("o_live", SessionStatusOption.UserReception, "U2");
+            // Listed out of order: the page sorts the package's messages by tick time.
+            session.MessageList.Add(Tick(MsgActionTypeOption.SendMessage, Text("m2", ActionTypeOption.SendMessage, "您好，请问有什么可以帮您", start.AddSeconds(30))));
+            session.MessageList.Add(Tick(MsgActionTypeOption.ReceiveMessage, Text("m1", ActionTypeOption.ReceiveMessage, "我想咨询订单", start)));
+
+            Conversation conversation = new Conversation(session);
+
+            AssertInOrder(conversation.GetConversationContent(), "我想咨询订单", "您好，请问有什么可以帮您");
+        }
+
+        [Fact]
+        public void HistorySessionHtmlShowsItsMessagesInOrder()
+        {
+            DateTime start = DateTime.Now.AddHours(-1);
+            WeiXinHistorySessionInFo session = new WeiXinHistorySessionInFo
+            {
+                AppID = "wxapp1", SessionID = "S-H1", ClientID = "o_his", ClientName = "访客乙", UserID = "U2", UserName = "客服一",
+                StartTime = start, EndTime = start.AddMinutes(5),
+                MessageList = new List<WeiXinHistoryMessageInFo>
+                {
+                    Text("h1", ActionTypeOption.ReceiveMessage, "发货了吗", start),
+                    Text("h2", ActionTypeOption.SendMessage, "今天下午发出", start.AddMinutes(1))
+                }
+            };
+
+            string html = HistoryManager.CreateInstance().GetSessionHtml(session);
+
+            AssertInOrder(html, "发货了吗", "今天下午发出");
+        }
+
+        [Theory]
+        [InlineData(SessionStatusOption.NewClient, "", ConversationState.Waitting)]
+        [InlineData(SessionStatusOption.UserReception, "U2", ConversationState.Doing)]
+        [InlineData(SessionStatusOption.UserReception, "U3", ConversationState.Others)]
+        [InlineData(SessionStatusOption.TransferSession, "U3", ConversationState.Transfer)]
+        [InlineData(SessionStatusOption.UserCloseSession, "U2", ConversationState.History)]
+        public void ConversationStateFollowsTheSessionStatusAndItsAgent(SessionStatusOption status, string userID, ConversationState expected)
+        {
+            Assert.Equal("U2", ShellBllGlobal.User.UserID);
+
+            Assert.Equal(expected, new Conversation(Session("o_state", status, userID)).ConversationState);
+        }
+
+        static void RaiseCompanyPack(params CompanySessionParam[] sessions)
+        {
+            CompanyPackeModel pack = new CompanyPackeModel
+            {
+                ServerTickTime = DateTime.Now.Ticks, SessionList = new List<CompanySessionParam>(sessions), RecentContactList = new List<RecentContactInfo>()
+            };
+            Delegate handlers = (Delegate)typeof(ShellBllGlobal).GetField("GotCompanyPack", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            foreach (Delegate handler in handlers.GetInvocationList())
+            {
+                if (handler.Target == ConversationCenter.Instance)
+                {
+                    handler.DynamicInvoke(null, new CompanyPackEventArgs { CompanyPackeModel = pack });
+                }
+            }
+        }
+
+        [Fact]
+        public void ConversationCenterAddsAWaitingSessionAndRemovesItOnceClosed()
+        {
+            ConversationCenter center = ConversationCenter.Instance;
+            // What CommunicationForm does on load: start the feed, then load the leave-message and recent-contact lists.
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            center.GetAllRecentContact();
+            List<string> added = new List<string>(), removed = new List<string>();
+            EventHandler<ConversationEventArg> onAdded = (s, e) => e.Conversations.ForEach(c => added.Add(c.ClientID));
+            EventHandler<ConversationEventArg> onRemoved = (s, e) => e.Conversations.ForEach(c => removed.Add(c.ClientID));
+            center.ConversationAdded += onAdded;
+            center.ConversationRemoved += onRemoved;
+            try
+            {
+                RaiseCompanyPack(Session("o_center", SessionStatusOption.NewClient, ""));
+                Assert.Contains("o_center", added);
+                Assert.Equal(ConversationState.Waitting, center.Conversations.Find(c => c.ClientID == "o_center").ConversationState);
+
+                RaiseCompanyPack(Session("o_center", SessionStatusOption.UserCloseSession, "U2"));
+                Assert.Contains("o_center", removed);
+                Assert.DoesNotContain(center.Conversations, c => c.ClientID == "o_center");
+            }
+            finally
+            {
+                center.ConversationAdded -= onAdded;
+                center.ConversationRemoved -= onRemoved;
+            }
+        }
+
+        [Fact]
+        public void SessionFetchedOnceIsStoredInTheLocalCacheAndReadBackFromIt()
+        {
+            string sessionID = server.VisitorSays("o_cache", "在吗");
+
+            WeiXinHistorySessionInFo fetched = HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_cache");
+            Assert.NotNull(fetched);
+            Assert.Equal("在吗", Assert.Single(fetched.MessageList).Content);
+
+            // The server's session grows; the cached copy answers until a new request is asked for.
+            Assert.Equal(sessionID, server.VisitorSays("o_cache", "还在吗"));
+            WeiXinHistorySessionInFo cached = HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_cache");
+            Assert.Equal(sessionID, cached.SessionID);
+            Assert.Equal("在吗", Assert.Single(cached.MessageList).Content);
+
+            Assert.Equal(2, HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_cache", true).MessageList.Count);
+        }
+    }
+}
