@@ -8,8 +8,6 @@ using WeldeRio.Utility.Model;
 using System.Text;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.GroupMessageModel;
-using MineTec.CompanyModel.GuestModel;
 using MineTec.ReportModel;
 using MineTec.ReportModel.FilterParam;
 
@@ -119,7 +117,7 @@ namespace MineTec.CommunicationBLL.Manage
                 if (conversation == null)
                 {
                     conversation = new Conversation(companySession);
-                    if (conversation.ConversationState != ConversationState.NotInTeamwork)
+                    if (conversation.ConversationState != ConversationState.History)
                     {
                         Conversation conversation1 = dealConversationForLeaveMessageContact(companySession);
                         if (conversation1 != null)
@@ -146,7 +144,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         conversationEventArg1.Conversations.Add(conversation);
                     }
-                    if (conversation.ConversationState == ConversationState.NotInTeamwork)
+                    if (conversation.ConversationState == ConversationState.History)
                     {
                         _conversations.Remove(conversation);
                         conversationEventArg1.Conversations.Add(conversation);
@@ -206,10 +204,10 @@ namespace MineTec.CommunicationBLL.Manage
         {
             GuestInFo guestModel = null;
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/FindGuestByID", clientID);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 guestModel = new GuestInFo();
-                guestModel.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
+                guestModel.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Json);
             }
             if (guestModel != null)
             {
@@ -241,7 +239,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     if (AuthMange.CanChatFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Boss)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.All)
                         {
                             FilterParam.UserID = "";
                         }
@@ -262,11 +260,11 @@ namespace MineTec.CommunicationBLL.Manage
             FilterParam.PageIndex = pageNum;
 
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/Paging", FilterParam.ToEncode());
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Json);
                 total = pagingResult.TotalCount;
             }
             foreach (GuestInFo item in guestlist)
@@ -281,9 +279,9 @@ namespace MineTec.CommunicationBLL.Manage
         public string CreatInventTask(AutoInviteGuestTaskInFo info)
         {
             string strMsg = string.Empty;
-            string reqStr = info.ToEncode(CodingTypeOption.Normal);
+            string reqStr = info.ToEncode(CodingTypeOption.Json);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -294,9 +292,9 @@ namespace MineTec.CommunicationBLL.Manage
         public string UpdateInventTask(AutoInviteGuestTaskInFo info)
         {
             string strMsg = string.Empty;
-            string reqStr = info.ToEncode(CodingTypeOption.Normal);
+            string reqStr = info.ToEncode(CodingTypeOption.Json);
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Set", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -364,9 +362,9 @@ namespace MineTec.CommunicationBLL.Manage
             string reqStr = new PagingParam { PageIndex = pageNum, PageSize = pageSize, Content = filterStr.ToString() }.ToEncode();
             
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Paging", reqStr);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
             }
             return pagingResult;
         }
@@ -387,11 +385,11 @@ namespace MineTec.CommunicationBLL.Manage
             filterStr.Append(" ORDER BY CallTime DESC");
             string reqStr = new PagingParam { PageIndex = 0, PageSize = 1000, Content = filterStr.ToString() }.ToEncode();
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Paging", reqStr);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                tasks.ToDecode<List<AutoInviteGuestTaskInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                tasks.ToDecode<List<AutoInviteGuestTaskInFo>>(pagingResult.Content, CodingTypeOption.Json);
             }
             return tasks;
         }
@@ -402,7 +400,7 @@ namespace MineTec.CommunicationBLL.Manage
             string strMsg = string.Empty;
             string reqStr = task.ID;
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/AutoInviteGuestDataAPI/Delete", reqStr);
-            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer != RequestResultCodeRefer.Ok)
             {
                 strMsg = requestResult.Msg;
             }
@@ -434,7 +432,7 @@ namespace MineTec.CommunicationBLL.Manage
             foreach (CompanySessionParam companySession in companySessions)
             {
                 Conversation conversation = _conversations.Find(n => n.ClientID == companySession.ClientID);
-                if (conversation != null && conversation.ConversationState != ConversationState.NotInTeamwork)
+                if (conversation != null && conversation.ConversationState != ConversationState.History)
                 {
                     Conversation tempConversation = LeaveMessageContacts.Find(n => n.ClientID == conversation.ClientID);
                     if (tempConversation != null)
@@ -658,11 +656,11 @@ namespace MineTec.CommunicationBLL.Manage
             }
 
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/RecentContactDataAPI/GetUser", "");
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 RecentContacts = new List<Conversation>();
                 List<RecentContactInfo> tempRecentContactList = new List<RecentContactInfo>();
-                tempRecentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Normal);
+                tempRecentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Json);
                 foreach (RecentContactInfo item in tempRecentContactList)
                 {
                     Conversation conversation = new Conversation(item);
@@ -740,7 +738,7 @@ namespace MineTec.CommunicationBLL.Manage
                 return -1;
             });
 
-            LeaveMessageContacts = LeaveMessageContacts.FindAll(n => n.SessionStatus == SessionStatusOption.LeaveMessage || n.SessionStatus == SessionStatusOption.Lose);
+            LeaveMessageContacts = LeaveMessageContacts.FindAll(n => n.SessionStatus == SessionStatusOption.LeaveSession || n.SessionStatus == SessionStatusOption.LeaveSession);
             return LeaveMessageContacts;
         }
         private List<RecentContactInfo> requestLeaveMessageContact()
@@ -756,10 +754,10 @@ namespace MineTec.CommunicationBLL.Manage
                 filter = UserManager.Instance.GetFriendsIDStr() + ShellBllGlobal.User.UserID;
             }
             RequestResultParam requestResult = CompanyServiceProxy.Instance.Post("/API/RecentContactDataAPI/GetLeaveMessage", filter);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 LeaveMessageContacts = new List<Conversation>();
-                recentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Normal);
+                recentContactList.ToDecode<List<RecentContactInfo>>(requestResult.Result, CodingTypeOption.Json);
 
                 if (recentContactList.Count >= MAX_LeaveMessageContactCount)
                 {
@@ -776,7 +774,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private bool isInCache(RecentContactInfo recentContactInfo)
         {
-            if (_conversations.Exists(n => n.ClientID == recentContactInfo.GuestID && n.ConversationState != ConversationState.NotInTeamwork))
+            if (_conversations.Exists(n => n.ClientID == recentContactInfo.GuestID && n.ConversationState != ConversationState.History))
             {
                 return true;
             }
@@ -817,7 +815,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private bool isLeaveMessage(RecentContactInfo recentContact)
         {
-            if (recentContact.NotResponseMessageCount > 0 && recentContact.SessionStatus == SessionStatusOption.LeaveMessage)
+            if (recentContact.NotResponseMessageCount > 0 && recentContact.SessionStatus == SessionStatusOption.LeaveSession)
             {
                 return true;
             }
@@ -838,10 +836,10 @@ namespace MineTec.CommunicationBLL.Manage
         {
             GuestInFo model = null;
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/FindGuestByID", clientid);
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 model = new GuestInFo();
-                model.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Normal);
+                model.ToDecode<GuestInFo>(requestResult.Result, CodingTypeOption.Json);
             }
             return model;
         }
@@ -860,7 +858,7 @@ namespace MineTec.CommunicationBLL.Manage
                 {
                     if (AuthMange.CanViewFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Boss)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.All)
                         {
                             FilterParam.UserID = "";
                         }
@@ -881,11 +879,11 @@ namespace MineTec.CommunicationBLL.Manage
             FilterParam.PageIndex = pageNum;
 
             RequestResultParam requestResult = ReportServiceProxy.Instance.Post("API/GuestDataAPI/Paging", FilterParam.ToEncode());
-            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Success)
+            if (requestResult.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
                 PagingResult pagingResult = new PagingResult();
-                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Normal);
-                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Normal);
+                pagingResult.ToDecode<PagingResult>(requestResult.Result, CodingTypeOption.Json);
+                guestlist.ToDecode<List<GuestInFo>>(pagingResult.Content, CodingTypeOption.Json);
                 total = pagingResult.TotalCount;
                 pagetotal = pagingResult.PageTotal;
             }
