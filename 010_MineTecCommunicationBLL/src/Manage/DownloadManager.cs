@@ -12,7 +12,7 @@ using MineTec.CompanyModel.ParamModel;
 using MineTec.ShellBLL;
 using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.ParamModel;
-using MineTec.WeiXinModel.WebServiceReference;
+using GetMediaFileParam = MineTec.WeiXinModel.ParamModel.GetMediaFileParam;
 
 namespace MineTec.CommunicationBLL.Manage
 {
@@ -761,7 +761,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                         FFmpegUtil ffmpeg = new FFmpegUtil();
                         ffmpeg.SetMediaInFo(orignPath);
-                        ffmpeg.ToEncode(ToEncodeMediaTypeOpation.VoiceToWav, tempPath);
+                        ffmpeg.ToEncode(ToEncodeMediaTypeOpation.WAV, tempPath);
 
                         return tempPath;
                     }
