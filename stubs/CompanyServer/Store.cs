@@ -453,7 +453,8 @@ namespace CompanyServer
                 GuestID = s.ClientID, AppID = s.AppID, UserID = s.UserID, UserIDList = s.TeamUserIDList, Name = f != null && !string.IsNullOrEmpty(f.Info.Remark) ? f.Info.Remark : s.ClientName,
                 Remark = f == null ? "" : f.Info.Remark, TagID = s.SessionTagID, HeadImgUrl = s.ClientHeadImgUrl, SessionID = s.ID, LastMessage = lastText,
                 ReceiveMessageCount = s.ReceiveMessageCount, SendMessageCount = s.SendMessageCount, SessionTotal = s.SessionTotal, Status = true,
-                LastTime = s.LastTime, SessionStatus = s.SessionStatus, NotResponseMessageCount = s.NotResponseCount, TeamUserIDList = s.TeamUserIDList
+                // a follower who left unanswered is a leave-message contact
+                LastTime = s.LastTime, SessionStatus = !IsOpen(s) && s.ReceiveMessageCount > 0 && s.SendMessageCount == 0 ? LeftMessage : s.SessionStatus, NotResponseMessageCount = s.NotResponseCount, TeamUserIDList = s.TeamUserIDList
             };
         }
 

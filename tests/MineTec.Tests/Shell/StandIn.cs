@@ -36,6 +36,7 @@ namespace MineTec.Tests.Shell
                 {
                     Start();
                     _login = new LoginManager();
+                    _login.LoadCompanyInfo(); // as Program.Main does: it also creates the data folder that Login locks a file in
                     _loginResult = _login.Login("test", "agent1", "agent123", "", false, false, 1);
                 }
                 return _loginResult;

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.NotifyForms;
+using MineTec.ShellBLL;
+using MineTec.Tests.Shell;
+using MineTec.WeiXinModel.ClientModel;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace MineTec.Tests.Jobs.Conversations
+{
+    /// <summary>
+    /// Jobs 2, 3, 4, 14 and 16: agent1's CommunicationForm, fed by the poll, receives, opens, accepts, keeps and
+    /// separates conversations; followers are played through the stand-in's /sim/ calls.
+    /// </summary>
+    public class ConversationJobsTests
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        static CommunicationForm _form;
+
+        /// <summary>agent1 signed in, CommunicationForm shown and the poll started, as the start does it.</summary>
+        static CommunicationForm Form()
+        {
+            if (_form == null)
+            {
+                Assert.Equal("1", StandIn.SignIn());
+                _form = new CommunicationForm();
+                _form.Show();
+                ShellBllGlobal.ConnectToServer();
+            }
+            return _form;
+        }
+
+        static string Sim(string method, string pathAndQuery)
+        {
+            using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+            {
+                string url = "http://127.0.0.1:8080/sim/" + pathAndQuery;
+                return method == "POST" ? web.UploadString(url, "") : web.DownloadString(url);
+            }
+        }
+
+        static void Visit(string openId, string content)
+        {
+            Sim("POST", "message?appId=wxapp1&openId=" + openId + "&nickName=" + openId + "&content=" + Uri.EscapeDataString(content));
+        }
+
+        /// <summary>The stand-in's open or last session with the follower.</summary>
+        static JToken Session(string openId)
+        {
+            return JObject.Parse(Sim("GET", "state"))["Sessions"].Last(s => (string)s["ClientID"] == openId);
+        }
+
+        /// <summary>Pumps the UI thread until the condition holds (the poll runs every 2 s).</summary>
+        static bool WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            var end = DateTime.Now.AddSeconds(seconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                if (condition()) return true;
+                Thread.Sleep(50);
+            }
+            return condition();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (var t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, Private);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, Private).Invoke(owner, args);
+        }
+
+        /// <summary>0 waiting, 1 being served, 2 online, 3 leave-message.</summary>
+        static ContactCardList Group(int index)
+        {
+            return Field<List<ContactCardList>>(Form(), "MyContactGroupList")[index];
+        }
+
+        static ContactCard WaitCard(ContactCardList list, string openId)
+        {
+            Assert.True(WaitFor(() => list.FindContactCardByID(openId) != null), openId + " has no card in " + list.Btn_ContactTitle.Text);
+            return list.FindContactCardByID(openId);
+        }
+
+        static string Transcript()
+        {
+            string file = ShellBllGlobal.GetCurttenUserTemplateDataPath() + "currentContent.html";
+            return File.Exists(file) ? File.ReadAllText(file) : "";
+        }
+
+        [Fact]
+        public void A_new_visitor_waits_with_a_notice_and_one_who_leaves_unanswered_becomes_a_leave_message()
+        {
+            Form();
+            Visit("o_ja_new", "有人在吗");
+            WaitCard(Group(0), "o_ja_new");
+            Assert.Contains(Application.OpenForms.OfType<WaittingNotifyForm>(), n => Field<Conversation>(n, "_conversation").ClientID == "o_ja_new");
+
+            // taken but left before any answer: a leave-message contact of agent1's
+            Assert.True(Group(0).FindContactCardByID("o_ja_new").Conversation.Accept());
+            WaitCard(Group(1), "o_ja_new");
+            Sim("POST", "close?appId=wxapp1&openId=o_ja_new");
+            Assert.True(WaitFor(() => Group(1).FindContactCardByID("o_ja_new") == null));
+            WaitCard(Group(3), "o_ja_new");
+        }
+
+        [Fact]
+        public void Opening_a_card_shows_the_transcript_the_visitor_info_and_the_track()
+        {
+            var form = Form();
+            Visit("o_ja_open", "我想问一下价格");
+            Assert.True(Group(0).InvokeContactCardClick(WaitCard(Group(0), "o_ja_open").Conversation.ClientID));
+            Assert.True(WaitFor(() => Transcript().Contains("我想问一下价格")));
+            var chat = Field<ChatPanel>(form, "ChatPanel");
+            var info = Field<ClientInfoView>(chat, "_clientInfoView");
+            Assert.True(WaitFor(() => Field<WeiXinClientInFo>(info, "weixinClientInfo") != null && Field<WeiXinClientInFo>(info, "weixinClientInfo").OpenID == "o_ja_open"));
+
+            // once served, the track tab shows what the agent sent
+            var conversation = WaitCard(Group(0), "o_ja_open").Conversation;
+            Assert.True(conversation.Accept());
+            Assert.True(Group(1).InvokeContactCardClick(WaitCard(Group(1), "o_ja_open").Conversation.ClientID));
+            conversation = WaitCard(Group(1), "o_ja_open").Conversation;
+            conversation.SendMsg("您好，价格请看菜单", false, false);
+            Assert.True(WaitFor(() => conversation.MessageList.Exists(m => m.Content == "您好，价格请看菜单")));
+            var tabs = Field<Minetec.BaseUI.BaseControl.DZTabControl>(chat, "Tab_ChatExtand");
+            tabs.SelectedTab = Field<TabPage>(chat, "TabP_Track");
+            Call(chat, "UpdateTrack");
+            Assert.Contains("您好，价格请看菜单", (string)Field<DZWebBrowser>(chat, "web_Track").Tag);
+        }
+
+        [Fact]
+        public void Accepting_takes_the_waiting_visitor_and_refusing_a_transfer_hands_it_back()
+        {
+            var form = Form();
+            Visit("o_ja_accept", "请接待");
+            var card = WaitCard(Group(0), "o_ja_accept");
+            Assert.True(Group(0).InvokeContactCardClick("o_ja_accept"), "click");
+            Call(Field<ChatPanel>(form, "ChatPanel"), "Btn_Accept_Click", null, EventArgs.Empty);
+            Assert.Equal("U2", (string)Session("o_ja_accept")["UserID"]);
+            WaitCard(Group(1), "o_ja_accept");
+
+            // agent2 serves a visitor and transfers it to agent1, who refuses from the notice
+            Visit("o_ja_refuse", "转给别人");
+            string sessionId = (string)Session("o_ja_refuse")["ID"];
+            WaitCard(Group(0), "o_ja_refuse");
+            Assert.Null(CompanyServer.Store.Reception("U3", "U3", sessionId));
+            Assert.True(WaitFor(() => Group(0).FindContactCardByID("o_ja_refuse") == null));
+            Assert.Null(CompanyServer.Store.Transfer("U3", "U2", sessionId, "请帮忙"));
+            TransferNotifyForm notice = null;
+            Assert.True(WaitFor(() => (notice = Application.OpenForms.OfType<TransferNotifyForm>().FirstOrDefault(n => Field<Conversation>(n, "_conversation").ClientID == "o_ja_refuse")) != null), "transfer notice");
+            Call(notice, "Btn_Refuse_Click", null, EventArgs.Empty);
+            var back = Session("o_ja_refuse");
+            Assert.Equal("U3", (string)back["UserID"]);
+            Assert.Equal("UserReception", (string)back["Status"]);
+        }
+    }
+}
