@@ -286,6 +286,8 @@ namespace CompanyServer
             if (!Store.DeletedContacts.TryGetValue(key, out set)) Store.DeletedContacts[key] = set = new HashSet<string>();
             if (clientId == "all") foreach (var s in Store.Sessions) set.Add(s.ClientID);
             else set.Add(clientId);
+            long tick = Store.NextTick();
+            foreach (var id in set) Store.Stamps["delete" + key + "|" + id] = tick;
             return Reply.Ok();
         }
     }

@@ -210,7 +210,6 @@ namespace CompanyServer
                     ID = Guid.NewGuid().ToString("N"), AppID = s.AppID, SessionID = s.ID, ActionType = type, MsgType = msgType,
                     UserID = userId ?? "", UserName = userName ?? "", Content = content ?? "", MessageTime = DateTime.Now, Status = true
                 };
-                m.MsgKey = m.ID;
                 long t = NextTick();
                 var tm = new TickMessageParam { TickTime = t, MsgActionType = action, MessageContent = Wire.Enc(m), MsgKey = m.MsgKey, MessageTime = m.MessageTime };
                 s.MessageList.Add(tm);
@@ -465,9 +464,12 @@ namespace CompanyServer
             {
                 HashSet<string> deleted;
                 DeletedContacts.TryGetValue(userId, out deleted);
-                return Sessions.Where(s => Involves(s, userId)).GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
-                    .Where(s => s.TickTime > since && (deleted == null || !deleted.Contains(s.ClientID)))
-                    .OrderByDescending(s => s.LastTime).Take(100).Select(Contact).ToList();
+                var latest = Sessions.Where(s => Involves(s, userId)).GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last()).ToList();
+                // a contact deleted since the last poll comes once more with TickTime -1, which removes its card
+                var removed = latest.Where(s => since > 0 && deleted != null && deleted.Contains(s.ClientID) && Stamp("delete" + userId + "|" + s.ClientID) > since)
+                    .Select(s => { var c = Contact(s); c.TickTime = -1; return c; });
+                return latest.Where(s => s.TickTime > since && (deleted == null || !deleted.Contains(s.ClientID)))
+                    .OrderByDescending(s => s.LastTime).Take(100).Select(Contact).Concat(removed).ToList();
             }
         }
 

@@ -171,5 +171,39 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.Equal("U3", (string)back["UserID"]);
             Assert.Equal("UserReception", (string)back["Status"]);
         }
+
+        static void Menu(ContactCard card, string item)
+        {
+            Call(card, "CardMenu_ItemClicked", card.CardMenu, new ToolStripItemClickedEventArgs(card.CardMenu.Items.Cast<ToolStripItem>().First(i => i.Text == item)));
+        }
+
+        [Fact]
+        public void A_served_contact_is_pinned_and_a_finished_one_is_a_recent_contact_that_opens_its_history_and_is_deleted()
+        {
+            var form = Form();
+            Visit("o_ja_pin", "先别走");
+            Assert.True(WaitCard(Group(0), "o_ja_pin").Conversation.Accept());
+            var served = WaitCard(Group(1), "o_ja_pin");
+            Assert.Same(served.CardMenu, served.ContextMenuStrip);
+            Menu(served, "置顶");
+            Assert.True(served.IsTop);
+
+            // served and finished by agent1 between two polls (as from another seat): it arrives as a recent contact
+            lock (CompanyServer.Store.Lock)
+            {
+                var session = CompanyServer.Store.VisitorMessage("wxapp1", "o_ja_recent", "o_ja_recent", "", WeiXinModel.MsgTypeOption.text, "上次的订单");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", session.ID));
+                Assert.Null(CompanyServer.Store.AgentMessage("wxapp1", new WeiXinModel.ParamModel.WeiXinSendMessageParam { OpenID = "o_ja_recent", MsgType = WeiXinModel.MsgTypeOption.text, Content = "已经发货了", UserID = "U2" }, false));
+                Assert.Null(CompanyServer.Store.Close("U2", session.ID, "", CompanyServer.Store.Closed));
+            }
+            var recent = Field<ContactCardList>(form, "RecentContactCardList");
+            var card = WaitCard(recent, "o_ja_recent");
+            Assert.True(recent.InvokeContactCardClick("o_ja_recent"));
+            Assert.True(WaitFor(() => Transcript().Contains("上次的订单") && Transcript().Contains("已经发货了")), Transcript());
+
+            Assert.Same(card.CardMenu, card.ContextMenuStrip);
+            Menu(card, "删除此联系人");
+            Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_recent") == null), "deleted card");
+        }
     }
 }
