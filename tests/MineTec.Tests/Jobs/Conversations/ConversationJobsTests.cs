@@ -205,5 +205,28 @@ namespace MineTec.Tests.Jobs.Conversations
             Menu(card, "删除此联系人");
             Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_recent") == null), "deleted card");
         }
+
+        [Fact]
+        public void Commands_open_a_chat_window_for_a_live_visitor_and_a_history_window_for_a_past_one()
+        {
+            var form = Form();
+            Visit("o_ja_window", "单独开个窗口");
+            WaitCard(Group(0), "o_ja_window");
+            form.ExecuteCommand("OpenChatWindow", "o_ja_window");
+            var chat = Application.OpenForms.OfType<ChatForm>().Single(n => n.Conversation.ClientID == "o_ja_window");
+            Assert.True(WaitFor(() => Transcript().Contains("单独开个窗口")));
+
+            lock (CompanyServer.Store.Lock)
+            {
+                var session = CompanyServer.Store.VisitorMessage("wxapp1", "o_ja_past", "o_ja_past", "", WeiXinModel.MsgTypeOption.text, "以前问过的问题");
+                Assert.Null(CompanyServer.Store.Close("", session.ID, "", CompanyServer.Store.TimedOut));
+            }
+            form.ExecuteCommand("OpenHistoryChatWindow", "o_ja_past#wxapp1");
+            var container = Application.OpenForms.OfType<ChatFormContainer>().Single();
+            Assert.Contains(Field<List<ContactCardMini>>(container, "_miniCards"), n => n.Conversation.ClientID == "o_ja_past");
+            Assert.True(WaitFor(() => Transcript().Contains("以前问过的问题")), Transcript());
+            container.Close();
+            chat.Close();
+        }
     }
 }
