@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.HomeInfoBLL.Manage;
+using MineTec.HomeInfoModule;
+using MineTec.ShellBLL;
+using MineTec.Tests.Communication;
+using Xunit;
+
+namespace MineTec.Tests.Home
+{
+    /// <summary>
+    /// The home page signed in as agent1 (U2) against the company server stand-in, fed by packages that reach it
+    /// through ShellBllGlobal.GotCompanyPack as the poll hands them out.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class HomeFormTests : IClassFixture<SignedInAgentFixture>
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static HomeForm _form;
+
+        /// <summary>One home page for the run, as the host keeps one: each stays subscribed to the managers' events.</summary>
+        static HomeForm Open()
+        {
+            Assert.Equal("U2", ShellBllGlobal.User.UserID);
+            if (_form == null)
+            {
+                _form = new HomeForm();
+                _form.Show();
+            }
+            return _form;
+        }
+
+        /// <summary>Today's figures: 3 sessions of mine (U2) and 4 of a colleague (U3).</summary>
+        static void RaiseTodaysPack()
+        {
+            var pack = new CompanyPackeModel();
+            pack.UserSessionStatistics.Add(new UserSessionStatisticsRecord { UserID = "U2", EndReceptionCount = 3, TotalGuestCount = 2, TotalFirstCount = 1, EfficaciousCount = 2, PhoneCount = 1, MissCount = 2, TotalResponseTime = 30, TotalResponseCount = 3 });
+            pack.UserSessionStatistics.Add(new UserSessionStatisticsRecord { UserID = "U3", EndReceptionCount = 4, TotalGuestCount = 5, EfficaciousCount = 3, MissCount = 5 });
+            var subscribers = (MulticastDelegate)typeof(ShellBllGlobal).GetField("GotCompanyPack", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            foreach (ShellBllGlobal.GotCompanyPackEventHandler handler in subscribers.GetInvocationList())
+            {
+                handler(null, new CompanyPackEventArgs { CompanyPackeModel = pack });
+            }
+        }
+
+        /// <summary>The texts of one of the form's data rows (_drTotal, _drMine), once the UI thread has drawn them.</summary>
+        static string[] Row(HomeForm form, string field, Func<string[], bool> ready)
+        {
+            string[] texts = null;
+            var end = DateTime.Now.AddSeconds(15);
+            do
+            {
+                Application.DoEvents();
+                var row = typeof(HomeForm).GetField(field, Private).GetValue(form) as DZDataRow;
+                var cells = row == null ? null : typeof(DZDataRow).GetField("_cellList", Private).GetValue(row) as List<CellTemplate>;
+                texts = cells == null ? null : cells.Select(c => c.Text).ToArray();
+                if (texts != null && ready(texts)) break;
+                Thread.Sleep(20);
+            } while (DateTime.Now < end);
+            return texts;
+        }
+
+        /// <summary>A click as the mouse gives it (the DZButtons are not selectable, so PerformClick does nothing).</summary>
+        static void Click(HomeForm form, string name)
+        {
+            typeof(Control).GetMethod("OnClick", Private).Invoke(Find<Button>(form, name), new object[] { EventArgs.Empty });
+        }
+
+        static T Find<T>(HomeForm form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void CountersShowTheWholeCompanyAgainstTheSignedInAgent()
+        {
+            var form = Open();
+            RaiseTodaysPack();
+
+            // Sessions, visitors, first visits, valid sessions, phone numbers, phone rate.
+            Assert.Equal(new[] { "全部", "7", "8", "1", "5", "1", "14.29%" }, Row(form, "_drTotal", t => t[1] == "7"));
+            Assert.Equal(new[] { "我的", "3", "3", "1", "2", "1", "33.33%" }, Row(form, "_drMine", t => t[1] == "3"));
+            Assert.Equal("2", Find<Label>(form, "Lab_MissCount").Text);
+            Assert.Equal("10\"", Find<Label>(form, "Lab_RespondTime").Text);
+        }
+
+        [Fact]
+        public void YesterdayButtonShowsTheReportServicesFiguresAndTodayBringsThePackBack()
+        {
+            var form = Open();
+            RaiseTodaysPack();
+            Row(form, "_drTotal", t => t[1] == "7");
+
+            Click(form, "Btn_Yesterday");
+            // The stand-in holds no sessions from yesterday.
+            Assert.Equal("0", Row(form, "_drTotal", t => t[1] != "7")[1]);
+            Assert.Equal(0, HomeInfoManager.CreateInstance().GetYesterdayData().TotalRecord.SessionCount);
+            Assert.False(Find<Label>(form, "Lab_TotalSession").Visible);
+
+            Click(form, "Btn_Today");
+            Assert.Equal("7", Row(form, "_drTotal", t => t[1] == "7")[1]);
+        }
+    }
+}
