@@ -16,6 +16,7 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.ConfigModel;
 using MineTec.WeiXinModel.MaterialModel;
 using MineTec.WeiXinModel.MessageModel;
+using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.MessageModel.MassMessageModel;
 using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
 using MineTec.WeiXinModel.ParamModel;
@@ -157,7 +158,7 @@ namespace CompanyServer
             string key = StoreMedia(r.AppID, r.File, r.FileName, TypeOf(r.FileName));
             var ret = new UploadMediaReturn { Key = key, FilePath = "#ActionMediaUrl#" + key, Content = "" };
             if (TypeOf(r.FileName) == MaterialTypeOption.video)
-                ret.Content = new JObject { ["MediaID"] = key, ["Title"] = r.FileName, ["Description"] = "", ["MediaUrl"] = "#ActionMediaUrl#" + key }.ToString(Newtonsoft.Json.Formatting.None);
+                ret.Content = Wire.Enc(new VideoMessageTemplateModel { MediaID = Wire.Dec<GetMediaFileParam>(key).MediaID, Title = r.FileName, Description = "", VideoID = "#ActionMediaUrl#" + key, ThumbID = "#ActionMediaUrl#" + key });
             return Reply.Ok(ret);
         }
 

@@ -154,6 +154,8 @@ namespace CompanyServer
             if (user == null || !user.Status) return Reply.Fail(RequestResultCodeRefer.UserNameError, "用户名不存在");
             if (user.Password != p.Password) return Reply.Fail(RequestResultCodeRefer.PasswordError, "密码无效");
             var token = Store.Issue("C", user.UserID);
+            Store.Presence[user.UserID].AppName = p.AppName;
+            Store.Presence[user.UserID].OnlineTime = DateTime.Now;
             Store.SetPresence(user.UserID, p.UserOnlineStatus == UserOnlineStatusOption.Default ? UserOnlineStatusOption.OnLine : p.UserOnlineStatus, "");
             var result = new UserLoginResult
             {
