@@ -23,7 +23,17 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         /// AutoScroll could otherwise show.
         /// </summary>
         [DllImport("user32.dll", EntryPoint = "ShowScrollBar")]
-        private static extern bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow);
+        private static extern bool ShowScrollBarNative(IntPtr hWnd, int wBar, bool bShow);
+
+        /// <summary>
+        /// Where user32 is missing (Mono) the rows are narrowed to the visible width instead, so
+        /// no horizontal bar is needed.
+        /// </summary>
+        private static bool ShowScrollBar(IntPtr hWnd, int wBar, bool bShow)
+        {
+            try { return ShowScrollBarNative(hWnd, wBar, bShow); }
+            catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { return Utility.FitChildrenWidth(hWnd); }
+        }
 
         /// <summary>
         /// Copied into each container by AddItem, so it must be set before items are added; it also
@@ -263,6 +273,7 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         {
             Label l = new Label();
             l.Text = name;
+            l.Width = this.Width - 4;
             this.FlowPanel.Controls.Add(l);
         }
 
@@ -270,6 +281,7 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         {
             ComboBoxItemContainer container = new ComboBoxItemContainer(item);
             container.Height = ItemHeight;
+            container.Width = this.Width - 4;
             container.DisplayMember = DisplayMember;
             container.ItemClicked += new EventHandler<ComboBoxItemClickedEventArgs>(ItemContainer_ItemClicked);
             container.CheckedChanged += new EventHandler(Container_CheckedChanged);
