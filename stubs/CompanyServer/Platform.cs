@@ -342,7 +342,7 @@ namespace CompanyServer
             On("S", "sim/close", r =>
             {
                 var s = Store.OpenSession(r["appId"] != "" ? r["appId"] : Store.Data.Accounts[0].AppID, r["openId"]);
-                return s == null ? new Reply { Status = 404, RawText = "no open session" } : Sim(Store.Close("", s.ID, "访客已离开", Store.TimedOut) ?? "closed");
+                return s == null ? new Reply { Status = 404, RawText = "no open session" } : Sim(new Dictionary<string, string> { { "SessionID", s.ID }, { "Status", Store.Close("", s.ID, "访客已离开", Store.TimedOut) ?? s.SessionStatus.ToString() } });
             });
             // GET /sim/state: sessions and presence
             On("S", "sim/state", r => Sim(new

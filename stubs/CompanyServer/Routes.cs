@@ -266,28 +266,19 @@ namespace CompanyServer
             return Reply.Ok();
         }
 
-        /// <summary>Followers who wrote and were never answered, in closed sessions: the leave-message list.</summary>
         static Reply GetLeaveMessage(Req r)
         {
             string who = r.Content;
             var users = who == "all" ? null : who == "" ? new List<string> { r.UserID } : who.Split(',').ToList();
-            HashSet<string> deleted;
-            Store.DeletedContacts.TryGetValue(r.UserID + "#leave", out deleted);
-            var list = Store.Sessions.Where(s => !Store.IsOpen(s) && s.ReceiveMessageCount > 0 && s.SendMessageCount == 0)
-                .Where(s => users == null || users.Contains(s.UserID) || s.UserID == "")
-                .Where(s => deleted == null || !deleted.Contains(s.ClientID))
-                .GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
-                .Select(s => { var c = Store.Contact(s); c.SessionStatus = Store.LeftMessage; return c; }).ToList();
-            return Reply.Ok(list);
+            return Reply.Ok(Store.LeaveMessages(r.UserID, users, 0));
         }
 
         static Reply DeleteContact(Req r, string clientId)
         {
-            string key = r.Path.EndsWith("leavemessage") ? r.UserID + "#leave" : r.UserID;
-            HashSet<string> set;
-            if (!Store.DeletedContacts.TryGetValue(key, out set)) Store.DeletedContacts[key] = set = new HashSet<string>();
-            if (clientId == "all") foreach (var s in Store.Sessions) set.Add(s.ClientID);
-            else set.Add(clientId);
+            bool leave = r.Path.EndsWith("leavemessage");
+            var list = leave ? Store.LeaveMessages(r.UserID, null, 0) : Store.RecentContacts(r.UserID);
+            foreach (var c in list.Where(c => clientId == "all" || c.GuestID == clientId))
+                Store.Forget(r.UserID, c, leave);
             return Reply.Ok();
         }
     }

@@ -88,6 +88,8 @@ namespace CompanyServer
         public static Dictionary<string, CacheUserParam> Presence = new Dictionary<string, CacheUserParam>();
         public static Dictionary<string, Media> MediaFiles = new Dictionary<string, Media>();
         public static Dictionary<string, HashSet<string>> DeletedContacts = new Dictionary<string, HashSet<string>>();
+        // contacts a user removed, sent once in the pack with a negative TickTime (the client's sign for "remove")
+        public static List<KeyValuePair<string, RecentContactInfo>> Removals = new List<KeyValuePair<string, RecentContactInfo>>();
         public static List<UpdateInformParam> Informs = new List<UpdateInformParam>();
         public static List<BroadcastMessageInFo> Broadcasts = new List<BroadcastMessageInFo>();
         public static List<AutoInviteGuestTaskInFo> InviteTasks = new List<AutoInviteGuestTaskInFo>();
@@ -115,7 +117,7 @@ namespace CompanyServer
         public static void Load(string json)
         {
             Data = Wire.Dec<Seed>(json);
-            Followers.Clear(); Sessions.Clear(); Tokens.Clear(); Presence.Clear(); MediaFiles.Clear(); DeletedContacts.Clear();
+            Followers.Clear(); Sessions.Clear(); Tokens.Clear(); Presence.Clear(); MediaFiles.Clear(); DeletedContacts.Clear(); Removals.Clear();
             Informs.Clear(); Broadcasts.Clear(); InviteTasks.Clear(); Stamps.Clear();
             foreach (var kv in Data.Followers ?? new Dictionary<string, List<WeiXinClientInFo>>())
                 foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = f });
@@ -439,8 +441,16 @@ namespace CompanyServer
 
         public static bool Involves(CompanySessionParam s, string userId)
         {
-            return s.UserID == userId || s.FromUserID == userId || (s.TeamUserIDList ?? "").Split(',').Contains(userId)
-                || s.MessageList.Any(m => m.MsgActionType == AgentAction && m.MessageContent.Contains("\"" + userId + "\""));
+            return Agents(s).Split(',').Contains(userId);
+        }
+
+        /// <summary>The agents who took part in a session, as a comma-separated list.</summary>
+        static string Agents(CompanySessionParam s)
+        {
+            var ids = new List<string> { s.UserID, s.FromUserID };
+            ids.AddRange((s.TeamUserIDList ?? "").Split(','));
+            ids.AddRange(Messages(s).Where(m => m.ActionType == AgentSend).Select(m => m.UserID));
+            return string.Join(",", ids.Where(i => !string.IsNullOrEmpty(i)).Distinct());
         }
 
         public static RecentContactInfo Contact(CompanySessionParam s)
@@ -450,11 +460,18 @@ namespace CompanyServer
             string lastText = last == null ? "" : Wire.Dec<WeiXinHistoryMessageInFo>(last.MessageContent).Content;
             return new RecentContactInfo
             {
-                GuestID = s.ClientID, AppID = s.AppID, UserID = s.UserID, UserIDList = s.TeamUserIDList, Name = f != null && !string.IsNullOrEmpty(f.Info.Remark) ? f.Info.Remark : s.ClientName,
-                Remark = f == null ? "" : f.Info.Remark, TagID = s.SessionTagID, HeadImgUrl = s.ClientHeadImgUrl, SessionID = s.ID, LastMessage = lastText,
+                GuestID = s.ClientID, AppID = s.AppID, UserID = s.UserID, UserIDList = Agents(s), Name = f != null && !string.IsNullOrEmpty(f.Info.Remark) ? f.Info.Remark : s.ClientName,
+                Remark = f == null ? "" : f.Info.Remark ?? "", TagID = s.SessionTagID, HeadImgUrl = s.ClientHeadImgUrl, SessionID = s.ID, LastMessage = lastText,
                 ReceiveMessageCount = s.ReceiveMessageCount, SendMessageCount = s.SendMessageCount, SessionTotal = s.SessionTotal, Status = true,
-                LastTime = s.LastTime, SessionStatus = s.SessionStatus, NotResponseMessageCount = s.NotResponseCount, TeamUserIDList = s.TeamUserIDList
+                LastTime = s.LastTime, SessionStatus = s.SessionStatus, NotResponseMessageCount = s.NotResponseCount, TeamUserIDList = s.TeamUserIDList ?? "",
+                TickTime = s.TickTime
             };
+        }
+
+        static bool Hidden(string key, string clientId)
+        {
+            HashSet<string> set;
+            return DeletedContacts.TryGetValue(key, out set) && set.Contains(clientId);
         }
 
         /// <summary>A user's recent contacts: the latest session with each follower the user took part in.</summary>
@@ -462,11 +479,39 @@ namespace CompanyServer
         {
             lock (Lock)
             {
-                HashSet<string> deleted;
-                DeletedContacts.TryGetValue(userId, out deleted);
                 return Sessions.Where(s => Involves(s, userId)).GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
-                    .Where(s => s.TickTime > since && (deleted == null || !deleted.Contains(s.ClientID)))
+                    .Where(s => s.TickTime > since && !Hidden(userId, s.ClientID))
                     .OrderByDescending(s => s.LastTime).Take(100).Select(Contact).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Followers who wrote and were never answered, in a session now closed with no later one open: the leave-message
+        /// list, of the given agents (null = all) and the unassigned ones.
+        /// </summary>
+        public static List<RecentContactInfo> LeaveMessages(string viewer, List<string> users, long since)
+        {
+            lock (Lock)
+            {
+                return Sessions.GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
+                    .Where(s => !IsOpen(s) && s.ReceiveMessageCount > 0 && s.SendMessageCount == 0 && s.TickTime > since)
+                    .Where(s => users == null || s.UserID == "" || users.Contains(s.UserID))
+                    .Where(s => !Hidden(viewer + "#leave", s.ClientID))
+                    .Select(s => { var c = Contact(s); c.SessionStatus = LeftMessage; c.NotResponseMessageCount = Math.Max(1, s.NotResponseCount); return c; }).ToList();
+            }
+        }
+
+        /// <summary>Hides a contact from a user's recent (or leave-message) list until the follower writes again.</summary>
+        public static void Forget(string userId, RecentContactInfo c, bool leave)
+        {
+            lock (Lock)
+            {
+                string key = leave ? userId + "#leave" : userId;
+                HashSet<string> set;
+                if (!DeletedContacts.TryGetValue(key, out set)) DeletedContacts[key] = set = new HashSet<string>();
+                set.Add(c.GuestID);
+                c.TickTime = -NextTick();
+                Removals.Add(new KeyValuePair<string, RecentContactInfo>(userId, c));
             }
         }
 
@@ -480,7 +525,12 @@ namespace CompanyServer
                 foreach (var s in Sessions.Where(s => since == 0 ? IsOpen(s) : s.TickTime > since))
                     pack.SessionList.Add(Copy(s, since));
                 pack.UserList = Presence.Values.Where(p => p.TickTime > since).ToList();
-                pack.RecentContactList = since == 0 ? new List<RecentContactInfo>() : RecentContacts(userId, since);
+                if (since > 0)
+                {
+                    pack.RecentContactList = RecentContacts(userId, since);
+                    pack.RecentContactList.AddRange(LeaveMessages(userId, new List<string> { userId }, since));
+                    pack.RecentContactList.AddRange(Removals.Where(x => x.Key == userId && -x.Value.TickTime > since).Select(x => x.Value));
+                }
                 pack.InformList = Informs.Where(i => i.TickTime > since).ToList();
                 pack.BroadcastMessageList = Broadcasts.Where(b => b.CreateTime.Ticks > since).ToList();
                 pack.AutoInviteGuestList = InviteTasks.Where(t => Stamp("task" + t.ID) > since).ToList();
