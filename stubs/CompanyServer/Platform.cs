@@ -56,8 +56,8 @@ namespace CompanyServer
                 var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
                 var to = Store.Followers.Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
                 m.TotalCount = to.Count; m.SentCount = to.Count; m.StartTime = m.EndTime = DateTime.Now;
-                weiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
-                weiXinMass.Add(m);
+                Store.WeiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
+                Store.WeiXinMass.Add(m);
                 return Reply.Ok();
             });
 

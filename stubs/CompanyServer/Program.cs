@@ -243,11 +243,17 @@ namespace CompanyServer
         public static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
-            string seed = args.Length > 1 ? args[1] : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
-            Start(port, seed);
+            if (args.Length > 1) Start(port, args[1]);
+            else Start(port);
             Console.WriteLine("CompanyServer listening on " + BaseUrl + " (company " + Store.Company.Code + ")");
             Thread.Sleep(Timeout.Infinite);
             return 0;
+        }
+
+        /// <summary>Serves with the seed.json beside the program.</summary>
+        public static HttpListener Start(int port)
+        {
+            return Start(port, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
         }
 
         /// <summary>Seeds the state from the data file and serves on 127.0.0.1:port until the listener is stopped.</summary>

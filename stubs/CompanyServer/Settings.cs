@@ -27,10 +27,6 @@ namespace CompanyServer
 {
     public static partial class Routes
     {
-        static List<CustomMassTaskInFo> massTasks = new List<CustomMassTaskInFo>();
-        static List<CustomWeiXinMassMessageInFo> weiXinMass = new List<CustomWeiXinMassMessageInFo>();
-        static List<AutoMassTaskInfo> autoMass = new List<AutoMassTaskInfo>();
-
         /// <summary>Replaces a whole list from the request content and tells clients it changed.</summary>
         static Reply ReplaceAll<T>(Req r, Action<List<T>> set, string model) where T : class, new()
         {
@@ -140,26 +136,26 @@ namespace CompanyServer
             On("C", "api/custommassdataapi/paging", r =>
             {
                 var p = Wire.Dec<PagingParam>(r.Content);
-                return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(massTasks), p.PageIndex, p.PageSize));
+                return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(Store.MassTasks), p.PageIndex, p.PageSize));
             });
             On("C", "api/custommassdataapi/add", r =>
             {
                 var t = Wire.Dec<CustomMassTaskInFo>(r.Content);
                 t.ID = Id(t.ID);
-                massTasks.RemoveAll(x => x.ID == t.ID);
-                massTasks.Add(t);
+                Store.MassTasks.RemoveAll(x => x.ID == t.ID);
+                Store.MassTasks.Add(t);
                 return Reply.Ok(t);
             });
-            On("C", "api/custommassdataapi/getweixinmass", r => Reply.Ok(weiXinMass.Where(m => m.MassID == r["MassID"]).ToList()));
-            On("C", "api/custommassdataapi/addweixinmass", r => { var l = Wire.Dec<List<CustomWeiXinMassMessageInFo>>(r.Content); weiXinMass.AddRange(l); return Reply.Ok(l); });
+            On("C", "api/custommassdataapi/getweixinmass", r => Reply.Ok(Store.WeiXinMass.Where(m => m.MassID == r["MassID"]).ToList()));
+            On("C", "api/custommassdataapi/addweixinmass", r => { var l = Wire.Dec<List<CustomWeiXinMassMessageInFo>>(r.Content); Store.WeiXinMass.AddRange(l); return Reply.Ok(l); });
             On("C", "api/custommassdataapi/setweixinmass", r =>
             {
                 var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
-                weiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
-                weiXinMass.Add(m);
+                Store.WeiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
+                Store.WeiXinMass.Add(m);
                 return Reply.Ok();
             });
-            On("C", "api/custommassdataapi/getmasstask", r => Reply.Ok(autoMass));
+            On("C", "api/custommassdataapi/getmasstask", r => Reply.Ok(Store.AutoMass));
             On("C", "api/custommassdataapi/setmasstask", r =>
             {
                 string c = r.Content.TrimStart();
@@ -167,8 +163,8 @@ namespace CompanyServer
                 foreach (var t in list)
                 {
                     t.ID = Id(t.ID);
-                    autoMass.RemoveAll(x => x.ID == t.ID);
-                    if (r["TickTime"] != "-1") autoMass.Add(t);
+                    Store.AutoMass.RemoveAll(x => x.ID == t.ID);
+                    if (r["TickTime"] != "-1") Store.AutoMass.Add(t);
                 }
                 return Reply.Ok();
             });

@@ -93,6 +93,9 @@ namespace CompanyServer
         public static List<UpdateInformParam> Informs = new List<UpdateInformParam>();
         public static List<BroadcastMessageInFo> Broadcasts = new List<BroadcastMessageInFo>();
         public static List<AutoInviteGuestTaskInFo> InviteTasks = new List<AutoInviteGuestTaskInFo>();
+        public static List<CustomMassTaskInFo> MassTasks = new List<CustomMassTaskInFo>();
+        public static List<CustomWeiXinMassMessageInFo> WeiXinMass = new List<CustomWeiXinMassMessageInFo>();
+        public static List<AutoMassTaskInfo> AutoMass = new List<AutoMassTaskInfo>();
         public static Dictionary<string, long> Stamps = new Dictionary<string, long>();
         static long tick;
         static int nextId = 1000;
@@ -119,6 +122,7 @@ namespace CompanyServer
             Data = Wire.Dec<Seed>(json);
             Followers.Clear(); Sessions.Clear(); Tokens.Clear(); Presence.Clear(); MediaFiles.Clear(); DeletedContacts.Clear(); Removals.Clear();
             Informs.Clear(); Broadcasts.Clear(); InviteTasks.Clear(); Stamps.Clear();
+            MassTasks.Clear(); WeiXinMass.Clear(); AutoMass.Clear();
             foreach (var kv in Data.Followers ?? new Dictionary<string, List<WeiXinClientInFo>>())
                 foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = f });
             foreach (var u in Data.Users)
@@ -538,6 +542,13 @@ namespace CompanyServer
                 pack.TotalFirstCount = Sessions.Count(s => IsOpen(s) && s.IsFirst);
                 pack.GuestTotal = Followers.Count;
                 pack.UserSessionStatistics = Statistics(DateTime.Today, DateTime.Today.AddDays(1));
+                pack.AppSessionStatisticsList = Sessions.Where(s => s.StartTime >= DateTime.Today).GroupBy(s => s.AppID + "|" + s.StartTime.Hour).Select(g => new AppSessionStatisticsRecord
+                {
+                    TickTime = tick, AppID = g.First().AppID, Hour = g.First().StartTime.Hour, Day = int.Parse(DateTime.Today.ToString("yyyyMMdd")), SourceKey = "", SourceRemark = "",
+                    StartTime = DateTime.Today.AddHours(g.First().StartTime.Hour), EndTime = DateTime.Today.AddHours(g.First().StartTime.Hour + 1),
+                    TotalGuestCount = g.Select(s => s.ClientID).Distinct().Count(), TotalFirstCount = g.Count(s => s.IsFirst),
+                    MissGuestCount = g.Count(s => !IsOpen(s) && s.SendMessageCount == 0), EfficaciousGuestCount = g.Count(s => s.SendMessageCount > 0 && s.ReceiveMessageCount > 0)
+                }).ToList();
                 return pack;
             }
         }
