@@ -146,7 +146,7 @@ namespace CompanyServer
 
         public static string UnAes(string s)
         {
-            try { return SecretKeyCoding.AES.Decrypt(s.Replace(' ', '+')) ?? ""; } catch { return ""; }
+            try { string plain = SecretKeyCoding.AES.Decrypt(s.Replace(' ', '+')) ?? ""; return Plausible(plain) ? plain : ""; } catch { return ""; }
         }
 
         /// <summary>Fills req.Fields from the body: form, JSON, percent-encoded, base64, or AES.</summary>
@@ -193,7 +193,7 @@ namespace CompanyServer
                 }
                 catch { }
                 string plain = UnAes(s);
-                if (Plausible(plain)) { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
+                if (plain != "") { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
                 try { plain = s.ToDecode(CodingTypeOption.Rc4); } catch { plain = ""; }
                 if (Plausible(plain) && (plain.StartsWith("{") || plain.StartsWith("%"))) { req.Rc4 = true; ReadBody(req, plain, depth + 1); return; }
             }
