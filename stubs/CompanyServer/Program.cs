@@ -36,6 +36,7 @@ namespace CompanyServer
         public string FileName = "";
         public TokenInfo Auth;
         public bool Rc4;                   // the body came RC4-coded: the reply goes back the same way
+        public bool IsForm;                // sent as application/x-www-form-urlencoded
 
         public string this[string key]
         {
@@ -175,7 +176,9 @@ namespace CompanyServer
                 return;
             }
             string[] parts = s.Split('&');
-            if (parts.Length > 1 && parts.All(p => FormPart.IsMatch(p)))
+            // one field alone counts as a form only when so declared and not base64 padding ("…=" / "…==")
+            bool single = req.IsForm && depth == 0 && !s.EndsWith("=");
+            if ((parts.Length > 1 || single) && parts.All(p => FormPart.IsMatch(p)))
             {
                 foreach (string p in parts)
                 {
@@ -342,6 +345,7 @@ namespace CompanyServer
                 byte[] data;
                 using (var ms = new MemoryStream()) { http.InputStream.CopyTo(ms); data = ms.ToArray(); }
                 string ct = http.ContentType ?? "";
+                req.IsForm = ct.Contains("form-urlencoded");
                 req.Body = Encoding.UTF8.GetString(data);
                 if (ct.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase)) Wire.ReadMultipart(req, data, ct);
                 else if (req.Base == "S" && !req.Body.TrimStart().StartsWith("{") || req.Path.Contains("upload") && !ct.Contains("form-urlencoded"))
