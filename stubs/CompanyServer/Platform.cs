@@ -273,8 +273,8 @@ namespace CompanyServer
                     .Where(s => string.IsNullOrEmpty(p.ClientID) || s.ClientID == p.ClientID)
                     .Where(s => string.IsNullOrEmpty(p.TagID) || (s.SessionTagID ?? "").Split(',').Contains(p.TagID))
                     .Where(s => string.IsNullOrEmpty(p.DoingUserIDList) || p.DoingUserIDList.Split(',').Contains(s.UserID) || p.DoingUserIDList.Split(',').Contains(s.FromUserID))
-                    .Where(s => string.IsNullOrEmpty(p.ClientName) || (s.ClientName ?? "").Contains(p.ClientName))
-                    .Where(s => string.IsNullOrEmpty(p.SearchStr) || (s.ClientName + "|" + s.SessionRemark + "|" + string.Join("|", Store.Messages(s).Select(m => m.Content))).Contains(p.SearchStr))
+                    .Where(s => string.IsNullOrEmpty(p.ClientName) || Text(s).Contains(p.ClientName))
+                    .Where(s => string.IsNullOrEmpty(p.SearchStr) || Text(s).Contains(p.SearchStr))
                     .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
                     .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
                     .OrderByDescending(s => s.StartTime).Select(s => History(s, false));
@@ -293,6 +293,12 @@ namespace CompanyServer
                 var to = Day(r.Content, "EndDay", from).AddDays(1);
                 return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
+        }
+
+        /// <summary>What a history keyword is looked for in: the follower's name, the remark and the messages.</summary>
+        static string Text(CompanySessionParam s)
+        {
+            return s.ClientName + "|" + s.SessionRemark + "|" + string.Join("|", Store.Messages(s).Select(m => m.Content));
         }
 
         static DateTime Day(string filter, string field, DateTime fallback)
