@@ -5,8 +5,15 @@
  * messaging-platform web API of each account DomainCode at "/wx/<DomainCode>/". State is kept in
  * memory, seeded from seed.json beside the program. Requests and replies go through the project's
  * own codec (WeldeRio.Utility.ConvertEntity, SecretKeyCoding) and model classes.
- * "/sim/..." plays a follower: send a visitor message into an account, read what agents sent back.
- * Usage: mono CompanyServer.exe [port] [seed.json]
+ * Usage: mono CompanyServer.exe [port] [seed.json]   (port 8080 and the seed.json beside the program by default)
+ * The seed: company "test" on trial (Probation, no bought functions); users admin/admin123 (admin), agent1/agent123,
+ * agent2/agent223; accounts wxapp1 (DomainCode WX-1) and wxapp2 (WX-2).
+ * Playing a follower (plain JSON, no token):
+ *   POST /sim/message?appId=wxapp1&openId=o_x&nickName=X&content=hi   (or a JSON body with those fields; msgType=image
+ *        with the image as the body, raw or multipart) -> {SessionID, Status, UserID}
+ *   GET  /sim/outbox?appId=wxapp1&openId=o_x[&since=<tick>]  -> what agents sent to that follower
+ *   POST /sim/close?appId=wxapp1&openId=o_x                  -> the follower leaves (the session times out)
+ *   GET  /sim/state                                           -> sessions and presence
  */
 using System;
 using System.Collections.Generic;
