@@ -13,7 +13,6 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.MessageModel.ReceiveMessageModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.QrcodeModel;
-using MineTec.WeiXinModel.UserModel;
 using MineTec.CompanyModel;
 using MineTec.ShellBLL;
 using System.Drawing;
@@ -39,7 +38,7 @@ namespace MineTec.CommunicationBLL.Manage
                 switch (Message.MsgType)
                 {
                     //文本
-                    case MsgTypeOption.Text:
+                    case MsgTypeOption.text:
                         {
                             string msgStr = "";
                             if (isSendMsg)
@@ -106,7 +105,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //图片
-                    case MsgTypeOption.Image:
+                    case MsgTypeOption.image:
                         {
                             string filePath = MediaMsgManager.GetLocalFile(AppID, ClientID, Message.Content);
                             if (!string.IsNullOrEmpty(filePath))
@@ -199,7 +198,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //声音
-                    case MsgTypeOption.Voice:
+                    case MsgTypeOption.voice:
                         {
 
                             string play_pic_href = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
@@ -211,7 +210,7 @@ namespace MineTec.CommunicationBLL.Manage
                             string span = string.Empty;
                             if (!String.IsNullOrEmpty(voice_recognition))
                             {
-                                if (Message.ActionType == ActionTypeOption.ClientInvite || Message.ActionType == ActionTypeOption.ClientAgentInvite)
+                                if (Message.ActionType == ActionTypeOption.AutoInviteGuestMessage || Message.ActionType == ActionTypeOption.CoerceInviteGuestMessage)
                                 {
                                     span = "<span style='margin-left:15px;'>" + voice_recognition + "</span>";
                                 }
@@ -236,7 +235,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                             MediaMsgManager.GetLocalFile(AppID, ClientID, voiceId);
                             string link_voice = "<a href =\"" + Message.ID + ".voice\"><img id =\"" + Message.ID + "\" src=\"" + play_pic_href + "\"/></a>";
-                            string voiceDivClass = Message.ActionType == ActionTypeOption.ClientInvite || Message.ActionType == ActionTypeOption.ClientAgentInvite ? "audioDiv" : "audioDiv_right";
+                            string voiceDivClass = Message.ActionType == ActionTypeOption.AutoInviteGuestMessage || Message.ActionType == ActionTypeOption.CoerceInviteGuestMessage ? "audioDiv" : "audioDiv_right";
                             if (isSendMsg)
                             {
                                 if (noTip)
@@ -264,15 +263,15 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //视频小视频
-                    case MsgTypeOption.Video:
-                    case MsgTypeOption.ShortVideo:
+                    case MsgTypeOption.video:
+                    case MsgTypeOption.shortvideo:
                         {
                             string ThumbID = string.Empty;
                             string thumb_path = string.Empty;
                             string play_pic = AppDomain.CurrentDomain.BaseDirectory + @"img\videoplay.png";
-                            if (Message.ActionType == ActionTypeOption.PushMaterialMsg
-                                || Message.ActionType == ActionTypeOption.TemplateMsg
-                                || Message.ActionType == ActionTypeOption.SendTextAndImageAndArtical)
+                            if (Message.ActionType == ActionTypeOption.CustomMassMessage
+                                || Message.ActionType == ActionTypeOption.InformMessage
+                                || Message.ActionType == ActionTypeOption.SendMessage)
                             {
                                 if (Message.ResultCode == "BroadcastHost")
                                 {
@@ -359,7 +358,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //位置
-                    case MsgTypeOption.Location:
+                    case MsgTypeOption.location:
                         {
                             ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                             string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStatuicMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "500", "240");
@@ -378,24 +377,8 @@ namespace MineTec.CommunicationBLL.Manage
                             sb_html.Append(MapMedia);
                             break;
                         }
-                    case MsgTypeOption.SendLocation:
-                        {
-
-                            ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
-                            if (string.IsNullOrEmpty(wxLocation.Label))
-                            {
-                                wxLocation.Label = "未能识别访客具体位置";
-                            }
-                            string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStatuicMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "400", "240");
-
-                            string label = WebUtility.HtmlEncode(wxLocation.Label);
-                            string href = WebUtility.HtmlEncode(wxLocation.Longitude + "&" + wxLocation.Latitude + "&") + label;
-                            string Media = "<div class=\"sysText\" style='margin:0'><p class=\"sysText\">自动获取&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p><p class='dialogueCont' style='margin-top:0'><a href=\"" + href + ".location\"><img style=\"margin-top:4px;border:1px solid #ccc;width:200px;height:120px\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" class=\"maxWidthImg\" src =\"" + location_url + "\";/></a><span class=\"receTitle\" style=\"background:#000;color:#e9ebe9;opacity:0.7;filter:alpha(opacity=70);width:202px;display:block;overflow:hidden;margin-top:-27px;padding:5px;white-space:nowrap;text-overflow:ellipsis;\">" + label + "</span></p></div><div style='clear:both;'></div>";
-                            sb_html.Append(Media);
-                            break;
-                        }
                     //链接
-                    case MsgTypeOption.Link:
+                    case MsgTypeOption.link:
                         {
                             string link_picHref = AppDomain.CurrentDomain.BaseDirectory + @"img\link_article.png";
                             ReceiveLinkMessageRecordModel linkMsg = new ReceiveLinkMessageRecordModel();
@@ -405,34 +388,21 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //文件
-                    case MsgTypeOption.File:
+                    case MsgTypeOption.file:
                         {
                             string fileMedia = MsgHtmlConverter.ConvertFile(Message.Content, Message.MessageTime, noTip);
                             sb_html.Append(fileMedia);
                             break;
                         }
                     //文章
-                    case MsgTypeOption.Article:
+                    case MsgTypeOption.news:
                         {
                             string newsMedia = MsgHtmlConverter.ConvertArticle(Message.Content, Message.MessageTime, noTip);
                             sb_html.Append(newsMedia);
                             break;
                         }
                     //发送图文
-                    case MsgTypeOption.SendNews:
-                        {
-                            ArticleWebMessageTemplateModel wxTemplateMessage = new ArticleWebMessageTemplateModel();
-                            wxTemplateMessage.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-                            string Title = MsgHtmlConverter.HtmlConvert(wxTemplateMessage.Title);
-                            string ThumbUrl = wxTemplateMessage.ThumbUrl;
-                            string Description = MsgHtmlConverter.HtmlConvert(wxTemplateMessage.Description);
-                            string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                            string SourceUrl = wxTemplateMessage.SourceUrl;
-                            string ArticleMedia = "<div class='dialogueCont' style=\"font-size:12px;background:#fff;border:1px solid #ebebeb;width:200px;height:75px;overflow:hidden;padding:4px 8px\"><p style='font-size:12px;color:#111111;margin-bottom:2px;width:190px;overflow:hidden;text-overflow: ellipsis;white-space: nowrap;'>" + Title + "</p><a id=\"Article\" style=\"text-decoration:none;\" href=\"" + SourceUrl + "\"><img style=\"width:40px;height:40px\" src=\"" + ThumbUrl + "\"/></a><div style=\"word-wrap:break-word;word-break:break-all;width:155px;height:40px;overflow:hidden;margin-top:-40px;margin-left:45px;color:#b6b6b6;line-height:13px;\">" + Description + "</div></div>";
-                            sb_html.Append(ArticleMedia);
-                            break;
-                        }
-                    case MsgTypeOption.AgentSendNews:
+                    case MsgTypeOption.mpnews:
                         {
                             ArticleWebMessageTemplateModel wxTemplateMessage = new ArticleWebMessageTemplateModel();
                             wxTemplateMessage.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -446,94 +416,25 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //访客发起对话
-                    case MsgTypeOption.Invite:
+                    case MsgTypeOption.EnterSession:
                         {
                             string StartSession = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客进入对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(StartSession);
                             break;
                         }
                     //访客发起结束对话
-                    case MsgTypeOption.Quit:
+                    case MsgTypeOption.LeaveSession:
                         {
                             string EndSession = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客离开对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(EndSession);
                             break;
                         }
                     //二维码
-                    case MsgTypeOption.QRCode:
-                        {
-                            ArticleWebMessageTemplateModel QRCodeModel = new ArticleWebMessageTemplateModel();
-                            QRCodeModel.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-                            if (string.IsNullOrEmpty(QRCodeModel.Keyword))
-                            {
-                                QRCodeModel.Remark = "由文章[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Title + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("C_") == 0)
-                            {
-                                QRCodeModel.Remark = "由监控[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("L_") == 0)
-                            {
-                                QRCodeModel.Remark = "由外链[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-                            else if (QRCodeModel.Keyword.ToUpper().IndexOf("Q_") == 0)
-                            {
-                                QRCodeModel.Remark = "由二维码[<a href='" + QRCodeModel.SourceUrl + "'>" + QRCodeModel.Remark + "</a>]发起";
-                            }
-
-                            string QRCodeMedia = string.Empty;
-                            if (string.IsNullOrEmpty(QRCodeModel.RelationID))
-                            {
-                                if (!String.IsNullOrEmpty(QRCodeModel.Title) && !String.IsNullOrEmpty(QRCodeModel.SourceUrl))
-                                {
-                                    string Title = MsgHtmlConverter.HtmlConvert(QRCodeModel.Title);
-                                    string ThumbUrl = QRCodeModel.ThumbUrl;
-                                    string Description = MsgHtmlConverter.HtmlConvert(QRCodeModel.Description);
-                                    string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                                    string SourceUrl = QRCodeModel.SourceUrl;
-                                    string sourceType = getWebSorcekeyword(QRCodeModel.Keyword);
-
-                                    QRCodeMedia += "<div style='text-align:center;margin:10px;'>" +
-                                                    "<div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'>" +
-                                                    "<img src='" + ThumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/>" +
-                                                    "<div style='overflow-x:auto;width:185px;margin-top:-8px;'>" +
-                                                    "<p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0}", sourceType) + "</p>" +
-                                                    "<a href='" + SourceUrl + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + Title + "</p></a>" +
-                                                    "<p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + messageTime + "</p>" +
-                                                    "</div>" +
-                                                    "</div>";
-                                }
-                            }
-                            else
-                            {
-                                WeiXinClientInFo weiXinClient = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(QRCodeModel.RelationID, AppID, false);
-                                if (weiXinClient != null)
-                                {
-                                    string ThumbUrl = weiXinClient.HeadImgUrl + "/64";
-                                    string NiceName = weiXinClient.NickName;
-                                    string messageTime = Message.MessageTime.ToString("HH:mm:ss");
-                                    string SourceUrl = QRCodeModel.SourceUrl;
-                                    string Title = MsgHtmlConverter.HtmlConvert(QRCodeModel.Title);
-                                    string Description = MsgHtmlConverter.HtmlConvert(QRCodeModel.Description);
-                                    QRCodeMedia += "<div style='text-align:center;margin:10px;'>" +
-                                                    "<div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'>" +
-                                                    "<img src='" + ThumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/>" +
-                                                    "<div style='overflow-x:auto;width:185px;margin-top:-8px;'>" +
-                                                    "<p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0} 转载", NiceName) + "</p>" +
-                                                    "<a href='" + SourceUrl + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + Title + "</p></a>" +
-                                                    "<p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + messageTime + "</p>" +
-                                                    "</div>" +
-                                                    "</div>";
-                                }
-                            }
-                            sb_html.Append(QRCodeMedia);
-                            break;
-                        }
                     //扫码关注/扫码进入
-                    case MsgTypeOption.Subscribe:
-                    case MsgTypeOption.Scan:
+                    case MsgTypeOption.SubscribeEvent:
+                    case MsgTypeOption.ScanEvent:
                         {
-                            string scanMedia = Message.MsgType == MsgTypeOption.Subscribe ? "扫码关注：" : "扫码进入：";
+                            string scanMedia = Message.MsgType == MsgTypeOption.SubscribeEvent ? "扫码关注：" : "扫码进入：";
                             string qrcodeKind = "渠道二维码：";
                             string qrcodeTitle = "";
                             string qrcodeHref = "";
@@ -571,9 +472,9 @@ namespace MineTec.CommunicationBLL.Manage
                                     string qrcodeImg = AppDomain.CurrentDomain.BaseDirectory + @"img\defaultQRCode.png";
                                     qrcodeImg = new Uri(qrcodeImg).ToString();
                                     qrcodeTitle = qrcodeModel.Title;
-                                    string perpetual = qrcodeModel.QrcodeType == QrcodeTypeOption.Perpetual ? ".perpetual" : "";
+                                    string perpetual = qrcodeModel.QrcodeType == QrcodeTypeOption.QR_LIMIT_SCENE ? ".perpetual" : "";
                                     qrcodeHref = qrcodeModel.QrcodeID + perpetual;
-                                    qrcodeKind = qrcodeModel.RelationType == QrcodeRelationTypeOption.Channel ? "渠道二维码：" : "粉丝二维码：";
+                                    qrcodeKind = qrcodeModel.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
                                     if (qrcodeTitle.Contains("[扫码]未知"))
                                     {
                                         qrcodeKind = "未知二维码 : ";
@@ -625,28 +526,28 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //取消关注
-                    case MsgTypeOption.Unsubscribe:
+                    case MsgTypeOption.UnSubscribeEvent:
                         {
                             string unsubscribeMedia = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:red;\">访客取消关注</span>&nbsp;&nbsp;<span>对话已关闭</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(unsubscribeMedia);
                             break;
                         }
                     //菜单操作
-                    case MsgTypeOption.Click:
-                    case MsgTypeOption.View:
-                    case MsgTypeOption.ScancodePush:
-                    case MsgTypeOption.ScancodeWaitmsg:
-                    case MsgTypeOption.PicSysphoto:
-                    case MsgTypeOption.PicPhotoOrAlbum:
-                    case MsgTypeOption.PicWeixin:
-                    case MsgTypeOption.LocationSelect:
+                    case MsgTypeOption.Menu_ClickEvent:
+                    case MsgTypeOption.Menu_ViewEvent:
+                    case MsgTypeOption.Menu_ScanCode_Push:
+                    case MsgTypeOption.Menu_ScanCode_WaitMsg:
+                    case MsgTypeOption.Menu_Pic_SysPhoto:
+                    case MsgTypeOption.Menu_Pic_Photo_OR_Album:
+                    case MsgTypeOption.Menu_Pic_WeiXin:
+                    case MsgTypeOption.Menu_Location_Select:
                         {
                             string menuMedia = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">用户操作菜单&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb_html.Append(menuMedia);
                             break;
                         }
                     //模板消息
-                    case MsgTypeOption.Template:
+                    case MsgTypeOption.TemplateMessage:
                         {
                             sb_html.Append(MsgHtmlConverter.ConvertTemplate(Message.Content));
                             break;
@@ -656,7 +557,7 @@ namespace MineTec.CommunicationBLL.Manage
                             break;
                         }
                     //小程序
-                    case MsgTypeOption.Miniprogrampage:
+                    case MsgTypeOption.miniprogrampage:
                         {
                             string Media = string.Empty;
                             MiniprogramPageTemplateModel model = new MiniprogramPageTemplateModel();
