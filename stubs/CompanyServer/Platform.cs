@@ -25,6 +25,7 @@ using MineTec.WeiXinModel.ReturnModel;
 using MineTec.ReportModel.FilterParam;
 using MineTec.ReportModel.ReportModels;
 using Newtonsoft.Json.Linq;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Model;
 
 namespace CompanyServer
@@ -312,7 +313,7 @@ namespace CompanyServer
 
         static Reply Sim(object o)
         {
-            return new Reply { RawText = Wire.Enc(o), ContentType = "application/json; charset=utf-8" };
+            return new Reply { RawText = o.ToEncode(CodingTypeOption.Json), ContentType = "application/json; charset=utf-8" };
         }
 
         static void RegisterSim()
