@@ -290,8 +290,10 @@ namespace CompanyServer
             On("R", "api/weixinreportdataapi/getweixinguestreport", r => Reply.Ok(new List<WeiXinGuestReportInFo>()));
             On("R", "api/reportdataapi/getusersessionstatistics", r =>
             {
+                // [StartDay, EndDay): yesterday's figures are asked as StartDay = yesterday, EndDay = today; one day alone as StartDay = EndDay
                 var from = Day(r.Content, "StartDay", DateTime.Today.AddDays(-1));
-                var to = Day(r.Content, "EndDay", from).AddDays(1);
+                var to = Day(r.Content, "EndDay", from);
+                if (to <= from) to = from.AddDays(1);
                 return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
         }

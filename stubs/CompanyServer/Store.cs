@@ -599,6 +599,8 @@ namespace CompanyServer
                     EndReceptionCount = mine.Count(s => !IsOpen(s) && s.UserID == u.UserID),
                     EfficaciousCount = mine.Count(s => s.SendMessageCount > 0 && s.ReceiveMessageCount > 0),
                     NoAnswerCount = mine.Count(s => s.SendMessageCount == 0),
+                    MissCount = mine.Count(s => !IsOpen(s) && s.SendMessageCount == 0 && s.ReceiveMessageCount > 0),
+                    PhoneCount = mine.Count(s => { var f = FindFollower(s.AppID, s.ClientID); return f != null && !string.IsNullOrEmpty(f.Info.Phone); }),
                     TransferCount = mine.Count(s => s.FromUserID == u.UserID && s.SessionStatus == Transferred),
                     BackCount = mine.Count(s => s.FromUserID == u.UserID && s.SessionStatus == SentBack),
                     UserCloseCount = mine.Count(s => s.SessionStatus == Closed && s.UserID == u.UserID),
