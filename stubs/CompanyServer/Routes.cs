@@ -42,7 +42,12 @@ namespace CompanyServer
             Table[bas + ":" + path.ToLowerInvariant()] = handler;
         }
 
-        /// <summary>The reply code for a missing or expired token, per base (the client retries on these).</summary>
+        static Routes()
+        {
+            Register();
+        }
+
+        /// <summary>The reply to a missing or expired token (the client's proxies fetch a new one on it).</summary>
         static Reply BadToken(string bas)
         {
             return Reply.Fail(RequestResultCodeRefer.TokenError, "令牌无效");
@@ -50,7 +55,6 @@ namespace CompanyServer
 
         public static Reply Dispatch(Req req)
         {
-            if (Table.Count == 0) Register();
             string key = (req.Base == "S" ? "S" : req.Base) + ":" + req.Path;
             Func<Req, Reply> handler;
             if (req.Path.EndsWith("checklogin.aspx")) key = "C:checklogin.aspx";   // the web manager pages, under any view path
