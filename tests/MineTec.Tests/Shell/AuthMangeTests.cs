@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MineTec.CompanyModel;
 using MineTec.ShellBLL;
+using MineTec.Tests.Communication;
 using Xunit;
 
 namespace MineTec.Tests.Shell
@@ -34,17 +35,6 @@ namespace MineTec.Tests.Shell
         static UserAuthFuncInFo Option(string funcOptionID, string value)
         {
             return new UserAuthFuncInFo { FuncID = "KF0001", FuncOptionID = funcOptionID, OptionParam = value, UserID = "U1" };
-        }
-
-        [Fact]
-        public void TrialCompanyOpensModulesByDefaultButNotMonitoringOrMassSending()
-        {
-            SignIn(admin: false, trial: true, company: new List<CompanyAuthFuncInFo>());
-
-            Assert.True(AuthMange.CheckModuleAuth(Home));
-            Assert.False(AuthMange.CheckModuleAuth(Monitor));
-            Assert.False(AuthMange.CheckModuleAuth(MassSending));
-            Assert.False(AuthMange.CheckModuleAuth("MineTec.Unknown.Form"));
         }
 
         [Fact]
@@ -119,6 +109,24 @@ namespace MineTec.Tests.Shell
 
             ShellBllGlobal.User.UserFirendlyType = UserFriendlyTypeOption.All;
             Assert.False(AuthMange.CanViewAll());
+        }
+    }
+
+    /// <summary>
+    /// The gate as LoginManager sets it up: the seeded company is on trial (Probation) and holds no functions, and
+    /// agent1 is no admin and has no options.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class SignedInModuleGateTests : IClassFixture<SignedInAgentFixture>
+    {
+        [Fact]
+        public void TrialCompanyOpensModulesByDefaultButNotMonitoringOrMassSending()
+        {
+            Assert.True(AuthMange.CheckModuleAuth("MineTec.HomeInfoModule.HomeForm"));
+            Assert.True(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.CommunicationAdminForm"));
+            Assert.False(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.MonitorForm"));
+            Assert.False(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.MassSendingForm"));
+            Assert.False(AuthMange.CheckModuleAuth("MineTec.Unknown.Form"));
         }
     }
 }
