@@ -1455,7 +1455,213 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private void InitializeComponent()
         {
+            this.Pan_Left = new BorderPanel();
+            this.dzLable1 = new DZLable();
+            this.DZScroll = new DZScroller();
+            this.Fpan_Main = new FlowLayoutPanel();
+            this.Fpan_More = new FlowLayoutPanel();
             this.borderPanel2 = new DZ_BorderPanelFactory().Create();
+            this.dzLable3 = new DZLable();
+            this.MsgEditer = new MessageEditor();
+            this.dzLable4 = new DZLable();
+            this.Lab_SelectedFilter = new DZLable();
+            this.Btn_Creat = new DZButton();
+            this.autoSizePanel15 = new AutoSizePanel();
+            this.dzLable17 = new DZLable();
+            this.borderPanel3 = new BorderPanel();
+            this.borderPanel4 = new BorderPanel();
+            this.Cmb_Favorite = new ComboBoxEx();
+            this.Btn_AddFavorite = new DZButton();
+            this.Btn_DelFavorite = new DZButton();
+            this.dzLable5 = new DZLable();
+            this.autoSizePanel6 = new AutoSizePanel();
+            this.dzLable9 = new DZLable();
+            this.MPG_App = new MutiPickGroup();
+            this.autoSizePanel1 = new AutoSizePanel();
+            this.dzLable6 = new DZLable();
+            this.borderPanel5 = new BorderPanel();
+            this.Cmb_ClientSource = new ComboBoxEx();
+            this.autoSizePanel2 = new AutoSizePanel();
+            this.MPG_Fans = new MutiPickGroup();
+            this.Lab_ChannelName = new DZLable();
+            this.Border_ChannelName = new BorderPanel();
+            this.Txb_ChannelName = new DZTextBox();
+            this.autoSizePanel3 = new AutoSizePanel();
+            this.dzLable7 = new DZLable();
+            this.borderPanel6 = new BorderPanel();
+            this.Cmb_Tag = new ComboBoxEx();
+            this.autoSizePanel4 = new AutoSizePanel();
+            this.Lab_TagInfo = new DZLable();
+            this.autoSizePanel5 = new AutoSizePanel();
+            this.MPG_Tag = new MutiPickGroup();
+            this.autoSizePanel8 = new AutoSizePanel();
+            this.dzLable11 = new DZLable();
+            this.borderPanel7 = new BorderPanel();
+            this.Cmb_State = new ComboBoxEx();
+            this.autoSizePanel7 = new AutoSizePanel();
+            this.dzLable10 = new DZLable();
+            this.Chb_Phone = new DZCheckbox();
+            this.Chb_WeiXin = new DZCheckbox();
+            this.Chb_QQ = new DZCheckbox();
+            this.Chb_None = new DZCheckbox();
+            this.autoSizePanel9 = new AutoSizePanel();
+            this.Btn_MoreFilter = new LinkLabel();
+            this.autoSizePanel10 = new AutoSizePanel();
+            this.dzLable12 = new DZLable();
+            this.borderPanel13 = new BorderPanel();
+            this.Txb_ClientName = new DZTextBox();
+            this.autoSizePanel11 = new AutoSizePanel();
+            this.dzLable13 = new DZLable();
+            this.borderPanel8 = new BorderPanel();
+            this.Txb_VisitCount = new DZTextBox();
+            this.autoSizePanel12 = new AutoSizePanel();
+            this.dzLable14 = new DZLable();
+            this.borderPanel9 = new BorderPanel();
+            this.Cmb_Gender = new ComboBoxEx();
+            this.autoSizePanel13 = new AutoSizePanel();
+            this.dzLable15 = new DZLable();
+            this.MPG_User = new MutiPickGroup();
+            this.autoSizePanel14 = new AutoSizePanel();
+            this.dzLable16 = new DZLable();
+            this.borderPanel10 = new BorderPanel();
+            this.Txb_Location = new DZTextBox();
+            this.SuspendLayout();
+            // 
+            // 筛选条件：每行一个标题和一个输入控件
+            // 
+            this.row(this.autoSizePanel15, this.dzLable17, "收藏条件", this.borderPanel4, this.Cmb_Favorite);
+            this.Btn_AddFavorite.Text = "收藏";
+            this.Btn_AddFavorite.Location = new System.Drawing.Point(310, 5);
+            this.Btn_AddFavorite.Size = new System.Drawing.Size(40, 25);
+            this.Btn_DelFavorite.Text = "删除";
+            this.Btn_DelFavorite.Location = new System.Drawing.Point(355, 5);
+            this.Btn_DelFavorite.Size = new System.Drawing.Size(40, 25);
+            this.autoSizePanel15.Controls.Add(this.Btn_AddFavorite);
+            this.autoSizePanel15.Controls.Add(this.Btn_DelFavorite);
+            this.row(this.autoSizePanel6, this.dzLable9, "公众号", null, this.MPG_App);
+            this.row(this.autoSizePanel1, this.dzLable6, "访客来源", this.borderPanel5, this.Cmb_ClientSource);
+            this.row(this.autoSizePanel2, this.Lab_ChannelName, "渠道名称", this.Border_ChannelName, this.Txb_ChannelName);
+            this.MPG_Fans.Location = new System.Drawing.Point(80, 40);
+            this.MPG_Fans.Size = new System.Drawing.Size(300, 30);
+            this.autoSizePanel2.Controls.Add(this.MPG_Fans);
+            this.row(this.autoSizePanel3, this.dzLable7, "访客标签", this.borderPanel6, this.Cmb_Tag);
+            this.row(this.autoSizePanel4, this.Lab_TagInfo, "", null, null);
+            this.row(this.autoSizePanel5, this.dzLable5, "", null, this.MPG_Tag);
+            this.row(this.autoSizePanel8, this.dzLable11, "访客类型", this.borderPanel7, this.Cmb_State);
+            this.row(this.autoSizePanel7, this.dzLable10, "联系方式", null, null);
+            this.Chb_Phone.Text = "手机";
+            this.Chb_WeiXin.Text = "微信";
+            this.Chb_QQ.Text = "QQ";
+            this.Chb_None.Text = "无";
+            int left = 80;
+            foreach (DZCheckbox chb in new DZCheckbox[] { this.Chb_Phone, this.Chb_WeiXin, this.Chb_QQ, this.Chb_None })
+            {
+                chb.Location = new System.Drawing.Point(left, 5);
+                chb.Size = new System.Drawing.Size(70, 25);
+                this.autoSizePanel7.Controls.Add(chb);
+                left += 75;
+            }
+            this.Btn_MoreFilter.Text = "展开更多筛选";
+            this.Btn_MoreFilter.Location = new System.Drawing.Point(80, 5);
+            this.Btn_MoreFilter.AutoSize = true;
+            this.autoSizePanel9.Controls.Add(this.Btn_MoreFilter);
+            this.row(this.autoSizePanel10, this.dzLable12, "访客名称", this.borderPanel13, this.Txb_ClientName);
+            this.row(this.autoSizePanel11, this.dzLable13, "来访次数", this.borderPanel8, this.Txb_VisitCount);
+            this.row(this.autoSizePanel12, this.dzLable14, "访客性别", this.borderPanel9, this.Cmb_Gender);
+            this.row(this.autoSizePanel13, this.dzLable15, "所属客服", null, this.MPG_User);
+            this.row(this.autoSizePanel14, this.dzLable16, "访客位置", this.borderPanel10, this.Txb_Location);
+            // 
+            // Fpan_More
+            // 
+            this.Fpan_More.FlowDirection = FlowDirection.TopDown;
+            this.Fpan_More.WrapContents = false;
+            this.Fpan_More.AutoSize = true;
+            this.Fpan_More.Margin = new Padding(0);
+            this.Fpan_More.Controls.AddRange(new Control[] { this.autoSizePanel10, this.autoSizePanel11, this.autoSizePanel12, this.autoSizePanel13, this.autoSizePanel14 });
+            // 
+            // Fpan_Main
+            // 
+            this.Fpan_Main.FlowDirection = FlowDirection.TopDown;
+            this.Fpan_Main.WrapContents = false;
+            this.Fpan_Main.AutoSize = true;
+            this.Fpan_Main.BackColor = System.Drawing.Color.White;
+            this.Fpan_Main.Controls.AddRange(new Control[] { this.autoSizePanel15, this.autoSizePanel6, this.autoSizePanel1, this.autoSizePanel2, this.autoSizePanel3, this.autoSizePanel4, this.autoSizePanel5, this.autoSizePanel8, this.autoSizePanel7, this.autoSizePanel9, this.Fpan_More });
+            // 
+            // Pan_Left
+            // 
+            this.dzLable1.Text = "筛选条件";
+            this.dzLable1.Location = new System.Drawing.Point(10, 6);
+            this.dzLable1.AutoSize = true;
+            this.DZScroll.Location = new System.Drawing.Point(1, 30);
+            this.DZScroll.Size = new System.Drawing.Size(418, 569);
+            this.Pan_Left.BackColor = System.Drawing.Color.White;
+            this.Pan_Left.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
+            this.Pan_Left.BorderThicknessString = "1, 1, 1, 1";
+            this.Pan_Left.Dock = DockStyle.Left;
+            this.Pan_Left.Size = new System.Drawing.Size(420, 600);
+            this.Pan_Left.Controls.Add(this.dzLable1);
+            this.Pan_Left.Controls.Add(this.DZScroll);
+            // 
+            // borderPanel2：邀请内容
+            // 
+            this.dzLable3.Text = "邀请内容";
+            this.dzLable3.Location = new System.Drawing.Point(10, 6);
+            this.dzLable3.AutoSize = true;
+            this.MsgEditer.Location = new System.Drawing.Point(10, 30);
+            this.MsgEditer.Size = new System.Drawing.Size(400, 250);
+            this.dzLable4.Text = "已选条件";
+            this.dzLable4.Location = new System.Drawing.Point(10, 290);
+            this.dzLable4.AutoSize = true;
+            this.Lab_SelectedFilter.Location = new System.Drawing.Point(10, 315);
+            this.Lab_SelectedFilter.Size = new System.Drawing.Size(400, 120);
+            this.Btn_Creat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(168)))), ((int)(((byte)(255)))));
+            this.Btn_Creat.FlatStyle = FlatStyle.Flat;
+            this.Btn_Creat.FlatAppearance.BorderSize = 0;
+            this.Btn_Creat.ForeColor = System.Drawing.Color.White;
+            this.Btn_Creat.Text = "创建邀请";
+            this.Btn_Creat.Location = new System.Drawing.Point(10, 445);
+            this.Btn_Creat.Size = new System.Drawing.Size(100, 30);
+            this.borderPanel2.Dock = DockStyle.Fill;
+            this.borderPanel2.Controls.AddRange(new Control[] { this.dzLable3, this.MsgEditer, this.dzLable4, this.Lab_SelectedFilter, this.Btn_Creat });
+            // 
+            // MassInventPanel
+            // 
+            this.Size = new System.Drawing.Size(860, 600);
+            this.Controls.Add(this.borderPanel2);
+            this.Controls.Add(this.Pan_Left);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 一行筛选条件：左边的标题，右边带边框的输入控件
+        /// </summary>
+        private void row(AutoSizePanel panel, DZLable label, string title, BorderPanel border, Control input)
+        {
+            panel.Margin = new Padding(0);
+            panel.Size = new System.Drawing.Size(400, 35);
+            label.Text = title;
+            label.Location = new System.Drawing.Point(10, 10);
+            label.Size = new System.Drawing.Size(title == "" ? 380 : 65, 20);
+            panel.Controls.Add(label);
+            if (input == null)
+            {
+                return;
+            }
+            input.Location = new System.Drawing.Point(1, 1);
+            input.Size = new System.Drawing.Size(218, 28);
+            if (border == null)
+            {
+                input.Location = new System.Drawing.Point(80, 3);
+                input.Size = new System.Drawing.Size(300, 30);
+                panel.Controls.Add(input);
+                return;
+            }
+            border.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
+            border.BorderThicknessString = "1, 1, 1, 1";
+            border.Location = new System.Drawing.Point(80, 3);
+            border.Size = new System.Drawing.Size(220, 30);
+            border.Controls.Add(input);
+            panel.Controls.Add(border);
         }
         #endregion
     }
