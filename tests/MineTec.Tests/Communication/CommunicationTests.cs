@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using MineTec.CommunicationBLL.Manage;
@@ -10,7 +9,6 @@ using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
-using MineTec.ShellBLL.Manager;
 using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.MessageModel;
 using Newtonsoft.Json.Linq;
@@ -21,24 +19,17 @@ using Xunit;
 namespace MineTec.Tests.Communication
 {
     /// <summary>
-    /// The company server stand-in on a free loopback port, the client's MineTecMainDomain setting pointed at it, and
-    /// agent1 (U2) signed in through LoginManager as the program does.
+    /// agent1 (U2) signed in to the company server stand-in (Shell/StandIn), with an empty local history cache.
     /// </summary>
     public class SignedInAgentFixture
     {
-        public readonly string Url;
-
         public SignedInAgentFixture()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            CompanyServer.Program.Start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
-            Url = "http://127.0.0.1:" + port + "/";
-
-            // What GetMainServiceDomain keeps once it has read MineTecMainDomain from App.config.
-            typeof(ShellBllGlobal).GetField("MainServiceDomain", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Url);
+            // GetMainServiceDomain keeps what it read from App.config's MineTecMainDomain; Mono's test host reads no
+            // App.config, so it is given the stand-in's address directly.
+            MineTec.Tests.Shell.StandIn.Start();
+            typeof(ShellBllGlobal).GetField("MainServiceDomain", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, CompanyServer.Program.BaseUrl);
+            // A company domain that an earlier run remembered (the *.cdat files) may name another port: forgotten here.
             string dataPath = ShellBllGlobal.GetMinetecDataPath().Replace('\\', '/');
             if (Directory.Exists(dataPath))
             {
@@ -47,12 +38,9 @@ namespace MineTec.Tests.Communication
                     File.Delete(file);
                 }
             }
-
-            LoginManager loginManager = new LoginManager();
-            loginManager.LoadCompanyInfo();
-            string result = loginManager.Login("test", "agent1", "agent123", string.Empty, false, false, 0);
-            loginManager.UnLockUserPerfile();
-            Assert.Equal("1", result);
+            // As the program starts: the local company list (which makes the data folder), then the sign-in.
+            new MineTec.ShellBLL.Manager.LoginManager().LoadCompanyInfo();
+            Assert.Equal("1", MineTec.Tests.Shell.StandIn.SignIn());
             // The session IDs restart with each seeding: a history cache left by an earlier run would answer for them.
             File.Delete(Path.Combine(dataPath, ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
         }
@@ -63,7 +51,7 @@ namespace MineTec.Tests.Communication
             using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
             {
                 client.Headers[HttpRequestHeader.ContentType] = "application/json";
-                string reply = client.UploadString(Url + "sim/message",
+                string reply = client.UploadString(CompanyServer.Program.BaseUrl + "sim/message",
                     new JObject { ["appId"] = "wxapp1", ["openId"] = openId, ["nickName"] = "访客", ["content"] = content }.ToString());
                 return (string)JToken.Parse(reply)["SessionID"];
             }
