@@ -193,6 +193,31 @@ namespace MineTec.Tests.Communication
         }
 
         [Fact]
+        public void ASessionTransferredToMeIsAnnouncedAsANewTransfer()
+        {
+            ConversationCenter center = ConversationCenter.Instance;
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            center.GetAllRecentContact();
+            List<string> transfers = new List<string>();
+            EventHandler<ConversationEventArg> onTransfer = (s, e) => e.Conversations.ForEach(c => transfers.Add(c.ClientID));
+            center.GotNewTransferConversation += onTransfer;
+            try
+            {
+                RaiseCompanyPack(Session("o_moved", SessionStatusOption.UserReception, "U3"));
+                Assert.Empty(transfers);
+
+                RaiseCompanyPack(Session("o_moved", SessionStatusOption.TransferSession, "U2"));
+                Assert.Equal(new[] { "o_moved" }, transfers);
+                Assert.Equal(ConversationState.Transfer, center.Conversations.Find(c => c.ClientID == "o_moved").ConversationState);
+            }
+            finally
+            {
+                center.GotNewTransferConversation -= onTransfer;
+            }
+        }
+
+        [Fact]
         public void SessionFetchedOnceIsStoredInTheLocalCacheAndReadBackFromIt()
         {
             string sessionID = server.VisitorSays("o_cache", "在吗");
