@@ -1,48 +1,28 @@
 using Minetec.BaseUI.BaseForm;
-using MineTec.CommunicationBLL.Helpers;
 using MineTec.CommunicationBLL.Manage;
-using MineTec.CommunicationBLL.WeiXin.Bll.Message;
-using MineTec.CommunicationBLL.WeiXin.Bll.QyApi;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.TagModel;
 using MineTec.CommunicationModule.Controls;
 using MineTec.ShellBLL;
-using MineTec.WeiXinModel.Enums;
-using WeldeRio.Apis;
-using WeldeRio.Helpers;
 using WeldeRio.Utility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Minetec.BaseUI.BaseControl.DZGroupList;
-using MineTec.CommunicationModule.Controls.EditWindow;
-using MineTec.CommunicationModule.Helpers.Cache;
-using MineTec.CommunicationModule.Helpers.Net;
-using MineTec.CommunicationModule.WebExcute;
+using static Minetec.BaseUI.BaseControl.DZGroupList;
 using MineTec.WeiXinModel;
 using MineTec.ReportModel;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.DZListBox;
-using Minetec.BaseUI.BaseEntity;
 using Minetec.BaseUI.BaseForm;
-using Minetec.BaseUI.BaseTool.Enums;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationModule.Controls;
-using MineTec.CommunicationModule.Customer;
-using MineTec.CommunicationModule.Helpers.Net;
-using MineTec.CommunicationModule.WebExcute;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
-using MineTec.CompanyModel.TagModel;
 using MineTec.ShellBLL;
 using WeldeRio.Utility.DataBase;
-using WeldeRio.Helpers;
-using WeldeRio.Helpers.HawaHelper;
-using WeldeRio.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -183,7 +163,7 @@ namespace MineTec.CommunicationModule
         {
             if (Chb_MarketingMode.IsCheck)
             {
-                return SessionAllotModeType.Marketing;
+                return SessionAllotModeType.Marketingt;
             }
 
             if (Chb_GrabMode.IsCheck)
@@ -193,10 +173,10 @@ namespace MineTec.CommunicationModule
 
             if (Chb_ServiceMode.IsCheck)
             {
-                return SessionAllotModeType.Service;
+                return SessionAllotModeType.Serve;
             }
 
-            return SessionAllotModeType.Default;
+            return SessionAllotModeType.Custom;
         }
         #endregion
 
@@ -451,7 +431,7 @@ namespace MineTec.CommunicationModule
         {
             var rootDepartment = root.Tag as DepartmentInFo;
 
-            var nodeDepartments = departments.FindAll(x => x.ParentID == rootDepartment.ID);
+            var nodeDepartments = departments.FindAll(x => x.PID == rootDepartment.ID);
 
             foreach (var department in nodeDepartments)
             {

@@ -83,7 +83,7 @@ namespace MineTec.CommunicationModule
 		private void quitTeamwork(bool isBreak)
 		{
 			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
-			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
 			dictionary.Add("OpenID", _conversation.ClientID);
 			dictionary.Add("UserID", ShellBllGlobal.User.UserID);
@@ -99,7 +99,7 @@ namespace MineTec.CommunicationModule
 				dictionary.Add("TeamUserName", ShellBllGlobal.User.UserName);
 			}
 			RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
-			if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+			if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
 			{
 				DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
 			}
@@ -121,7 +121,7 @@ namespace MineTec.CommunicationModule
 				userNames = userNames.Substring(1, userNames.Length - 1);
 			}
 			WeiXinInfoManager instance = WeiXinInfoManager.CreateInstance();
-			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			instance.GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			if (_conversation.UserIDList != userIDs)
 			{
 				Dictionary<string, string> dictionary = new Dictionary<string, string>();
@@ -131,7 +131,7 @@ namespace MineTec.CommunicationModule
 				dictionary.Add("TeamUserID", userIDs);
 				dictionary.Add("TeamUserName", userNames);
 				RequestResultParam requestResultParam = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", dictionary, _conversation.AppID);
-				if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Success)
+				if (requestResultParam.ResultCodeRefer != RequestResultCodeRefer.Ok)
 				{
 					DZMessageBox.Show(requestResultParam.Result, "", MessageBoxButtons.OK, false);
 				}
@@ -141,7 +141,7 @@ namespace MineTec.CommunicationModule
 
 		private void init()
 		{
-			clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, isObtainNewClientInfoFromWeiXinServer: false);
+			clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, SyncStatus: false);
 			Lab_Owner.Text = string.Format("协作列表");
 			Btn_Quit.Visible = false;
 			Btn_Break.Visible = false;
@@ -153,7 +153,7 @@ namespace MineTec.CommunicationModule
 				Btn_Add.Visible = true;
 				UserCard.CanRemove = true;
 			}
-			string text = (_conversation.ConversationState == ConversationState.Ready) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
+			string text = (_conversation.ConversationState == ConversationState.Waitting) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
 			if (text.Contains(ShellBllGlobal.User.UserID))
 			{
 				Btn_Quit.Visible = true;
@@ -202,7 +202,7 @@ namespace MineTec.CommunicationModule
 
 		private void Btn_Add_Click(object sender, EventArgs e)
 		{
-			UserSelectForm userSelectForm = new UserSelectForm(show: true, isSelectSelf: false, userIDs, -1, isOnlyUp: false);
+			UserSelectForm userSelectForm = new UserSelectForm(true, false, userIDs, -1, false);
 			userSelectForm.IsMutiSelect = true;
 			if (userSelectForm.ShowDialog(this) == DialogResult.OK)
 			{
@@ -401,7 +401,7 @@ namespace MineTec.CommunicationModule
 			((System.Windows.Forms.Control)this).BackColor = System.Drawing.Color.FromArgb(62, 62, 64);
 			((Form)this).ClientSize = new System.Drawing.Size(360, 390);
 			((System.Windows.Forms.Control)this).Controls.Add((System.Windows.Forms.Control)(object)Pan_Main);
-			base.DZStyle = DZFormStyle.CloseButton;
+			base.DZStyle = DZFormStyle.OnlyClose;
 			base.DZTitle = "协作成员";
 			((System.Windows.Forms.Control)this).Name = "TeamUserForm";
 			((Form)this).Opacity = 1.0;

@@ -80,6 +80,13 @@ namespace MineTec.CommunicationModule.NotifyForms
 
             this._showTime = DateTime.Now;
 
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                // No user32 under Mono: the notice is shown on top by the form itself.
+                this.TopMost = true;
+                this.Show();
+                return;
+            }
             BaseNotifyForm.ShowWindow(this.Handle, 4);
             // The -1 insert-after value equals HWND_TOPMOST and keeps the notice above other
             // windows; the current bounds are passed back unchanged, and SWP_NOACTIVATE leaves
@@ -207,7 +214,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             this.ClientSize = new System.Drawing.Size(400, 190);
             this.Controls.Add(this.Pan_Content);
             this.Controls.Add(this.panel1);
-            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyCloseButton;
+            this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.Name = "BaseNotifyForm";
             this.Opacity = 1;
             this.ShowInTaskbar = false;
