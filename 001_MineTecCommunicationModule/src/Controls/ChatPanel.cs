@@ -261,7 +261,10 @@ namespace MineTec.CommunicationModule.Controls
             _clientInfoView.Dispose();
             // The chat body is emptied before the browser is disposed, so the loaded chat HTML is
             // dropped first.
-            Web_ChatContent.Document.Body.InnerHtml = string.Empty;
+            if (Web_ChatContent.Document != null && Web_ChatContent.Document.Body != null)
+            {
+                Web_ChatContent.Document.Body.InnerHtml = string.Empty;
+            }
             Web_ChatContent.Dispose();
             if (_headImg != null)
             {
@@ -1369,9 +1372,9 @@ namespace MineTec.CommunicationModule.Controls
                 int[] imgSize = MediaMsgManager.GetImgSize(path);
                 object[] paras = new object[] { key, path ,imgSize[0],imgSize[1]};
                 object[] parasLink = new object[] { key + "Link", path };
-                Task.RunOnControlThread(this, () => { Web_ChatContent.Document.InvokeScript("setImgSrc", paras); 
-                                                      Web_ChatContent.Document.InvokeScript("setLink", parasLink); 
-                                                      Web_ChatContent.Document.InvokeScript("fixPNG"); 
+                Task.RunOnControlThread(this, () => { Web_ChatContent.Document?.InvokeScript("setImgSrc", paras); 
+                                                      Web_ChatContent.Document?.InvokeScript("setLink", parasLink); 
+                                                      Web_ChatContent.Document?.InvokeScript("fixPNG"); 
                                                       });
                 
             }
@@ -1385,9 +1388,9 @@ namespace MineTec.CommunicationModule.Controls
                     string errorpath = AppDomain.CurrentDomain.BaseDirectory + "img\\ImgError.jpg";
                     object[] paras = new object[] { key, errorpath, imgwidth, imgheigth};
                     object[] parasLink = new object[] { key + "Link", path };
-                    Task.RunOnControlThread(this, () => { Web_ChatContent.Document.InvokeScript("setImgSrc", paras);
-                                                          Web_ChatContent.Document.InvokeScript("setLink", parasLink); 
-                                                          Web_ChatContent.Document.InvokeScript("fixPNG"); 
+                    Task.RunOnControlThread(this, () => { Web_ChatContent.Document?.InvokeScript("setImgSrc", paras);
+                                                          Web_ChatContent.Document?.InvokeScript("setLink", parasLink); 
+                                                          Web_ChatContent.Document?.InvokeScript("fixPNG"); 
                                                           });
                 }
 
