@@ -83,7 +83,7 @@ namespace MineTec.CommunicationModule
             this.Btn_ContactView.Click += new EventHandler(Btn_ContactView_Click);
             this.Btn_UserView.Click += new EventHandler(Btn_UserView_Click);
 
-            this.Group_Mix.GroupType = ConversationState.OtherPlat;
+            this.Group_Mix.GroupType = ConversationState.Others;
             this.Group_Mix.GroupUserID = string.Empty;
             this.Group_Mix.CardChanged += new EventHandler<CardChangeEventArgs>(Group_Mix_CardChanged);
 
@@ -114,7 +114,7 @@ namespace MineTec.CommunicationModule
                 bool isshow=false; 
                 switch (item.GroupState)
                 {
-                    case (int)UserState.online:
+                    case (int)UserState.Online:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowOnline && _stateFilter.ShowPCState;
@@ -124,7 +124,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowOnline && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.away:
+                    case (int)UserState.Away:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowAway && _stateFilter.ShowPCState;
@@ -134,7 +134,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowAway && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.busy:
+                    case (int)UserState.Busy:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowBusy && _stateFilter.ShowPCState;
@@ -144,7 +144,7 @@ namespace MineTec.CommunicationModule
                             isshow = clist.Visible = _stateFilter.ShowBusy && _stateFilter.ShowOtherState;
                         }
                         break;
-                    case (int)UserState.offline:
+                    case (int)UserState.Offline:
                         if (item.DeviceName == "pc")
                         {
                             isshow = clist.Visible = _stateFilter.ShowOffline && _stateFilter.ShowPCState;
@@ -217,7 +217,7 @@ namespace MineTec.CommunicationModule
 
             foreach (Conversation item in convers)
             {
-                if (item.ConversationState == ConversationState.OtherPlat
+                if (item.ConversationState == ConversationState.Others
                     && OtherContactCardList.Exists(n => n.Tag != null && (n.Tag as ContactGroupInfo).ID == item.UserID))
                 {
                     var clist = OtherContactCardList.Find(n => n.Tag != null && (n.Tag as ContactGroupInfo).ID == item.UserID);

@@ -1,8 +1,7 @@
 using Minetec.BaseUI.BaseForm;
-using MineTec.CommunicationBLL.BLL;
+using MineTec.CommunicationModule.ReplyForms;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel;
-using MineTec.ReportModel.FileReceive;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -108,7 +107,7 @@ namespace MineTec.CommunicationModule
             if (ListV_Reply.SelectedItems[0].Tag is ShortcutReplyGroupInFo)
             {
                 ShortcutReplyGroupInFo selectedGroup = ListV_Reply.SelectedItems[0].Tag as ShortcutReplyGroupInFo;
-                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(selectedGroup.ID);
+                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(selectedGroup.ID, new List<ShortcutReplyInFo>(), false);
                 en.ShowDialog(this);
                 ShortcutReplyInFo enr = en.model;
                 if (enr != null)
@@ -129,7 +128,7 @@ namespace MineTec.CommunicationModule
             else
             {
                 ShortcutReplyInFo seletedReply = ListV_Reply.SelectedItems[0].Tag as ShortcutReplyInFo;
-                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(seletedReply.GroupID);
+                ShortcutReplyCreatForm en = new ShortcutReplyCreatForm(seletedReply.GroupID, new List<ShortcutReplyInFo>(), false);
                 en.ShowDialog(this);
                 ShortcutReplyInFo enr = en.model;
                 if (enr != null)

@@ -20,7 +20,6 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.ShellBLL;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.CommunicationModule.ReplyForms;
-using Minetec.BaseUI;
 using MineTec.BaseUI.BaseControl;
 
 namespace MineTec.CommunicationModule.Controls
@@ -1010,7 +1009,7 @@ namespace MineTec.CommunicationModule.Controls
                 case DZTreeView.ControlButtons.Delete:
                     this.Btn_Del_Click(null, null);
                     break;
-                case DZTreeView.ControlButtons.Update:
+                case DZTreeView.ControlButtons.Edit:
                     if (e.Node.Level == 1)
                     {
                         UpdateGroup();

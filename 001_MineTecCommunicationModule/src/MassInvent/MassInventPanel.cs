@@ -50,7 +50,7 @@ namespace MineTec.CommunicationModule.MassInvent
         /// One reply picker is reused for the panel's lifetime. It is hidden rather than closed, so
         /// its Deactivate and ReplyOptionEvent subscriptions stay attached.
         /// </summary>
-        ReplyForm _replyForm = new ReplyForm();
+        ReplyForms.ReplyForm _replyForm = new ReplyForms.ReplyForm();
         public MassInventPanel()
         {
             // Must come first, because every statement below configures a control or subscribes to
@@ -205,7 +205,7 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             try
             {
-                return WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.代公众号 && n.WeiXinMPType != WeiXinMPConfigTypeOption.订阅号 && n.WeiXinMPType != WeiXinMPConfigTypeOption.公众号 && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthFinish || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthWaiting))[0].AppID;
+                return WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe && n.WeiXinMPType != WeiXinMPConfigTypeOption.SubscribeCertified && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.NotActive))[0].AppID;
             }
             catch (Exception ex)
             { }
@@ -469,7 +469,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     // New favourites get the 计数器类型 type and are owned by the current user; init
                     // filters on exactly these two values when loading favourites.
                     FilterConfigInFo filter = new FilterConfigInFo();
-                    filter.FilterConfigType = FilterConfigTypeOption.计数器类型;
+                    filter.FilterConfigType = FilterConfigTypeOption.CustomMass;
                     filter.BelongUserID = ShellBllGlobal.User.UserID;
                     filter.CreateUserID = ShellBllGlobal.User.UserID;
                     filter.TickTime = 0;
@@ -587,7 +587,7 @@ namespace MineTec.CommunicationModule.MassInvent
             var filters = new List<FilterConfigInFo>();
             foreach (FilterConfigInFo f in list)
             {
-                if (f.FilterConfigType == FilterConfigTypeOption.计数器类型 && f.BelongUserID == ShellBllGlobal.User.UserID)
+                if (f.FilterConfigType == FilterConfigTypeOption.CustomMass && f.BelongUserID == ShellBllGlobal.User.UserID)
                 {
                     filters.Add(f);
                 }
@@ -628,7 +628,7 @@ namespace MineTec.CommunicationModule.MassInvent
             Cmb_Gender.SelectedIndex = 0;
 
             // Users are keyed by UserID; GetStrResult and SetValueToUI work with these IDs.
-            MPG_User.SetBind("UserID", "UserName");
+            MPG_User.SetBind("UserID", "UserName", false);
         }
 
         /// <summary>
@@ -706,21 +706,21 @@ namespace MineTec.CommunicationModule.MassInvent
             switch (description)
             {
                 case "有效沟通":
-                    return GuestSubscribeTypeOption.有效沟通;
+                    return GuestSubscribeTypeOption.All;
                 case "首次访问":
-                    return GuestSubscribeTypeOption.首次访问;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case "来访访客":
-                    return GuestSubscribeTypeOption.来访访客;
+                    return GuestSubscribeTypeOption.GuestSubscribe;
                 case "留言访客":
-                    return GuestSubscribeTypeOption.留言访客;
+                    return GuestSubscribeTypeOption.GuestMessage;
                 case "访客类型":
-                    return GuestSubscribeTypeOption.全部;
+                    return GuestSubscribeTypeOption.All;
                 case "错失访客":
-                    return GuestSubscribeTypeOption.错失访客;
+                    return GuestSubscribeTypeOption.MissGuest;
                 case "邀请访客":
-                    return GuestSubscribeTypeOption.邀请访客;
+                    return GuestSubscribeTypeOption.InviteGuest;
                 default:
-                    return GuestSubscribeTypeOption.未知;
+                    return GuestSubscribeTypeOption.NoSubscribe;
             }
         }
 
@@ -731,19 +731,15 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             switch (guestSubscribe)
             {
-                case GuestSubscribeTypeOption.有效沟通:
+                case GuestSubscribeTypeOption.All:
                     return "有效沟通";
-                case GuestSubscribeTypeOption.首次访问:
-                    return "首次访问";
-                case GuestSubscribeTypeOption.来访访客:
+                case GuestSubscribeTypeOption.GuestSubscribe:
                     return "来访访客";
-                case GuestSubscribeTypeOption.留言访客:
+                case GuestSubscribeTypeOption.GuestMessage:
                     return "留言访客";
-                case GuestSubscribeTypeOption.全部:
-                    return "访客类型";
-                case GuestSubscribeTypeOption.错失访客:
+                case GuestSubscribeTypeOption.MissGuest:
                     return "错失访客";
-                case GuestSubscribeTypeOption.邀请访客:
+                case GuestSubscribeTypeOption.InviteGuest:
                     return "邀请访客";
                 default:
                     return string.Empty;
@@ -759,22 +755,22 @@ namespace MineTec.CommunicationModule.MassInvent
             string result = string.Empty;
             switch (type)
             {
-                case GuestSourceTypeOption.全部:
+                case GuestSourceTypeOption.All:
                     result = "全部";
                     break;
-                case GuestSourceTypeOption.搜索公众号关注:
+                case GuestSourceTypeOption.DefaultSubscribe:
                     result = "搜索公众号或蓝色字关注";
                     break;
-                case GuestSourceTypeOption.默认二维码:
+                case GuestSourceTypeOption.DefaultQrcode:
                     result = "默认二维码";
                     break;
-                case GuestSourceTypeOption.渠道二维码:
+                case GuestSourceTypeOption.Qrcode:
                     result = "渠道二维码";
                     break;
-                case GuestSourceTypeOption.粉丝海报:
+                case GuestSourceTypeOption.GuestQrcode:
                     result = "粉丝海报";
                     break;
-                case GuestSourceTypeOption.按来源名称查询:
+                case GuestSourceTypeOption.SoruceName:
                     result = "按来源名称查询";
                     break;
             }
@@ -786,26 +782,26 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private GuestSourceTypeOption ParseGuestSourceTypeOption(string type)
         {
-            GuestSourceTypeOption result = GuestSourceTypeOption.全部;
+            GuestSourceTypeOption result = GuestSourceTypeOption.All;
             switch (type)
             {
                 case "全部":
-                    result = GuestSourceTypeOption.全部;
+                    result = GuestSourceTypeOption.All;
                     break;
                 case "搜索公众号或蓝色字关注":
-                    result = GuestSourceTypeOption.搜索公众号关注;
+                    result = GuestSourceTypeOption.DefaultSubscribe;
                     break;
                 case "默认二维码":
-                    result = GuestSourceTypeOption.默认二维码;
+                    result = GuestSourceTypeOption.DefaultQrcode;
                     break;
                 case "渠道二维码":
-                    result = GuestSourceTypeOption.渠道二维码;
+                    result = GuestSourceTypeOption.Qrcode;
                     break;
                 case "粉丝海报":
-                    result = GuestSourceTypeOption.粉丝海报;
+                    result = GuestSourceTypeOption.GuestQrcode;
                     break;
                 case "按来源名称查询":
-                    result = GuestSourceTypeOption.按来源名称查询;
+                    result = GuestSourceTypeOption.SoruceName;
                     break;
             }
             return result;
@@ -895,7 +891,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 {
                     if (AuthMange.CanViewFriends())
                     {
-                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.独立型)
+                        if (ShellBllGlobal.User.UserFirendlyType == UserFriendlyTypeOption.Duty)
                             param.UserID = (string.Empty);
                         else
                             param.UserID = (UserManager.Instance.GetFriendsIDStr() + ShellBllGlobal.User.UserID);
@@ -982,11 +978,11 @@ namespace MineTec.CommunicationModule.MassInvent
             // one item.
             GuestSourceTypeOption type = ParseGuestSourceTypeOption(Cmb_ClientSource.Text);
             param.SourceType = type;
-            if (param.SourceType == GuestSourceTypeOption.按来源名称查询)
+            if (param.SourceType == GuestSourceTypeOption.SoruceName)
             {
                 param.QrcodeTitle = Txb_ChannelName.Text.Trim();
             }
-            if (type == GuestSourceTypeOption.渠道二维码)
+            if (type == GuestSourceTypeOption.Qrcode)
             {
                 List<object> lst = MPG_Fans.GetResult();
                 if (lst.Count == 1)
@@ -996,7 +992,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     param.QrcodeTitle = qr.Title;
                 }
             }
-            if (type == GuestSourceTypeOption.粉丝海报)
+            if (type == GuestSourceTypeOption.GuestQrcode)
             {
                 List<object> lst = MPG_Fans.GetResult();
                 if (lst.Count == 1)
@@ -1104,7 +1100,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 string id = appIDArry[i];
                 // Only accounts with finished authorization that are not of type 代公众号 are
                 // restored, a narrower set than getDefaultAppID accepts.
-                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(x => x.AppID == id && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.WeiXinAuthFinish && x.WeiXinMPType != WeiXinMPConfigTypeOption.代公众号);
+                WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(x => x.AppID == id && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown);
                 if (app != null)
                 {
                     appList.Add(app);
@@ -1131,15 +1127,15 @@ namespace MineTec.CommunicationModule.MassInvent
 
             // The source text is set first; for 全部 it is decided again below from QrcodeID.
             Cmb_ClientSource.Text = ParseGuestSourceTypeOption(param.SourceType);
-            if (param.SourceType == GuestSourceTypeOption.渠道二维码)
+            if (param.SourceType == GuestSourceTypeOption.Qrcode)
             {
                 MPG_Fans.AddItems(new List<object>() { new QrcodeInFo() { SceneID = param.QrcodeID, Title = param.QrcodeTitle } });
             }
-            if (param.SourceType == GuestSourceTypeOption.粉丝海报)
+            if (param.SourceType == GuestSourceTypeOption.GuestQrcode)
             {
                 MPG_Fans.AddItems(new List<object>() { new QrcodeTemplateInFo() { ID = param.QrcodeID, Name = param.QrcodeTitle } });
             }
-            if (param.SourceType == GuestSourceTypeOption.按来源名称查询)
+            if (param.SourceType == GuestSourceTypeOption.SoruceName)
             {
                 Txb_ChannelName.Text = param.QrcodeTitle;
                 Lab_ChannelName.Visible = true;
@@ -1148,7 +1144,7 @@ namespace MineTec.CommunicationModule.MassInvent
             // Source 全部 is decoded further from QrcodeID. "ALL", "scansubscribe" and "subscribe"
             // select the matching default entries. Any other non-empty ID that has a title is
             // shown as a channel QR code, and everything else falls back to "访客来源".
-            if (param.SourceType == GuestSourceTypeOption.全部)
+            if (param.SourceType == GuestSourceTypeOption.All)
             {
                 if (param.QrcodeID == "ALL")
                 {
@@ -1459,7 +1455,213 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         private void InitializeComponent()
         {
+            this.Pan_Left = new BorderPanel();
+            this.dzLable1 = new DZLable();
+            this.DZScroll = new DZScroller();
+            this.Fpan_Main = new FlowLayoutPanel();
+            this.Fpan_More = new FlowLayoutPanel();
             this.borderPanel2 = new DZ_BorderPanelFactory().Create();
+            this.dzLable3 = new DZLable();
+            this.MsgEditer = new MessageEditor();
+            this.dzLable4 = new DZLable();
+            this.Lab_SelectedFilter = new DZLable();
+            this.Btn_Creat = new DZButton();
+            this.autoSizePanel15 = new AutoSizePanel();
+            this.dzLable17 = new DZLable();
+            this.borderPanel3 = new BorderPanel();
+            this.borderPanel4 = new BorderPanel();
+            this.Cmb_Favorite = new ComboBoxEx();
+            this.Btn_AddFavorite = new DZButton();
+            this.Btn_DelFavorite = new DZButton();
+            this.dzLable5 = new DZLable();
+            this.autoSizePanel6 = new AutoSizePanel();
+            this.dzLable9 = new DZLable();
+            this.MPG_App = new MutiPickGroup();
+            this.autoSizePanel1 = new AutoSizePanel();
+            this.dzLable6 = new DZLable();
+            this.borderPanel5 = new BorderPanel();
+            this.Cmb_ClientSource = new ComboBoxEx();
+            this.autoSizePanel2 = new AutoSizePanel();
+            this.MPG_Fans = new MutiPickGroup();
+            this.Lab_ChannelName = new DZLable();
+            this.Border_ChannelName = new BorderPanel();
+            this.Txb_ChannelName = new DZTextBox();
+            this.autoSizePanel3 = new AutoSizePanel();
+            this.dzLable7 = new DZLable();
+            this.borderPanel6 = new BorderPanel();
+            this.Cmb_Tag = new ComboBoxEx();
+            this.autoSizePanel4 = new AutoSizePanel();
+            this.Lab_TagInfo = new DZLable();
+            this.autoSizePanel5 = new AutoSizePanel();
+            this.MPG_Tag = new MutiPickGroup();
+            this.autoSizePanel8 = new AutoSizePanel();
+            this.dzLable11 = new DZLable();
+            this.borderPanel7 = new BorderPanel();
+            this.Cmb_State = new ComboBoxEx();
+            this.autoSizePanel7 = new AutoSizePanel();
+            this.dzLable10 = new DZLable();
+            this.Chb_Phone = new DZCheckbox();
+            this.Chb_WeiXin = new DZCheckbox();
+            this.Chb_QQ = new DZCheckbox();
+            this.Chb_None = new DZCheckbox();
+            this.autoSizePanel9 = new AutoSizePanel();
+            this.Btn_MoreFilter = new LinkLabel();
+            this.autoSizePanel10 = new AutoSizePanel();
+            this.dzLable12 = new DZLable();
+            this.borderPanel13 = new BorderPanel();
+            this.Txb_ClientName = new DZTextBox();
+            this.autoSizePanel11 = new AutoSizePanel();
+            this.dzLable13 = new DZLable();
+            this.borderPanel8 = new BorderPanel();
+            this.Txb_VisitCount = new DZTextBox();
+            this.autoSizePanel12 = new AutoSizePanel();
+            this.dzLable14 = new DZLable();
+            this.borderPanel9 = new BorderPanel();
+            this.Cmb_Gender = new ComboBoxEx();
+            this.autoSizePanel13 = new AutoSizePanel();
+            this.dzLable15 = new DZLable();
+            this.MPG_User = new MutiPickGroup();
+            this.autoSizePanel14 = new AutoSizePanel();
+            this.dzLable16 = new DZLable();
+            this.borderPanel10 = new BorderPanel();
+            this.Txb_Location = new DZTextBox();
+            this.SuspendLayout();
+            // 
+            // 筛选条件：每行一个标题和一个输入控件
+            // 
+            this.row(this.autoSizePanel15, this.dzLable17, "收藏条件", this.borderPanel4, this.Cmb_Favorite);
+            this.Btn_AddFavorite.Text = "收藏";
+            this.Btn_AddFavorite.Location = new System.Drawing.Point(310, 5);
+            this.Btn_AddFavorite.Size = new System.Drawing.Size(40, 25);
+            this.Btn_DelFavorite.Text = "删除";
+            this.Btn_DelFavorite.Location = new System.Drawing.Point(355, 5);
+            this.Btn_DelFavorite.Size = new System.Drawing.Size(40, 25);
+            this.autoSizePanel15.Controls.Add(this.Btn_AddFavorite);
+            this.autoSizePanel15.Controls.Add(this.Btn_DelFavorite);
+            this.row(this.autoSizePanel6, this.dzLable9, "公众号", null, this.MPG_App);
+            this.row(this.autoSizePanel1, this.dzLable6, "访客来源", this.borderPanel5, this.Cmb_ClientSource);
+            this.row(this.autoSizePanel2, this.Lab_ChannelName, "渠道名称", this.Border_ChannelName, this.Txb_ChannelName);
+            this.MPG_Fans.Location = new System.Drawing.Point(80, 40);
+            this.MPG_Fans.Size = new System.Drawing.Size(300, 30);
+            this.autoSizePanel2.Controls.Add(this.MPG_Fans);
+            this.row(this.autoSizePanel3, this.dzLable7, "访客标签", this.borderPanel6, this.Cmb_Tag);
+            this.row(this.autoSizePanel4, this.Lab_TagInfo, "", null, null);
+            this.row(this.autoSizePanel5, this.dzLable5, "", null, this.MPG_Tag);
+            this.row(this.autoSizePanel8, this.dzLable11, "访客类型", this.borderPanel7, this.Cmb_State);
+            this.row(this.autoSizePanel7, this.dzLable10, "联系方式", null, null);
+            this.Chb_Phone.Text = "手机";
+            this.Chb_WeiXin.Text = "微信";
+            this.Chb_QQ.Text = "QQ";
+            this.Chb_None.Text = "无";
+            int left = 80;
+            foreach (DZCheckbox chb in new DZCheckbox[] { this.Chb_Phone, this.Chb_WeiXin, this.Chb_QQ, this.Chb_None })
+            {
+                chb.Location = new System.Drawing.Point(left, 5);
+                chb.Size = new System.Drawing.Size(70, 25);
+                this.autoSizePanel7.Controls.Add(chb);
+                left += 75;
+            }
+            this.Btn_MoreFilter.Text = "展开更多筛选";
+            this.Btn_MoreFilter.Location = new System.Drawing.Point(80, 5);
+            this.Btn_MoreFilter.AutoSize = true;
+            this.autoSizePanel9.Controls.Add(this.Btn_MoreFilter);
+            this.row(this.autoSizePanel10, this.dzLable12, "访客名称", this.borderPanel13, this.Txb_ClientName);
+            this.row(this.autoSizePanel11, this.dzLable13, "来访次数", this.borderPanel8, this.Txb_VisitCount);
+            this.row(this.autoSizePanel12, this.dzLable14, "访客性别", this.borderPanel9, this.Cmb_Gender);
+            this.row(this.autoSizePanel13, this.dzLable15, "所属客服", null, this.MPG_User);
+            this.row(this.autoSizePanel14, this.dzLable16, "访客位置", this.borderPanel10, this.Txb_Location);
+            // 
+            // Fpan_More
+            // 
+            this.Fpan_More.FlowDirection = FlowDirection.TopDown;
+            this.Fpan_More.WrapContents = false;
+            this.Fpan_More.AutoSize = true;
+            this.Fpan_More.Margin = new Padding(0);
+            this.Fpan_More.Controls.AddRange(new Control[] { this.autoSizePanel10, this.autoSizePanel11, this.autoSizePanel12, this.autoSizePanel13, this.autoSizePanel14 });
+            // 
+            // Fpan_Main
+            // 
+            this.Fpan_Main.FlowDirection = FlowDirection.TopDown;
+            this.Fpan_Main.WrapContents = false;
+            this.Fpan_Main.AutoSize = true;
+            this.Fpan_Main.BackColor = System.Drawing.Color.White;
+            this.Fpan_Main.Controls.AddRange(new Control[] { this.autoSizePanel15, this.autoSizePanel6, this.autoSizePanel1, this.autoSizePanel2, this.autoSizePanel3, this.autoSizePanel4, this.autoSizePanel5, this.autoSizePanel8, this.autoSizePanel7, this.autoSizePanel9, this.Fpan_More });
+            // 
+            // Pan_Left
+            // 
+            this.dzLable1.Text = "筛选条件";
+            this.dzLable1.Location = new System.Drawing.Point(10, 6);
+            this.dzLable1.AutoSize = true;
+            this.DZScroll.Location = new System.Drawing.Point(1, 30);
+            this.DZScroll.Size = new System.Drawing.Size(418, 569);
+            this.Pan_Left.BackColor = System.Drawing.Color.White;
+            this.Pan_Left.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
+            this.Pan_Left.BorderThicknessString = "1, 1, 1, 1";
+            this.Pan_Left.Dock = DockStyle.Left;
+            this.Pan_Left.Size = new System.Drawing.Size(420, 600);
+            this.Pan_Left.Controls.Add(this.dzLable1);
+            this.Pan_Left.Controls.Add(this.DZScroll);
+            // 
+            // borderPanel2：邀请内容
+            // 
+            this.dzLable3.Text = "邀请内容";
+            this.dzLable3.Location = new System.Drawing.Point(10, 6);
+            this.dzLable3.AutoSize = true;
+            this.MsgEditer.Location = new System.Drawing.Point(10, 30);
+            this.MsgEditer.Size = new System.Drawing.Size(400, 250);
+            this.dzLable4.Text = "已选条件";
+            this.dzLable4.Location = new System.Drawing.Point(10, 290);
+            this.dzLable4.AutoSize = true;
+            this.Lab_SelectedFilter.Location = new System.Drawing.Point(10, 315);
+            this.Lab_SelectedFilter.Size = new System.Drawing.Size(400, 120);
+            this.Btn_Creat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(168)))), ((int)(((byte)(255)))));
+            this.Btn_Creat.FlatStyle = FlatStyle.Flat;
+            this.Btn_Creat.FlatAppearance.BorderSize = 0;
+            this.Btn_Creat.ForeColor = System.Drawing.Color.White;
+            this.Btn_Creat.Text = "创建邀请";
+            this.Btn_Creat.Location = new System.Drawing.Point(10, 445);
+            this.Btn_Creat.Size = new System.Drawing.Size(100, 30);
+            this.borderPanel2.Dock = DockStyle.Fill;
+            this.borderPanel2.Controls.AddRange(new Control[] { this.dzLable3, this.MsgEditer, this.dzLable4, this.Lab_SelectedFilter, this.Btn_Creat });
+            // 
+            // MassInventPanel
+            // 
+            this.Size = new System.Drawing.Size(860, 600);
+            this.Controls.Add(this.borderPanel2);
+            this.Controls.Add(this.Pan_Left);
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 一行筛选条件：左边的标题，右边带边框的输入控件
+        /// </summary>
+        private void row(AutoSizePanel panel, DZLable label, string title, BorderPanel border, Control input)
+        {
+            panel.Margin = new Padding(0);
+            panel.Size = new System.Drawing.Size(400, 35);
+            label.Text = title;
+            label.Location = new System.Drawing.Point(10, 10);
+            label.Size = new System.Drawing.Size(title == "" ? 380 : 65, 20);
+            panel.Controls.Add(label);
+            if (input == null)
+            {
+                return;
+            }
+            input.Location = new System.Drawing.Point(1, 1);
+            input.Size = new System.Drawing.Size(218, 28);
+            if (border == null)
+            {
+                input.Location = new System.Drawing.Point(80, 3);
+                input.Size = new System.Drawing.Size(300, 30);
+                panel.Controls.Add(input);
+                return;
+            }
+            border.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
+            border.BorderThicknessString = "1, 1, 1, 1";
+            border.Location = new System.Drawing.Point(80, 3);
+            border.Size = new System.Drawing.Size(220, 30);
+            border.Controls.Add(input);
+            panel.Controls.Add(border);
         }
         #endregion
     }
