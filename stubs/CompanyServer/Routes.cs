@@ -76,7 +76,7 @@ namespace CompanyServer
         {
             // main domain
             On("C", "api/companydataapi/getdomainbycompanycode", GetDomainByCompanyCode);
-            On("C", "api/companydataapi/getversion", r => new Reply { RawText = Wire.Enc(Store.Data.Version ?? new Dictionary<string, string>()) });
+            On("C", "api/companydataapi/getversion", r => new Reply { RawText = Store.Data.Version ?? "" });
             On("C", "api/companydataapi/getinform", r => new Reply { Code = (int)RequestResultCodeRefer.Defalut });
             foreach (var p in new[] { "uploadexception", "uploadoperation", "uploadenvironment" }) On("C", "api/companydataapi/" + p, r => Reply.Ok());
             On("C", "checklogin.aspx", r => new Reply { RawText = "<html><body>MineTec</body></html>", ContentType = "text/html; charset=utf-8" });

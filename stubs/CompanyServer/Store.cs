@@ -60,7 +60,7 @@ namespace CompanyServer
         public List<WeiXinGroupInFo> WeiXinGroups { get; set; }
         public CompanyConfig CompanyConfig { get; set; }
         public List<MacMapping> MacMappings { get; set; }
-        public Dictionary<string, string> Version { get; set; }
+        public string Version { get; set; }
     }
 
     public class Follower
