@@ -377,7 +377,8 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 else
                 {
-                    return String.Empty;
+                    // No browser engine gives a document (Mono): what is queued in Tag is the content.
+                    return Convert.ToString(this.Tag);
                 }
             }
             // Assigns through InnerText, so markup in value shows literally once loaded; before
@@ -408,7 +409,7 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 else
                 {
-                    return String.Empty;
+                    return Convert.ToString(this.Tag);
                 }
             }
             set
@@ -627,6 +628,10 @@ namespace MineTec.CommunicationModule.Controls
             {
                 HtmlTagDIc.Clear();
                 wb.Document.Body.InnerHtml = string.Empty;
+            }
+            else
+            {
+                this.Tag = null;
             }
             // PictureBox children, which IsImg reports on, are removed even before the page loads.
             foreach (var item in this.Controls)

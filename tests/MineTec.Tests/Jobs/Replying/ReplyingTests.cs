@@ -1,0 +1,266 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.ReplyForms;
+using MineTec.WeiXinModel.ClientModel;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ShellBLL;
+using MineTec.Tests.Shell;
+using Newtonsoft.Json.Linq;
+using WeldeRio.Utility;
+using WeldeRio.Utility.ConvertEntity;
+using WeldeRio.Utility.Model;
+using Xunit;
+
+namespace MineTec.Tests.Jobs.Replying
+{
+    /// <summary>
+    /// The reply, quick-reply, transfer, close/send-back and teamwork jobs, each through the UI class it starts in, against
+    /// the stand-in with a follower played through /sim/ and agent1 signed in.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class ReplyingTests
+    {
+        const string Server = "http://127.0.0.1:8080/";
+
+        public ReplyingTests()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+        }
+
+        static JToken Sim(string path)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                return JToken.Parse(path.StartsWith("sim/message") || path.StartsWith("sim/close") ? client.UploadString(Server + path, "") : client.DownloadString(Server + path));
+            }
+        }
+
+        /// <summary>The follower writes in; agent1 takes the session; the conversation as the poll's package gives it.</summary>
+        static Conversation AcceptedConversation(string openId)
+        {
+            Sim("sim/message?appId=wxapp1&openId=" + openId + "&nickName=" + openId + "&content=hello");
+            Conversation conversation = new Conversation(Session(openId));
+            Assert.True(conversation.Accept());
+            conversation.Update(Session(openId));
+            return conversation;
+        }
+
+        static CompanySessionParam Session(string openId)
+        {
+            RequestParamModel rq = new RequestParamModel { Action = ActionOption.Default, Content = "0", Token = ShellBllGlobal.GetAccessToken() };
+            HttpRequestResultParam response = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/MessageAPI/GetCompanyPacke", CodingExtend.ToEncode(rq));
+            CompanyPackeModel pack = new CompanyPackeModel();
+            CodingExtend.ToDecode(pack, ZipUtil.Decompress(response.ResultParam.Result));
+            return pack.SessionList.Last(s => s.ClientID == openId);
+        }
+
+        static JToken State(string openId)
+        {
+            return Sim("sim/state")["Sessions"].Last(s => (string)s["ClientID"] == openId);
+        }
+
+        /// <summary>Waits for the background send (Task.DoAsyncTask) to reach the follower.</summary>
+        static JArray Outbox(string openId, int count)
+        {
+            JArray list = null;
+            for (int i = 0; i < 100; i++)
+            {
+                list = (JArray)Sim("sim/outbox?appId=wxapp1&openId=" + openId);
+                if (list.Count >= count) break;
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            return list;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        static ChatPanel OpenChat(Form host, Conversation conversation)
+        {
+            ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
+            host.Controls.Add(panel);
+            host.Show();
+            panel.SetConversation(conversation);
+            Application.DoEvents();
+            return panel;
+        }
+
+        [Fact]
+        public void ChatPanel_SendsTheComposedTextToTheFollower()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsB_text");
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                editor.Text = "您好，请问有什么可以帮您";
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+
+                JArray sent = Outbox("o_jobsB_text", 1);
+                Assert.Equal("您好，请问有什么可以帮您", (string)sent.Last["Content"]);
+                Assert.Equal("U2", (string)sent.Last["UserID"]);
+                Assert.False(editor.HasContent);
+
+                // An image goes up through FileDataAPI/UploadMediaMessage and reaches the follower as image media.
+                string image = Path.Combine(Path.GetTempPath(), "jobsB-reply.png");
+                using (Bitmap bitmap = new Bitmap(64, 64))
+                {
+                    Graphics.FromImage(bitmap).Clear(Color.SteelBlue);
+                    bitmap.Save(image, ImageFormat.Png);
+                }
+                editor.AddImgToEditor(image);
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                sent = Outbox("o_jobsB_text", 2);
+                Assert.Equal("image", (string)sent.Last["MsgType"]);
+            }
+        }
+
+        [Fact]
+        public void ReplyForm_PutsAQuickReplyIntoTheComposerThatThenGoesOut()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsB_quick");
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                ReplyItem item = Descendants(panel._replyView).OfType<ReplyItem>().First(r => r.ReplyInfo.ID == "R1a");
+                typeof(ReplyItem).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(item, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                Assert.Equal("您好，很高兴为您服务！", Field<MessageEditor>(panel, "MsgEditer").Text);
+
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                Assert.Equal("您好，很高兴为您服务！", (string)Outbox("o_jobsB_quick", 1).Last["Content"]);
+            }
+        }
+
+        static ConversationOptionType Pick(Conversation conversation, string button)
+        {
+            ConversationOptionType picked = ConversationOptionType.None;
+            using (ConversationOption option = new ConversationOption())
+            {
+                option.SetBind(conversation, false);
+                option.OnConversationOption += (s, e) => picked = e.OptionType;
+                Call(option, button, null, EventArgs.Empty);
+            }
+            return picked;
+        }
+
+        [Fact]
+        public void TransferSelectForm_HandsTheSessionToTheChosenColleague()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsB_transfer");
+            Assert.Equal(ConversationOptionType.Transfer, Pick(conversation, "Btn_Transfer_Click"));
+
+            using (TransferSelectForm form = new TransferSelectForm(new List<string> { "U3" }))
+            {
+                form.Show();
+                TreeView tree = Field<TreeView>(form, "Tv_Departments");
+                tree.SelectedNode = tree.Nodes[0];
+                ListView users = Field<ListView>(form, "Lv_Users");
+                users.Items.Cast<ListViewItem>().Single(i => ((UserInFo)i.Tag).UserID == "U3").Checked = true;
+                Field<Control>(form, "Txt_Reason").Text = "请售后同事处理";
+                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+
+                conversation.Transfer(form.TargetID, form.Reason);
+            }
+            JToken state = State("o_jobsB_transfer");
+            Assert.Equal("TransferSession", (string)state["Status"]);
+            Assert.Equal("U3", (string)state["UserID"]);
+            Assert.Equal("U2", (string)state["FromUserID"]);
+        }
+
+        [Fact]
+        public void ReasonForm_ClosesOrSendsBackWithThePresetReason()
+        {
+            Conversation closing = AcceptedConversation("o_jobsB_close");
+            Assert.Equal(ConversationOptionType.Close, Pick(closing, "Btn_Close_Click"));
+            using (ReasonForm form = new ReasonForm(2))
+            {
+                form.Show();
+                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                Assert.Equal("问题已解决", form.Reason);
+                closing.Close(form.Reason);
+            }
+            Assert.Equal("UserCloseSession", (string)State("o_jobsB_close")["Status"]);
+
+            Conversation back = AcceptedConversation("o_jobsB_back");
+            Assert.Equal(ConversationOptionType.SendBack, Pick(back, "Btn_Back_Click"));
+            using (ReasonForm form = new ReasonForm(1))
+            {
+                form.Show();
+                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                Assert.Equal("非本人负责", form.Reason);
+                back.SendBack(form.Reason);
+            }
+            JToken state = State("o_jobsB_back");
+            Assert.Equal("BackSession", (string)state["Status"]);
+            Assert.Equal("", (string)state["UserID"]);
+        }
+
+        [Fact]
+        public void Teamwork_InvitesTheColleaguePickedInUserSelectForm()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsB_team");
+            Assert.Equal(ConversationOptionType.TeamWork, Pick(conversation, "Btn_Team_Click"));
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                // ChatPanel.teamwork shows UserSelectForm modally; the test picks agent2 in it once it is up.
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    UserSelectForm form = Application.OpenForms.OfType<UserSelectForm>().FirstOrDefault();
+                    if (form == null) return;
+                    timer.Stop();
+                    Descendants(form).OfType<TransferCard>().Single(c => c.UserID == "U3").IsSelected = true;
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                };
+                timer.Start();
+                Call(panel, "_optionForm_OnConversationOption", null, new ConversationOptionEventArgs { OptionType = ConversationOptionType.TeamWork });
+                timer.Dispose();
+            }
+            WeiXinClientInFo client = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_jobsB_team", "wxapp1", true);
+            Assert.Equal("U2,U3", client.TeamUserIDList);
+
+            // TeamUserForm shows the team the server now holds.
+            using (TeamUserForm team = new TeamUserForm(new Conversation(Session("o_jobsB_team"))))
+            {
+                Assert.Equal(new[] { "U2", "U3" }, Descendants(team).OfType<UserCard>().Select(c => c.UserID).ToArray());
+            }
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Descendants(child))
+                {
+                    yield return grandchild;
+                }
+            }
+        }
+    }
+}
