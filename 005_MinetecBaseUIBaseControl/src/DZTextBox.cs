@@ -102,6 +102,12 @@ namespace Minetec.BaseUI.BaseControl
 
         protected override void OnTextChanged(EventArgs e)
         {
+            // Text set by code over the hint is real content (a form prefilling a preset).
+            if (_hintShown && Text != _hint)
+            {
+                _hintShown = false;
+                base.ForeColor = _fontColor;
+            }
             if (!_hintShown && MaxTextLength > 0 && Text.Length > MaxTextLength)
             {
                 Text = Text.Substring(0, MaxTextLength);
