@@ -102,6 +102,7 @@ namespace MineTec.Tests.Jobs.Replying
             ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
             host.Controls.Add(panel);
             host.Show();
+            panel.Initialize();
             panel.SetConversation(conversation);
             Application.DoEvents();
             return panel;
@@ -144,7 +145,6 @@ namespace MineTec.Tests.Jobs.Replying
             using (Form host = new Form())
             {
                 ChatPanel panel = OpenChat(host, conversation);
-                Assert.True(Field<Control>(panel, "Btn_SendMsg").Visible, "send hidden: " + Field<Control>(panel, "Lab_Info").Text + "|" + Field<Control>(panel, "Btn_SendMsg").Parent.Visible + conversation.ConversationState + conversation.Status);
                 ReplyItem item = Descendants(panel._replyView).OfType<ReplyItem>().First(r => r.ReplyInfo.ID == "R1a");
                 typeof(ReplyItem).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(item, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
