@@ -34,7 +34,7 @@ namespace MineTec.Tests.Jobs.Replying
     [Collection("ShellBllGlobal")]
     public class ReplyingTests
     {
-        const string Server = "http://127.0.0.1:8080/";
+        static string Server { get { return CompanyServer.Program.BaseUrl; } }
 
         public ReplyingTests()
         {
