@@ -229,18 +229,15 @@ namespace MineTec.Tests.Jobs.Replying
             {
                 ChatPanel panel = OpenChat(host, conversation);
                 // ChatPanel.teamwork shows UserSelectForm modally; the test picks agent2 in it once it is up.
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) =>
+                using (Answer<UserSelectForm>(form =>
                 {
-                    UserSelectForm form = Application.OpenForms.OfType<UserSelectForm>().FirstOrDefault();
-                    if (form == null) return;
-                    timer.Stop();
                     Descendants(form).OfType<TransferCard>().Single(c => c.UserID == "U3").IsSelected = true;
                     Call(form, "Btn_OK_Click", null, EventArgs.Empty);
-                };
-                timer.Start();
-                Call(panel, "_optionForm_OnConversationOption", null, new ConversationOptionEventArgs { OptionType = ConversationOptionType.TeamWork });
-                timer.Dispose();
+                    return true;
+                }))
+                {
+                    Call(panel, "_optionForm_OnConversationOption", null, new ConversationOptionEventArgs { OptionType = ConversationOptionType.TeamWork });
+                }
             }
             WeiXinClientInFo client = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_jobsB_team", "wxapp1", true);
             Assert.Equal("U2,U3", client.TeamUserIDList);
@@ -250,6 +247,61 @@ namespace MineTec.Tests.Jobs.Replying
             {
                 Assert.Equal(new[] { "U2", "U3" }, Descendants(team).OfType<UserCard>().Select(c => c.UserID).ToArray());
             }
+        }
+
+        [Fact]
+        public void TemplateSelectForm_FillsATemplateThatGoesToTheFollower()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsB_template");
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                // The composer's template button shows TemplateSelectForm modally: the test fills the account's template
+                // once its rows have loaded, and confirms.
+                using (Answer<TemplateSelectForm>(form =>
+                {
+                    TemplateItem[] items = Descendants(form).OfType<TemplateItem>().ToArray();
+                    if (items.Length == 0) return false;
+                    foreach (TemplateItem item in items)
+                    {
+                        Descendants(item).OfType<TextBox>().Single().Text = "值" + Array.IndexOf(items, item);
+                    }
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(editor, "Btn_Template_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(MessageEditResultType.Template, editor.EditResult.Type);
+
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                JToken sent = Outbox("o_jobsB_template", 1).Last;
+                Assert.Equal("TemplateMessage", (string)sent["MsgType"]);
+                string content = Uri.UnescapeDataString((string)sent["Content"]);
+                Assert.Contains("\"TemplateID\":\"TM1\"", content);
+                Assert.Contains("值1", content);
+            }
+        }
+
+        /// <summary>
+        /// Answers the modal form that the job's own path shows: once a T is open, act does its part (true when
+        /// done); a form still open after ten seconds is closed, so the test cannot hang.
+        /// </summary>
+        static IDisposable Answer<T>(Func<T, bool> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int ticks = 0;
+            bool done = false;
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null) return;
+                done = done || act(form);
+                if (++ticks > 50) form.Close();
+            };
+            timer.Start();
+            return timer;
         }
 
         static IEnumerable<Control> Descendants(Control parent)
