@@ -216,7 +216,6 @@ namespace CompanyServer
                     ID = Guid.NewGuid().ToString("N"), AppID = s.AppID, SessionID = s.ID, ActionType = type, MsgType = msgType,
                     UserID = userId ?? "", UserName = userName ?? "", Content = content ?? "", MessageTime = DateTime.Now, Status = true
                 };
-                m.MsgKey = m.ID;
                 long t = NextTick();
                 var tm = new TickMessageParam { TickTime = t, MsgActionType = action, MessageContent = Wire.Enc(m), MsgKey = m.MsgKey, MessageTime = m.MessageTime };
                 s.MessageList.Add(tm);

@@ -43,6 +43,8 @@ namespace MineTec.Tests.Communication
             Assert.Equal("1", MineTec.Tests.Shell.StandIn.SignIn());
             // The session IDs restart with each seeding: a history cache left by an earlier run would answer for them.
             File.Delete(Path.Combine(dataPath, ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
+            // ...and a context that earlier tests opened on the deleted file (its tables made) is forgotten with it.
+            ((System.Collections.IDictionary)typeof(DbContextManage).GetField("CacheWeiXinDbContext", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         }
 
         /// <summary>Plays a follower sending a text into the account; returns the session the server put it in.</summary>

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using MineTec.CompanyModel;
 using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
@@ -13,12 +15,15 @@ namespace MineTec.Tests.Shell
     [Collection("ShellBllGlobal")]
     public class AuthMangeTests : IDisposable
     {
-        // Other tests of this collection run as the signed-in agent: give the user back afterwards.
+        // Other tests of this collection run as the signed-in agent: give the user and its rights back afterwards.
         readonly UserInFo _signedIn = ShellBllGlobal.User;
+        readonly object[] _rights = new[] { "userAuthList", "companyAuthList", "_istrial" }
+            .Select(n => typeof(AuthMange).GetField(n, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).ToArray();
 
         public void Dispose()
         {
             ShellBllGlobal.User = _signedIn;
+            AuthMange.Init((List<UserAuthFuncInFo>)_rights[0], (List<CompanyAuthFuncInFo>)_rights[1], (bool)_rights[2]);
         }
 
         const string Home = "MineTec.HomeInfoModule.HomeForm";

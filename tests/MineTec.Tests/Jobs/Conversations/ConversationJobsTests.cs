@@ -22,10 +22,26 @@ namespace MineTec.Tests.Jobs.Conversations
     /// Jobs 2, 3, 4, 14 and 16: agent1's CommunicationForm, fed by the poll, receives, opens, accepts, keeps and
     /// separates conversations; followers are played through the stand-in's /sim/ calls.
     /// </summary>
-    public class ConversationJobsTests
+    public class ConversationJobsTests : IClassFixture<ConversationJobsTests.Window>
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         static CommunicationForm _form;
+
+        /// <summary>Once this class is done, its window and notices close and the poll stops, so later tests share no busy cache.</summary>
+        public class Window : IDisposable
+        {
+            public void Dispose()
+            {
+                if (_form == null) return;
+                var poll = (System.Timers.Timer)typeof(ShellBllGlobal).GetField("getCompanyPackTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                poll.Elapsed -= (System.Timers.ElapsedEventHandler)Delegate.CreateDelegate(typeof(System.Timers.ElapsedEventHandler),
+                    typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static));
+                poll.Stop();
+                foreach (var notice in Application.OpenForms.OfType<BaseNotifyForm>().ToList()) notice.Close();
+                _form.Close();
+                _form = null;
+            }
+        }
 
         /// <summary>agent1 signed in, CommunicationForm shown and the poll started, as the start does it.</summary>
         static CommunicationForm Form()
@@ -44,7 +60,7 @@ namespace MineTec.Tests.Jobs.Conversations
         {
             using (var web = new WebClient { Encoding = System.Text.Encoding.UTF8 })
             {
-                string url = "http://127.0.0.1:8080/sim/" + pathAndQuery;
+                string url = CompanyServer.Program.BaseUrl + "sim/" + pathAndQuery;
                 return method == "POST" ? web.UploadString(url, "") : web.DownloadString(url);
             }
         }
@@ -100,10 +116,10 @@ namespace MineTec.Tests.Jobs.Conversations
             return list.FindContactCardByID(openId);
         }
 
-        static string Transcript()
+        /// <summary>The transcript HTML that the chat panel loaded for the conversation (it wraps it in the page template).</summary>
+        static string Transcript(Conversation conversation)
         {
-            string file = ShellBllGlobal.GetCurttenUserTemplateDataPath() + "currentContent.html";
-            return File.Exists(file) ? File.ReadAllText(file) : "";
+            return conversation.Content ?? "";
         }
 
         [Fact]
@@ -128,8 +144,8 @@ namespace MineTec.Tests.Jobs.Conversations
             var form = Form();
             Visit("o_ja_open", "我想问一下价格");
             Assert.True(Group(0).InvokeContactCardClick(WaitCard(Group(0), "o_ja_open").Conversation.ClientID));
-            Assert.True(WaitFor(() => Transcript().Contains("我想问一下价格")));
             var chat = Field<ChatPanel>(form, "ChatPanel");
+            Assert.True(WaitFor(() => Transcript(Field<Conversation>(chat, "_conversation")).Contains("我想问一下价格")));
             var info = Field<ClientInfoView>(chat, "_clientInfoView");
             Assert.True(WaitFor(() => Field<WeiXinClientInFo>(info, "weixinClientInfo") != null && Field<WeiXinClientInFo>(info, "weixinClientInfo").OpenID == "o_ja_open"));
 
@@ -199,7 +215,7 @@ namespace MineTec.Tests.Jobs.Conversations
             var recent = Field<ContactCardList>(form, "RecentContactCardList");
             var card = WaitCard(recent, "o_ja_recent");
             Assert.True(recent.InvokeContactCardClick("o_ja_recent"));
-            Assert.True(WaitFor(() => Transcript().Contains("上次的订单") && Transcript().Contains("已经发货了")), Transcript());
+            Assert.True(WaitFor(() => Transcript(card.Conversation).Contains("上次的订单") && Transcript(card.Conversation).Contains("已经发货了")), Transcript(card.Conversation));
 
             Assert.Same(card.CardMenu, card.ContextMenuStrip);
             Menu(card, "删除此联系人");
@@ -214,7 +230,7 @@ namespace MineTec.Tests.Jobs.Conversations
             WaitCard(Group(0), "o_ja_window");
             form.ExecuteCommand("OpenChatWindow", "o_ja_window");
             var chat = Application.OpenForms.OfType<ChatForm>().Single(n => n.Conversation.ClientID == "o_ja_window");
-            Assert.True(WaitFor(() => Transcript().Contains("单独开个窗口")));
+            Assert.True(WaitFor(() => Transcript(chat.Conversation).Contains("单独开个窗口")));
 
             lock (CompanyServer.Store.Lock)
             {
@@ -223,8 +239,8 @@ namespace MineTec.Tests.Jobs.Conversations
             }
             form.ExecuteCommand("OpenHistoryChatWindow", "o_ja_past#wxapp1");
             var container = Application.OpenForms.OfType<ChatFormContainer>().Single();
-            Assert.Contains(Field<List<ContactCardMini>>(container, "_miniCards"), n => n.Conversation.ClientID == "o_ja_past");
-            Assert.True(WaitFor(() => Transcript().Contains("以前问过的问题")), Transcript());
+            var past = Field<List<ContactCardMini>>(container, "_miniCards").Single(n => n.Conversation.ClientID == "o_ja_past").Conversation;
+            Assert.True(WaitFor(() => Transcript(past).Contains("以前问过的问题")), Transcript(past));
             container.Close();
             chat.Close();
         }
