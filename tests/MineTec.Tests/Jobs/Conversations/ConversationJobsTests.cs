@@ -27,7 +27,7 @@ namespace MineTec.Tests.Jobs.Conversations
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         static CommunicationForm _form;
 
-        /// <summary>Once this class is done, its window and notices close and the poll stops, so later tests share no busy cache.</summary>
+        /// <summary>Once this class is done, its notices close and the poll stops, so later tests share no busy cache.</summary>
         public class Window : IDisposable
         {
             public void Dispose()
@@ -38,8 +38,7 @@ namespace MineTec.Tests.Jobs.Conversations
                     typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static));
                 poll.Stop();
                 foreach (var notice in Application.OpenForms.OfType<BaseNotifyForm>().ToList()) notice.Close();
-                _form.Close();
-                _form = null;
+                _form = null; // the window stays: under Mono, closing it ends the modal loops of later dialogs
             }
         }
 
