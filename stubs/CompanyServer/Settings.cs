@@ -182,7 +182,13 @@ namespace CompanyServer
             foreach (var g in groups)
             {
                 var old = Store.Data.ReplyGroups.Find(x => x.ID == g.ID);
-                if (old == null) continue;
+                if (old == null)
+                {
+                    // SetGroup also carries the groups that ReplyEditForm made (new or imported from CSV, with their replies).
+                    if (g.ShortcutReplyList == null) g.ShortcutReplyList = new List<ShortcutReplyInFo>();
+                    Store.Data.ReplyGroups.Add(g);
+                    continue;
+                }
                 old.Title = g.Title; old.ShowIndex = g.ShowIndex;
             }
             Store.Touch("ShortcutReplyInFo");

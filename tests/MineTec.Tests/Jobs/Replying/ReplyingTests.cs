@@ -17,6 +17,7 @@ using MineTec.CommunicationModule.ReplyForms;
 using MineTec.WeiXinModel.ClientModel;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
+using Minetec.BaseUI.BaseControl;
 using MineTec.ShellBLL;
 using MineTec.Tests.Shell;
 using Newtonsoft.Json.Linq;
@@ -155,6 +156,45 @@ namespace MineTec.Tests.Jobs.Replying
             }
         }
 
+        [Fact]
+        public void ReplyEditForm_SavesANewGroupAndReplyThatItsHotCodeFinds()
+        {
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                using (Answer<ShortcutReplyGroupCreatForm>(form =>
+                {
+                    Field<Control>(form, "Txb_Name").Text = "售后";
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(edit, "Btn_NewGroup_Click", null, EventArgs.Empty);
+                }
+                Control group = Descendants(edit).Single(c => c.Tag is ShortcutReplyGroupInFo && ((ShortcutReplyGroupInFo)c.Tag).Title == "售后");
+                Call(edit, "Rgi_Click", group, EventArgs.Empty);
+                using (Answer<ShortcutReplyCreatForm>(form =>
+                {
+                    Field<DZTextBox>(form, "Txb_Title").TextS = "退换";
+                    Field<HtmlTextBox>(form, "Txb_Content").HtmlText = "七天无理由退换";
+                    Field<DZTextBox>(form, "Txb_Code").TextS = "38";
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(edit, "Btn_New_Click", null, EventArgs.Empty);
+                }
+                Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, edit.DialogResult);
+            }
+
+            ShortcutReplyGroupInFo saved = ShortCutReplyManager.GetReply().Single(g => g.Title == "售后");
+            Assert.Equal("U2", saved.BelongUserID);
+            Assert.Equal("七天无理由退换", saved.ShortcutReplyList.Single().Content);
+            // The composer's hot code looks the reply up by its code.
+            Assert.Equal("退换", ShortCutReplyManager.GetReplyWithCode("/38").Title);
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
@@ -286,7 +326,8 @@ namespace MineTec.Tests.Jobs.Replying
 
         /// <summary>
         /// Answers the modal form that the job's own path shows: once a T is open, act does its part (true when
-        /// done); a form still open after ten seconds is closed, so the test cannot hang.
+        /// done); modal forms still open after ten seconds (a refusal in a
+        /// message box too) are closed, so the test cannot hang.
         /// </summary>
         static IDisposable Answer<T>(Func<T, bool> act) where T : Form
         {
@@ -298,7 +339,10 @@ namespace MineTec.Tests.Jobs.Replying
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault();
                 if (form == null) return;
                 done = done || act(form);
-                if (++ticks > 50) form.Close();
+                if (++ticks > 50)
+                {
+                    foreach (Form modal in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) modal.Close();
+                }
             };
             timer.Start();
             return timer;
