@@ -110,7 +110,7 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
-        public void ChatPanel_SendsTheComposedTextToTheFollower()
+        public void ChatPanel_SendsComposedTextLinkAndImageToTheFollower()
         {
             Conversation conversation = AcceptedConversation("o_jobsB_text");
             using (Form host = new Form())
@@ -125,6 +125,20 @@ namespace MineTec.Tests.Jobs.Replying
                 Assert.Equal("U2", (string)sent.Last["UserID"]);
                 Assert.False(editor.HasContent);
 
+                // A link from AddLinkForm goes out as an anchor.
+                using (Answer<AddLinkForm>(form =>
+                {
+                    Field<DZTextBox>(form, "Txb_Name").Text = "官网";
+                    Field<DZTextBox>(form, "Txb_Url").Text = "example.com/help";
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(editor, "Btn_Link_Click", null, EventArgs.Empty);
+                }
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                Assert.Equal("<a href='http://example.com/help'>官网</a>", (string)Outbox("o_jobsB_text", 2).Last["Content"]);
+
                 // An image goes up through FileDataAPI/UploadMediaMessage and reaches the follower as image media.
                 string image = Path.Combine(Path.GetTempPath(), "jobsB-reply.png");
                 using (Bitmap bitmap = new Bitmap(64, 64))
@@ -134,7 +148,7 @@ namespace MineTec.Tests.Jobs.Replying
                 }
                 editor.AddImgToEditor(image);
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
-                sent = Outbox("o_jobsB_text", 2);
+                sent = Outbox("o_jobsB_text", 3);
                 Assert.Equal("image", (string)sent.Last["MsgType"]);
             }
         }
