@@ -590,6 +590,8 @@ namespace MineTec.CommunicationModule
 
         private void MediaSelectForm_Load(object sender, EventArgs e)
         {
+            // Under Mono adding the first page raises the page change before the group lists below are loaded.
+            Tab_Main.SelectPageChanged -= Tab_Main_SelectPageChanged;
             Tab_Main.TabPages.Clear();
 
             List.Clear();
@@ -739,6 +741,7 @@ namespace MineTec.CommunicationModule
             ListMinApp.Add(new WeiXinMaterialGroupInFo() { ID = -1, Name = "全部", Count = 0 });
             ListMinApp.AddRange(Manager.GetMediaGroup(_appid, MaterialTypeOption.MiniprogramPage));
 
+            Tab_Main.SelectPageChanged += Tab_Main_SelectPageChanged;
             ShowGroupList(ListImg);
             SelectGroup = this.Pan_Group.Controls[0] as DZSuperLable;
             (this.Pan_Group.Controls[0] as DZSuperLable).IsSelected = true;

@@ -140,17 +140,23 @@ namespace MineTec.Tests.Jobs.Replying
                 Assert.Equal("<a href='http://example.com/help'>官网</a>", (string)Outbox("o_jobsB_text", 2).Last["Content"]);
 
                 // An image goes up through FileDataAPI/UploadMediaMessage and reaches the follower as image media.
-                string image = Path.Combine(Path.GetTempPath(), "jobsB-reply.png");
-                using (Bitmap bitmap = new Bitmap(64, 64))
-                {
-                    Graphics.FromImage(bitmap).Clear(Color.SteelBlue);
-                    bitmap.Save(image, ImageFormat.Png);
-                }
+                string image = Png("jobsB-reply.png");
                 editor.AddImgToEditor(image);
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 sent = Outbox("o_jobsB_text", 3);
                 Assert.Equal("image", (string)sent.Last["MsgType"]);
             }
+        }
+
+        static string Png(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            using (Bitmap bitmap = new Bitmap(64, 64))
+            {
+                Graphics.FromImage(bitmap).Clear(Color.SteelBlue);
+                bitmap.Save(path, ImageFormat.Png);
+            }
+            return path;
         }
 
         [Fact]
