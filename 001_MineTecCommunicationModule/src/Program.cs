@@ -1,24 +1,145 @@
 /*
- * Starts the application by enabling visual styles and the default text rendering, then runs
- * CommunicationForm as the main window until it closes.
+ * Starts the application: signs in with the company code, user and password given on the command
+ * line (LoginManager.Login), starts the poll (ShellBllGlobal.ConnectToServer), then runs one main
+ * window that holds a page for each module of LoginManager.moduleList that AuthMange allows, opening
+ * on CommunicationForm's page. Module commands sent through ModuleManager reach the named module's
+ * ExecuteCommand.
  */
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Minetec.BaseUI.BaseForm;
+using MineTec.ShellBLL;
+using MineTec.ShellBLL.Manager;
+using MineTec.ShellBLL.Model;
 
 namespace MineTec.CommunicationModule
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
-        /// 应用程序的主入口点。
+        /// 应用程序的主入口点。参数：公司代码 用户名 密码
         /// </summary>
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new CommunicationForm());
+            if (args.Length < 3)
+            {
+                DZMessageBox.Show("MineTec.CommunicationModule.exe <公司代码> <用户名> <密码>", "登录");
+                return;
+            }
 
+            LoginManager loginManager = new LoginManager();
+            loginManager.LoadCompanyInfo();
+            string result = loginManager.Login(args[0], args[1], args[2], string.Empty, false, false, 0);
+            if (result != "1")
+            {
+                // "0,<message>" is a refusal, "2,<message>,…" asks for a check code
+                string[] parts = result.Split(',');
+                DZMessageBox.Show(parts.Length > 1 ? parts[1] : result, "登录");
+                return;
+            }
+
+            ShellBllGlobal.ConnectToServer();
+            Application.Run(CreateMainWindow(loginManager.moduleList));
+        }
+
+        /// <summary>
+        /// The main window: one page per permitted module in ModuleIndex order, titled with its
+        /// ModuleDisplayName, the CommunicationForm's page in front; a menu opens the settings of
+        /// each module that names a setting class. It stays subscribed to
+        /// ModuleManager.CommandPending until it closes.
+        /// </summary>
+        public static Form CreateMainWindow(List<ModuleInfoModel> modules)
+        {
+            Form mainWindow = new Form
+            {
+                Text = ShellBllGlobal.CompanyInfo.CompanyName + " - " + ShellBllGlobal.User.UserName,
+                Size = new Size(1280, 800),
+                StartPosition = FormStartPosition.CenterScreen
+            };
+            TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+            MenuStrip menu = new MenuStrip();
+            Dictionary<string, TabPage> pages = new Dictionary<string, TabPage>();
+
+            foreach (ModuleInfoModel module in modules.Where(n => AuthMange.CheckModuleAuth(n.ModuleClassName)).OrderBy(n => n.ModuleIndex))
+            {
+                Assembly assembly = Assembly.Load(Path.GetFileNameWithoutExtension(module.ModuleDLLName));
+                DockerForm form = assembly.CreateInstance(module.ModuleClassName) as DockerForm;
+                if (form == null)
+                {
+                    continue;
+                }
+                form.TopLevel = false;
+                form.Dock = DockStyle.Fill;
+                form.Visible = true;
+                TabPage page = new TabPage(module.ModuleDisplayName) { Tag = form };
+                page.Controls.Add(form);
+                tabs.TabPages.Add(page);
+                pages[module.ModuleName] = page;
+                if (form is CommunicationForm)
+                {
+                    tabs.SelectedTab = page;
+                }
+                if (!string.IsNullOrEmpty(module.ModuleSettingClassName))
+                {
+                    string settingClassName = module.ModuleSettingClassName;
+                    menu.Items.Add(module.ModuleDisplayName + "设置", null, (s, e) => ShowSetting(mainWindow, (DZSettingForm)assembly.CreateInstance(settingClassName)));
+                }
+            }
+
+            EventHandler<ShellBLL.EventArgs.ModuleCommandEventArgs> commandPending = (s, e) =>
+            {
+                TabPage page;
+                if (!pages.TryGetValue(e.ModuleName, out page))
+                {
+                    return;
+                }
+                if (e.ActivateModule)
+                {
+                    tabs.SelectedTab = page;
+                }
+                ((DockerForm)page.Tag).ExecuteCommand(e.Command, e.Parameter);
+            };
+            ModuleManager.Instance.CommandPending += commandPending;
+            mainWindow.FormClosed += (s, e) => ModuleManager.Instance.CommandPending -= commandPending;
+
+            mainWindow.Controls.Add(tabs);
+            mainWindow.Controls.Add(menu);
+            mainWindow.MainMenuStrip = menu;
+            return mainWindow;
+        }
+
+        /// <summary>
+        /// Shows a module's setting page in a dialog; its save button checks the input and saves.
+        /// </summary>
+        static void ShowSetting(Form owner, DZSettingForm settingForm)
+        {
+            settingForm.TopLevel = false;
+            settingForm.Dock = DockStyle.Fill;
+            settingForm.Visible = true;
+            using (Form dialog = new Form { Text = "设置", StartPosition = FormStartPosition.CenterParent })
+            {
+                Button save = new Button { Text = "保存", Dock = DockStyle.Bottom };
+                save.Click += (s, e) =>
+                {
+                    if (settingForm.ValidateInput())
+                    {
+                        settingForm.SaveSetting();
+                        dialog.Close();
+                    }
+                };
+                dialog.ClientSize = new Size(settingForm.Width, settingForm.Height + save.Height);
+                dialog.Controls.Add(settingForm);
+                dialog.Controls.Add(save);
+                dialog.ShowDialog(owner);
+            }
         }
     }
 }

@@ -1,0 +1,28 @@
+#!/usr/bin/env bash
+# Starts the program: the company server stand-in (stubs/CompanyServer) on 127.0.0.1:18080, the address that
+# App.config's MineTecMainDomain names, then MineTec.CommunicationModule.exe under Mono, signed in as the user
+# the stand-in seeds. Usage: ./start.sh [company user password]   (default: test admin admin123)
+set -euo pipefail
+cd "$(dirname "$0")"
+PORT=18080
+APP=001_MineTecCommunicationModule/bin/Debug/MineTec.CommunicationModule.exe
+SERVER=stubs/CompanyServer/bin/Debug/CompanyServer.exe
+if [ ! -f "$APP" ] || [ ! -f "$SERVER" ]; then
+  dotnet build MineTec.sln
+fi
+export MONO_IOMAP=all
+
+mono "$SERVER" "$PORT" &
+SERVER_PID=$!
+trap 'kill "$SERVER_PID" 2>/dev/null || true' EXIT
+for _ in $(seq 1 100); do
+  (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break
+  sleep 0.2
+done
+
+RUN=(mono "$APP" "${1:-test}" "${2:-admin}" "${3:-admin123}")
+if [ -z "${DISPLAY:-}" ]; then
+  xvfb-run -a "${RUN[@]}"
+else
+  "${RUN[@]}"
+fi
