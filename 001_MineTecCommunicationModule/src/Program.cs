@@ -54,7 +54,7 @@ namespace MineTec.CommunicationModule
         /// The main window: one page per permitted module in ModuleIndex order, titled with its
         /// ModuleDisplayName, the CommunicationForm's page in front; a menu opens the settings of
         /// each module that names a setting class. It stays subscribed to
-        /// ModuleManager.CommandPending until it closes.
+        /// ModuleManager.CommandPending until it is disposed.
         /// </summary>
         public static Form CreateMainWindow(List<ModuleInfoModel> modules)
         {
@@ -108,7 +108,7 @@ namespace MineTec.CommunicationModule
                 ((DockerForm)page.Tag).ExecuteCommand(e.Command, e.Parameter);
             };
             ModuleManager.Instance.CommandPending += commandPending;
-            mainWindow.FormClosed += (s, e) => ModuleManager.Instance.CommandPending -= commandPending;
+            mainWindow.Disposed += (s, e) => ModuleManager.Instance.CommandPending -= commandPending;
 
             mainWindow.Controls.Add(tabs);
             mainWindow.Controls.Add(menu);
