@@ -1,9 +1,9 @@
 /*
  * Starts the application: signs in with the company code, user and password given on the command
- * line (LoginManager.Login), starts the poll (ShellBllGlobal.ConnectToServer), then runs one main
- * window that holds a page for each module of LoginManager.moduleList that AuthMange allows, opening
- * on CommunicationForm's page. Module commands sent through ModuleManager reach the named module's
- * ExecuteCommand.
+ * line (LoginManager.Login), builds one main window that holds a page for each module of
+ * LoginManager.moduleList that AuthMange allows, opening on CommunicationForm's page, starts the poll
+ * (ShellBllGlobal.ConnectToServer) and runs the window. Module commands sent through ModuleManager
+ * reach the named module's ExecuteCommand.
  */
 using System;
 using System.Collections.Generic;
@@ -46,8 +46,10 @@ namespace MineTec.CommunicationModule
                 return;
             }
 
+            // the modules subscribe to the poll's packages as they are created, so the poll starts after them
+            Form mainWindow = CreateMainWindow(loginManager.moduleList);
             ShellBllGlobal.ConnectToServer();
-            Application.Run(CreateMainWindow(loginManager.moduleList));
+            Application.Run(mainWindow);
         }
 
         /// <summary>
