@@ -1,10 +1,11 @@
 #!/usr/bin/env bash
-# Starts the program: the company server stand-in (stubs/CompanyServer) on 127.0.0.1:18080, the address that
+# Starts the program: the company server stand-in (stubs/CompanyServer) on 127.0.0.1:8080, the address that
 # App.config's MineTecMainDomain names, then MineTec.CommunicationModule.exe under Mono, signed in as the user
 # the stand-in seeds. Usage: ./start.sh [company user password]   (default: test admin admin123)
 set -euo pipefail
 cd "$(dirname "$0")"
-PORT=18080
+# the tests' stand-in uses the same port: the client remembers the company domain the server handed out
+PORT=8080
 APP=001_MineTecCommunicationModule/bin/Debug/MineTec.CommunicationModule.exe
 SERVER=stubs/CompanyServer/bin/Debug/CompanyServer.exe
 if [ ! -f "$APP" ] || [ ! -f "$SERVER" ]; then
