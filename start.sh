@@ -4,7 +4,6 @@
 # the stand-in seeds. Usage: ./start.sh [company user password]   (default: test admin admin123)
 set -euo pipefail
 cd "$(dirname "$0")"
-# the tests' stand-in uses the same port: the client remembers the company domain the server handed out
 PORT=8080
 APP=001_MineTecCommunicationModule/bin/Debug/MineTec.CommunicationModule.exe
 SERVER=stubs/CompanyServer/bin/Debug/CompanyServer.exe
@@ -20,6 +19,9 @@ for _ in $(seq 1 100); do
   (exec 3<>"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && break
   sleep 0.2
 done
+
+# a company domain remembered from a stand-in on another port would send the sign-in there
+rm -f "$HOME"/MineTecSoftware/MineTecData/*/*.cdat
 
 RUN=(mono "$APP" "${1:-test}" "${2:-admin}" "${3:-admin123}")
 if [ -z "${DISPLAY:-}" ]; then
