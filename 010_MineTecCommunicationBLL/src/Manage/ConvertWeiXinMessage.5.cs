@@ -6,8 +6,7 @@ using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.MessageModel.ReceiveMessageModel;
 using MineTec.WeiXinModel.QrcodeModel;
 using WeldeRio.Utility;
-using WeldeRio.Utility.BaiduUtil;
-using WeldeRio.Utility.DataHelper;
+using static WeldeRio.Utility.BaiduUtil;
 using MineTec.WeiXinModel;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -291,7 +290,7 @@ namespace MineTec.CommunicationBLL.Manage
                             //播放图片
                             var playerImg = AppDomain.CurrentDomain.BaseDirectory + "img\\videoplay.png";
 
-                            if (Message.ActionType == ActionTypeOption.mass_success || Message.ActionType == ActionTypeOption.mass_error || Message.ActionType == ActionTypeOption.open_batch_send_from_sms)
+                            if (Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage)
                             {
                                 if (Message.ResultCode == "BroadcastHost")
                                 {
@@ -411,7 +410,7 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(locationLink);
                         }
                         ; break;
-                    case MsgTypeOption.Event_Location:
+                    case MsgTypeOption.LocationEvent:
                         {
                             var location = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
                             if (string.IsNullOrEmpty(location.Label))
@@ -444,7 +443,7 @@ namespace MineTec.CommunicationBLL.Manage
                             string fileImg = MsgHtmlConverter.ConvertFile(Message.Content, Message.MessageTime, noTip);
                             sb.Append(fileImg);
                         }; break;
-                    case MsgTypeOption.Articles:
+                    case MsgTypeOption.news:
                         {
                             string artical = MsgHtmlConverter.ConvertArticle(Message.Content, Message.MessageTime, noTip);
                             sb.Append(artical);
@@ -452,7 +451,7 @@ namespace MineTec.CommunicationBLL.Manage
                         break;
                     case MsgTypeOption.music:
                         break;
-                    case MsgTypeOption.ArticlesWeb:
+                    case MsgTypeOption.mpnews:
                         {
                             var data = new ArticleWebMessageTemplateModel();
                             data.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
@@ -476,121 +475,19 @@ namespace MineTec.CommunicationBLL.Manage
                             sb.Append(CopyHTML);
                         }
                         ; break;
-                    case MsgTypeOption.ArticlesSmallApp:
-                        {
-                            var data = new ArticleWebMessageTemplateModel();
-                            data.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-
-                            var title = MsgHtmlConverter.HtmlConvert(data.Title);
-                            var thumbUrl = data.ThumbUrl;
-
-                            if (string.IsNullOrEmpty(thumbUrl))
-                            {
-                                thumbUrl = AppDomain.CurrentDomain.BaseDirectory + "img\\smallAppLogo.png";
-                            }
-
-                            var description = MsgHtmlConverter.HtmlConvert(data.Description);
-
-                            var time = Message.MessageTime.ToString("HH:mm:ss");
-
-                            var url = data.SourceUrl;
-
-
-                            var CopyHTML = "<div class='dialogueCont' style=\"font-size:12px;background:#fff;border:1px solid #ebebeb;width:200px;height:75px;overflow:hidden;padding:4px 8px\"><p style='font-size:12px;color:#111111;margin-bottom:2px;width:190px;overflow:hidden;text-overflow: ellipsis;white-space: nowrap;'>" + title + "</p><a id=\"Article\" style=\"text-decoration:none;\" href=\"" + url + "\"><img style=\"width:40px;height:40px\" src=\"" + thumbUrl + "\"/></a><div style=\"word-wrap:break-word;word-break:break-all;width:155px;height:40px;overflow:hidden;margin-top:-40px;margin-left:45px;color:#b6b6b6;line-height:13px;\">" + description + "</div></div>";
-                            sb.Append(CopyHTML);
-                        }
-                        ; break;
-                    case MsgTypeOption.chatbegin:
+                    case MsgTypeOption.EnterSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客进入对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }
                         ; break;
-                    case MsgTypeOption.chatend:
+                    case MsgTypeOption.LeaveSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">访客离开对话&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }
                         break;
-                    case MsgTypeOption.QRCode:
-                        {
-                            //转载
-                            var Web = new ArticleWebMessageTemplateModel();
-                            Web.ToEntity<ArticleWebMessageTemplateModel>(Message.Content);
-
-
-                            var barTitle = Web.Title;
-                            if (!string.IsNullOrEmpty(Web.Remark))
-                            {
-                                barTitle = Web.Remark;
-                            }
-
-                            if (Web.Keyword.ToUpper().IndexOf("C_") == 0)
-                            {
-                                Web.Remark = "由监控[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else if (Web.Keyword.ToUpper().IndexOf("L_") == 0)
-                            {
-                                Web.Remark = "由外链[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else if (Web.Keyword.ToUpper().IndexOf("Q_") == 0)
-                            {
-                                Web.Remark = "由二维码[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-                            else
-                            {
-                                Web.Remark = "由[<a href='" + Web.SourceUrl + "'>" + barTitle + "</a>]发起";
-                            }
-
-                            var cont = "";
-                            if (string.IsNullOrEmpty(Web.RelationID))
-                            {
-
-                                if (!string.IsNullOrEmpty(Web.Title) && !string.IsNullOrEmpty(Web.SourceUrl))
-                                {
-                                    var title = MsgHtmlConverter.HtmlConvert(Web.Title);
-                                    var thumbUrl = Web.ThumbUrl;
-                                    if (string.IsNullOrEmpty(thumbUrl))
-                                    {
-                                        if (Web.Keyword.StartsWith("smallApp"))
-                                        {
-                                            //获取图片路径
-                                            thumbUrl = new Uri(AppDomain.CurrentDomain.BaseDirectory + "img\\smallAppLogo.png").ToString();
-                                        }
-                                    }
-
-                                    var description = MsgHtmlConverter.HtmlConvert(Web.Description);
-                                    var time = Message.MessageTime.ToString("HH:mm:ss");
-                                    var url = Web.SourceUrl;
-                                    var Keyword = getWebSorcekeyword(Web.Keyword);
-
-                                    cont += "<div style='text-align:center;margin:10px;'><div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'><img src='" + thumbUrl + "' style='width:40px;height:40px;float:left;margin-right:5px;'/><div style='overflow-x:auto;width:185px;margin-top:-8px;'><p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0}", Keyword) + "</p><a href='" + url + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + title + "</p></a><p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + time + "</p></div></div>";
-                                }
-
-                            }
-                            else
-                            {
-
-                                MineTec.WeiXinModel.ClientModel.WeiXinClientInFo clientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(Web.RelationID, AppID, false);
-
-                                if (clientInfo != null)
-                                {
-                                    var titleImg = clientInfo.HeadImgUrl + "/64";
-
-                                    var nickName = clientInfo.NickName;
-
-                                    var time = Message.MessageTime.ToString("HH:mm:ss");
-
-                                    var url = Web.SourceUrl;
-                                    var title = MsgHtmlConverter.HtmlConvert(Web.Title);
-                                    var description = MsgHtmlConverter.HtmlConvert(Web.Description);
-
-                                    cont += "<div style='text-align:center;margin:10px;'><div  style='font-size:14px;background:#f7f7f7;text-align:left;width:250px;padding:10px;position:relative;border-radius:5px;'><img src='" + titleImg + "' style='width:40px;height:40px;float:left;margin-right:5px;'/><div style='overflow-x:auto;width:185px;margin-top:-8px;'><p style='width:155px;overflow:hidden;white-space: nowrap;text-overflow: ellipsis;margin-bottom:0'>" + string.Format("来源 : {0} 转载", nickName) + "</p><a href='" + url + "' ><p style='width: 175px;overflow: hidden;white-space: nowrap;text-overflow: ellipsis;'>" + title + "</p></a><p style='font-size: 12px;color: #999;position: absolute;top:3px;right: 5px;'>" + time + "</p></div></div>";
-                                }
-                            }
-                            sb.Append(cont);
-                        }; break;
-                    case MsgTypeOption.MiniprogramPage:
+                    case MsgTypeOption.miniprogrampage:
                         //卡片
                         {
                             var cont = string.Empty;
@@ -700,10 +597,10 @@ namespace MineTec.CommunicationBLL.Manage
 
                         }
                         break;
-                    case MsgTypeOption.QrScene:
-                    case MsgTypeOption.SubScribe:
+                    case MsgTypeOption.SubscribeEvent:
+                    case MsgTypeOption.ScanEvent:
                         {
-                            var titleLabel = (Message.MsgType == MsgTypeOption.QrScene ? "扫码关注：" : "扫码进入：");
+                            var titleLabel = (Message.MsgType == MsgTypeOption.SubscribeEvent ? "扫码关注：" : "扫码进入：");
                             //二维码标题
                             var titleLabel2 = "渠道二维码：";
 
@@ -754,9 +651,9 @@ namespace MineTec.CommunicationBLL.Manage
                                     imgUrl = new Uri(imgUrl).ToString();
 
                                     title11 = dataV11.Title;
-                                    var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.Temporary ? "" : ".perpetual";
+                                    var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.QR_SCENE ? "" : ".perpetual";
                                     QrcodeID = dataV11.QrcodeID + perpetualMarck;
-                                    titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.CanalQrcode ? "渠道二维码：" : "粉丝二维码：";
+                                    titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
 
 
                                     if (title11.Contains("[扫码]未知"))
@@ -826,7 +723,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                         }
                         break;
-                    case MsgTypeOption.UnSubscribe:
+                    case MsgTypeOption.UnSubscribeEvent:
                         {
                             var cont = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:red;\">访客取消关注</span>&nbsp;&nbsp;<span>对话已关闭</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
 
@@ -834,25 +731,18 @@ namespace MineTec.CommunicationBLL.Manage
                         }
                         break;
 
-                    case MsgTypeOption.Event_ClickMenu:
-                    case MsgTypeOption.CLICK_Survey:
-                    case MsgTypeOption.CLICK_SmallApp:
-                    case MsgTypeOption.CLICK_Web:
-                    case MsgTypeOption.CLICK_Qrcode:
-                    case MsgTypeOption.CLICK_CommunityQrcode:
-                    case MsgTypeOption.CLICK_PublicAccount:
-                    case MsgTypeOption.CLICK_SetMark:
-                    case MsgTypeOption.CLICK_MoveGroup:
+                    case MsgTypeOption.Menu_ClickEvent:
+                    case MsgTypeOption.Menu_TextKey:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\">用户操作菜单&nbsp;&nbsp;" + Message.Content + "&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
                         }; break;
-                    case MsgTypeOption.Template:
+                    case MsgTypeOption.TemplateMessage:
                         {
                             sb.Append(MsgHtmlConverter.ConvertTemplate(Message.Content));
                         }
                         break;
-                    case MsgTypeOption.EnterSmallApp:
+                    case MsgTypeOption.EnterTempSession:
                         {
                             string cont = "<div style=\"text-align:center;margin-top:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:3px 5px;color:#333333;\"><span style=\"color:#5aabe4;\">进入小程序</span>&nbsp;&nbsp;<span>" + Message.Content + "</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                             sb.Append(cont);
