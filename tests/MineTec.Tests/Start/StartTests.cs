@@ -1,0 +1,130 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ShellBLL;
+using MineTec.ShellBLL.Manager;
+using MineTec.Tests.Communication;
+using MineTec.Tests.Shell;
+using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.MessageModel;
+using CompanyServer;
+using Xunit;
+
+namespace MineTec.Tests.Start
+{
+    /// <summary>
+    /// The start as Program.Main joins it, against the company server stand-in: agent1 signed in through LoginManager
+    /// (Shell/StandIn), the host window built from that sign-in's module list.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class StartTests : IClassFixture<SignedInAgentFixture>
+    {
+        static LoginManager SignedIn()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            return (LoginManager)typeof(StandIn).GetField("_login", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        /// <summary>The stand-in's own record of a session, as its follower player reports it.</summary>
+        static CompanySessionParam Session(string sessionID)
+        {
+            lock (Store.Lock)
+            {
+                return Store.Session(sessionID);
+            }
+        }
+
+        /// <summary>A follower's text played into the stand-in; the conversation once the poll has brought it.</summary>
+        static Conversation Arrives(string openID, string text)
+        {
+            string sessionID = Store.VisitorMessage("wxapp1", openID, string.Empty, string.Empty, MsgTypeOption.text, text).ID;
+            Conversation conversation = null;
+            Until(() => (conversation = ConversationCenter.Instance.Conversations.Find(c => c.ConversationID == sessionID)) != null);
+            return conversation;
+        }
+
+        static void Until(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                // the test thread holds the windows: what they marshal to it runs here, as in the program's message loop
+                Application.DoEvents();
+                Thread.Sleep(200);
+            }
+        }
+
+        [Fact]
+        public void SignInSetsTheUserAndTokenAndAWrongPasswordIsRefused()
+        {
+            SignedIn();
+            Assert.Equal("U2", ShellBllGlobal.User.UserID);
+            Assert.False(string.IsNullOrEmpty(ShellBllGlobal.GetAccessToken()));
+
+            LoginManager refused = new LoginManager();
+            Assert.Equal("0,您输入的密码有误，请重新输入", refused.Login("test", "agent2", "wrong", string.Empty, false, false, 0));
+            refused.UnLockUserPerfile();
+            Assert.Equal("U2", ShellBllGlobal.User.UserID);
+        }
+
+        [Fact]
+        public void HostBuildsThePermittedModulesAndRoutesCommandsToThem()
+        {
+            using (Form mainWindow = MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList))
+            {
+                TabControl tabs = mainWindow.Controls.OfType<TabControl>().Single();
+                // a non-admin of a company on trial: every module but monitoring and mass sending, in ModuleIndex order
+                Assert.Equal(new[] { "首页", "会话", "历史记录", "好友对话", "访客管理", "CRM" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.IsType<CommunicationForm>(tabs.SelectedTab.Tag);
+
+                tabs.SelectedIndex = 0;
+                ModuleManager.Instance.SendCommand("CommunicationModule", "OpenChatWindow", "o_li", true);
+                Assert.IsType<CommunicationForm>(tabs.SelectedTab.Tag);
+                Application.OpenForms.OfType<ChatForm>().Single(f => f.Conversation.ClientID == "o_li").Dispose();
+            }
+        }
+
+        [Fact]
+        public void VisitorMessageIsReceivedAcceptedAnsweredClosedAndTransferred()
+        {
+            using (MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList))
+            try
+            {
+                ShellBllGlobal.ConnectToServer();
+                Conversation conversation = Arrives("o_zhang", "你好");
+                Assert.Equal(ConversationState.Waitting, conversation.ConversationState);
+
+                Assert.True(conversation.Accept());
+                Assert.Equal(SessionStatusOption.UserReception, Session(conversation.ConversationID).SessionStatus);
+                Assert.Equal("U2", Session(conversation.ConversationID).UserID);
+                Until(() => conversation.ConversationState == ConversationState.Doing);
+
+                Assert.Equal(string.Empty, conversation.SendMsg("您好，请问有什么可以帮您？"));
+                Assert.Contains(Session(conversation.ConversationID).MessageList, m => m.MsgActionType == Store.AgentAction
+                    && Wire.Dec<WeiXinHistoryMessageInFo>(m.MessageContent).Content == "您好，请问有什么可以帮您？");
+
+                conversation.Close("问题已解决");
+                Assert.Equal(SessionStatusOption.UserCloseSession, Session(conversation.ConversationID).SessionStatus);
+
+                // the visitor writes again: a new session, accepted and handed to agent2
+                conversation = Arrives("o_zhang", "还有一个问题");
+                Assert.True(conversation.Accept());
+                conversation.Transfer("U3", "转给同事");
+                Assert.Equal(SessionStatusOption.TransferSession, Session(conversation.ConversationID).SessionStatus);
+                Assert.Equal("U3", Session(conversation.ConversationID).UserID);
+            }
+            finally
+            {
+                // the poll stops, as on signing off, so that it feeds no other test
+                ShellBllGlobal.LogOff();
+            }
+        }
+    }
+}
