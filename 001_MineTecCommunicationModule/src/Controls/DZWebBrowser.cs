@@ -22,6 +22,17 @@ namespace MineTec.CommunicationModule.Controls
         public event ElementClickHandler ElementClickEvent;
 
         /// <summary>
+        /// With no browser engine (Mono) WebBrowser.Refresh throws; every modal dialog calls it through the owner's Enabled change.
+        /// </summary>
+        public override void Refresh()
+        {
+            if (this.Document != null)
+            {
+                base.Refresh();
+            }
+        }
+
+        /// <summary>
         /// 得到或设置浏览器的HTML源代码
         /// </summary>
         public String HtmlContent

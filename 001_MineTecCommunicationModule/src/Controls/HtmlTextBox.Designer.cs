@@ -28,7 +28,7 @@ namespace MineTec.CommunicationModule.Controls
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.wb = new System.Windows.Forms.WebBrowser();
+            this.wb = new DZWebBrowser();
             this.Menu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.复制ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.粘贴ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();

@@ -45,6 +45,15 @@ namespace MineTec.Tests.Shell
             }
         }
 
+        /// <summary>Stops the poll that a test started with ShellBllGlobal.ConnectToServer, so that a later test can start it again.</summary>
+        public static void StopPoll()
+        {
+            var poll = (System.Timers.Timer)typeof(ShellBllGlobal).GetField("getCompanyPackTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            poll.Elapsed -= (System.Timers.ElapsedEventHandler)Delegate.CreateDelegate(typeof(System.Timers.ElapsedEventHandler),
+                typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static));
+            poll.Stop();
+        }
+
         /// <summary>The seeded company "test", agent1 (U2, no admin), status 1 (online); "1" when signed in.</summary>
         public static string SignIn()
         {

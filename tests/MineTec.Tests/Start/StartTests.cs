@@ -74,10 +74,19 @@ namespace MineTec.Tests.Start
             Assert.Equal("U2", ShellBllGlobal.User.UserID);
         }
 
+        static Form _host;
+
+        /// <summary>The program's main window, built once and left open: under Mono, closing a window that holds a
+        /// CommunicationForm ends the modal loops of later dialogs.</summary>
+        static Form Host()
+        {
+            return _host ?? (_host = MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList));
+        }
+
         [Fact]
         public void HostBuildsThePermittedModulesAndRoutesCommandsToThem()
         {
-            using (Form mainWindow = MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList))
+            Form mainWindow = Host();
             {
                 TabControl tabs = mainWindow.Controls.OfType<TabControl>().Single();
                 // a non-admin of a company on trial: every module but monitoring and mass sending, in ModuleIndex order
@@ -94,7 +103,7 @@ namespace MineTec.Tests.Start
         [Fact]
         public void VisitorMessageIsReceivedAcceptedAnsweredClosedAndTransferred()
         {
-            using (MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList))
+            Host();
             try
             {
                 ShellBllGlobal.ConnectToServer();
@@ -122,8 +131,8 @@ namespace MineTec.Tests.Start
             }
             finally
             {
-                // the poll stops, as on signing off, so that it feeds no other test
-                ShellBllGlobal.LogOff();
+                // the poll stops so that it feeds no other test
+                StandIn.StopPoll();
             }
         }
     }

@@ -33,10 +33,7 @@ namespace MineTec.Tests.Jobs.Conversations
             public void Dispose()
             {
                 if (_form == null) return;
-                var poll = (System.Timers.Timer)typeof(ShellBllGlobal).GetField("getCompanyPackTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-                poll.Elapsed -= (System.Timers.ElapsedEventHandler)Delegate.CreateDelegate(typeof(System.Timers.ElapsedEventHandler),
-                    typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.NonPublic | BindingFlags.Static));
-                poll.Stop();
+                StandIn.StopPoll();
                 foreach (var notice in Application.OpenForms.OfType<BaseNotifyForm>().ToList()) notice.Close();
                 _form = null; // the window stays: under Mono, closing it ends the modal loops of later dialogs
             }
