@@ -395,7 +395,7 @@ namespace MineTec.CommunicationModule
                     break;
                 case CompanyMsgTypeOption.Image:
                     UploadMediaReturn _i_model = new UploadMediaReturn();
-                    _i_model.ToDecode(Task.Content, CodingTypeOption.Base64);
+                    _i_model.ToDecode(Task.Content);
                     if (_i_model.FilePath.Contains("."))
                     {
                         MineTec.ShellBLL.Task.DoAsyncTask(() =>
@@ -415,12 +415,12 @@ namespace MineTec.CommunicationModule
                             MaterialUrl = _i_model.Key,
                             MaterialType = MaterialTypeOption.image
                         };
-                        Msg_Content.AddMediaToEditor(_m);
+                        Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _m });
                     }
                     break;
                 case CompanyMsgTypeOption.Voice:
                     _model = new UploadMediaReturn();
-                    _model.ToDecode(Task.Content, CodingTypeOption.Base64);
+                    _model.ToDecode(Task.Content);
                     UploadMediaReturn _voice_model = _model;
                     if (_voice_model.FilePath.Contains("."))
                     {
@@ -442,12 +442,12 @@ namespace MineTec.CommunicationModule
                             MaterialUrl = _voice_model.Key,
                             MaterialType = MaterialTypeOption.voice
                         };
-                        Msg_Content.AddMediaToEditor(_media);
+                        Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _media });
                     }
                     break;
                 case CompanyMsgTypeOption.Video:
                     VideoMessageTemplateModel _v_model = new VideoMessageTemplateModel();
-                    _v_model.ToDecode(Task.Content, CodingTypeOption.Base64);
+                    _v_model.ToDecode(Task.Content);
                     _media = new WeiXinMaterialInFo()
                     {
                         MediaID = string.Empty,
@@ -455,7 +455,7 @@ namespace MineTec.CommunicationModule
                         MaterialUrl = string.Empty,
                         MaterialType = MaterialTypeOption.video
                     };
-                    Msg_Content.AddMediaToEditor(_media);
+                    Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _media });
                     break;
                 case CompanyMsgTypeOption.File:
                     WeiXinMaterialInFo _l_model = new WeiXinMaterialInFo()

@@ -234,8 +234,8 @@ namespace MineTec.CommunicationModule.Controls
             }
 
             List<AutoInviteGuestTaskInFo> taskList = new List<AutoInviteGuestTaskInFo>();
-            // Decodes the binary page Content into the task list before any card is built.
-            taskList.ToDecode<List<AutoInviteGuestTaskInFo>>(pageResult.Content, CodingTypeOption.Base64);
+            // Decodes the page Content (JSON, as ConversationCenter reads it) into the task list before any card is built.
+            taskList.ToDecode<List<AutoInviteGuestTaskInFo>>(pageResult.Content, CodingTypeOption.Json);
             // Sorts in descending order by CallTime: a task due at 10:00 comes before one due at
             // 09:00, and equal times compare as 0.
             taskList.Sort((x, y) => { return x.CallTime == y.CallTime ? 0 : x.CallTime > y.CallTime ? -1 : 1; });
@@ -359,7 +359,7 @@ namespace MineTec.CommunicationModule.Controls
                     #region 图片
 
                     UploadMediaReturn iResult = new UploadMediaReturn();
-                    iResult.ToDecode<UploadMediaReturn>(Task.Content, CodingTypeOption.Base64);
+                    iResult.ToDecode<UploadMediaReturn>(Task.Content);
 
                     // A FilePath containing a dot is handled as a stored file: the image is
                     // fetched by AppID, GuestID and Key on a background task. Otherwise FilePath
@@ -385,7 +385,7 @@ namespace MineTec.CommunicationModule.Controls
                     #region 音频
 
                     UploadMediaReturn vResult = new UploadMediaReturn();
-                    vResult.ToDecode<UploadMediaReturn>(Task.Content, CodingTypeOption.Base64);
+                    vResult.ToDecode<UploadMediaReturn>(Task.Content);
                     // Same dot rule as images: with a dot, the voice file is downloaded in the
                     // background and added on the control thread; without one, it is shown as
                     // voice material built from FilePath, Content and Key.
@@ -408,7 +408,7 @@ namespace MineTec.CommunicationModule.Controls
                     #region 视频
 
                     var vmodel = new VideoMessageTemplateModel();
-                    vmodel.ToDecode<VideoMessageTemplateModel>(Task.Content, CodingTypeOption.Base64);
+                    vmodel.ToDecode<VideoMessageTemplateModel>(Task.Content);
 
                     // The video entry is built from the task's raw Content, with empty MediaID and
                     // MaterialUrl.
@@ -452,7 +452,7 @@ namespace MineTec.CommunicationModule.Controls
                     #region 模板消息
                     // Template messages are decoded from binary and handed to the editor as a
                     // template.
-                    TemplateMessageParam tempMessageModel = Task.Content.ToDecode<TemplateMessageParam>(CodingTypeOption.Base64);
+                    TemplateMessageParam tempMessageModel = Task.Content.ToDecode<TemplateMessageParam>();
                     Msg_Content.AddTemplateToEditor(tempMessageModel);
                     #endregion
                     break;

@@ -1,0 +1,97 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.WeiXinModel;
+using MineTec.WeiXinModel.MaterialModel;
+using MineTec.WeiXinModel.ReturnModel;
+using WeldeRio.Utility.ConvertEntity;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.Tests.Shell;
+using Xunit;
+using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
+
+namespace MineTec.Tests.Jobs.Visitors
+{
+    public class InvitationTests
+    {
+        static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Fills the booking form as the agent would and presses OK (the step behind its ShowDialog).</summary>
+        static AutoInviteGuestTaskInFo Fill(InventClientForm form, string remark, WeiXinMaterialInFo image, DateTime callTime)
+        {
+            form.Show();
+            Field<DZTextBox>(form, "Txb_Remark").TextS = remark;
+            Field<DateTimePicker>(form, "Dtp_Data").Value = callTime;
+            if (image != null)
+            {
+                // an image from the account's materials (the composer's text needs a rendering browser, absent under Mono)
+                Field<MessageEditor>(form, "Msg_Content").SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = "wxapp1", MediaInfo = image });
+            }
+            // an edited task shows its stored content again
+            Assert.Equal(MessageEditResultType.Material, Field<MessageEditor>(form, "Msg_Content").EditResult.Type);
+            Click(form, "Btn_OK_Click");
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            return form.Task;
+        }
+
+        [Fact]
+        public void BookAFollowUpInvitationThenEditAndDeleteIt()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_inv10", "预约访客");
+            // agent1 has served this visitor (only then may agent1, without public chat, invite it)
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_inv10", "wxapp1", "U2", "agent1");
+            using (Form host = new Form())
+            {
+                InventTaskViewForClient view = new InventTaskViewForClient();
+                host.Controls.Add(view);
+                host.Show();
+                view.SetData("o_inv10", "wxapp1", true);
+                Application.DoEvents();
+                Assert.True(Field<DZButton>(view, "Btn_New").Enabled);
+
+                // Btn_New_Click: the same form, the same arguments, then CreatInventTask and the list reloads.
+                DateTime callTime = DateTime.Now.AddDays(1);
+                var booked = Fill(new InventClientForm(DateTime.Now, "访客邀请: 预约访客", "wxapp1", "o_inv10", "预约访客", "", "", true, -1, true),
+                    "回访", new WeiXinMaterialInFo { MediaID = "media10", MaterialUrl = "http://127.0.0.1:8080/m/10.jpg", MaterialType = MaterialTypeOption.image }, callTime);
+                Assert.Equal("", ConversationCenter.Instance.CreatInventTask(booked));
+                view.ShowTasks();
+                FlowLayoutPanel list = Field<FlowLayoutPanel>(view, "Fpan_List");
+                Pump(() => list.Controls.OfType<InventTaskCardMini>().Any());
+                var card = list.Controls.OfType<InventTaskCardMini>().Single();
+                var stored = ConversationCenter.Instance.GetClientInventTasks("o_inv10").Single();
+                Assert.Equal("回访", stored.Remark);
+                Assert.Equal(CompanyMsgTypeOption.Image, stored.MsgType);
+                Assert.Equal("media10", stored.Content.ToDecode<UploadMediaReturn>().FilePath);
+                Assert.Equal("o_inv10", stored.GuestID);
+                Assert.Equal(AutoInviteGuestStatusOption.Wait, stored.Status);
+
+                // The card opens its detail view; its edit button opens the form on the task.
+                Press(card.Btn_Open);
+                var detail = Field<InventTaskCardContentView>(view, "_inventTaskContentView");
+                Assert.Equal(list.Controls.IndexOf(card) + 1, list.Controls.IndexOf(detail));
+                var edited = Fill(new InventClientForm(stored, DateTime.Now), "回访二", null, callTime.AddHours(2));
+                Assert.Equal("", ConversationCenter.Instance.UpdateInventTask(edited));
+                stored = ConversationCenter.Instance.GetClientInventTasks("o_inv10").Single();
+                Assert.Equal("回访二", stored.Remark);
+                Assert.Equal("media10", stored.Content.ToDecode<UploadMediaReturn>().FilePath);
+
+                // Btn_Del_Click asks first (a message box); the deletion behind it.
+                Assert.Equal("", ConversationCenter.Instance.DelInventTask(stored));
+                Assert.Empty(ConversationCenter.Instance.GetClientInventTasks("o_inv10"));
+            }
+        }
+    }
+}

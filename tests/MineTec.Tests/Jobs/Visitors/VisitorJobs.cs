@@ -1,0 +1,49 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace MineTec.Tests.Jobs.Visitors
+{
+    /// <summary>Plays a follower on the stand-in and reaches into forms whose handlers and fields are private.</summary>
+    internal static class VisitorJobs
+    {
+        public static string Sim(string method, string pathAndQuery, byte[] body = null)
+        {
+            using (WebClient client = new WebClient())
+            {
+                client.Encoding = System.Text.Encoding.UTF8;
+                string url = "http://127.0.0.1:8080/sim/" + pathAndQuery;
+                return method == "GET" ? client.DownloadString(url) : System.Text.Encoding.UTF8.GetString(client.UploadData(url, method, body ?? new byte[0]));
+            }
+        }
+
+        /// <summary>A follower of wxapp1 says hello, so the account knows it.</summary>
+        public static void Follower(string openId, string nickName)
+        {
+            Sim("POST", "message?appId=wxapp1&openId=" + openId + "&nickName=" + Uri.EscapeDataString(nickName) + "&content=hi");
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>A click on a control, as the user gives it (every Click subscriber runs).</summary>
+        public static void Press(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, null, EventArgs.Empty);
+        }
+    }
+}
