@@ -19,15 +19,6 @@ namespace MineTec.Tests.Jobs.Visitors
 {
     public class InvitationTests
     {
-        static void Pump(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         /// <summary>Fills the booking form as the agent would and presses OK (the step behind its ShowDialog).</summary>
         static AutoInviteGuestTaskInFo Fill(InventClientForm form, string remark, WeiXinMaterialInFo image, DateTime callTime)
         {

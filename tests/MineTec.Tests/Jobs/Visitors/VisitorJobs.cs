@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +24,26 @@ namespace MineTec.Tests.Jobs.Visitors
         public static void Follower(string openId, string nickName)
         {
             Sim("POST", "message?appId=wxapp1&openId=" + openId + "&nickName=" + Uri.EscapeDataString(nickName) + "&content=hi");
+        }
+
+        /// <summary>A follower of wxapp1 writes in and agent1 accepts: the conversation agent1 is serving.</summary>
+        public static MineTec.CommunicationBLL.Model.Conversation Served(string openId, string nickName)
+        {
+            string reply = Sim("POST", "message?appId=wxapp1&openId=" + openId + "&nickName=" + Uri.EscapeDataString(nickName) + "&content=hi");
+            string sessionId = System.Text.RegularExpressions.Regex.Match(reply, "\"SessionID\"\\s*:\\s*\"([^\"]+)\"").Groups[1].Value;
+            var conversation = new MineTec.CommunicationBLL.Model.Conversation(CompanyServer.Store.Sessions.Single(s => s.ID == sessionId));
+            Xunit.Assert.True(conversation.Accept());
+            conversation.Update(CompanyServer.Store.Sessions.Single(s => s.ID == sessionId));
+            return conversation;
+        }
+
+        public static void Pump(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
         }
 
         public static T Field<T>(object target, string name)

@@ -1,0 +1,38 @@
+using System.Linq;
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.Tests.Shell;
+using Xunit;
+using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
+
+namespace MineTec.Tests.Jobs.Visitors
+{
+    public class SessionRemarkTagTests
+    {
+        [Fact]
+        public void RemarkAndTagSaveTheSessionsRemarkAndTagsAndTagTheVisitor()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_rt11", "备注访客");
+            using (RemarkAndTag form = new RemarkAndTag(conversation))
+            {
+                form.Show();
+                TextBox remark = Field<TextBox>(Field<RemarkFillView>(form, "_remarkView"), "Txb_Remark");
+                remark.Text = "想要报价";
+                TagSelectView tags = Field<TagSelectView>(form, "_tagView");
+                Press(Field<FlowLayoutPanel>(tags, "fpanel").Controls.OfType<DZSuperLable>().Single(n => n.Text == "老客户"));
+                Click(form, "Btn_OK_Click");
+            }
+            CompanySessionParam session = CompanyServer.Store.Sessions.Single(s => s.ID == conversation.ConversationID);
+            Assert.Equal("想要报价", session.SessionRemark);
+            Pump(() => session.SessionTagID == "T3" && WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_rt11", "wxapp1", true).ClientTagID == "T3");
+            Assert.Equal("T3", session.SessionTagID);
+            Assert.Equal("T3", WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_rt11", "wxapp1", true).ClientTagID);
+        }
+    }
+}
