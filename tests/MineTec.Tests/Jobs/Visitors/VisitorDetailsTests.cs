@@ -1,0 +1,57 @@
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using Minetec.BaseUI.BaseControl.Cmb;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationModule.ClientManage;
+using MineTec.ShellBLL;
+using MineTec.Tests.Shell;
+using MineTec.WeiXinModel.ClientModel;
+using Xunit;
+using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
+
+namespace MineTec.Tests.Jobs.Visitors
+{
+    public class VisitorDetailsTests
+    {
+        /// <summary>The agent types into the box and clicks elsewhere: the box saves and raises AutoSaved.</summary>
+        static void Type(ClientViewBig view, string box, string text)
+        {
+            DZAutoSaveTxb field = Field<DZAutoSaveTxb>(view, box);
+            Field<TextBox>(field, "Txb").Text = text;
+            Call(field, "AutoSave");
+        }
+
+        [Fact]
+        public void ClientViewBigSavesNamePhoneRemarkAgeWeChatIdGroupAndOwner()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_det12", "资料访客");
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_det12", "wxapp1", "U2", "agent1");
+            WeiXinClientInFo client = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_det12", "wxapp1", true);
+            using (Form host = new Form())
+            {
+                ClientViewBig view = new ClientViewBig();
+                host.Controls.Add(view);
+                host.Show();
+                view.Update(client, "wxapp1");
+                Type(view, "ATxb_Name", "王老板");
+                Type(view, "ATxb_Phone", "13912345678");
+                Type(view, "ATxb_Remark", "周末来店");
+                Type(view, "ATxb_Age", "35");
+                Type(view, "ATxb_WeiXin", "wang_boss");
+                Call(view, "Cmb_Group_SelectedItemChanged", null, new ComboBoxItemClickedEventArgs(new WeiXinGroupInFo { ID = 100, Name = "VIP" }));
+                Call(view, "Cmb_Users_SelectedItemChanged", null, new ComboBoxItemClickedEventArgs(ShellBllGlobal.AllUserList.Find(n => n.UserID == "U3")));
+
+                WeiXinClientInFo saved = null;
+                Pump(() => (saved = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_det12", "wxapp1", true)).LastUserID == "U3" && saved.GroupID == "100" && saved.Age == 35);
+                Assert.Equal("王老板", saved.Remark);
+                Assert.Equal("13912345678", saved.Phone);
+                Assert.Equal("周末来店", saved.Comment);
+                Assert.Equal(35, saved.Age);
+                Assert.Equal("wang_boss", saved.WeiXinCode);
+                Assert.Equal("100", saved.GroupID);
+                Assert.Equal("U3", saved.LastUserID);
+            }
+        }
+    }
+}
