@@ -16,6 +16,7 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.ConfigModel;
 using MineTec.WeiXinModel.MaterialModel;
 using MineTec.WeiXinModel.MessageModel;
+using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
 using MineTec.WeiXinModel.MessageModel.MassMessageModel;
 using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
 using MineTec.WeiXinModel.ParamModel;
@@ -24,6 +25,7 @@ using MineTec.WeiXinModel.ReturnModel;
 using MineTec.ReportModel.FilterParam;
 using MineTec.ReportModel.ReportModels;
 using Newtonsoft.Json.Linq;
+using WeldeRio.Utility.ConvertEntity;
 using WeldeRio.Utility.Model;
 
 namespace CompanyServer
@@ -55,8 +57,8 @@ namespace CompanyServer
                 var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
                 var to = Store.Followers.Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
                 m.TotalCount = to.Count; m.SentCount = to.Count; m.StartTime = m.EndTime = DateTime.Now;
-                weiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
-                weiXinMass.Add(m);
+                Store.WeiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
+                Store.WeiXinMass.Add(m);
                 return Reply.Ok();
             });
 
@@ -157,7 +159,7 @@ namespace CompanyServer
             string key = StoreMedia(r.AppID, r.File, r.FileName, TypeOf(r.FileName));
             var ret = new UploadMediaReturn { Key = key, FilePath = "#ActionMediaUrl#" + key, Content = "" };
             if (TypeOf(r.FileName) == MaterialTypeOption.video)
-                ret.Content = new JObject { ["MediaID"] = key, ["Title"] = r.FileName, ["Description"] = "", ["MediaUrl"] = "#ActionMediaUrl#" + key }.ToString(Newtonsoft.Json.Formatting.None);
+                ret.Content = Wire.Enc(new VideoMessageTemplateModel { MediaID = Wire.Dec<GetMediaFileParam>(key).MediaID, Title = r.FileName, Description = "", VideoID = "#ActionMediaUrl#" + key, ThumbID = "#ActionMediaUrl#" + key });
             return Reply.Ok(ret);
         }
 
@@ -272,8 +274,8 @@ namespace CompanyServer
                     .Where(s => string.IsNullOrEmpty(p.ClientID) || s.ClientID == p.ClientID)
                     .Where(s => string.IsNullOrEmpty(p.TagID) || (s.SessionTagID ?? "").Split(',').Contains(p.TagID))
                     .Where(s => string.IsNullOrEmpty(p.DoingUserIDList) || p.DoingUserIDList.Split(',').Contains(s.UserID) || p.DoingUserIDList.Split(',').Contains(s.FromUserID))
-                    .Where(s => string.IsNullOrEmpty(p.ClientName) || (s.ClientName ?? "").Contains(p.ClientName))
-                    .Where(s => string.IsNullOrEmpty(p.SearchStr) || (s.ClientName + "|" + s.SessionRemark + "|" + string.Join("|", Store.Messages(s).Select(m => m.Content))).Contains(p.SearchStr))
+                    .Where(s => string.IsNullOrEmpty(p.ClientName) || Text(s).Contains(p.ClientName))
+                    .Where(s => string.IsNullOrEmpty(p.SearchStr) || Text(s).Contains(p.SearchStr))
                     .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
                     .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
                     .OrderByDescending(s => s.StartTime).Select(s => History(s, false));
@@ -288,10 +290,18 @@ namespace CompanyServer
             On("R", "api/weixinreportdataapi/getweixinguestreport", r => Reply.Ok(new List<WeiXinGuestReportInFo>()));
             On("R", "api/reportdataapi/getusersessionstatistics", r =>
             {
+                // [StartDay, EndDay): yesterday's figures are asked as StartDay = yesterday, EndDay = today; one day alone as StartDay = EndDay
                 var from = Day(r.Content, "StartDay", DateTime.Today.AddDays(-1));
-                var to = Day(r.Content, "EndDay", from).AddDays(1);
+                var to = Day(r.Content, "EndDay", from);
+                if (to <= from) to = from.AddDays(1);
                 return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
+        }
+
+        /// <summary>What a history keyword is looked for in: the follower's name, the remark and the messages.</summary>
+        static string Text(CompanySessionParam s)
+        {
+            return s.ClientName + "|" + s.SessionRemark + "|" + string.Join("|", Store.Messages(s).Select(m => m.Content));
         }
 
         static DateTime Day(string filter, string field, DateTime fallback)
@@ -305,7 +315,7 @@ namespace CompanyServer
 
         static Reply Sim(object o)
         {
-            return new Reply { RawText = Wire.Enc(o), ContentType = "application/json; charset=utf-8" };
+            return new Reply { RawText = o.ToEncode(CodingTypeOption.Json), ContentType = "application/json; charset=utf-8" };
         }
 
         static void RegisterSim()
@@ -341,7 +351,7 @@ namespace CompanyServer
             On("S", "sim/close", r =>
             {
                 var s = Store.OpenSession(r["appId"] != "" ? r["appId"] : Store.Data.Accounts[0].AppID, r["openId"]);
-                return s == null ? new Reply { Status = 404, RawText = "no open session" } : Sim(Store.Close("", s.ID, "访客已离开", Store.TimedOut) ?? "closed");
+                return s == null ? new Reply { Status = 404, RawText = "no open session" } : Sim(new Dictionary<string, string> { { "SessionID", s.ID }, { "Status", Store.Close("", s.ID, "访客已离开", Store.TimedOut) ?? s.SessionStatus.ToString() } });
             });
             // GET /sim/state: sessions and presence
             On("S", "sim/state", r => Sim(new
