@@ -53,12 +53,6 @@ namespace MineTec.Tests.Shell
                 if (_login == null)
                 {
                     Start();
-                    // a company domain remembered from a stand-in on another port (another run) would send the sign-in there
-                    string data = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "MineTecSoftware", "MineTecData");
-                    foreach (string file in Directory.Exists(data) ? Directory.GetFiles(data, "*.cdat", SearchOption.AllDirectories) : new string[0])
-                    {
-                        File.Delete(file);
-                    }
                     _login = new LoginManager();
                     _login.LoadCompanyInfo(); // as the program starts: it also creates the data folder that Login locks a file in
                     _loginResult = _login.Login("test", "agent1", "agent123", "", false, false, 1);

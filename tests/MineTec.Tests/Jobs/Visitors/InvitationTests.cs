@@ -56,7 +56,7 @@ namespace MineTec.Tests.Jobs.Visitors
                 // Btn_New_Click: the same form, the same arguments, then CreatInventTask and the list reloads.
                 DateTime callTime = DateTime.Now.AddDays(1);
                 var booked = Fill(new InventClientForm(DateTime.Now, "访客邀请: 预约访客", "wxapp1", "o_inv10", "预约访客", "", "", true, -1, true),
-                    "回访", new WeiXinMaterialInFo { MediaID = "media10", MaterialUrl = "http://127.0.0.1:8080/m/10.jpg", MaterialType = MaterialTypeOption.image }, callTime);
+                    "回访", new WeiXinMaterialInFo { MediaID = "media10", MaterialUrl = "http://127.0.0.1/m/10.jpg", MaterialType = MaterialTypeOption.image }, callTime);
                 Assert.Equal("", ConversationCenter.Instance.CreatInventTask(booked));
                 view.ShowTasks();
                 FlowLayoutPanel list = Field<FlowLayoutPanel>(view, "Fpan_List");

@@ -15,7 +15,7 @@ namespace MineTec.Tests.Jobs.Visitors
             using (WebClient client = new WebClient())
             {
                 client.Encoding = System.Text.Encoding.UTF8;
-                string url = "http://127.0.0.1:8080/sim/" + pathAndQuery;
+                string url = CompanyServer.Program.BaseUrl.TrimEnd('/') + "/sim/" + pathAndQuery;
                 return method == "GET" ? client.DownloadString(url) : System.Text.Encoding.UTF8.GetString(client.UploadData(url, method, body ?? new byte[0]));
             }
         }
