@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using Minetec.BaseUI.BaseControl.CheckableCmb;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationModule;
+using MineTec.CompanyModel.ConfigModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.Tests.Shell;
+using Xunit;
+using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
+
+namespace MineTec.Tests.Jobs.Visitors
+{
+    public class VisitorSearchTests
+    {
+        [Fact]
+        public void HisContactFilterFormSavesATagFilterAndItsSearchFindsTheTaggedVisitor()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_flt15", "筛选访客");
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_flt15", "wxapp1", "U2", "agent1");
+            WeiXinInfoManager.CreateInstance().SetWeixinTagID("o_flt15", "wxapp1", new List<GuestTagInFo> { new GuestTagInFo { ID = "T3", Title = "老客户", GroupID = "G2" } });
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()))
+            {
+                form.Show();
+                CheckableComboBoxEx tags = Field<CheckableComboBoxEx>(form, "Cmb_Tags");
+                Pump(() => tags.DataSource != null);
+                tags.CheckedItems = new object[] { ((List<GuestTagInFo>)tags.DataSource).Single(t => t.ID == "T3") };
+
+                // 收藏 → a title → 保存: the filter is saved for agent1 and becomes the selected one
+                Click(form, "Btn_AddFavorite_Click");
+                Field<TextBox>(form, "Txb_Title").Text = "老客户筛选";
+                Click(form, "Btn_AddFavorite_Click");
+                FilterConfigInFo saved = new SearchFilterManager().GetSearchFilters().Single(f => f.Title == "老客户筛选");
+                Assert.Equal("U2", saved.BelongUserID);
+
+                Click(form, "Btn_Search_Click");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("T3", form.Filter.TagID);
+                int total;
+                List<string> found = ConversationCenter.Instance.GetHistoryContact(form.Filter, 1, out total).Select(c => c.ClientID).ToList();
+                Assert.Contains("o_flt15", found);
+                Assert.DoesNotContain("o_li", found);
+            }
+        }
+    }
+}
