@@ -174,7 +174,7 @@ namespace WeldeRio.Utility.OfficeUtil
                 }
                 if (!isNew)
                 {
-                    Workbook.Sheets.Add(new ExcelSheet(Workbook, Workbook.Sheets.Count, Sheetname));
+                    Workbook.Sheets.Add(new ExcelSheet(Workbook, ((HSSFSheet)Workbook.CreateSheet(Sheetname)).Sheet, Workbook.Sheets.Count, Sheetname));
                     Workbook[Sheetname].DefaultColumnWidth = 15;
                     Workbook[Sheetname].InitHeader(ExportDataTable);
                 }
