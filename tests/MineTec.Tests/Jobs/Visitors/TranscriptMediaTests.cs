@@ -14,25 +14,6 @@ namespace MineTec.Tests.Jobs.Visitors
 {
     public class TranscriptMediaTests
     {
-        /// <summary>
-        /// Answers the modal form that the job's own path shows: once a T is open, read it and close it;
-        /// a form still open after ten seconds is closed, so the test cannot hang.
-        /// </summary>
-        static System.Windows.Forms.Timer Answer<T>(Action<T> read) where T : Form
-        {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            int ticks = 0;
-            timer.Tick += (s, e) =>
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (form == null) return;
-                if (ticks++ == 0) read(form);
-                form.Close();
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void ClickingAnImageOrAQrCodeInTheTranscriptOpensItsViewer()
         {

@@ -46,6 +46,25 @@ namespace MineTec.Tests.Jobs.Visitors
             }
         }
 
+        /// <summary>
+        /// Answers the modal form that the job's own path shows: once a T is open, read it and close it;
+        /// unless read gave it a result, it is closed, so the test cannot hang.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer<T>(Action<T> read) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            int ticks = 0;
+            timer.Tick += (s, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (form == null) return;
+                if (ticks++ == 0) read(form);
+                if (form.DialogResult == DialogResult.None) form.Close();
+            };
+            timer.Start();
+            return timer;
+        }
+
         public static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);
