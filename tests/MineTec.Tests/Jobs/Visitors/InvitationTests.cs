@@ -34,6 +34,7 @@ namespace MineTec.Tests.Jobs.Visitors
             Assert.Equal(MessageEditResultType.Material, Field<MessageEditor>(form, "Msg_Content").EditResult.Type);
             Click(form, "Btn_OK_Click");
             Assert.Equal(DialogResult.OK, form.DialogResult);
+            form.Dispose();
             return form.Task;
         }
 
