@@ -11,6 +11,11 @@ if [ ! -f "$APP" ] || [ ! -f "$SERVER" ]; then
   dotnet build MineTec.sln
 fi
 export MONO_IOMAP=all
+# with no sound card, Mono's SoundPlayer spins for ever on every prompt sound: ALSA gets a silent device
+if [ ! -e /dev/snd ] && [ -z "${ALSA_CONFIG_PATH:-}" ]; then
+  export ALSA_CONFIG_PATH="${TMPDIR:-/tmp}/minetec-asound.conf"
+  echo 'pcm.!default { type null }' > "$ALSA_CONFIG_PATH"
+fi
 
 mono "$SERVER" "$PORT" &
 SERVER_PID=$!

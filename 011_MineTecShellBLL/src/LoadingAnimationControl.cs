@@ -35,7 +35,10 @@ namespace MineTec.ShellBLL
         {
             if (_imageContainer.Image != null)
             {
-                _imageContainer.Image.Dispose();
+                // Under Mono a paint still queued for the label would draw the disposed image and throw.
+                Image image = _imageContainer.Image;
+                _imageContainer.Image = null;
+                image.Dispose();
             }
             _imageContainer.Dispose();
             _textContainer.Dispose();

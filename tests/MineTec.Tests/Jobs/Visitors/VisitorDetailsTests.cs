@@ -43,7 +43,8 @@ namespace MineTec.Tests.Jobs.Visitors
                 Call(view, "Cmb_Users_SelectedItemChanged", null, new ComboBoxItemClickedEventArgs(ShellBllGlobal.AllUserList.Find(n => n.UserID == "U3")));
 
                 WeiXinClientInFo saved = null;
-                Pump(() => (saved = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_det12", "wxapp1", true)).LastUserID == "U3" && saved.GroupID == "100" && saved.Age == 35);
+                Pump(() => (saved = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_det12", "wxapp1", true)).LastUserID == "U3" && saved.GroupID == "100" && saved.Age == 35
+                    && saved.WeiXinCode == "wang_boss" && saved.Remark == "王老板" && saved.Phone == "13912345678" && saved.Comment == "周末来店");
                 Assert.Equal("王老板", saved.Remark);
                 Assert.Equal("13912345678", saved.Phone);
                 Assert.Equal("周末来店", saved.Comment);

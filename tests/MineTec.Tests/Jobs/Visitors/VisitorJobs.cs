@@ -39,7 +39,7 @@ namespace MineTec.Tests.Jobs.Visitors
 
         public static void Pump(Func<bool> done)
         {
-            for (int i = 0; i < 200 && !done(); i++)
+            for (int i = 0; i < 500 && !done(); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(20);
