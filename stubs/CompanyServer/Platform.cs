@@ -277,7 +277,10 @@ namespace CompanyServer
                     .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
                     .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
                     .OrderByDescending(s => s.StartTime).Select(s => History(s, false));
-                return Reply.Ok(Filter.Page(list, p.PageIndex, p.PageSize));
+                var page = Filter.Page(list, p.PageIndex, p.PageSize);
+                // The rows carry no SessionType: the history view adds that column itself, as text, and classifies the rows into it.
+                page.Content = Regex.Replace(page.Content, "\"SessionType\":-?\\d+,", "");
+                return Reply.Ok(page);
             });
             On("R", "api/weixinreportdataapi/getsessionmessage", r =>
             {

@@ -1,13 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationModule;
 using MineTec.HomeInfoModule;
+using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MineTec.Tests.Jobs.Modules
@@ -48,6 +54,21 @@ namespace MineTec.Tests.Jobs.Modules
             typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, null });
         }
 
+        /// <summary>Plays a follower with its own nickname; gives the session the server put the message in.</summary>
+        static string Says(string openId, string nickName, string content)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                string query = string.Format("sim/message?appId=wxapp1&openId={0}&nickName={1}&content={2}", openId, Uri.EscapeDataString(nickName), Uri.EscapeDataString(content));
+                return (string)JToken.Parse(client.UploadString(CompanyServer.Program.BaseUrl + query, ""))["SessionID"];
+            }
+        }
+
+        static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         static string[] Cells(DZDataRow row)
         {
             return Field<List<CellTemplate>>(row, "_cellList").Select(c => c.Text).ToArray();
@@ -81,6 +102,37 @@ namespace MineTec.Tests.Jobs.Modules
                 Field<Button>(home, "Btn_Yesterday").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(new[] { "全部", "0", "0", "0", "0", "0", "-" }, Cells(Field<DZDataRow>(home, "_drTotal")));
+            }
+        }
+    
+        [Fact]
+        public void HistoryListsPastSessionsFiltersThemByVisitorNameAndReadsOne()
+        {
+            Assert.True(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.HistoryMainForm"));
+            string sessionID = Says("o_hist", "历史访客甲", "上次的订单到了吗");
+            using (HistoryMainForm history = new HistoryMainForm())
+            {
+                history.Show();
+                DataGridView grid = Field<DataGridView>(history, "DGV_Session");
+                Assert.True(Until(() => grid.Rows.Count > 0));
+
+                // Btn_Filter_Click: the filter form edits a copy of the module's filter; on OK the module reloads from page one.
+                HistoryFilterFormOld filterForm = new HistoryFilterFormOld(HistoryManager.CreateInstance().CloneFilter(Field<WeiXinHistoryFilterParam>(history, "_filter")), HistoryManager.CreateInstance());
+                filterForm.Show();
+                Field<Control>(filterForm, "Txb_NameOfCLient").Text = "历史访客甲";
+                Click(Field<Control>(filterForm, "Btn_OK"));
+                Assert.Equal(DialogResult.OK, filterForm.DialogResult);
+                history.GetType().GetField("_filter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(history, filterForm.HistoryFilter);
+                history.GetType().GetMethod("LoadPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, null);
+                Assert.True(Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["SessionID"].Value == sessionID));
+                Assert.Equal("历史访客甲", grid.Rows[0].Cells["ClientName"].Value);
+                Assert.True(grid.Columns["ClientName"].Visible);
+
+                // The selected session's transcript (Mono's browser keeps the HTML it is given in Tag).
+                Control web = Field<Control>(history, "Web_ChatContent");
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Assert.True(Until(() => web.Tag is string && ((string)web.Tag).Contains("上次的订单到了吗")));
             }
         }
     }
