@@ -292,7 +292,9 @@ namespace CompanyServer
             On("R", "api/reportdataapi/getusersessionstatistics", r =>
             {
                 var from = Day(r.Content, "StartDay", DateTime.Today.AddDays(-1));
-                var to = Day(r.Content, "EndDay", from).AddDays(1);
+                // EndDay ends the period: HomeInfoManager asks for yesterday's figures with StartDay yesterday, EndDay today.
+                var to = Day(r.Content, "EndDay", from.AddDays(1));
+                if (to <= from) to = from.AddDays(1);
                 return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
         }

@@ -8,7 +8,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
 using MineTec.HomeInfoModule;
 using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
@@ -99,9 +101,10 @@ namespace MineTec.Tests.Jobs.Modules
                 string[] today = Cells(Field<DZDataRow>(home, "_drTotal"));
                 Assert.Equal(new[] { "全部", counted.Sum(r => r.EndReceptionCount).ToString(), counted.Sum(r => r.TotalGuestCount + r.TotalFirstCount).ToString() }, today.Take(3));
 
-                Field<Button>(home, "Btn_Yesterday").PerformClick();
-                Application.DoEvents();
-                Assert.Equal(new[] { "全部", "0", "0", "0", "0", "0", "-" }, Cells(Field<DZDataRow>(home, "_drTotal")));
+                Click(Field<Control>(home, "Btn_Yesterday"));
+                string[] yesterday = { "全部", "0", "0", "0", "0", "0", "-" };
+                Until(() => Cells(Field<DZDataRow>(home, "_drTotal")).SequenceEqual(yesterday));
+                Assert.Equal(yesterday, Cells(Field<DZDataRow>(home, "_drTotal")));
             }
         }
     
@@ -133,6 +136,51 @@ namespace MineTec.Tests.Jobs.Modules
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
                 Assert.True(Until(() => web.Tag is string && ((string)web.Tag).Contains("上次的订单到了吗")));
+            }
+        }
+    
+        [Fact]
+        public void ColleagueConversationsShowAColleaguesVisitorOpenItAndFilterColleaguesByState()
+        {
+            Assert.True(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.CommunicationAdminForm"));
+            ConversationCenter.Instance.Initialize();
+            ConversationCenter.Instance.GetAllLeaveMessageContact();
+            ConversationCenter.Instance.GetAllRecentContact();
+            using (CommunicationAdminForm admin = new CommunicationAdminForm())
+            {
+                admin.Show();
+                // Agent2 (U3) comes online on the desktop and takes a follower.
+                string sessionID = Says("o_peer", "同事的访客", "我想咨询");
+                CompanyServer.Store.SetPresence("U3", MineTec.CompanyModel.UserOnlineStatusOption.OnLine, "");
+                Assert.Null(CompanyServer.Store.Reception("U3", "U3", sessionID));
+                PollOnce();
+
+                List<ContactCardList> colleagues = Field<List<ContactCardList>>(admin, "OtherContactCardList");
+                ContactCardList agent2 = colleagues.Single(l => ((ContactGroupInfo)l.Tag).ID == "U3");
+                Assert.True(Until(() => agent2.FindContactCardByID("o_peer") != null && ((ContactGroupInfo)agent2.Tag).GroupState == 0));
+                Assert.True(Until(() => agent2.Visible && Field<Control>(admin, "Btn_UserView").Text == "客服:1"));
+
+                // A click on the card opens the colleague's conversation in the module's chat panel.
+                admin.GetType().GetMethod("Cclist_Card_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(admin, new object[] { agent2.FindContactCardByID("o_peer"), null });
+                Assert.Equal("o_peer", Field<Conversation>(Field<ChatPanel>(admin, "ChatPanel"), "_conversation").ClientID);
+
+                // The state filter: hiding online colleagues hides agent2 and is kept in the user's settings.
+                OtherUserStateFilter filter = Field<OtherUserStateFilter>(admin, "_stateFilter");
+                DZCheckbox online = Field<DZCheckbox>(filter, "Chb_Online");
+                try
+                {
+                    online.IsCheck = false;
+                    filter.GetType().GetMethod("OtherUserStateFilter_Deactivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filter, new object[] { null, null });
+                    Assert.False(agent2.Visible);
+                    Assert.Equal("客服:0", Field<Control>(admin, "Btn_UserView").Text);
+                    Assert.StartsWith("0,", ShellBllGlobal.GetUserSetting().OtherUserStateFilterStr);
+                }
+                finally
+                {
+                    online.IsCheck = true;
+                    filter.GetType().GetMethod("OtherUserStateFilter_Deactivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filter, new object[] { null, null });
+                }
+                Assert.True(agent2.Visible);
             }
         }
     }
