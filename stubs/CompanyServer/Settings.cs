@@ -39,6 +39,18 @@ namespace CompanyServer
             return Reply.Ok();
         }
 
+        /// <summary>SettingForm sends the changed items only: TickTime -1 deletes one, any other replaces or adds it by ID.</summary>
+        static Reply Merge<T>(Req r, List<T> stored, Func<T, string> id, Action<T> newId, string model) where T : WeldeRio.Utility.DataBase.TableTemplate, new()
+        {
+            foreach (var x in Wire.Dec<List<T>>(r.Content))
+            {
+                stored.RemoveAll(y => id(y) == id(x));
+                if (x.TickTime != -1) { newId(x); stored.Add(x); }
+            }
+            Store.Touch(model);
+            return Reply.Ok();
+        }
+
         static string Id(string id)
         {
             return string.IsNullOrEmpty(id) || id == "0" ? Guid.NewGuid().ToString("N") : id;
@@ -53,11 +65,33 @@ namespace CompanyServer
             On("C", "api/sessionconfigdataapi/getsessionconfig", r => Reply.Ok(Store.Data.SessionConfig));
             On("C", "api/sessionconfigdataapi/setsessionconfig", r => { Store.Data.SessionConfig = Wire.Dec<SessionConfig>(r.Content); Store.Touch("SessionConfig"); return Reply.Ok(); });
             On("C", "api/sessionconfigdataapi/getsessiontitle", r => Reply.Ok(Store.Data.SessionTitles));
-            On("C", "api/sessionconfigdataapi/setsessiontitle", r => ReplaceAll<SessionTitleInFo>(r, l => Store.Data.SessionTitles = l, "SessionTitleInFo"));
+            On("C", "api/sessionconfigdataapi/setsessiontitle", r => Merge<SessionTitleInFo>(r, Store.Data.SessionTitles, x => x.ID, x => x.ID = Id(x.ID), "SessionTitleInFo"));
             On("C", "api/sessionconfigdataapi/getguesttaggroup", r => Reply.Ok(Store.Data.TagGroups.Select(g => { g.GuestTagList = Store.Data.Tags.Where(t => t.GroupID == g.ID).ToList(); return g; }).ToList()));
             On("C", "api/sessionconfigdataapi/getguesttag", r => Reply.Ok(Store.Data.Tags.Select(t => { var g = Store.Data.TagGroups.Find(x => x.ID == t.GroupID); t.GroupTitle = g == null ? "" : g.Title; return t; }).ToList()));
-            On("C", "api/sessionconfigdataapi/setguesttaggroup", r => ReplaceAll<GuestTagGroupInFo>(r, l => Store.Data.TagGroups = l.Select(g => { g.ID = Id(g.ID); return g; }).ToList(), "GuestTagGroupInFo"));
-            On("C", "api/sessionconfigdataapi/setguesttag", r => ReplaceAll<GuestTagInFo>(r, l => Store.Data.Tags = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "GuestTagInFo"));
+            // SettingForm.SaveGuestTags sends changes only: TickTime 0 adds (a new group with its GuestTagList), -1 deletes, 1 updates.
+            On("C", "api/sessionconfigdataapi/setguesttaggroup", r =>
+            {
+                foreach (var g in Wire.Dec<List<GuestTagGroupInFo>>(r.Content))
+                {
+                    Store.Data.TagGroups.RemoveAll(x => x.ID == g.ID);
+                    if (g.TickTime == -1) { Store.Data.Tags.RemoveAll(t => t.GroupID == g.ID); continue; }
+                    g.ID = Id(g.ID);
+                    foreach (var t in g.GuestTagList ?? new List<GuestTagInFo>()) { t.ID = Id(t.ID); t.GroupID = g.ID; Store.Data.Tags.Add(t); }
+                    Store.Data.TagGroups.Add(g);
+                }
+                Store.Touch("GuestTagGroupInFo");
+                return Reply.Ok();
+            });
+            On("C", "api/sessionconfigdataapi/setguesttag", r =>
+            {
+                foreach (var t in Wire.Dec<List<GuestTagInFo>>(r.Content))
+                {
+                    Store.Data.Tags.RemoveAll(x => x.ID == t.ID);
+                    if (t.TickTime != -1) { t.ID = Id(t.ID); Store.Data.Tags.Add(t); }
+                }
+                Store.Touch("GuestTagInFo");
+                return Reply.Ok();
+            });
             On("C", "api/sessionconfigdataapi/deleteguesttag", r => { Store.Data.Tags.RemoveAll(t => t.ID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
             On("C", "api/sessionconfigdataapi/deleteguesttaggroup", r => { Store.Data.TagGroups.RemoveAll(g => g.ID == r.Content); Store.Data.Tags.RemoveAll(t => t.GroupID == r.Content); Store.Touch("GuestTagInFo"); return Reply.Ok(); });
             On("C", "api/sessionconfigdataapi/getsessiontypeconfig", r => Reply.Ok(Store.Data.SessionTypes));
@@ -72,7 +106,7 @@ namespace CompanyServer
             });
             On("C", "api/sessionconfigdataapi/deletesessiontypeconfig", r => { Store.Data.SessionTypes.RemoveAll(x => x.ID.ToString() == r.Content); Store.Touch("SessionTypeConfig"); return Reply.Ok(); });
             On("C", "api/sessionconfigdataapi/getsessionallotmode", r => Reply.Ok(Store.Data.AllotModes));
-            On("C", "api/sessionconfigdataapi/setsessionallotmode", r => ReplaceAll<SessionAllotModeInFo>(r, l => Store.Data.AllotModes = l, "SessionAllotModeInFo"));
+            On("C", "api/sessionconfigdataapi/setsessionallotmode", r => Merge<SessionAllotModeInFo>(r, Store.Data.AllotModes, x => x.ID, x => { }, "SessionAllotModeInFo"));
             On("C", "api/sessionconfigdataapi/getautoinvitetemplate", r => Reply.Ok(Store.Data.InviteTemplates));
             On("C", "api/sessionconfigdataapi/setautoinvitetemplate", r => ReplaceAll<AutoInviteTemplateInfo>(r, l => Store.Data.InviteTemplates = l.Select(t => { t.ID = Id(t.ID); return t; }).ToList(), "AutoInviteTemplateInfo"));
 

@@ -23,6 +23,8 @@ namespace MineTec.Tests.Communication
     /// </summary>
     public class SignedInAgentFixture
     {
+        static bool _cacheCleared;
+
         public SignedInAgentFixture()
         {
             // GetMainServiceDomain keeps what it read from App.config's MineTecMainDomain; Mono's test host reads no
@@ -41,8 +43,13 @@ namespace MineTec.Tests.Communication
             // As the program starts: the local company list (which makes the data folder), then the sign-in.
             new MineTec.ShellBLL.Manager.LoginManager().LoadCompanyInfo();
             Assert.Equal("1", MineTec.Tests.Shell.StandIn.SignIn());
-            // The session IDs restart with each seeding: a history cache left by an earlier run would answer for them.
-            File.Delete(Path.Combine(dataPath, ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
+            // The session IDs restart with each seeding: a history cache left by an earlier run would answer for them. Once per
+            // run: DbContextManage keeps the cache open, and a file deleted under it leaves later classes with no cache.
+            if (!_cacheCleared)
+            {
+                _cacheCleared = true;
+                File.Delete(Path.Combine(dataPath, ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
+            }
         }
 
         /// <summary>Plays a follower sending a text into the account; returns the session the server put it in.</summary>

@@ -127,7 +127,7 @@ namespace MineTec.Tests.Jobs.Modules
                 Assert.Equal(DialogResult.OK, filterForm.DialogResult);
                 history.GetType().GetField("_filter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(history, filterForm.HistoryFilter);
                 history.GetType().GetMethod("LoadPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, null);
-                Assert.True(Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["SessionID"].Value == sessionID));
+                Assert.True(Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["SessionID"].Value == sessionID), "rows: " + grid.Rows.Count);
                 Assert.Equal("历史访客甲", grid.Rows[0].Cells["ClientName"].Value);
                 Assert.True(grid.Columns["ClientName"].Visible);
 
@@ -135,7 +135,7 @@ namespace MineTec.Tests.Jobs.Modules
                 Control web = Field<Control>(history, "Web_ChatContent");
                 grid.ClearSelection();
                 grid.Rows[0].Selected = true;
-                Assert.True(Until(() => web.Tag is string && ((string)web.Tag).Contains("上次的订单到了吗")));
+                Assert.True(Until(() => web.Tag is string && ((string)web.Tag).Contains("上次的订单到了吗")), "transcript: " + web.Tag);
             }
         }
     
@@ -181,6 +181,51 @@ namespace MineTec.Tests.Jobs.Modules
                     filter.GetType().GetMethod("OtherUserStateFilter_Deactivate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filter, new object[] { null, null });
                 }
                 Assert.True(agent2.Visible);
+            }
+        }
+    
+        [Fact(Skip = "SettingForm's InitializeComponent throws under Mono: SettingForm.resx holds imageList1.ImageStream as a null reference, so Images.SetKeyName(0, ...) is out of range")]
+        public void SettingsSaveSessionTimesANewTagAndANewCloseReasonWithoutLosingTheOthers()
+        {
+            // The settings pages are an administrator's; this process signs in once, as agent1, so for this test the signed-in
+            // profile carries the flag that admin's sign-in gives.
+            bool wasAdmin = ShellBllGlobal.User.IsAdmin;
+            ShellBllGlobal.User.IsAdmin = true;
+            try
+            {
+                using (SettingForm settings = new SettingForm())
+                {
+                    settings.Show();
+                    Field<DZNumericPicker>(settings, "Num_NoResponseMessages").Value = 4;
+
+                    Click(Field<Control>(settings, "Btn_SessionTag"));
+                    DZGroupList tags = Field<DZGroupList>(settings, "Pan_TagList");
+                    tags.Groups.Single(g => g.Text == "意向").Select();
+                    Click(Field<Control>(settings, "Btn_AddTag"));
+                    Field<Control>(settings, "Txb_TagName").Text = "回头客";
+
+                    Click(Field<Control>(settings, "Btn_SessionCloseReason"));
+                    SessionTitleEditControl closeReasons = Field<SessionTitleEditControl>(settings, "Uc_CloseSession");
+                    TextBox[] boxes = closeReasons.Controls.OfType<TextBox>().ToArray();
+                    boxes[0].Text = "已下单";
+                    boxes[1].Text = "访客已下单";
+                    closeReasons.Controls.OfType<Button>().Single(b => b.Text == "添加").PerformClick();
+
+                    // What the host does on OK.
+                    Assert.True(settings.ValidateInput());
+                    Assert.True(settings.HasChange);
+                    settings.SaveSetting();
+                }
+                var stored = CompanyServer.Store.Data;
+                Assert.Equal(4, stored.SessionConfig.NotResponseCount);
+                Assert.Contains(stored.Tags, t => t.Title == "回头客" && t.GroupID == "G1");
+                Assert.Contains(stored.Tags, t => t.ID == "T1");
+                Assert.Contains(stored.SessionTitles, t => t.Title == "已下单" && t.Content == "访客已下单" && t.TitleType == MineTec.CompanyModel.SessionModel.SessionTitleTypeOption.CloseSession);
+                Assert.Contains(stored.SessionTitles, t => t.ID == "S1");
+            }
+            finally
+            {
+                ShellBllGlobal.User.IsAdmin = wasAdmin;
             }
         }
     }
