@@ -157,7 +157,9 @@ namespace MineTec.Tests.Jobs.Modules
 
                 List<ContactCardList> colleagues = Field<List<ContactCardList>>(admin, "OtherContactCardList");
                 ContactCardList agent2 = colleagues.Single(l => ((ContactGroupInfo)l.Tag).ID == "U3");
-                Assert.True(Until(() => agent2.FindContactCardByID("o_peer") != null && ((ContactGroupInfo)agent2.Tag).GroupState == 0));
+                Assert.True(Until(() => agent2.FindContactCardByID("o_peer") != null && ((ContactGroupInfo)agent2.Tag).GroupState == 0),
+                    "state " + ((ContactGroupInfo)agent2.Tag).GroupState + ", card " + (agent2.FindContactCardByID("o_peer") != null) + ", conversation "
+                    + ConversationCenter.Instance.Conversations.Where(c => c.ClientID == "o_peer").Select(c => c.ConversationState + "/" + c.UserID).FirstOrDefault());
                 Assert.True(Until(() => agent2.Visible && Field<Control>(admin, "Btn_UserView").Text == "客服:1"));
 
                 // A click on the card opens the colleague's conversation in the module's chat panel.
