@@ -186,7 +186,7 @@ namespace MineTec.Tests.Jobs.Modules
             }
         }
     
-        [Fact(Skip = "SettingForm's InitializeComponent throws under Mono: SettingForm.resx holds imageList1.ImageStream as a null reference, so Images.SetKeyName(0, ...) is out of range")]
+        [Fact]
         public void SettingsSaveSessionTimesANewTagAndANewCloseReasonWithoutLosingTheOthers()
         {
             // The settings pages are an administrator's; this process signs in once, as agent1, so for this test the signed-in
