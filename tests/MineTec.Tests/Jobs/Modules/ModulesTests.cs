@@ -228,6 +228,10 @@ namespace MineTec.Tests.Jobs.Modules
             finally
             {
                 ShellBllGlobal.User.IsAdmin = wasAdmin;
+                // Other tests of the run read the seeded settings.
+                CompanyServer.Store.Data.SessionConfig.NotResponseCount = 3;
+                CompanyServer.Store.Data.Tags.RemoveAll(t => t.Title == "回头客");
+                CompanyServer.Store.Data.SessionTitles.RemoveAll(t => t.Title == "已下单");
             }
         }
     }
