@@ -10,7 +10,9 @@ namespace MineTec.ShellBLL
     {
         private static void ShowLoadingAnimation(Control container, string text)
         {
-            if (container != null)
+            // A container with no window yet (a module page whose Load runs before its panels have theirs, under
+            // Mono) gets no animation, as HideLoadingAnimation skips it; the task still runs.
+            if (container != null && container.IsHandleCreated)
             {
                 container.Invoke(new MethodInvoker(() =>
                 {

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl;
+using Minetec.BaseUI.BaseForm;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.ClientManage;
+using MineTec.Tests.Communication;
+using MineTec.WeiXinModel.ClientModel;
+using Xunit;
+
+namespace MineTec.Tests.Jobs.Management
+{
+    /// <summary>
+    /// The management modules (CRM, visitor management, invitations, session monitor) as the host creates them, against
+    /// the company server stand-in.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class ManagementTests : IClassFixture<SignedInAgentFixture>
+    {
+        readonly SignedInAgentFixture server;
+
+        public ManagementTests(SignedInAgentFixture server)
+        {
+            this.server = server;
+        }
+
+        /// <summary>Runs the UI's message loop until the condition holds (the modules load on background tasks).</summary>
+        static void Pump(Func<bool> done, int seconds = 15, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting at line " + line);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Hosts a module as the main window does: a borderless page filling a window that exists before the module is
+        /// created, then shown.
+        /// </summary>
+        static Form Host<T>(out T module) where T : DockerForm, new()
+        {
+            // Under Mono an exception left in a window procedure (a paint) with no ThreadException handler closes
+            // every form (Application.Exit); Windows reports it and goes on, as this handler does.
+            Application.ThreadException -= Report;
+            Application.ThreadException += Report;
+            Form window = new Form { Width = 1200, Height = 800 };
+            window.Show();
+            module = new T { TopLevel = false, Dock = DockStyle.Fill, Visible = true };
+            window.Controls.Add(module);
+            return window;
+        }
+
+        static void Report(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+            Console.WriteLine(e.Exception);
+        }
+
+        [Fact]
+        public void CrmFindsAVisitorAndItsDetailViewSavesTheName()
+        {
+            server.VisitorSays("o_crm", "你好");
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                Control.ControlCollection cards = Field<FlowLayoutPanel>(form, "Pan_Content").Controls;
+                Pump(() => Field<bool>(form, "isFirstLoaded"));
+                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Searcher").Keyword = "o_crm";
+                Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                Pump(() => ((ClientCard)cards[0]).Model != null && ((ClientCard)cards[0]).Model.ID == "o_crm");
+
+                ClientViewBig view = Field<ClientViewBig>(Field<ClientInfoForm>(form, "_clientInfoForm"), "_clientInfoView");
+                Pump(() => Field<WeiXinClientInFo>(view, "_clientInfo") != null && Field<WeiXinClientInFo>(view, "_clientInfo").OpenID == "o_crm");
+                Field<DZAutoSaveTxb>(view, "ATxb_Name").Text = "CRM改名";
+                Call(view, "ATxb_Name_AutoSaved", null, EventArgs.Empty);
+
+                Pump(() => WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_crm", "wxapp1", true).Remark == "CRM改名");
+            }
+        }
+    }
+}
