@@ -1,5 +1,8 @@
 using System;
 using System.Diagnostics;
+using System.Net;
+using System.Text;
+using Newtonsoft.Json.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
@@ -9,6 +12,10 @@ using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
 using MineTec.Tests.Communication;
 using MineTec.WeiXinModel.ClientModel;
+using MineTec.WeiXinModel.MessageModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ShellBLL;
+using MineTec.ShellBLL.EventArgs;
 using Xunit;
 
 namespace MineTec.Tests.Jobs.Management
@@ -20,11 +27,8 @@ namespace MineTec.Tests.Jobs.Management
     [Collection("ShellBllGlobal")]
     public class ManagementTests : IClassFixture<SignedInAgentFixture>
     {
-        readonly SignedInAgentFixture server;
-
         public ManagementTests(SignedInAgentFixture server)
         {
-            this.server = server;
         }
 
         /// <summary>Runs the UI's message loop until the condition holds (the modules load on background tasks).</summary>
@@ -66,6 +70,17 @@ namespace MineTec.Tests.Jobs.Management
             return window;
         }
 
+        /// <summary>Plays a follower of wxapp1 with its own nickname sending a text.</summary>
+        static void VisitorSays(string openId, string nickName, string content)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/message",
+                    new JObject { ["appId"] = "wxapp1", ["openId"] = openId, ["nickName"] = nickName, ["content"] = content }.ToString());
+            }
+        }
+
         static void Report(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             Console.WriteLine(e.Exception);
@@ -74,13 +89,13 @@ namespace MineTec.Tests.Jobs.Management
         [Fact]
         public void CrmFindsAVisitorAndItsDetailViewSavesTheName()
         {
-            server.VisitorSays("o_crm", "你好");
+            VisitorSays("o_crm", "客户甲", "你好");
             ClientManageFormNew form;
             using (Host(out form))
             {
                 Control.ControlCollection cards = Field<FlowLayoutPanel>(form, "Pan_Content").Controls;
                 Pump(() => Field<bool>(form, "isFirstLoaded"));
-                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Searcher").Keyword = "o_crm";
+                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Searcher").Keyword = "客户甲";
                 Call(form, "Btn_Search_Click", null, EventArgs.Empty);
                 Pump(() => ((ClientCard)cards[0]).Model != null && ((ClientCard)cards[0]).Model.ID == "o_crm");
 
@@ -90,6 +105,36 @@ namespace MineTec.Tests.Jobs.Management
                 Call(view, "ATxb_Name_AutoSaved", null, EventArgs.Empty);
 
                 Pump(() => WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_crm", "wxapp1", true).Remark == "CRM改名");
+            }
+        }
+
+        [Fact]
+        public void VisitorManagementShowsAVisitorsChatHistoryAndHandsItsFilterToMassSending()
+        {
+            VisitorSays("o_vm", "访客乙", "想了解价格");
+            ClientManageForm form;
+            using (Host(out form))
+            {
+                Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_FilterList").SearchKeyword = "访客乙";
+                Call(form, "Btn_HistoryContactSearch_Click", null, EventArgs.Empty);
+                DataGridView grid = Field<DataGridView>(form, "DGV_Main");
+                Pump(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["ID"].Value == "o_vm");
+
+                Field<DZTabControl>(form, "Tab_Info").SelectedTab = Field<TabPage>(form, "TabP_ChatContent");
+                grid.Rows[0].Selected = true;
+                Call(form, "DGV_Main_SelectionChanged", null, EventArgs.Empty);
+                Pump(() => Field<TabPage>(form, "TabP_ChatContent").Tag is WeiXinHistorySessionInFo);
+                WeiXinHistorySessionInFo session = (WeiXinHistorySessionInFo)Field<TabPage>(form, "TabP_ChatContent").Tag;
+                Assert.Contains(session.MessageList, m => m.Content == "想了解价格");
+
+                ModuleCommandEventArgs sent = null;
+                EventHandler<ModuleCommandEventArgs> listen = (o, e) => sent = e;
+                ModuleManager.Instance.CommandPending += listen;
+                Call(form, "Btn_MassMessage_Click", null, EventArgs.Empty);
+                ModuleManager.Instance.CommandPending -= listen;
+                Assert.Equal("MassSendingModule", sent.ModuleName);
+                Assert.Equal("StartMassMessageTask", sent.Command);
+                Assert.Equal("访客乙", ((GuestFileterParam)sent.Parameter).SelectValue);
             }
         }
     }
