@@ -32,7 +32,7 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         /// <summary>Runs the UI's message loop until the condition holds (the modules load on background tasks).</summary>
-        static void Pump(Func<bool> done, int seconds = 15, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
+        internal static void Pump(Func<bool> done, int seconds = 15, [System.Runtime.CompilerServices.CallerLineNumber] int line = 0)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done())
@@ -43,12 +43,12 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
-        static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        static void Call(object owner, string name, params object[] args)
+        internal static void Call(object owner, string name, params object[] args)
         {
             owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
@@ -57,7 +57,7 @@ namespace MineTec.Tests.Jobs.Management
         /// Hosts a module as the main window does: a borderless page filling a window that exists before the module is
         /// created, then shown.
         /// </summary>
-        static Form Host<T>(out T module) where T : DockerForm, new()
+        internal static Form Host<T>(out T module) where T : DockerForm, new()
         {
             // Under Mono an exception left in a window procedure (a paint) with no ThreadException handler closes
             // every form (Application.Exit); Windows reports it and goes on, as this handler does.

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.MassInvent;
+using MineTec.CompanyModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ShellBLL;
+using MineTec.ShellBLL.EventArgs;
+using MineTec.ShellBLL.Manager;
+using MineTec.Tests.Communication;
+using MineTec.WeiXinModel.MessageModel.MassMessageModel;
+using Xunit;
+using static MineTec.Tests.Jobs.Management.ManagementTests;
+
+namespace MineTec.Tests.Jobs.Management
+{
+    /// <summary>
+    /// The modules that AuthMange opens to an administrator only on the trial company (invitations, session monitor):
+    /// admin signs in through LoginManager for each test, and agent1 signs in again afterwards.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class AdminModuleTests : IClassFixture<SignedInAgentFixture>, IDisposable
+    {
+        readonly LoginManager admin = new LoginManager();
+
+        public AdminModuleTests(SignedInAgentFixture server)
+        {
+            Assert.Equal("1", admin.Login("test", "admin", "admin123", "", false, false, 1));
+        }
+
+        public void Dispose()
+        {
+            admin.UnLockUserPerfile();
+            FieldInfo held = typeof(MineTec.Tests.Shell.StandIn).GetField("_login", BindingFlags.Static | BindingFlags.NonPublic);
+            ((LoginManager)held.GetValue(null)).UnLockUserPerfile();
+            LoginManager agent = new LoginManager();
+            Assert.Equal("1", agent.Login("test", "agent1", "agent123", "", false, false, 1));
+            held.SetValue(null, agent);
+        }
+
+        [Fact]
+        public void BatchInviteCreatesATaskThatTheTaskListShows()
+        {
+            Assert.True(AuthMange.CheckModuleAuth(typeof(MassSendingForm).FullName));
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                string title = "邀请" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                MassInventConfirmForm confirm = new MassInventConfirmForm();
+                confirm.SetData("全部访客", new MessageEditResult { Type = MessageEditResultType.Text, Text = "回来看看吧" },
+                    new GuestFileterParam { AppID = "wxapp1", GuestSubscribe = 5 });
+                confirm.Show();
+                Field<Minetec.BaseUI.BaseControl.DZTextBox>(confirm, "Txb_Title").Text = title;
+                foreach (MassInventAppItem item in Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls)
+                {
+                    item.IsChecked = item.AppID == "wxapp1";
+                }
+                Call(confirm, "Btn_OK_Click", null, EventArgs.Empty);
+                Pump(() => confirm.IsDisposed || !confirm.Visible);
+
+                Call(form, "Btn_Refresh_Click", null, EventArgs.Empty);
+                DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
+                Pump(() => tasks.DataSource is List<CustomMassTaskInFo> && ((List<CustomMassTaskInFo>)tasks.DataSource).Exists(t => t.Title == title));
+            }
+        }
+
+        [Fact]
+        public void MonitorListsALiveSessionAndOpensItsChatByCommand()
+        {
+            Assert.True(AuthMange.CheckModuleAuth(typeof(MonitorForm).FullName));
+            MonitorForm form;
+            using (Host(out form))
+            {
+                CompanySessionParam session = new CompanySessionParam
+                {
+                    ID = "S-o_mon", AppID = "wxapp1", ClientID = "o_mon", ClientName = "访客丙", SessionStatus = SessionStatusOption.UserReception,
+                    UserID = "U2", StartTime = DateTime.Now, SessionSource = SessionSourceOption.ClientOpenSession, MessageList = new List<TickMessageParam>()
+                };
+                Delegate handlers = (Delegate)typeof(ShellBllGlobal).GetField("GotCompanyPack", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                foreach (Delegate handler in handlers.GetInvocationList())
+                {
+                    if (handler.Target == form)
+                    {
+                        handler.DynamicInvoke(null, new CompanyPackEventArgs { CompanyPackeModel = new CompanyPackeModel
+                        {
+                            ServerTickTime = DateTime.Now.Ticks, SessionList = new List<CompanySessionParam> { session }, RecentContactList = new List<RecentContactInfo>()
+                        } });
+                    }
+                }
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Pump(() => grid.Rows.Count == 1);
+
+                ModuleCommandEventArgs sent = null;
+                EventHandler<ModuleCommandEventArgs> listen = (o, e) => sent = e;
+                ModuleManager.Instance.CommandPending += listen;
+                Call(form, "DGV_CellMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(0, 0, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                ModuleManager.Instance.CommandPending -= listen;
+                Assert.Equal("CommunicationModule", sent.ModuleName);
+                Assert.Equal("OpenChatWindow", sent.Command);
+                Assert.Equal("o_mon", sent.Parameter);
+            }
+        }
+    }
+}
