@@ -5,8 +5,15 @@
  * messaging-platform web API of each account DomainCode at "/wx/<DomainCode>/". State is kept in
  * memory, seeded from seed.json beside the program. Requests and replies go through the project's
  * own codec (WeldeRio.Utility.ConvertEntity, SecretKeyCoding) and model classes.
- * "/sim/..." plays a follower: send a visitor message into an account, read what agents sent back.
- * Usage: mono CompanyServer.exe [port] [seed.json]
+ * Usage: mono CompanyServer.exe [port] [seed.json]   (port 8080 and the seed.json beside the program by default)
+ * The seed: company "test" on trial (Probation, no bought functions); users admin/admin123 (admin), agent1/agent123,
+ * agent2/agent223; accounts wxapp1 (DomainCode WX-1) and wxapp2 (WX-2).
+ * Playing a follower (plain JSON, no token):
+ *   POST /sim/message?appId=wxapp1&openId=o_x&nickName=X&content=hi   (or a JSON body with those fields; msgType=image
+ *        with the image as the body, raw or multipart) -> {SessionID, Status, UserID}
+ *   GET  /sim/outbox?appId=wxapp1&openId=o_x[&since=<tick>]  -> what agents sent to that follower
+ *   POST /sim/close?appId=wxapp1&openId=o_x                  -> the follower leaves (the session times out)
+ *   GET  /sim/state                                           -> sessions and presence
  */
 using System;
 using System.Collections.Generic;
@@ -36,6 +43,7 @@ namespace CompanyServer
         public string FileName = "";
         public TokenInfo Auth;
         public bool Rc4;                   // the body came RC4-coded: the reply goes back the same way
+        public bool IsForm;                // sent as application/x-www-form-urlencoded
 
         public string this[string key]
         {
@@ -146,7 +154,7 @@ namespace CompanyServer
 
         public static string UnAes(string s)
         {
-            try { return SecretKeyCoding.AES.Decrypt(s.Replace(' ', '+')) ?? ""; } catch { return ""; }
+            try { string plain = SecretKeyCoding.AES.Decrypt(s.Replace(' ', '+')) ?? ""; return Plausible(plain) ? plain : ""; } catch { return ""; }
         }
 
         /// <summary>Fills req.Fields from the body: form, JSON, percent-encoded, base64, or AES.</summary>
@@ -175,7 +183,9 @@ namespace CompanyServer
                 return;
             }
             string[] parts = s.Split('&');
-            if (parts.Length > 1 && parts.All(p => FormPart.IsMatch(p)))
+            // one field alone counts as a form only when so declared and not base64 padding ("…=" / "…==")
+            bool single = req.IsForm && depth == 0 && !s.EndsWith("=");
+            if ((parts.Length > 1 || single) && parts.All(p => FormPart.IsMatch(p)))
             {
                 foreach (string p in parts)
                 {
@@ -193,7 +203,7 @@ namespace CompanyServer
                 }
                 catch { }
                 string plain = UnAes(s);
-                if (Plausible(plain)) { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
+                if (plain != "") { req.Fields["Aes"] = plain; ReadBody(req, plain, depth + 1); return; }
                 try { plain = s.ToDecode(CodingTypeOption.Rc4); } catch { plain = ""; }
                 if (Plausible(plain) && (plain.StartsWith("{") || plain.StartsWith("%"))) { req.Rc4 = true; ReadBody(req, plain, depth + 1); return; }
             }
@@ -243,11 +253,17 @@ namespace CompanyServer
         public static int Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
-            string seed = args.Length > 1 ? args[1] : System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json");
-            Start(port, seed);
+            if (args.Length > 1) Start(port, args[1]);
+            else Start(port);
             Console.WriteLine("CompanyServer listening on " + BaseUrl + " (company " + Store.Company.Code + ")");
             Thread.Sleep(Timeout.Infinite);
             return 0;
+        }
+
+        /// <summary>Serves with the seed.json beside the program.</summary>
+        public static HttpListener Start(int port)
+        {
+            return Start(port, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
         }
 
         /// <summary>Seeds the state from the data file and serves on 127.0.0.1:port until the listener is stopped.</summary>
@@ -336,6 +352,7 @@ namespace CompanyServer
                 byte[] data;
                 using (var ms = new MemoryStream()) { http.InputStream.CopyTo(ms); data = ms.ToArray(); }
                 string ct = http.ContentType ?? "";
+                req.IsForm = ct.Contains("form-urlencoded");
                 req.Body = Encoding.UTF8.GetString(data);
                 if (ct.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase)) Wire.ReadMultipart(req, data, ct);
                 else if (req.Base == "S" && !req.Body.TrimStart().StartsWith("{") || req.Path.Contains("upload") && !ct.Contains("form-urlencoded"))

@@ -42,7 +42,12 @@ namespace CompanyServer
             Table[bas + ":" + path.ToLowerInvariant()] = handler;
         }
 
-        /// <summary>The reply code for a missing or expired token, per base (the client retries on these).</summary>
+        static Routes()
+        {
+            Register();
+        }
+
+        /// <summary>The reply to a missing or expired token (the client's proxies fetch a new one on it).</summary>
         static Reply BadToken(string bas)
         {
             return Reply.Fail(RequestResultCodeRefer.TokenError, "令牌无效");
@@ -50,7 +55,6 @@ namespace CompanyServer
 
         public static Reply Dispatch(Req req)
         {
-            if (Table.Count == 0) Register();
             string key = (req.Base == "S" ? "S" : req.Base) + ":" + req.Path;
             Func<Req, Reply> handler;
             if (req.Path.EndsWith("checklogin.aspx")) key = "C:checklogin.aspx";   // the web manager pages, under any view path
@@ -72,7 +76,7 @@ namespace CompanyServer
         {
             // main domain
             On("C", "api/companydataapi/getdomainbycompanycode", GetDomainByCompanyCode);
-            On("C", "api/companydataapi/getversion", r => new Reply { RawText = Wire.Enc(Store.Data.Version ?? new Dictionary<string, string>()) });
+            On("C", "api/companydataapi/getversion", r => new Reply { RawText = Store.Data.Version ?? "" });
             On("C", "api/companydataapi/getinform", r => new Reply { Code = (int)RequestResultCodeRefer.Defalut });
             foreach (var p in new[] { "uploadexception", "uploadoperation", "uploadenvironment" }) On("C", "api/companydataapi/" + p, r => Reply.Ok());
             On("C", "checklogin.aspx", r => new Reply { RawText = "<html><body>MineTec</body></html>", ContentType = "text/html; charset=utf-8" });
@@ -154,6 +158,8 @@ namespace CompanyServer
             if (user == null || !user.Status) return Reply.Fail(RequestResultCodeRefer.UserNameError, "用户名不存在");
             if (user.Password != p.Password) return Reply.Fail(RequestResultCodeRefer.PasswordError, "密码无效");
             var token = Store.Issue("C", user.UserID);
+            Store.Presence[user.UserID].AppName = p.AppName;
+            Store.Presence[user.UserID].OnlineTime = DateTime.Now;
             Store.SetPresence(user.UserID, p.UserOnlineStatus == UserOnlineStatusOption.Default ? UserOnlineStatusOption.OnLine : p.UserOnlineStatus, "");
             var result = new UserLoginResult
             {
@@ -264,28 +270,19 @@ namespace CompanyServer
             return Reply.Ok();
         }
 
-        /// <summary>Followers who wrote and were never answered, in closed sessions: the leave-message list.</summary>
         static Reply GetLeaveMessage(Req r)
         {
             string who = r.Content;
             var users = who == "all" ? null : who == "" ? new List<string> { r.UserID } : who.Split(',').ToList();
-            HashSet<string> deleted;
-            Store.DeletedContacts.TryGetValue(r.UserID + "#leave", out deleted);
-            var list = Store.Sessions.Where(s => !Store.IsOpen(s) && s.ReceiveMessageCount > 0 && s.SendMessageCount == 0)
-                .Where(s => users == null || users.Contains(s.UserID) || s.UserID == "")
-                .Where(s => deleted == null || !deleted.Contains(s.ClientID))
-                .GroupBy(s => s.AppID + "|" + s.ClientID).Select(g => g.Last())
-                .Select(s => { var c = Store.Contact(s); c.SessionStatus = Store.LeftMessage; return c; }).ToList();
-            return Reply.Ok(list);
+            return Reply.Ok(Store.LeaveMessages(r.UserID, users, 0));
         }
 
         static Reply DeleteContact(Req r, string clientId)
         {
-            string key = r.Path.EndsWith("leavemessage") ? r.UserID + "#leave" : r.UserID;
-            HashSet<string> set;
-            if (!Store.DeletedContacts.TryGetValue(key, out set)) Store.DeletedContacts[key] = set = new HashSet<string>();
-            if (clientId == "all") foreach (var s in Store.Sessions) set.Add(s.ClientID);
-            else set.Add(clientId);
+            bool leave = r.Path.EndsWith("leavemessage");
+            var list = leave ? Store.LeaveMessages(r.UserID, null, 0) : Store.RecentContacts(r.UserID);
+            foreach (var c in list.Where(c => clientId == "all" || c.GuestID == clientId))
+                Store.Forget(r.UserID, c, leave);
             return Reply.Ok();
         }
     }
