@@ -112,6 +112,8 @@ namespace MineTec.Tests.Jobs.Management
         public void VisitorManagementShowsAVisitorsChatHistoryAndHandsItsFilterToMassSending()
         {
             VisitorSays("o_vm", "访客乙", "想了解价格");
+            // Messages that other tests cached locally under the same IDs would refuse this session's rows.
+            System.IO.File.Delete(System.IO.Path.Combine(ShellBllGlobal.GetMinetecDataPath().Replace('\\', '/'), ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
             ClientManageForm form;
             using (Host(out form))
             {
