@@ -112,19 +112,16 @@ namespace MineTec.Tests.Jobs.Management
         public void VisitorManagementShowsAVisitorsChatHistoryAndHandsItsFilterToMassSending()
         {
             VisitorSays("o_vm", "访客乙", "想了解价格");
-            // Messages that other tests cached locally under the same IDs would refuse this session's rows.
-            System.IO.File.Delete(System.IO.Path.Combine(ShellBllGlobal.GetMinetecDataPath().Replace('\\', '/'), ShellBllGlobal.CompanyInfo.ID, "WXDB.db"));
             ClientManageForm form;
             using (Host(out form))
             {
+                // The history tab is open: the grid's first row, selected as the rows arrive, shows its last session there.
+                Field<DZTabControl>(form, "Tab_Info").SelectedTab = Field<TabPage>(form, "TabP_ChatContent");
                 Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_FilterList").SearchKeyword = "访客乙";
                 Call(form, "Btn_HistoryContactSearch_Click", null, EventArgs.Empty);
                 DataGridView grid = Field<DataGridView>(form, "DGV_Main");
                 Pump(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["ID"].Value == "o_vm");
 
-                Field<DZTabControl>(form, "Tab_Info").SelectedTab = Field<TabPage>(form, "TabP_ChatContent");
-                grid.Rows[0].Selected = true;
-                Call(form, "DGV_Main_SelectionChanged", null, EventArgs.Empty);
                 Pump(() => Field<TabPage>(form, "TabP_ChatContent").Tag is WeiXinHistorySessionInFo);
                 WeiXinHistorySessionInFo session = (WeiXinHistorySessionInFo)Field<TabPage>(form, "TabP_ChatContent").Tag;
                 Assert.Contains(session.MessageList, m => m.Content == "想了解价格");
