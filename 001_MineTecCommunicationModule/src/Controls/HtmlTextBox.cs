@@ -432,7 +432,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             get
             {
-                return wb.Document.Body.InnerText;
+                return wb.Document != null && wb.Document.Body != null ? wb.Document.Body.InnerText : Convert.ToString(this.Tag);
             }
         }
         public IntPtr GetHandle()
@@ -554,7 +554,10 @@ namespace MineTec.CommunicationModule.Controls
             // must already be loaded.
             Uri uri = new Uri(path);
             string script = "<IMG border=0 src=\"" + uri.ToString() + "\" height=24>";
-            wb.Document.Body.InnerHtml += script;
+            if (wb.Document != null && wb.Document.Body != null)
+                wb.Document.Body.InnerHtml += script;
+            else // no document (Mono): the face joins the kept-aside content as its WeChat code, as Text would give it
+                this.Tag = Convert.ToString(this.Tag) + HttpUtility.HtmlDecode(ConvertWeiXinMessage.ReplaceWXFace("<IMG border = 0 src =\"" + uri + "\" height=24>"));
 
             ChangeImeMode(wb);
         }

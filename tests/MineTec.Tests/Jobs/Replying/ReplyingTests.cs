@@ -15,6 +15,7 @@ using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.ReplyForms;
 using MineTec.WeiXinModel.ClientModel;
+using MineTec.WeiXinModel;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using Minetec.BaseUI.BaseControl;
@@ -145,6 +146,39 @@ namespace MineTec.Tests.Jobs.Replying
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 sent = Outbox("o_jobsB_text", 3);
                 Assert.Equal("image", (string)sent.Last["MsgType"]);
+            }
+        }
+
+        [Fact]
+        public void MessageEditor_SendsAFaceAndAMaterialImageToTheFollower()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsF_face");
+            WeiXinInfoManager.CreateInstance().UploadWeiXinMaterial("wxapp1", MaterialTypeOption.image, Png("jobsF-material.png"), "0");
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                // A face picked in FaceSelectForm goes out as its WeChat code.
+                Call(editor, "Btn_SelectFace_Click", null, EventArgs.Empty);
+                FaceSelectForm faces = Field<FaceSelectForm>(editor, "_faceSelectForm");
+                Call(faces, "Pb_MouseClick", Descendants(faces).OfType<PictureBox>().First(), null);
+                Call(editor, "FaceSelectForm_LostFocus", faces, EventArgs.Empty);
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                Assert.Equal("/::)", (string)Outbox("o_jobsF_face", 1).Last["Content"]);
+
+                // The image picked in MediaSelectForm goes out at once (the editor raises EditCompleted) as image media.
+                using (Answer<MediaSelectForm>(form =>
+                {
+                    Control card = Descendants(form).OfType<ImageCard>().FirstOrDefault();
+                    if (card == null) return false;
+                    Call(card, "Img_Click", card, EventArgs.Empty);
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(editor, "Btn_SelectArticle_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal("image", (string)Outbox("o_jobsF_face", 2).Last["MsgType"]);
             }
         }
 
