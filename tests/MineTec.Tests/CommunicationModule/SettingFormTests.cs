@@ -40,12 +40,73 @@ namespace MineTec.Tests.CommunicationModule
             return form;
         }
 
-        [Fact]
-        public void DeletedTemplate_IsGoneFromWhatIsSaved()
+        /// <summary>Runs an edit of the tab, then puts the stand-in's templates back as they were.</summary>
+        static void Edit(Action edit)
         {
             List<AutoInviteTemplateInfo> seeded = ConversationSettingManager.GetOrderInventTemplate();
             Assert.Contains(seeded, n => n.Title == "回访");
             try
+            {
+                edit();
+            }
+            finally
+            {
+                ConversationSettingManager.SetOrderInventTemplate(seeded);
+            }
+        }
+
+        [Fact]
+        public void NewTemplate_IsSavedAsEdited()
+        {
+            Edit(() =>
+            {
+                using (SettingForm form = OpenOrderInventTab())
+                {
+                    Call(form, "Btn_Add_Click", null);
+                    Field<DZTextBox>(form, "Txb_Title").TextS = "预约回访";
+                    Field<ComboBoxEx>(form, "Cmb_Time").SelectedItem = 5;
+                    Field<MessageEditor>(form, "Msg_Content").Text = "明天上午联系您";
+
+                    Assert.True(form.HasChange);
+                    form.SaveSetting();
+                }
+
+                AutoInviteTemplateInfo saved = CompanyServer.Store.Data.InviteTemplates.Find(n => n.Title == "预约回访");
+                Assert.NotNull(saved);
+                Assert.Equal("明天上午联系您", saved.Content);
+                Assert.Equal(CompanyMsgTypeOption.Text, saved.MsgType);
+                Assert.False(saved.IsAbsoluteTime);
+                Assert.Equal(5, saved.InviteTime);
+                Assert.Contains(CompanyServer.Store.Data.InviteTemplates, n => n.Title == "回访" && n.Content != "");
+            });
+        }
+
+        [Fact]
+        public void AbsoluteTime_OffersTheHoursOfADayAndIsSaved()
+        {
+            Edit(() =>
+            {
+                using (SettingForm form = OpenOrderInventTab())
+                {
+                    Field<ComboBoxEx>(form, "Cmb_TimeType").SelectedItem = "绝对时间";
+                    ComboBoxEx time = Field<ComboBoxEx>(form, "Cmb_Time");
+                    Assert.Equal(24, time.Items.Count);
+                    time.SelectedItem = 9;
+
+                    Assert.True(form.HasChange);
+                    form.SaveSetting();
+                }
+
+                AutoInviteTemplateInfo saved = CompanyServer.Store.Data.InviteTemplates.Find(n => n.Title == "回访");
+                Assert.True(saved.IsAbsoluteTime);
+                Assert.Equal(9, saved.InviteTime);
+            });
+        }
+
+        [Fact]
+        public void DeletedTemplate_IsGoneFromWhatIsSaved()
+        {
+            Edit(() =>
             {
                 using (SettingForm form = OpenOrderInventTab())
                 {
@@ -56,11 +117,7 @@ namespace MineTec.Tests.CommunicationModule
                 }
 
                 Assert.DoesNotContain(CompanyServer.Store.Data.InviteTemplates, n => n.Title == "回访");
-            }
-            finally
-            {
-                ConversationSettingManager.SetOrderInventTemplate(seeded);
-            }
+            });
         }
     }
 }
