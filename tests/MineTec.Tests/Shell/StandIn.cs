@@ -26,6 +26,9 @@ namespace MineTec.Tests.Shell
             {
                 if (_listener == null)
                 {
+                    // The stand-in serves in this process, through the thread pool (HttpListener's I/O too): the client's blocking
+                    // calls on pool threads must not leave it without one until the client's requests time out.
+                    System.Threading.ThreadPool.SetMinThreads(64, 64);
                     TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                     probe.Start();
                     int port = ((IPEndPoint)probe.LocalEndpoint).Port;
