@@ -27,6 +27,7 @@ namespace MineTec.Tests.Utility
             probe.Stop();
             Root = "http://127.0.0.1:" + port + "/";
             Listener.Prefixes.Add(Root);
+            ServicePointManager.MaxServicePointIdleTime = 5000; // as Shell/StandIn: under the listener's 15 s idle limit
             Listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
