@@ -27,6 +27,7 @@ namespace MineTec.Tests.Utility
             probe.Stop();
             Root = "http://127.0.0.1:" + port + "/";
             Listener.Prefixes.Add(Root);
+            ServicePointManager.MaxServicePointIdleTime = 0; // as Shell/StandIn: no idle connection is reused
             Listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
