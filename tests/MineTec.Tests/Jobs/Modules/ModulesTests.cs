@@ -232,6 +232,7 @@ namespace MineTec.Tests.Jobs.Modules
                 CompanyServer.Store.Data.SessionConfig.NotResponseCount = 3;
                 CompanyServer.Store.Data.Tags.RemoveAll(t => t.Title == "回头客");
                 CompanyServer.Store.Data.SessionTitles.RemoveAll(t => t.Title == "已下单");
+                MineTec.CommunicationBLL.Manage.ConversationSettingManager.ClearAllSetting(); // the client reads them again
             }
         }
     }
