@@ -119,14 +119,14 @@ namespace MineTec.Tests.Jobs.Modules
                 DataGridView grid = Field<DataGridView>(history, "DGV_Session");
                 Assert.True(Until(() => grid.Rows.Count > 0));
 
-                // Btn_Filter_Click: the filter form edits a copy of the module's filter; on OK the module reloads from page one.
-                HistoryFilterFormOld filterForm = new HistoryFilterFormOld(HistoryManager.CreateInstance().CloneFilter(Field<WeiXinHistoryFilterParam>(history, "_filter")), HistoryManager.CreateInstance());
-                filterForm.Show();
-                Field<Control>(filterForm, "Txb_NameOfCLient").Text = "历史访客甲";
-                Click(Field<Control>(filterForm, "Btn_OK"));
-                Assert.Equal(DialogResult.OK, filterForm.DialogResult);
-                history.GetType().GetField("_filter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(history, filterForm.HistoryFilter);
-                history.GetType().GetMethod("LoadPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, null);
+                // Btn_Filter_Click: the modal filter form edits a copy of the module's filter; on OK the module reloads from page one.
+                history.BeginInvoke((MethodInvoker)(() =>
+                {
+                    HistoryFilterFormOld filterForm = Application.OpenForms.OfType<HistoryFilterFormOld>().First();
+                    Field<Control>(filterForm, "Txb_NameOfCLient").Text = "历史访客甲";
+                    Click(Field<Control>(filterForm, "Btn_OK"));
+                }));
+                history.GetType().GetMethod("Btn_Filter_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, new object[] { null, EventArgs.Empty });
                 Assert.True(Until(() => grid.Rows.Count == 1 && (string)grid.Rows[0].Cells["SessionID"].Value == sessionID), "rows: " + grid.Rows.Count);
                 Assert.Equal("历史访客甲", grid.Rows[0].Cells["ClientName"].Value);
                 Assert.True(grid.Columns["ClientName"].Visible);
