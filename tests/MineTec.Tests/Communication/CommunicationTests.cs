@@ -23,7 +23,6 @@ namespace MineTec.Tests.Communication
     /// </summary>
     public class SignedInAgentFixture
     {
-
         public SignedInAgentFixture()
         {
             // GetMainServiceDomain keeps what it read from App.config's MineTecMainDomain; Mono's test host reads no
