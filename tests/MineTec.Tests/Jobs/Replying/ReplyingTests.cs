@@ -286,6 +286,13 @@ namespace MineTec.Tests.Jobs.Replying
             Assert.Equal("U2", (string)state["FromUserID"]);
         }
 
+        /// <summary>OK on the reason form, once it shows a preset reason: with none (the settings did not load), OK stops on a modal message box.</summary>
+        static void Ok(ReasonForm form)
+        {
+            Assert.NotEqual("", Field<DZTextBox>(form, "Txb_Reason").TextS.Trim());
+            Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+        }
+
         [Fact]
         public void ReasonForm_ClosesOrSendsBackWithThePresetReason()
         {
@@ -295,7 +302,7 @@ namespace MineTec.Tests.Jobs.Replying
             using (ReasonForm form = new ReasonForm(2))
             {
                 form.Show();
-                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                Ok(form);
                 Assert.Equal("问题已解决", form.Reason);
                 closing.Close(form.Reason);
             }
@@ -305,7 +312,7 @@ namespace MineTec.Tests.Jobs.Replying
             using (ReasonForm form = new ReasonForm(1))
             {
                 form.Show();
-                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                Ok(form);
                 Assert.Equal("非本人负责", form.Reason);
                 back.SendBack(form.Reason);
             }
