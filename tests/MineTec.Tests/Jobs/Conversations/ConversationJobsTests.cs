@@ -118,7 +118,7 @@ namespace MineTec.Tests.Jobs.Conversations
             return conversation.Content ?? "";
         }
 
-        [Fact(Skip = "flaky: the waiting card or its visitor record sometimes comes later than the test waits; to be mended")]
+        [Fact]
         public void A_new_visitor_waits_with_a_notice_and_one_who_leaves_unanswered_becomes_a_leave_message()
         {
             Form();
@@ -134,7 +134,7 @@ namespace MineTec.Tests.Jobs.Conversations
             WaitCard(Group(3), "o_ja_new");
         }
 
-        [Fact(Skip = "flaky: the waiting card or its visitor record sometimes comes later than the test waits; to be mended")]
+        [Fact]
         public void Opening_a_card_shows_the_transcript_the_visitor_info_and_the_track()
         {
             var form = Form();
@@ -158,7 +158,7 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.Contains("您好，价格请看菜单", (string)Field<DZWebBrowser>(chat, "web_Track").Tag);
         }
 
-        [Fact(Skip = "flaky: the waiting card or its visitor record sometimes comes later than the test waits; to be mended")]
+        [Fact]
         public void Accepting_takes_the_waiting_visitor_and_refusing_a_transfer_hands_it_back()
         {
             var form = Form();
@@ -189,7 +189,7 @@ namespace MineTec.Tests.Jobs.Conversations
             Call(card, "CardMenu_ItemClicked", card.CardMenu, new ToolStripItemClickedEventArgs(card.CardMenu.Items.Cast<ToolStripItem>().First(i => i.Text == item)));
         }
 
-        [Fact(Skip = "flaky: the waiting card or its visitor record sometimes comes later than the test waits; to be mended")]
+        [Fact]
         public void A_served_contact_is_pinned_and_a_finished_one_is_a_recent_contact_that_opens_its_history_and_is_deleted()
         {
             var form = Form();
@@ -218,7 +218,7 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_recent") == null), "deleted card");
         }
 
-        [Fact(Skip = "flaky: the waiting card or its visitor record sometimes comes later than the test waits; to be mended")]
+        [Fact]
         public void Commands_open_a_chat_window_for_a_live_visitor_and_a_history_window_for_a_past_one()
         {
             var form = Form();
