@@ -12,7 +12,6 @@ using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.HomeInfoModule;
-using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
 using Newtonsoft.Json.Linq;
@@ -232,7 +231,7 @@ namespace MineTec.Tests.Jobs.Modules
                 CompanyServer.Store.Data.SessionConfig.NotResponseCount = 3;
                 CompanyServer.Store.Data.Tags.RemoveAll(t => t.Title == "回头客");
                 CompanyServer.Store.Data.SessionTitles.RemoveAll(t => t.Title == "已下单");
-                MineTec.CommunicationBLL.Manage.ConversationSettingManager.ClearAllSetting(); // the client reads them again
+                ConversationSettingManager.ClearAllSetting(); // the client reads them again
             }
         }
     }
