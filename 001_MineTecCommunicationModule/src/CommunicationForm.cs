@@ -592,7 +592,7 @@ namespace MineTec.CommunicationModule
 
                if (filters != null && filters.Count > 0) {
                 
-                   filters = filters.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.Guest);
+                   filters = filters.FindAll(x => x.FilterConfigType == FilterConfigTypeOption.WeiXinHistory);
                    //列出我的收藏
                    if (filters.Find(x => x.BelongUserID == ShellBllGlobal.User.UserID) != null)
                     {

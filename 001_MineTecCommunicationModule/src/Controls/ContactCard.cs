@@ -328,6 +328,7 @@ namespace MineTec.CommunicationModule.Controls
 
         public void SetMenu()
         {
+            foreach (ToolStripItem item in CardMenu.Items) item.Visible = true;
             if (_conversation.ConversationState == ConversationState.Doing || _conversation.IsMyTeamConversation)
             {
                 this.ContextMenuStrip = CardMenu;

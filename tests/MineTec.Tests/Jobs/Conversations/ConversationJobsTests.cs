@@ -6,10 +6,16 @@ using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Minetec.BaseUI.BaseControl.Cmb;
+using Minetec.BaseUI.BaseControl.CheckableCmb;
+using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.NotifyForms;
+using MineTec.CompanyModel.ConfigModel;
+using MineTec.CompanyModel.SessionModel;
+using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
 using MineTec.Tests.Shell;
 using MineTec.WeiXinModel.ClientModel;
@@ -19,7 +25,7 @@ using Xunit;
 namespace MineTec.Tests.Jobs.Conversations
 {
     /// <summary>
-    /// Jobs 2, 3, 4, 14 and 16: agent1's CommunicationForm, fed by the poll, receives, opens, accepts, keeps and
+    /// Jobs 2, 3, 4, 14, 15 and 16: agent1's CommunicationForm, fed by the poll, receives, opens, accepts, keeps and
     /// separates conversations; followers are played through the stand-in's /sim/ calls.
     /// </summary>
     public class ConversationJobsTests : IClassFixture<ConversationJobsTests.Window>
@@ -216,6 +222,57 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.Same(card.CardMenu, card.ContextMenuStrip);
             Menu(card, "删除此联系人");
             Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_recent") == null), "deleted card");
+        }
+
+        [Fact]
+        public void A_contact_served_and_then_closed_keeps_a_recent_card_that_offers_its_deletion()
+        {
+            var form = Form();
+            Visit("o_ja_closed", "稍后再聊");
+            Assert.True(WaitCard(Group(0), "o_ja_closed").Conversation.Accept());
+            var conversation = WaitCard(Group(1), "o_ja_closed").Conversation;
+            conversation.SendMsg("好的，回头联系", false, false);
+            var recent = Field<ContactCardList>(form, "RecentContactCardList");
+            Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_closed") != null && recent.FindContactCardByID("o_ja_closed").Conversation.ConversationState == ConversationState.Doing));
+            Sim("POST", "close?appId=wxapp1&openId=o_ja_closed");
+            Assert.True(WaitFor(() => Group(1).FindContactCardByID("o_ja_closed") == null));
+            var card = WaitCard(recent, "o_ja_closed");
+            Assert.True(WaitFor(() => card.Conversation.ConversationState != ConversationState.Doing));
+            Assert.True(card.CardMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除此联系人").Available);
+        }
+
+        [Fact]
+        public void A_filter_saved_in_the_history_filter_form_is_listed_and_picks_the_visitors_it_found()
+        {
+            var form = Form();
+            Visit("o_ja_saved", "按收藏找我");
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_ja_saved", "wxapp1", "U2", "agent1");
+            WeiXinInfoManager.CreateInstance().SetWeixinTagID("o_ja_saved", "wxapp1", new List<GuestTagInFo> { new GuestTagInFo { ID = "T3", Title = "老客户", GroupID = "G2" } });
+            List<string> found;
+            using (var filterForm = new HisContactFilterForm(new GuestFileterParam()))
+            {
+                filterForm.Show();
+                var tags = Field<CheckableComboBoxEx>(filterForm, "Cmb_Tags");
+                Assert.True(WaitFor(() => tags.DataSource != null));
+                tags.CheckedItems = new object[] { ((List<GuestTagInFo>)tags.DataSource).Single(t => t.ID == "T3") };
+                Call(filterForm, "Btn_AddFavorite_Click", null, EventArgs.Empty);
+                Field<TextBox>(filterForm, "Txb_Title").Text = "今日老客户";
+                Call(filterForm, "Btn_AddFavorite_Click", null, EventArgs.Empty);
+                Assert.True(filterForm.ValueChanged);
+                Call(filterForm, "Btn_Search_Click", null, EventArgs.Empty);
+                int total;
+                found = ConversationCenter.Instance.GetHistoryContact(filterForm.Filter, 1, out total).Select(c => c.ClientID).ToList();
+            }
+            Assert.Contains("o_ja_saved", found);
+
+            // as the filter button does once the form saved one: the list reloads, and picking the filter lists its visitors
+            Call(form, "LoadSearchFilters");
+            var list = Field<ComboBoxEx>(form, "Cmb_FilterList");
+            FilterConfigInFo saved = null;
+            Assert.True(WaitFor(() => (saved = list.Items.OfType<FilterConfigInFo>().FirstOrDefault(f => f.Title == "    今日老客户")) != null), "saved filter listed");
+            list.SelectedItem = saved;
+            var cards = Field<List<ContactCardList>>(form, "HistoryContactCardList")[0].CList;
+            Assert.True(WaitFor(() => cards.Count == found.Count && cards.All(c => found.Contains(c.Conversation.ClientID))), string.Join(",", cards.Select(c => c.Conversation.ClientID)));
         }
 
         [Fact]
