@@ -250,13 +250,13 @@ namespace MineTec.CommunicationModule.Controls
             {
                 var conversation = con;
                 {
-                    // If the card exists, it is refreshed from the Conversation already stored in
-                    // the card's Tag, not from the event's object. Only unknown ClientIDs create a
-                    // card.
+                    // If the card exists, it is refreshed from the event's recent contact (a card
+                    // made while the conversation was served holds the live one, which is no
+                    // recent contact once closed). Only unknown ClientIDs create a card.
                     var toAdd = findConversation(conversation.ClientID);
                     if (toAdd != null)
                     {
-                        Task.RunOnControlThread(this, () => { UpdateContact(toAdd); });
+                        Task.RunOnControlThread(this, () => { UpdateContact(conversation); });
                     }
                     else
                     {

@@ -233,11 +233,12 @@ namespace MineTec.Tests.Jobs.Conversations
             var conversation = WaitCard(Group(1), "o_ja_closed").Conversation;
             conversation.SendMsg("好的，回头联系", false, false);
             var recent = Field<ContactCardList>(form, "RecentContactCardList");
-            Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_closed") != null && recent.FindContactCardByID("o_ja_closed").Conversation.ConversationState == ConversationState.Doing));
-            Sim("POST", "close?appId=wxapp1&openId=o_ja_closed");
-            Assert.True(WaitFor(() => Group(1).FindContactCardByID("o_ja_closed") == null));
-            var card = WaitCard(recent, "o_ja_closed");
-            Assert.True(WaitFor(() => card.Conversation.ConversationState != ConversationState.Doing));
+            WaitCard(recent, "o_ja_closed");
+            conversation.Close("问题已解决");
+            Assert.True(WaitFor(() => recent.FindContactCardByID("o_ja_closed") != null && recent.FindContactCardByID("o_ja_closed").Conversation.IsRecentContact
+                && recent.FindContactCardByID("o_ja_closed").Conversation.ConversationState == ConversationState.History), "closed recent contact");
+            var card = recent.FindContactCardByID("o_ja_closed");
+            Assert.Same(card.CardMenu, card.ContextMenuStrip);
             Assert.True(card.CardMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除此联系人").Available);
         }
 
