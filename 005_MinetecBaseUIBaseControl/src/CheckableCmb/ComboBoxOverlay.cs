@@ -305,9 +305,9 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
             int i = 0;
             foreach (Control c in this.FlowPanel.Controls)
             {
-                // A control with no handle yet is counted, because its Visible can read false
-                // before the overlay is shown; items added earlier still count toward the height.
-                if (!c.Created || c.Visible)
+                // While the overlay is hidden (or a control has no handle yet) Visible reads false,
+                // so every control is counted: rows refilled after a first opening still count.
+                if (!c.Created || c.Visible || !this.Visible)
                     i++;
             }
             return i;

@@ -246,6 +246,9 @@ namespace MineTec.Tests.Jobs.Conversations
         public void A_filter_saved_in_the_history_filter_form_is_listed_and_picks_the_visitors_it_found()
         {
             var form = Form();
+            var list = Field<ComboBoxEx>(form, "Cmb_FilterList");
+            list.IsExpanded = true; // the user opens the list (to pick 自定义) before saving a filter
+            list.IsExpanded = false;
             Visit("o_ja_saved", "按收藏找我");
             WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_ja_saved", "wxapp1", "U2", "agent1");
             WeiXinInfoManager.CreateInstance().SetWeixinTagID("o_ja_saved", "wxapp1", new List<GuestTagInFo> { new GuestTagInFo { ID = "T3", Title = "老客户", GroupID = "G2" } });
@@ -268,9 +271,12 @@ namespace MineTec.Tests.Jobs.Conversations
 
             // as the filter button does once the form saved one: the list reloads, and picking the filter lists its visitors
             Call(form, "LoadSearchFilters");
-            var list = Field<ComboBoxEx>(form, "Cmb_FilterList");
             FilterConfigInFo saved = null;
             Assert.True(WaitFor(() => (saved = list.Items.OfType<FilterConfigInFo>().FirstOrDefault(f => f.Title == "    今日老客户")) != null), "saved filter listed");
+            list.IsExpanded = true;
+            var overlay = Field<Minetec.BaseUI.BaseControl.CheckableCmb.ComboBoxOverlay>(list, "_overlay");
+            Assert.True(overlay.Height >= Math.Min(list.MaxHeight, list.Items.Count * list.ItemHeight), "the open list shows its rows");
+            list.IsExpanded = false;
             list.SelectedItem = saved;
             var cards = Field<List<ContactCardList>>(form, "HistoryContactCardList")[0].CList;
             Assert.True(WaitFor(() => cards.Count == found.Count && cards.All(c => found.Contains(c.Conversation.ClientID))), string.Join(",", cards.Select(c => c.Conversation.ClientID)));
