@@ -3,7 +3,8 @@
  * line (LoginManager.Login), builds one main window that holds a page for each module of
  * LoginManager.moduleList that AuthMange allows, opening on CommunicationForm's page, starts the poll
  * (ShellBllGlobal.ConnectToServer) and runs the window. Module commands sent through ModuleManager
- * reach the named module's ExecuteCommand.
+ * reach the named module's ExecuteCommand. An exception that a handler lets through is recorded and shown, and the
+ * program goes on.
  */
 using System;
 using System.Collections.Generic;
@@ -16,6 +17,7 @@ using Minetec.BaseUI.BaseForm;
 using MineTec.ShellBLL;
 using MineTec.ShellBLL.Manager;
 using MineTec.ShellBLL.Model;
+using WeldeRio.Utility;
 
 namespace MineTec.CommunicationModule
 {
@@ -29,6 +31,13 @@ namespace MineTec.CommunicationModule
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // a handler that throws (under Mono, Process.Start of a link or a file does) is recorded and shown, and the
+            // program goes on, as the platform's own dialog would let it on Windows
+            Application.ThreadException += (s, e) =>
+            {
+                MyException.Record(e.Exception);
+                DZMessageBox.Show(e.Exception.Message, "提示");
+            };
             if (args.Length < 3)
             {
                 DZMessageBox.Show("MineTec.CommunicationModule.exe <公司代码> <用户名> <密码>", "登录");
@@ -78,10 +87,16 @@ namespace MineTec.CommunicationModule
                 {
                     continue;
                 }
+                if (form.AutoScaleMode == AutoScaleMode.Font)
+                {
+                    FitUnscaledControls(form);
+                }
                 form.TopLevel = false;
                 form.Dock = DockStyle.Fill;
                 form.Visible = true;
-                TabPage page = new TabPage(module.ModuleDisplayName) { Tag = form };
+                // the page takes the form's size: docked into a page that has no size yet (200x100), the form shrank,
+                // ChatPanel, anchored, fell to no width and lost its distance to the right edge (it came back 1065 px wide)
+                TabPage page = new TabPage(module.ModuleDisplayName) { Tag = form, Size = form.Size };
                 page.Controls.Add(form);
                 tabs.TabPages.Add(page);
                 pages[module.ModuleName] = page;
@@ -119,6 +134,30 @@ namespace MineTec.CommunicationModule
         }
 
         /// <summary>
+        /// Under Mono 微软雅黑 falls back to DejaVu Sans, so a form laid out for it with AutoScaleMode Font
+        /// (CommunicationForm: 7x17 designed, 8x15 measured) is scaled as it is made. Mono moves each UserControl in it
+        /// but leaves the control's size to the control's own scaling, which one with AutoScaleMode None (ChatPanel)
+        /// never does: ChatPanel ended 70 px below the form. A control anchored on all sides that thus no longer fits
+        /// is fitted to its parent's edges.
+        /// </summary>
+        static void FitUnscaledControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                ContainerControl container = child as ContainerControl;
+                if (container == null)
+                {
+                    FitUnscaledControls(child);
+                }
+                else if (container.AutoScaleMode == AutoScaleMode.None && !parent.ClientRectangle.Contains(child.Bounds)
+                    && child.Anchor == (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right))
+                {
+                    child.Size = parent.ClientSize - new Size(child.Location);
+                }
+            }
+        }
+
+        /// <summary>
         /// Shows a module's setting page in a dialog; its save button checks the input and saves.
         /// </summary>
         static void ShowSetting(Form owner, DZSettingForm settingForm)
@@ -137,6 +176,8 @@ namespace MineTec.CommunicationModule
                         dialog.Close();
                     }
                 };
+                // under Mono, ShowDialog disables every other open form, the setting form inside the dialog included
+                dialog.Shown += (s, e) => settingForm.Enabled = true;
                 dialog.ClientSize = new Size(settingForm.Width, settingForm.Height + save.Height);
                 dialog.Controls.Add(settingForm);
                 dialog.Controls.Add(save);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -98,6 +99,58 @@ namespace MineTec.Tests.Start
                 Assert.IsType<CommunicationForm>(tabs.SelectedTab.Tag);
                 Application.OpenForms.OfType<ChatForm>().Single(f => f.Conversation.ClientID == "o_li").Dispose();
             }
+        }
+
+        static Control Field(object owner, string name)
+        {
+            return (Control)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void ShownWindowHoldsTheConversationPagesBottomBar()
+        {
+            Form mainWindow = Host();
+            TabControl tabs = mainWindow.Controls.OfType<TabControl>().Single();
+            TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is CommunicationForm);
+            tabs.SelectedTab = page;
+            mainWindow.Show();
+            try
+            {
+                Application.DoEvents();
+                // the bar with 接待, 发送 and 预约邀请
+                Control bottomBar = Field(Field(page.Tag, "ChatPanel"), "Pan_Bottom");
+                Rectangle bar = bottomBar.Parent.RectangleToScreen(bottomBar.Bounds);
+                Assert.True(page.RectangleToScreen(page.ClientRectangle).Contains(bar), bar + " leaves the page");
+            }
+            finally
+            {
+                mainWindow.Hide();
+            }
+        }
+
+        [Fact]
+        public void SettingsMenuOpensASettingFormThatTakesInput()
+        {
+            ToolStripItem settings = Host().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "会话设置");
+            bool enabled = false;
+            DateTime end = DateTime.Now.AddSeconds(30);
+            using (System.Windows.Forms.Timer look = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // the dialog is modal: this looks at it from its own message loop, then closes it
+                look.Tick += (s, e) =>
+                {
+                    SettingForm settingForm = Application.OpenForms.OfType<SettingForm>().FirstOrDefault();
+                    enabled = settingForm != null && settingForm.Enabled;
+                    if (settingForm != null && (enabled || DateTime.Now > end))
+                    {
+                        look.Stop();
+                        settingForm.Parent.FindForm().Close();
+                    }
+                };
+                look.Start();
+                settings.PerformClick();
+            }
+            Assert.True(enabled);
         }
 
         [Fact]
