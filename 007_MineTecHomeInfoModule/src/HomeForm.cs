@@ -689,7 +689,7 @@ namespace MineTec.HomeInfoModule
 
 				Task.RunOnControlThread(this, () =>
 				{
-					_drRangeTitle.Width = Pan_Total.Width - 2;
+					_drRangeTitle.Width = Pan_Range.Width - 2;
 					_drRangeTitle.Left = 1;
 					_drRangeTitle.Height = 40;
 					_drRangeTitle.Top = 1;
@@ -795,7 +795,7 @@ namespace MineTec.HomeInfoModule
 						{
 							int index = (int)obj;
 							DZDataRow dr = new DZDataRow(celltemList);
-							dr.Width = Pan_Total.Width - 2;
+							dr.Width = Pan_Range.Width - 2;
 							dr.Left = 1;
 							dr.Top = 40 + index * 53;
 							dr.Height = 53;
@@ -890,7 +890,7 @@ namespace MineTec.HomeInfoModule
 				if (_drMyRange == null)
 				{
 					_drMyRange = new DZDataRow(cellListMine);
-					_drMyRange.Width = Pan_Total.Width - 2;
+					_drMyRange.Width = Pan_Range.Width - 2;
 					_drMyRange.Left = 1;
 					_drMyRange.Height = 53;
 					_drMyRange.Anchor = AnchorStyles.Left | AnchorStyles.Right;
