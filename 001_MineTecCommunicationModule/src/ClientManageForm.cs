@@ -166,7 +166,9 @@ namespace MineTec.CommunicationModule
             _clientInfoView.Top = 0;
             _clientInfoView.Left = 1;
             _clientInfoView.Height = TabP_ClientInfo.Height;
-            _clientInfoView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            // docked, not anchored: the page has no size yet (100 px), the view's MinimumSize keeps it 560 tall, so an
+            // anchor held its bottom 460 px below the page's and it grew to its MaximumSize (860) whatever the page
+            _clientInfoView.Dock = DockStyle.Left;
 
             this.TabP_ClientInfo.ImageIndex = 0;
 
