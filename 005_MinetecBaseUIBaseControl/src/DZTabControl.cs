@@ -37,6 +37,18 @@ namespace Minetec.BaseUI.BaseControl
             }
         }
 
+        /// <summary>
+        /// The pages take the display area before their own handles are made, as a TabControl's do on Windows: under
+        /// Mono a page kept a new page's 200x100 until then, and Mono records anchors again as handles are made, so a
+        /// control anchored in it, squeezed to no height there, came back too tall (CRM's visitor tags, by 361 px).
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            foreach (TabPage page in TabPages)
+                page.Bounds = DisplayRectangle;
+            base.OnHandleCreated(e);
+        }
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
