@@ -147,6 +147,12 @@ namespace MineTec.CommunicationModule
                 ContainerControl container = child as ContainerControl;
                 if (container == null)
                 {
+                    // Mono rounds a scaled control's location and size apart (Windows rounds its edges), so a control
+                    // that met its parent's bottom may end a pixel below it (the contact lists by CommunicationForm's foot)
+                    if (child.Bottom == parent.ClientSize.Height + 1)
+                    {
+                        child.Height--;
+                    }
                     FitUnscaledControls(child);
                 }
                 else if (container.AutoScaleMode == AutoScaleMode.None && !parent.ClientRectangle.Contains(child.Bounds)
