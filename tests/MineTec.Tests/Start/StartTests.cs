@@ -106,21 +106,42 @@ namespace MineTec.Tests.Start
             return (Control)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
+        /// <summary>The module form of the given class, its page brought to the front, and that page on screen.</summary>
+        static TForm Front<TForm>(TabControl tabs, out Rectangle page)
+        {
+            TabPage tabPage = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is TForm);
+            tabs.SelectedTab = tabPage;
+            Application.DoEvents();
+            page = tabPage.RectangleToScreen(tabPage.ClientRectangle);
+            return (TForm)tabPage.Tag;
+        }
+
+        static Rectangle OnScreen(Control control)
+        {
+            Application.DoEvents();
+            return control.Parent.RectangleToScreen(control.Bounds);
+        }
+
         [Fact]
-        public void ShownWindowHoldsTheConversationPagesBottomBar()
+        public void ShownWindowHoldsThePagesControls()
         {
             Form mainWindow = Host();
             TabControl tabs = mainWindow.Controls.OfType<TabControl>().Single();
-            TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is CommunicationForm);
-            tabs.SelectedTab = page;
             mainWindow.Show();
             try
             {
-                Application.DoEvents();
-                // the bar with 接待, 发送 and 预约邀请
-                Control bottomBar = Field(Field(page.Tag, "ChatPanel"), "Pan_Bottom");
-                Rectangle bar = bottomBar.Parent.RectangleToScreen(bottomBar.Bounds);
-                Assert.True(page.RectangleToScreen(page.ClientRectangle).Contains(bar), bar + " leaves the page");
+                Rectangle page;
+                // the conversation page's bar with 接待, 发送 and 预约邀请
+                Rectangle bar = OnScreen(Field(Field(Front<CommunicationForm>(tabs, out page), "ChatPanel"), "Pan_Bottom"));
+                Assert.True(page.Contains(bar), bar + " leaves the page");
+                // 访客管理's visitor panel, its tags at its foot
+                Rectangle visitor = OnScreen(Field(Front<ClientManageForm>(tabs, out page), "_clientInfoView"));
+                Assert.True(visitor.Bottom <= page.Bottom, visitor + " leaves the page");
+                // CRM's visitor form, opened by its expand button: its tags
+                ClientManageFormNew crm = Front<ClientManageFormNew>(tabs, out page);
+                ((Button)Field(crm, "Btn_Expand")).PerformClick();
+                Rectangle tags = OnScreen(Field(Field(Field(crm, "_clientInfoForm"), "_clientInfoView"), "FPan_Tags"));
+                Assert.True(tags.Bottom <= page.Bottom, tags + " leaves the page");
             }
             finally
             {
