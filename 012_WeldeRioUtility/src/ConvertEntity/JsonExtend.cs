@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
+using Newtonsoft.Json.Linq;
 
 namespace WeldeRio.Utility.ConvertEntity
 {
@@ -66,9 +68,27 @@ namespace WeldeRio.Utility.ConvertEntity
                 }
                 if (Target is DataTable)
                 {
+                    // 新列为object类型：单元格保留JSON的值，调用方可再写入文本
                     DataTable Table = (DataTable)(object)Target;
                     Table.Clear();
-                    Table.Merge(JsonConvert.DeserializeObject<DataTable>(Json, Settings));
+                    JArray Rows = JsonConvert.DeserializeObject<JArray>(Json, Settings);
+                    foreach (JProperty Property in Rows.Children<JObject>().SelectMany(n => n.Properties()))
+                    {
+                        if (!Table.Columns.Contains(Property.Name))
+                        {
+                            Table.Columns.Add(Property.Name, typeof(object));
+                        }
+                    }
+                    foreach (JObject Item in Rows.Children<JObject>())
+                    {
+                        DataRow Row = Table.NewRow();
+                        foreach (JProperty Property in Item.Properties())
+                        {
+                            JValue Value = Property.Value as JValue;
+                            Row[Property.Name] = Value == null ? Property.Value.ToString(Formatting.None) : Value.Value ?? DBNull.Value;
+                        }
+                        Table.Rows.Add(Row);
+                    }
                     return Target;
                 }
                 if (Target is IList)
