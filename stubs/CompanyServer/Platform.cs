@@ -77,7 +77,7 @@ namespace CompanyServer
             On("W", "api/weixinclientdataapi/setclientgroup", r => SetFollower(r, f => f.Info.GroupID = r["GroupID"]));
             On("W", "api/weixinclientdataapi/setclienttag", r => SetFollower(r, f => { f.Info.ClientTagID = r["TagID"]; int q; if (int.TryParse(r["QuotientTotal"], out q)) f.Info.TagQuotientTotal = q; }));
             On("W", "api/weixinclientdataapi/setclientuser", r => SetFollower(r, f => { f.Info.LastUserID = r["LastUserID"]; f.Info.LastUserName = r["LastUserName"]; }));
-            On("W", "api/weixinclientdataapi/setclientteamuser", r => SetFollower(r, f => f.Info.TeamUserIDList = r["TeamUserID"]));
+            On("W", "api/weixinclientdataapi/setclientteamuser", r => SetFollower(r, f => f.Info.TeamUserIDList = Team(f.Info.TeamUserIDList, r["TeamUserID"], r["UserID"])));
             On("W", "api/weixinclientdataapi/setclientgueststatus", r => SetFollower(r, f => f.Info.GuestStatus = 0));
             On("W", "api/weixinclientdataapi/setclientsubscribe", r => SetFollower(r, f => { bool b; if (bool.TryParse(r["SubscribeStatus"], out b)) f.Info.SubscribeStatus = b; }));
             On("W", "api/weixinclientdataapi/setclientinfo", r => SetFollower(r, f => { if (r["Remark"] != "") f.Info.Remark = r["Remark"]; }));
@@ -123,6 +123,17 @@ namespace CompanyServer
         static Reply SetFollower(Req r, Action<Follower> edit)
         {
             return EditFollower(Store.FindFollower(r.AppID, r["OpenID"]), edit);
+        }
+
+        /// <summary>
+        /// The team after SetClientTeamUser: the poster's own ID alone, from a member of a larger team, is the poster
+        /// quitting (ChatPanel and TeamUserForm send it so); any other list is the whole team.
+        /// </summary>
+        static string Team(string team, string posted, string poster)
+        {
+            var ids = (team ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            if (posted != poster || !ids.Contains(poster) || ids.Count < 2) return posted;
+            return string.Join(",", ids.Where(i => i != poster));
         }
 
         static Reply PageOf<T>(Req r, List<T> items)
@@ -200,7 +211,7 @@ namespace CompanyServer
             {
                 AppID = s.AppID, SessionID = s.ID, SessionSource = (int)s.SessionSource, ClientID = s.ClientID, ClientName = s.ClientName,
                 UserID = s.UserID, UserName = s.UserName, UserIDList = string.Join(",", users), UserNameList = string.Join(",", users.Select(u => Store.User(u) == null ? "" : Store.User(u).UserName)),
-                StartTime = s.StartTime, EndTime = s.EndTime, Duration = ((Store.IsOpen(s) ? DateTime.Now : s.EndTime) - s.StartTime).TotalSeconds,
+                StartTime = s.StartTime, EndTime = s.EndTime, Duration = Math.Floor(((Store.IsOpen(s) ? DateTime.Now : s.EndTime) - s.StartTime).TotalSeconds),
                 Location = f == null ? "" : f.Info.Location ?? "", ReceiveMessageCount = s.ReceiveMessageCount, SendMessageCount = s.SendMessageCount,
                 MessageCount = s.ReceiveMessageCount + s.SendMessageCount, SessionRemark = s.SessionRemark, PhoneNumber = f == null ? "" : f.Info.Phone ?? "",
                 SessionMonth = s.StartTime.Month, First = s.IsFirst, SessionTagID = s.SessionTagID, LastSessionID = s.LastSessionID,
@@ -224,13 +235,14 @@ namespace CompanyServer
             };
         }
 
-        /// <summary>Followers matching a guest filter: account, tag, owner ("All" or a CSV of user IDs), name/phone text.</summary>
+        /// <summary>Followers matching a guest filter: account, tag ("All", "NoTag" or a CSV of tag IDs), owner ("All" or a CSV of user IDs), name/phone text.</summary>
         static List<Follower> Guests(GuestFileterParam p)
         {
             var users = string.IsNullOrEmpty(p.UserID) || p.UserID.Equals("All", StringComparison.OrdinalIgnoreCase) ? null : p.UserID.Split(',').ToList();
             string text = !string.IsNullOrEmpty(p.GuestName) ? p.GuestName : p.SelectValue;
             return Store.Followers.Where(f => string.IsNullOrEmpty(p.AppID) || p.AppID.Split(',').Contains(f.AppID))
-                .Where(f => string.IsNullOrEmpty(p.TagID) || p.TagID.Split(',').Any(t => (f.Info.ClientTagID ?? "").Split(',').Contains(t)))
+                .Where(f => string.IsNullOrEmpty(p.TagID) || p.TagID.Equals("All", StringComparison.OrdinalIgnoreCase)
+                    || p.TagID.Split(',').Any(t => t == "NoTag" ? string.IsNullOrEmpty(f.Info.ClientTagID) : (f.Info.ClientTagID ?? "").Split(',').Contains(t)))
                 .Where(f => users == null || users.Contains(f.Info.LastUserID) || (p.ShareGuest && string.IsNullOrEmpty(f.Info.LastUserID)))
                 .Where(f => string.IsNullOrEmpty(text) || (f.Info.NickName + "|" + f.Info.Remark + "|" + f.Info.Phone).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
                 .OrderByDescending(f => f.Info.LastReceiveTime).ToList();
@@ -335,7 +347,7 @@ namespace CompanyServer
                 if (type == MsgTypeOption.image)
                 {
                     if (r.File == null || r.File.Length == 0) return new Reply { Status = 400, RawText = "an image message needs the image as the body" };
-                    content = "#ActionMediaUrl#" + StoreMedia(appId, r.File, r.FileName == "" ? "image.jpg" : r.FileName, MaterialTypeOption.image);
+                    content = StoreMedia(appId, r.File, r.FileName == "" ? "image.jpg" : r.FileName, MaterialTypeOption.image);
                 }
                 var s = Store.VisitorMessage(appId, openId, r["nickName"], r["headImg"], type, content);
                 return Sim(new Dictionary<string, string> { { "SessionID", s.ID }, { "Status", s.SessionStatus.ToString() }, { "UserID", s.UserID } });

@@ -124,9 +124,17 @@ namespace CompanyServer
             Informs.Clear(); Broadcasts.Clear(); InviteTasks.Clear(); Stamps.Clear();
             MassTasks.Clear(); WeiXinMass.Clear(); AutoMass.Clear();
             foreach (var kv in Data.Followers ?? new Dictionary<string, List<WeiXinClientInFo>>())
-                foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = f });
+                foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = Unset(f) });
             foreach (var u in Data.Users)
                 Presence[u.UserID] = new CacheUserParam { UserID = u.UserID, UserName = u.UserName, UserCode = u.UserCode, UserOnlineStatus = UserOnlineStatusOption.OffLine, TickTime = NextTick() };
+        }
+
+        /// <summary>A follower's unset text fields as the client reads them: empty, not null (an owner is checked with IsNullOrEmpty, then looked up).</summary>
+        static WeiXinClientInFo Unset(WeiXinClientInFo info)
+        {
+            foreach (var p in typeof(WeiXinClientInFo).GetProperties().Where(p => p.PropertyType == typeof(string) && p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetValue(info, null) == null))
+                p.SetValue(info, "", null);
+            return info;
         }
 
         public static long NextTick()
@@ -255,7 +263,7 @@ namespace CompanyServer
                 var f = FindFollower(appId, openId);
                 if (f == null)
                 {
-                    f = new Follower { AppID = appId, Info = new WeiXinClientInFo { OpenID = openId, ClientID = openId, NickName = nickName ?? openId, HeadImgUrl = headImg ?? "", SubscribeTime = DateTime.Now, SubscribeStatus = true } };
+                    f = new Follower { AppID = appId, Info = Unset(new WeiXinClientInFo { OpenID = openId, ClientID = openId, NickName = nickName ?? openId, HeadImgUrl = headImg ?? "", SubscribeTime = DateTime.Now, SubscribeStatus = true }) };
                     Followers.Add(f);
                 }
                 if (!string.IsNullOrEmpty(nickName)) f.Info.NickName = nickName;
@@ -545,7 +553,7 @@ namespace CompanyServer
                 {
                     TickTime = tick, AppID = g.First().AppID, Hour = g.First().StartTime.Hour, Day = int.Parse(DateTime.Today.ToString("yyyyMMdd")), SourceKey = "", SourceRemark = "",
                     StartTime = DateTime.Today.AddHours(g.First().StartTime.Hour), EndTime = DateTime.Today.AddHours(g.First().StartTime.Hour + 1),
-                    TotalGuestCount = g.Select(s => s.ClientID).Distinct().Count(), TotalFirstCount = g.Count(s => s.IsFirst),
+                    TotalGuestCount = Returning(g), TotalFirstCount = g.Count(s => s.IsFirst),
                     MissGuestCount = g.Count(s => !IsOpen(s) && s.SendMessageCount == 0), EfficaciousGuestCount = g.Count(s => s.SendMessageCount > 0 && s.ReceiveMessageCount > 0)
                 }).ToList();
                 return pack;
@@ -585,6 +593,13 @@ namespace CompanyServer
         }
 
         /// <summary>Counts per user over the sessions started in [from, to).</summary>
+        /// <summary>Visitors who came back: the client adds TotalFirstCount (first visits) to this for the visitors it counts.</summary>
+        static int Returning(IEnumerable<CompanySessionParam> sessions)
+        {
+            var first = sessions.Where(s => s.IsFirst).Select(s => s.AppID + "|" + s.ClientID);
+            return sessions.Select(s => s.AppID + "|" + s.ClientID).Distinct().Except(first).Count();
+        }
+
         public static List<UserSessionStatisticsRecord> Statistics(DateTime from, DateTime to)
         {
             var list = new List<UserSessionStatisticsRecord>();
@@ -605,7 +620,7 @@ namespace CompanyServer
                     UserCloseCount = mine.Count(s => s.SessionStatus == Closed && s.UserID == u.UserID),
                     GuestCloseCount = mine.Count(s => s.SessionStatus == VisitorClosed),
                     TotalFirstCount = mine.Count(s => s.IsFirst),
-                    TotalGuestCount = mine.Select(s => s.ClientID).Distinct().Count(),
+                    TotalGuestCount = Returning(mine),
                     SendMessageCount = mine.Sum(s => s.SendMessageCount),
                     ReceiveMessageCount = mine.Sum(s => s.ReceiveMessageCount),
                     TotalResponseTime = mine.Sum(s => s.ResponseTime),
