@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
+using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.MultiInvent;
+using MineTec.HomeInfoBLL.Manage;
+using MineTec.ReportModel.FilterParam;
+using MineTec.ShellBLL;
+using MineTec.Tests.Shell;
+using MineTec.WeiXinModel.ClientModel;
+using Xunit;
+using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
+
+namespace MineTec.Tests.Jobs
+{
+    /// <summary>
+    /// Answers of the stand-in and the codec in the form that the first commit's readers take them: history rows, a
+    /// follower's image key, a colleague quitting a team, the home page's visitor count, the tag filters, and a visitor
+    /// without an owner.
+    /// </summary>
+    [Collection("ShellBllGlobal")]
+    public class ClientReadingsTests
+    {
+        public ClientReadingsTests()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+        }
+
+        [Fact]
+        public void HistoryRowsShowTheDurationInMinutesAndTheSourceInWords()
+        {
+            Follower("o_read_hist", "时长访客");
+            CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_hist").StartTime = DateTime.Now.AddMinutes(-3);
+            int pages, total;
+            DataTable rows = HistoryManager.CreateInstance().GetViewByFilter(new WeiXinHistoryFilterParam { ClientName = "时长访客" }, WeiXinHistoryViewTypeOption.SessionView, 1, out pages, out total);
+            DataRow row = rows.Rows.Cast<DataRow>().Single();
+            Assert.Equal("3分钟", row["Duration"]);
+            Assert.Equal("访客发起", row["SessionSource"]);
+        }
+
+        [Fact]
+        public void AFollowersImageIsDownloadedIntoTheLocalMediaFolder()
+        {
+            Conversation conversation = Served("o_read_img", "图片访客");
+            using (MemoryStream image = new MemoryStream())
+            {
+                using (Bitmap bitmap = new Bitmap(40, 30))
+                {
+                    bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                Sim("POST", "message?appId=wxapp1&openId=o_read_img&msgType=image", image.ToArray());
+            }
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_img"));
+            // What ChatPanel.tryGetChatImages does for each image of the transcript that has no local file yet.
+            string key = conversation.GetUnLoadImageMessage().Single();
+            string path = DownloadManager.GetImgByKey(conversation.AppID, conversation.ClientID, key);
+            Assert.True(File.Exists(path), "path: " + path);
+            Assert.StartsWith(ShellBllGlobal.GetWeiXinClientDataPath("wxapp1", "o_read_img").Replace('\\', '/').TrimEnd('/'), path.Replace('\\', '/'));
+        }
+
+        [Fact]
+        public void AColleagueWhoQuitsLeavesTheRestOfTheTeamInPlace()
+        {
+            Conversation conversation = Served("o_read_team", "协作访客");
+            CompanyServer.Store.FindFollower("wxapp1", "o_read_team").Info.TeamUserIDList = "U1,U2,U3";
+            using (TeamUserForm team = new TeamUserForm(conversation))
+            {
+                Call(team, "quitTeamwork", false); // Btn_Quit_Click, once its question is answered yes
+            }
+            Assert.Equal("U1,U3", WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_read_team", "wxapp1", true).TeamUserIDList);
+        }
+
+        [Fact]
+        public void TheHomePageCountsAFirstTimeVisitorOnce()
+        {
+            HomeInfoManager home = HomeInfoManager.CreateInstance();
+            MethodInfo poll = typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.Static | BindingFlags.NonPublic);
+            poll.Invoke(null, new object[] { null, null });
+            int before = home.GetMine().ContactCount;
+            Served("o_read_new", "新访客");
+            poll.Invoke(null, new object[] { null, null });
+            Pump(() => home.GetMine().ContactCount != before);
+            Assert.Equal(before + 1, home.GetMine().ContactCount);
+        }
+
+        [Fact]
+        public void TheTagFiltersAllAndNoTagGiveEveryVisitorAndThoseWithoutTags()
+        {
+            Follower("o_read_tag1", "标签筛选甲");
+            Follower("o_read_tag2", "标签筛选乙");
+            CompanyServer.Store.FindFollower("wxapp1", "o_read_tag1").Info.ClientTagID = "T1";
+            Func<string, string[]> visitors = tag =>
+            {
+                int total, pages;
+                GuestFileterParam filter = new GuestFileterParam { TagID = tag, GuestName = "标签筛选", UserID = "All" };
+                return ConversationCenter.Instance.GetGuestInfo(filter, 1, out total, out pages).Select(g => g.ClientID).OrderBy(id => id).ToArray();
+            };
+            Assert.Equal(new[] { "o_read_tag1", "o_read_tag2" }, visitors("all"));
+            Assert.Equal(new[] { "o_read_tag2" }, visitors("NoTag"));
+        }
+
+        [Fact]
+        public void AVisitorWithoutAnOwnerCanBeBatchInvited()
+        {
+            Follower("o_read_free", "无主访客");
+            Sim("POST", "close?appId=wxapp1&openId=o_read_free");
+            // Inviting visitors that are no one's is an administrator's right.
+            bool wasAdmin = ShellBllGlobal.User.IsAdmin;
+            ShellBllGlobal.User.IsAdmin = true;
+            try
+            {
+                using (MultiInventForm form = new MultiInventForm(new Dictionary<string, string> { { "o_read_free", "wxapp1" } }))
+                {
+                    form.Show();
+                    List<WeiXinClientInFo> listed = Field<List<WeiXinClientInFo>>(form, "_clientInfos");
+                    Pump(() => listed.Count > 0);
+                    Assert.Equal("o_read_free", listed.Single().OpenID);
+                    Assert.Equal("可直接邀请", listed.Single().Province);
+                }
+            }
+            finally
+            {
+                ShellBllGlobal.User.IsAdmin = wasAdmin;
+            }
+        }
+    }
+}
