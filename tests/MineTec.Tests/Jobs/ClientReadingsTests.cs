@@ -79,14 +79,21 @@ namespace MineTec.Tests.Jobs
         [Fact]
         public void TheHomePageCountsAFirstTimeVisitorOnce()
         {
-            HomeInfoManager home = HomeInfoManager.CreateInstance();
+            // The poll hands each new package to HomeInfoManager on a pool thread; UserDataChanged tells when it has counted it.
+            int mine = -1;
+            EventHandler<UserDataChangeEventargs> counted = (s, e) => mine = e.MyRecord.ContactCount;
+            HomeInfoManager.CreateInstance().UserDataChanged += counted;
             MethodInfo poll = typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.Static | BindingFlags.NonPublic);
+            Follower("o_read_new", "新访客");
             poll.Invoke(null, new object[] { null, null });
-            int before = home.GetMine().ContactCount;
+            Pump(() => mine >= 0);
+            int before = mine;
+            mine = -1;
             Served("o_read_new", "新访客");
             poll.Invoke(null, new object[] { null, null });
-            Pump(() => home.GetMine().ContactCount != before);
-            Assert.Equal(before + 1, home.GetMine().ContactCount);
+            Pump(() => mine >= 0);
+            HomeInfoManager.CreateInstance().UserDataChanged -= counted;
+            Assert.Equal(before + 1, mine);
         }
 
         [Fact]
