@@ -44,7 +44,7 @@ namespace MineTec.CommunicationModule.Controls
             this.Lab_Remark = new Label();
 
             this.Pan_Head.Dock = DockStyle.Top;
-            this.Pan_Head.Height = 28;
+            this.Pan_Head.Size = new Size(248, 28);
             this.Pan_Head.BackColor = ColorTranslator.FromHtml("#e0eafa");
 
             this.Lab_CallTime.AutoSize = true;

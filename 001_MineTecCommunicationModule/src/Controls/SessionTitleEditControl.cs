@@ -100,6 +100,8 @@ namespace MineTec.CommunicationModule.Controls
             this.Txb_Content.Multiline = true;
             this.Txb_Content.Size = new Size(380, 303);
 
+            // set before the anchored children join, so that their distances are taken from this size
+            this.Size = new Size(660, 445);
             this.Controls.Add(this.Lbx_Items);
             this.Controls.Add(lab_Title);
             this.Controls.Add(this.Txb_Title);
@@ -109,7 +111,6 @@ namespace MineTec.CommunicationModule.Controls
             this.Controls.Add(this.Btn_Delete);
             this.Controls.Add(this.Btn_Up);
             this.Controls.Add(this.Btn_Down);
-            this.Size = new Size(660, 445);
         }
 
         private static Button creatButton(string text, Point location)

@@ -172,6 +172,24 @@ namespace MineTec.Tests.CommunicationModule
         }
 
         [Fact]
+        public void AnchoredParts_LieInsideTheControlsThatTheyJoin()
+        {
+            using (SessionTitleEditControl editor = new SessionTitleEditControl())
+            {
+                foreach (Control part in editor.Controls)
+                {
+                    Assert.True(editor.ClientRectangle.Contains(part.Bounds), part.Text + " " + part.Bounds);
+                }
+            }
+            using (InventTaskCardMini card = new InventTaskCardMini(new AutoInviteGuestTaskInFo { Status = AutoInviteGuestStatusOption.Wait }, DateTime.Now))
+            {
+                Control head = card.Btn_Open.Parent;
+                Assert.True(card.ClientRectangle.Contains(head.Bounds), head.Bounds.ToString());
+                Assert.True(head.ClientRectangle.Contains(card.Btn_Open.Bounds), card.Btn_Open.Bounds.ToString());
+            }
+        }
+
+        [Fact]
         public void OrderInventCard_OnlyAClickRaisesSelectedChanged()
         {
             using (OrderInventCard card = new OrderInventCard(new AutoInviteTemplateInfo { Title = "次日回访", IsAbsoluteTime = true, InviteTime = 9 }))
