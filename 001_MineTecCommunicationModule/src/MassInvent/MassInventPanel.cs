@@ -1541,7 +1541,7 @@ namespace MineTec.CommunicationModule.MassInvent
             this.row(this.autoSizePanel6, this.dzLable9, "公众号", null, this.MPG_App);
             this.row(this.autoSizePanel1, this.dzLable6, "访客来源", this.borderPanel5, this.Cmb_ClientSource);
             this.row(this.autoSizePanel2, this.Lab_ChannelName, "渠道名称", this.Border_ChannelName, this.Txb_ChannelName);
-            this.MPG_Fans.Location = new System.Drawing.Point(80, 40);
+            this.MPG_Fans.Location = new System.Drawing.Point(80, 1);
             this.MPG_Fans.Size = new System.Drawing.Size(300, 30);
             this.autoSizePanel2.Controls.Add(this.MPG_Fans);
             this.row(this.autoSizePanel3, this.dzLable7, "访客标签", this.borderPanel6, this.Cmb_Tag);
@@ -1562,7 +1562,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 left += 75;
             }
             this.Btn_MoreFilter.Text = "展开更多筛选";
-            this.Btn_MoreFilter.Location = new System.Drawing.Point(80, 5);
+            this.Btn_MoreFilter.Location = new System.Drawing.Point(80, 2);
             this.Btn_MoreFilter.AutoSize = true;
             this.autoSizePanel9.Controls.Add(this.Btn_MoreFilter);
             this.row(this.autoSizePanel10, this.dzLable12, "访客名称", this.borderPanel13, this.Txb_ClientName);
@@ -1639,9 +1639,11 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             panel.Margin = new Padding(0);
             panel.Size = new System.Drawing.Size(400, 35);
+            // an AutoSizePanel is only two pixels higher than its tallest part, which therefore starts at most two pixels down
+            bool textOnly = title == "" && input == null;
             label.Text = title;
-            label.Location = new System.Drawing.Point(10, 10);
-            label.Size = new System.Drawing.Size(title == "" ? 380 : 65, 20);
+            label.Location = new System.Drawing.Point(10, textOnly ? 2 : 10);
+            label.Size = new System.Drawing.Size(textOnly ? 380 : 65, 20);
             panel.Controls.Add(label);
             if (input == null)
             {
@@ -1651,14 +1653,14 @@ namespace MineTec.CommunicationModule.MassInvent
             input.Size = new System.Drawing.Size(218, 28);
             if (border == null)
             {
-                input.Location = new System.Drawing.Point(80, 3);
+                input.Location = new System.Drawing.Point(80, 1);
                 input.Size = new System.Drawing.Size(300, 30);
                 panel.Controls.Add(input);
                 return;
             }
             border.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
             border.BorderThicknessString = "1, 1, 1, 1";
-            border.Location = new System.Drawing.Point(80, 3);
+            border.Location = new System.Drawing.Point(80, 1);
             border.Size = new System.Drawing.Size(220, 30);
             border.Controls.Add(input);
             panel.Controls.Add(border);

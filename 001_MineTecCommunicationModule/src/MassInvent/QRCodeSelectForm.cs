@@ -177,6 +177,8 @@ namespace MineTec.CommunicationModule.MassInvent
 
             #region 界面初始化
 
+            // Under Mono adding the first page raises the page change before the group list below is loaded.
+            Tab_Main.SelectPageChanged -= Tab_Main_SelectPageChanged;
             Tab_Main.TabPages.Clear();
             ListCode.Clear();
             this.Pan_Group.Controls.Clear();
@@ -203,6 +205,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
             #endregion
 
+            Tab_Main.SelectPageChanged += Tab_Main_SelectPageChanged;
             Tab_Main_SelectPageChanged(null, null);
 
         }

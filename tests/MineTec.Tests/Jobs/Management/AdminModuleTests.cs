@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.MassInvent;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
@@ -66,6 +69,32 @@ namespace MineTec.Tests.Jobs.Management
                 Call(form, "Btn_Refresh_Click", null, EventArgs.Empty);
                 DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
                 Pump(() => tasks.DataSource is List<CustomMassTaskInFo> && ((List<CustomMassTaskInFo>)tasks.DataSource).Exists(t => t.Title == title));
+            }
+        }
+
+        [Fact]
+        public void BatchInviteShowsItsQrCodeAndTagPickersAndTheQrCodePickerListsTheCodes()
+        {
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                MassInventPanel panel = Field<MassInventPanel>(form, "massInventPanel1");
+                Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(panel, "Cmb_ClientSource").SelectedIndex = 3;
+                Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(panel, "Cmb_Tag").SelectedIndex = 3;
+                foreach (string name in new[] { "MPG_Fans", "MPG_Tag" })
+                {
+                    // each picker lies inside its row, with nothing of the row over it
+                    MutiPickGroup picker = Field<MutiPickGroup>(panel, name);
+                    Control row = picker.Parent;
+                    Assert.True(picker.Visible && row.ClientRectangle.Contains(picker.Bounds), name + " " + picker.Bounds + " in " + row.ClientSize);
+                    Assert.Same(picker, row.GetChildAtPoint(new Point(picker.Right - 10, picker.Top + picker.Height / 2)));
+                }
+
+                using (QRCodeSelectForm codes = new QRCodeSelectForm())
+                {
+                    codes.Show();
+                    Pump(() => Field<FlowLayoutPanel>(codes, "pan_Code").Controls.OfType<CodeCard>().Any(c => c.Model.Title == "门店二维码"));
+                }
             }
         }
 
