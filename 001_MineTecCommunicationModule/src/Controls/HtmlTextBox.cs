@@ -619,7 +619,10 @@ namespace MineTec.CommunicationModule.Controls
         /// <param name="text"></param>
         public void InsertText(string text)
         {
-            wb.Document.ExecCommand("Paste", true, text);
+            if (wb.Document != null)
+                wb.Document.ExecCommand("Paste", true, text);
+            else // no document (Mono): the text joins the kept-aside content
+                this.Tag = Convert.ToString(this.Tag) + text;
         }
         /// <summary>
         /// 清除编辑框

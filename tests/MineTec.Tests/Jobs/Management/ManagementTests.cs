@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Net;
+using System.Runtime.InteropServices;
 using System.Text;
 using Newtonsoft.Json.Linq;
 using System.Reflection;
@@ -10,6 +12,8 @@ using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.MultiInvent;
 using MineTec.Tests.Communication;
 using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.MessageModel;
@@ -105,6 +109,76 @@ namespace MineTec.Tests.Jobs.Management
                 Call(view, "ATxb_Name_AutoSaved", null, EventArgs.Empty);
 
                 Pump(() => WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_crm", "wxapp1", true).Remark == "CRM改名");
+            }
+        }
+
+        [DllImport("libX11.so.6")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11.so.6")]
+        static extern int XCloseDisplay(IntPtr display);
+
+        [DllImport("libX11.so.6")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11.so.6")]
+        static extern int XFree(IntPtr data);
+
+        /// <summary>The X windows inside a window, lowest first; with parentOnly, the window that holds it instead.</summary>
+        static List<IntPtr> XTree(IntPtr display, IntPtr window, bool parentOnly = false)
+        {
+            IntPtr root, parent, children;
+            int count;
+            XQueryTree(display, window, out root, out parent, out children, out count);
+            List<IntPtr> list = new List<IntPtr>();
+            for (int i = 0; i < count; i++)
+            {
+                list.Add(Marshal.ReadIntPtr(children, i * IntPtr.Size));
+            }
+            if (children != IntPtr.Zero)
+            {
+                XFree(children);
+            }
+            return parentOnly ? new List<IntPtr> { parent } : list;
+        }
+
+        [Fact]
+        public void CrmDetailPaneLiesAboveTheTitleButtonsOfTheFormItEmbeds()
+        {
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                ClientInfoForm info = Field<ClientInfoForm>(form, "_clientInfoForm");
+                Pump(() => Field<bool>(form, "isFirstLoaded") && info.Visible);
+                Application.DoEvents();
+                // The X server stacks what a user clicks: the designer puts Pan_Main (and its hide button) above the
+                // inherited close button, which would close and dispose the embedded form.
+                IntPtr display = XOpenDisplay(IntPtr.Zero);
+                try
+                {
+                    List<IntPtr> stacking = XTree(display, info.Handle);
+                    int panel = stacking.IndexOf(XTree(display, Field<Control>(info, "Pan_Main").Handle, true)[0]);
+                    int close = stacking.IndexOf(XTree(display, Field<Button>(info, "Btn_Close").Handle, true)[0]);
+                    Assert.True(close >= 0 && panel > close, "close button at " + close + ", panel at " + panel);
+                }
+                finally
+                {
+                    XCloseDisplay(display);
+                }
+            }
+        }
+
+        [Fact]
+        public void CrmBatchInviteComposerTakesTheVisitorNameCode()
+        {
+            using (MultiInventForm form = new MultiInventForm(new Dictionary<string, string> { { "o_zhang", "wxapp1" } }))
+            {
+                form.Show();
+                MessageEditor composer = Field<MessageEditor>(form, "MsgContent");
+                Assert.False(composer.HasContent);
+                Call(form, "Btn_ClientName_Click", null, EventArgs.Empty);
+                Assert.True(composer.HasContent);
+                Assert.Contains("[访客名称]", composer.Text);
             }
         }
 

@@ -83,6 +83,9 @@ namespace Minetec.BaseUI.BaseForm
             Lab_Title = new Label();
             Lab_Title.Name = "Lab_Title";
             Lab_Title.AutoSize = true;
+            // under Mono a child of no width upsets the stacking of its siblings: an empty title keeps one pixel, so
+            // that the title buttons stay below what the form's designer puts above them, as on Windows
+            Lab_Title.MinimumSize = new Size(1, 0);
             Lab_Title.BackColor = Color.Transparent;
             Lab_Title.Font = new Font("微软雅黑", 9F);
             Lab_Title.Location = new Point(8, 7);
