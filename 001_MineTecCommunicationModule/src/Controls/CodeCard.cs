@@ -70,7 +70,6 @@ namespace MineTec.CommunicationModule.Controls
         {
             this.Lab.Text = this.Model.Title;
             string url = "https://mp.weixin.qq.com/cgi-bin/showqrcode?ticket=" + (this.Model.Ticket);
-            Pic.ImageLocation = url;
             // The cache name is the material path plus the scene ID, so scene 42 gives
             // "...42.jpg"; Pic_LoadCompleted builds the same name, and the two must stay in step.
             string tmpFileName = ShellBllGlobal.GetWeiXinMaterialPath(_appid) + Model.SceneID.ToString() + ".jpg";
