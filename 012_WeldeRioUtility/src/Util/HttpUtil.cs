@@ -141,6 +141,9 @@ namespace WeldeRio.Utility.Util
                 Request.Method = Method;
                 Request.Timeout = Math.Max(1, RequestParam.Timeout) * 1000;
                 Request.ReadWriteTimeout = Request.Timeout;
+                // Mono's HttpListener drops a kept-alive connection idle for 15 s, and Mono's client, reusing it, waits until the
+                // timeout: idle connections go within 5 s, not 100 (at 0, Mono's connection scheduler spins a core)
+                Request.ServicePoint.MaxIdleTime = 5000;
                 Request.CookieContainer = new CookieContainer();
                 foreach (string Key in Headers.AllKeys)
                 {

@@ -29,9 +29,6 @@ namespace MineTec.Tests.Shell
                     // The stand-in serves in this process, through the thread pool (HttpListener's I/O too): the client's blocking
                     // calls on pool threads must not leave it without one until the client's requests time out.
                     System.Threading.ThreadPool.SetMinThreads(64, 64);
-                    // Mono's listener drops a kept-alive connection idle for 15 s, and Mono's client, reusing it, waits for ever:
-                    // the client lets idle connections go within 5 s (at 0, Mono's connection scheduler spins a core for ever).
-                    ServicePointManager.MaxServicePointIdleTime = 5000;
                     TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                     probe.Start();
                     int port = ((IPEndPoint)probe.LocalEndpoint).Port;

@@ -27,7 +27,6 @@ namespace MineTec.Tests.Utility
             probe.Stop();
             Root = "http://127.0.0.1:" + port + "/";
             Listener.Prefixes.Add(Root);
-            ServicePointManager.MaxServicePointIdleTime = 5000; // as Shell/StandIn
             Listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }
