@@ -29,6 +29,9 @@ namespace MineTec.CommunicationModule
         [STAThread]
         static void Main(string[] args)
         {
+            // Mono's HttpWebRequest resumes some of its awaits on the caller's synchronization context: a blocking request on the
+            // UI thread would wait for a continuation posted to that thread until it times out, so WinForms installs none
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // a handler that throws (under Mono, Process.Start of a link or a file does) is recorded and shown, and the

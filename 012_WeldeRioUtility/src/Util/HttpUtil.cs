@@ -141,10 +141,6 @@ namespace WeldeRio.Utility.Util
                 Request.Method = Method;
                 Request.Timeout = Math.Max(1, RequestParam.Timeout) * 1000;
                 Request.ReadWriteTimeout = Request.Timeout;
-                // Mono's HttpListener drops a kept-alive connection idle for 15 s, and Mono's client, sending on it just then, waits
-                // until the timeout: idle connections go within 5 s, not 100, here and for every server asked later (at 0, Mono's
-                // connection scheduler spins a core)
-                ServicePointManager.MaxServicePointIdleTime = Request.ServicePoint.MaxIdleTime = 5000;
                 Request.CookieContainer = new CookieContainer();
                 foreach (string Key in Headers.AllKeys)
                 {

@@ -26,9 +26,10 @@ namespace MineTec.Tests.Shell
             {
                 if (_listener == null)
                 {
-                    // The stand-in serves in this process, through the thread pool (HttpListener's I/O too): the client's blocking
-                    // calls on pool threads must not leave it without one until the client's requests time out.
-                    System.Threading.ThreadPool.SetMinThreads(64, 64);
+                    // as Program.Main: no WinForms synchronization context, on which Mono's HttpWebRequest would post continuations
+                    // to a thread that waits for the request
+                    System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(null);
                     TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
                     probe.Start();
                     int port = ((IPEndPoint)probe.LocalEndpoint).Port;

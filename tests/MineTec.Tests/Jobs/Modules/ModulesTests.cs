@@ -207,10 +207,10 @@ namespace MineTec.Tests.Jobs.Modules
 
                     Click(Field<Control>(settings, "Btn_SessionCloseReason"));
                     SessionTitleEditControl closeReasons = Field<SessionTitleEditControl>(settings, "Uc_CloseSession");
+                    closeReasons.Controls.OfType<Button>().Single(b => b.Text == "添加").PerformClick();
                     TextBox[] boxes = closeReasons.Controls.OfType<TextBox>().ToArray();
                     boxes[0].Text = "已下单";
                     boxes[1].Text = "访客已下单";
-                    closeReasons.Controls.OfType<Button>().Single(b => b.Text == "添加").PerformClick();
 
                     // What the host does on OK.
                     Assert.True(settings.ValidateInput());
