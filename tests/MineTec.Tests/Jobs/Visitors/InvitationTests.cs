@@ -85,5 +85,27 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.Empty(ConversationCenter.Instance.GetClientInventTasks("o_inv10"));
             }
         }
+
+        [Fact]
+        public void APresetBookingShowsItsContentWhenEdited()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_inv11", "预约访客二");
+            var form = new InventClientForm(DateTime.Now, "访客邀请: 预约访客二", "wxapp1", "o_inv11", "预约访客二", "", "", true, -1, true);
+            form.Show();
+            Press(Field<FlowLayoutPanel>(form, "Fpan").Controls.OfType<OrderInventCard>().Single(c => c.Model.Title == "回访"));
+            Click(form, "Btn_OK_Click");
+            Assert.Equal("", ConversationCenter.Instance.CreatInventTask(form.Task));
+            var stored = ConversationCenter.Instance.GetClientInventTasks("o_inv11").Single();
+            Assert.Equal("您好，上次的问题解决了吗？", stored.Content);
+
+            // the card's edit button: the form shows the booked text again
+            using (var edit = new InventClientForm(stored, DateTime.Now))
+            {
+                edit.Show();
+                Assert.Equal("您好，上次的问题解决了吗？", Field<MessageEditor>(edit, "Msg_Content").EditResult.Text);
+            }
+            Assert.Equal("", ConversationCenter.Instance.DelInventTask(stored));
+        }
     }
 }
