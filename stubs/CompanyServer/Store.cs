@@ -592,7 +592,6 @@ namespace CompanyServer
             return Stamps.TryGetValue(key, out v) ? v : 0;
         }
 
-        /// <summary>Counts per user over the sessions started in [from, to).</summary>
         /// <summary>Visitors who came back: the client adds TotalFirstCount (first visits) to this for the visitors it counts.</summary>
         static int Returning(IEnumerable<CompanySessionParam> sessions)
         {
@@ -600,6 +599,7 @@ namespace CompanyServer
             return sessions.Select(s => s.AppID + "|" + s.ClientID).Distinct().Except(first).Count();
         }
 
+        /// <summary>Counts per user over the sessions started in [from, to).</summary>
         public static List<UserSessionStatisticsRecord> Statistics(DateTime from, DateTime to)
         {
             var list = new List<UserSessionStatisticsRecord>();
