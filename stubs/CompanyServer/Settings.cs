@@ -72,7 +72,7 @@ namespace CompanyServer
                     Store.Data.TagGroups.RemoveAll(x => x.ID == g.ID);
                     if (g.TickTime == -1) { Store.Data.Tags.RemoveAll(t => t.GroupID == g.ID); continue; }
                     g.ID = Id(g.ID);
-                    foreach (var t in g.GuestTagList ?? new List<GuestTagInFo>()) { t.ID = Id(t.ID); t.GroupID = g.ID; Store.Data.Tags.Add(t); }
+                    if (g.TickTime == 0) foreach (var t in g.GuestTagList ?? new List<GuestTagInFo>()) { t.ID = Id(t.ID); t.GroupID = g.ID; Store.Data.Tags.Add(t); }
                     Store.Data.TagGroups.Add(g);
                 }
                 Store.Touch("GuestTagGroupInFo");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.Cmb;
@@ -7,13 +8,14 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CompanyModel.SessionModel;
+using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
 using Xunit;
 
 namespace MineTec.Tests.CommunicationModule
 {
     /// <summary>
-    /// The order-invite-template tab of SettingForm, against the company server stand-in.
+    /// The order-invite-template and tag tabs of SettingForm, against the company server stand-in.
     /// </summary>
     [Collection("ShellBllGlobal")]
     public class SettingFormTests : IClassFixture<SignedInAgentFixture>
@@ -52,6 +54,50 @@ namespace MineTec.Tests.CommunicationModule
             finally
             {
                 ConversationSettingManager.SetOrderInventTemplate(seeded);
+            }
+        }
+
+        static SettingForm OpenTagTab()
+        {
+            SettingForm form = new SettingForm();
+            form.Show();
+            Call(form, "Btn_SessionTag_Click", Field<DZButton>(form, "Btn_SessionTag"));
+            return form;
+        }
+
+        [Fact]
+        public void TagAddedToAGroup_ShowsOnceAfterReopening()
+        {
+            bool wasAdmin = ShellBllGlobal.User.IsAdmin;
+            ShellBllGlobal.User.IsAdmin = true; // the tag tab is an administrator's
+            List<GuestTagInFo> seeded = CompanyServer.Store.Data.Tags.ToList();
+            List<GuestTagGroupInFo> seededGroups = CompanyServer.Store.Data.TagGroups.ToList();
+            try
+            {
+                // the first save also renumbers the seeded tags, which sends them once more and so hides the doubling
+                foreach (string name in new[] { "转介绍", "回访客" })
+                {
+                    using (SettingForm form = OpenTagTab())
+                    {
+                        Field<DZGroupList>(form, "Pan_TagList").Groups.Single(g => g.Text == "来源").Select();
+                        Call(form, "Btn_AddTag_Click", null);
+                        Field<DZTextBox>(form, "Txb_TagName").Text = name;
+                        form.SaveSetting();
+                    }
+                }
+                using (SettingForm form = OpenTagTab())
+                {
+                    Assert.Equal(new[] { "高意向", "低意向", "老客户", "转介绍", "回访客" },
+                        Field<DZGroupList>(form, "Pan_TagList").Groups.SelectMany(g => g.Items).Select(n => n.Text));
+                }
+            }
+            finally
+            {
+                ShellBllGlobal.User.IsAdmin = wasAdmin;
+                CompanyServer.Store.Data.Tags.Clear();
+                CompanyServer.Store.Data.Tags.AddRange(seeded);
+                CompanyServer.Store.Data.TagGroups.Clear();
+                CompanyServer.Store.Data.TagGroups.AddRange(seededGroups);
             }
         }
 
