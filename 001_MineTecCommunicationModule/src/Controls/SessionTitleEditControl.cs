@@ -197,6 +197,8 @@ namespace MineTec.CommunicationModule.Controls
             if (!_initializing && dataSource != null)
             {
                 dataSource.ResetItem(Lbx_Items.SelectedIndex);
+                // Mono's list box doesn't repaint the row that ResetItem refreshes
+                Lbx_Items.Invalidate();
             }
         }
 

@@ -219,8 +219,10 @@ namespace MineTec.CommunicationModule.Controls
         private void Txb_SessionTypeName_TextChanged(object sender, EventArgs e)
         {
             SaveCurrentItem();
-            // Makes the list box refresh, so the renamed row shows its new Text at once.
-            dataSource.ResetBindings();
+            // Refreshes the renamed row only (resetting all bindings leaves Mono's list box with no row selected) and
+            // repaints the list, so the row shows its new Text at once.
+            dataSource.ResetItem(Lbx_Items.SelectedIndex);
+            Lbx_Items.Invalidate();
         }
 
         private void Btn_Down_Click(object sender, EventArgs e)

@@ -105,6 +105,47 @@ namespace MineTec.Tests.CommunicationModule
         }
 
         [Fact]
+        public void SessionTitleEditControl_RepaintsANewReasonAsItIsTyped()
+        {
+            using (Form host = new Form())
+            {
+                SessionTitleEditControl editor = new SessionTitleEditControl();
+                host.Controls.Add(editor);
+                host.Show();
+                editor.Initialize(new List<SessionTitleInFo>(), SessionTitleTypeOption.CloseSession);
+                ListBox list = ChildrenOf<ListBox>(editor).Single();
+                ButtonOf(editor, "添加").PerformClick();
+                Application.DoEvents();
+
+                int repaints = 0;
+                list.Invalidated += (s, e) => repaints++;
+                ChildrenOf<TextBox>(editor)[0].Text = "C";
+                Assert.NotEqual(0, repaints);
+            }
+        }
+
+        [Fact]
+        public void SessionTypeEditControl_NamesANewTypeAsItIsTyped()
+        {
+            using (Form host = new Form())
+            {
+                SessionTypeEditControl editor = new SessionTypeEditControl();
+                host.Controls.Add(editor);
+                host.Show();
+                editor.Initialize(new List<SessionTypeConfig> { new SessionTypeConfig { ID = 1, Title = "有效会话", OrderIndex = 1, TickTime = 5 } });
+                Click(editor.Controls.Find("Btn_Add", true).Single());
+                Control name = editor.Controls.Find("Txb_SessionTypeName", true).Single();
+                foreach (string typed in new[] { "V", "VI", "VIP" })
+                {
+                    name.Text = typed;
+                }
+
+                Assert.Equal(new[] { "VIP" }, editor.GetChangedItems().Select(n => n.Title));
+                Assert.Equal("VIP", editor.Controls.Find("Lbx_Items", true).Cast<ListBox>().Single().Text);
+            }
+        }
+
+        [Fact]
         public void TemplateEditView_KeepsTheFilledValuesAndGivesTheEdits()
         {
             TemplateMessageParam model = new TemplateMessageParam
