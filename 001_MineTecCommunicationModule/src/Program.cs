@@ -179,7 +179,8 @@ namespace MineTec.CommunicationModule
                 Button save = new Button { Text = "保存", Dock = DockStyle.Bottom };
                 save.Click += (s, e) =>
                 {
-                    if (settingForm.ValidateInput())
+                    // HasChange first copies the page being edited (an invite template) into what SaveSetting saves
+                    if (!settingForm.HasChange || settingForm.ValidateInput())
                     {
                         settingForm.SaveSetting();
                         dialog.Close();

@@ -175,6 +175,38 @@ namespace MineTec.Tests.Start
         }
 
         [Fact]
+        public void SettingsDialogSavesAnEditedInviteTemplate()
+        {
+            ToolStripItem settings = Host().MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "会话设置");
+            var seeded = ConversationSettingManager.GetOrderInventTemplate();
+            using (System.Windows.Forms.Timer look = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // the dialog is modal: this edits the template from its own message loop, then presses 保存
+                look.Tick += (s, e) =>
+                {
+                    SettingForm settingForm = Application.OpenForms.OfType<SettingForm>().FirstOrDefault();
+                    if (settingForm != null && settingForm.Enabled)
+                    {
+                        look.Stop();
+                        settingForm.GetType().GetMethod("Btn_OrderInvent_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settingForm, new object[] { Field(settingForm, "Btn_OrderInvent"), EventArgs.Empty });
+                        Field(settingForm, "Msg_Content").Text = "请问还需要帮助吗？";
+                        settingForm.Parent.Controls.OfType<Button>().Single(b => b.Text == "保存").PerformClick();
+                    }
+                };
+                look.Start();
+                settings.PerformClick();
+            }
+            try
+            {
+                Assert.Equal("请问还需要帮助吗？", Store.Data.InviteTemplates.Single(n => n.Title == "回访").Content);
+            }
+            finally
+            {
+                ConversationSettingManager.SetOrderInventTemplate(seeded);
+            }
+        }
+
+        [Fact]
         public void VisitorMessageIsReceivedAcceptedAnsweredClosedAndTransferred()
         {
             Host();
