@@ -577,7 +577,7 @@ namespace MineTec.CommunicationModule{
 			faceList.AddRange(ConversationSettingManager.GetSessionTagList());
 			String[][] cells=readcsv(fileName);
 			//逐行解析文件中的数据
-			for(Int32 i=0;i<cells.Length;i++) {
+			for(Int32 i=1;i<cells.Length;i++) {
 				String[] singCell=cells[i];
 				if(singCell.Length>=2) {
 					//新的分类

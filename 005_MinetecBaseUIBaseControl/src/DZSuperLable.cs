@@ -57,6 +57,8 @@ namespace Minetec.BaseUI.BaseControl
         {
             Graphics g = e.Graphics;
             Color back = _isSelected ? Color.White : (CustomBackColor.IsEmpty ? BackColor : CustomBackColor);
+            for (Control p = Parent; back.A < 255 && p != null; p = p.Parent)
+                back = p.BackColor;
             g.Clear(back);
             if (IsShowTag && TagWidth > 0)
             {

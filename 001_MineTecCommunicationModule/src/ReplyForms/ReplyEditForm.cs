@@ -111,7 +111,7 @@ namespace MineTec.CommunicationModule.ReplyForms
 
             int index=fpan_Group.Controls.Count;
 
-            for(int i=0;i<data.Length;i++)
+            for(int i=1;i<data.Length;i++)
             {
                 string[] rows=data[i];
                 if(rows.Length>=3)

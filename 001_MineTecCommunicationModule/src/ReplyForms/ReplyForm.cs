@@ -142,9 +142,9 @@ namespace MineTec.CommunicationModule.ReplyForms
         /// <param name="e"></param>
         private void Btn_Back_Click(object sender, EventArgs e)
         {
-            // Only the displayed text is cleared here; the search view goes behind the sections
-            // only when SearchBox_Search receives an empty keyword.
+            // The box is cleared and the empty keyword sends the search view behind the sections.
             SearchBox.SetDisplayText(string.Empty);
+            SearchBox_Search(null, new MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs(string.Empty));
         }
 
         /// <summary>

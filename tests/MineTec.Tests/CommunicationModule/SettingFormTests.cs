@@ -1,19 +1,23 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
+using System.Text;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.Cmb;
+using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.Tests.Communication;
+using MineTec.Tests.Jobs.Replying;
 using Xunit;
 
 namespace MineTec.Tests.CommunicationModule
 {
     /// <summary>
-    /// The order-invite-template tab of SettingForm, against the company server stand-in.
+    /// The order-invite-template and tag tabs of SettingForm, against the company server stand-in.
     /// </summary>
     [Collection("ShellBllGlobal")]
     public class SettingFormTests : IClassFixture<SignedInAgentFixture>
@@ -118,6 +122,26 @@ namespace MineTec.Tests.CommunicationModule
 
                 Assert.DoesNotContain(CompanyServer.Store.Data.InviteTemplates, n => n.Title == "回访");
             });
+        }
+
+        [Fact]
+        public void TagImport_SkipsTheHeaderThatExportWrites()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "settings-tags.csv");
+            File.WriteAllText(csv, "分组,标签,颜色,\r\n来源,转介绍,#2ECC71,\r\n", Encoding.UTF8);
+            using (SettingForm form = new SettingForm())
+            {
+                form.Show();
+                Call(form, "Btn_SessionTag_Click", Field<DZButton>(form, "Btn_SessionTag"));
+                using (ReplyingTests.ChooseFile(csv))
+                using (ReplyingTests.Answer<DZMessageBox>(box => { box.Close(); return true; }))
+                {
+                    Call(form, "Btn_Import_Click", null);
+                }
+                var groups = Field<DZGroupList>(form, "Pan_TagList").Groups;
+                Assert.NotNull(groups.Find(g => g.Text == "来源").Items.Find(i => i.Text == "转介绍"));
+                Assert.Null(groups.Find(g => g.Text == "分组"));
+            }
         }
     }
 }

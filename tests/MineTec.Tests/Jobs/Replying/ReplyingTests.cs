@@ -249,6 +249,64 @@ namespace MineTec.Tests.Jobs.Replying
             Assert.Equal("退换", ShortCutReplyManager.GetReplyWithCode("/38").Title);
         }
 
+        [Fact]
+        public void ReplyForm_BackFromASearchShowsTheGroupsAgain()
+        {
+            using (var form = new MineTec.CommunicationModule.ReplyForms.ReplyForm())
+            {
+                form.Show();
+                form.SearchReplyKey("问候");
+                ReplySearchView results = Field<ReplySearchView>(form, "replySearchView");
+                Control main = Field<Control>(form, "Pan_Main");
+                Assert.Equal(0, main.Controls.GetChildIndex(results));
+                Call(form, "Btn_Back_Click", results.Btn_Back, EventArgs.Empty);
+                Assert.Equal(main.Controls.Count - 1, main.Controls.GetChildIndex(results));
+            }
+        }
+
+        [Fact]
+        public void ReplyEditForm_PaintsAGroupRowThatIsNotSelectedOpaque()
+        {
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                using (Answer<ShortcutReplyGroupCreatForm>(form =>
+                {
+                    Field<Control>(form, "Txb_Name").Text = "夜班";
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(edit, "Btn_NewGroup_Click", null, EventArgs.Empty);
+                }
+                DZSuperLable row = Descendants(edit).OfType<DZSuperLable>().Single(c => c.Text == "夜班");
+                Assert.False(row.IsSelected);
+                using (Bitmap shot = new Bitmap(row.Width, row.Height))
+                {
+                    row.DrawToBitmap(shot, new Rectangle(Point.Empty, row.Size));
+                    Assert.Equal(255, shot.GetPixel(row.Width - 2, row.Height / 2).A);
+                }
+            }
+        }
+
+        [Fact]
+        public void ReplyEditForm_ImportSkipsTheHeaderThatExportWrites()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "jobsB-replies.csv");
+            File.WriteAllText(csv, "分组,标题,内容,\r\n夜班,交接,稍后由同事为您服务,\r\n", Encoding.UTF8);
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                using (ChooseFile(csv))
+                {
+                    Call(edit, "Btn_Input_Click", null, EventArgs.Empty);
+                }
+                string[] groups = Descendants(edit).Where(c => c.Tag is ShortcutReplyGroupInFo).Select(c => c.Text).ToArray();
+                Assert.Contains("夜班", groups);
+                Assert.DoesNotContain("分组", groups);
+            }
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
@@ -390,14 +448,14 @@ namespace MineTec.Tests.Jobs.Replying
         /// done); modal forms still open after ten seconds (a refusal in a
         /// message box too) are closed, so the test cannot hang.
         /// </summary>
-        static IDisposable Answer<T>(Func<T, bool> act) where T : Form
+        internal static IDisposable Answer<T>(Func<T, bool> act) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
             int ticks = 0;
             bool done = false;
             timer.Tick += (s, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T form = Application.OpenForms.OfType<T>().LastOrDefault();
                 if (form == null) return;
                 done = done || act(form);
                 if (++ticks > 50)
@@ -407,6 +465,18 @@ namespace MineTec.Tests.Jobs.Replying
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>Answers Mono's open-file dialog (a form of its own) as a user does: the path typed as file name, then Open.</summary>
+        internal static IDisposable ChooseFile(string path)
+        {
+            return Answer<Form>(form =>
+            {
+                if (form.GetType().Name != "DialogForm") return false;
+                Descendants(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Descendants(form).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                return true;
+            });
         }
 
         static IEnumerable<Control> Descendants(Control parent)
