@@ -105,6 +105,7 @@ namespace CompanyServer
         public const MsgActionTypeOption AgentAction = MsgActionTypeOption.SendMessage;
         public const MsgActionTypeOption TeamAction = MsgActionTypeOption.UserMessage;
         public const MsgActionTypeOption InfoAction = MsgActionTypeOption.InformMessage;
+        public const MsgActionTypeOption EventAction = MsgActionTypeOption.SystemMessage;
         public const ActionTypeOption VisitorSend = ActionTypeOption.ReceiveMessage;
         public const ActionTypeOption AgentSend = ActionTypeOption.SendMessage;
         public const ActionTypeOption TeamSend = ActionTypeOption.UserMessage;
@@ -248,7 +249,7 @@ namespace CompanyServer
         public static List<WeiXinHistoryMessageInFo> Messages(CompanySessionParam s)
         {
             lock (Lock)
-                return s.MessageList.Where(m => m.MsgActionType != InfoAction).Select(m => Wire.Dec<WeiXinHistoryMessageInFo>(m.MessageContent)).ToList();
+                return s.MessageList.Where(m => m.MsgActionType != InfoAction && m.MsgActionType != EventAction).Select(m => Wire.Dec<WeiXinHistoryMessageInFo>(m.MessageContent)).ToList();
         }
 
         // ---------------------------------------------------------------- the session machine
@@ -343,6 +344,8 @@ namespace CompanyServer
                 s.FromUserID = caller; s.FromUserName = Name(caller);
                 s.UserID = toUserId; s.UserName = Name(toUserId);
                 s.SessionStatus = Transferred;
+                // the reason as the event message that the colleague's notice reads (the info line below takes the later tick)
+                if (!string.IsNullOrEmpty(message)) s.MessageList.Add(new TickMessageParam { TickTime = NextTick(), MsgActionType = EventAction, MessageContent = message, MsgKey = Transferred.ToString(), MessageTime = DateTime.Now });
                 AddInfo(s, s.FromUserName + " 将会话转接给 " + s.UserName + (string.IsNullOrEmpty(message) ? "" : "：" + message));
                 return null;
             }
@@ -467,7 +470,7 @@ namespace CompanyServer
         public static RecentContactInfo Contact(CompanySessionParam s)
         {
             var f = FindFollower(s.AppID, s.ClientID);
-            var last = s.MessageList.LastOrDefault(m => m.MsgActionType != InfoAction);
+            var last = s.MessageList.LastOrDefault(m => m.MsgActionType != InfoAction && m.MsgActionType != EventAction);
             string lastText = last == null ? "" : Wire.Dec<WeiXinHistoryMessageInFo>(last.MessageContent).Content;
             return new RecentContactInfo
             {

@@ -275,7 +275,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             foreach (var item in e.NewMessages)
             {
-                if (item.MsgActionType == MsgActionTypeOption.SystemMessage)
+                if (item.MsgActionType == MsgActionTypeOption.EventMessage)
                 {
                     WeiXinHistoryMessageInFo message = item.MessageContent.ToDecode<WeiXinHistoryMessageInFo>(CodingTypeOption.Json);
                     if (message.ActionType == ActionTypeOption.InformMessage && message.UserID != ShellBllGlobal.User.UserID)

@@ -1233,9 +1233,9 @@ namespace MineTec.CommunicationBLL.Model
                 }
             }
 
-            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.UserMessage) && GotNewUserMessage != null)
+            if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.SendMessage) && GotNewUserMessage != null)
             {
-                GotNewUserMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.UserMessage) });
+                GotNewUserMessage(this, new NewMessageEventArgs() { NewMessages = companySession.MessageList.FindAll(n => n.MsgActionType == MsgActionTypeOption.SendMessage) });
             }
 
             if (companySession.MessageList.Exists(n => n.MsgActionType == MsgActionTypeOption.InformMessage) && GotNewInfoMessage != null)
@@ -1467,7 +1467,7 @@ namespace MineTec.CommunicationBLL.Model
                 return true;
             }
 
-            if (SessionStatus == SessionStatusOption.UserCloseSession)
+            if (SessionStatus == SessionStatusOption.UserCloseSession || SessionStatus == SessionStatusOption.ClientCloseSession || SessionStatus == SessionStatusOption.LeaveSession)
             {
                 return true;
             }

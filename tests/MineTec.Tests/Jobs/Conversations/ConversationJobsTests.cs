@@ -137,7 +137,24 @@ namespace MineTec.Tests.Jobs.Conversations
             WaitCard(Group(1), "o_ja_new");
             Sim("POST", "close?appId=wxapp1&openId=o_ja_new");
             Assert.True(WaitFor(() => Group(1).FindContactCardByID("o_ja_new") == null));
-            WaitCard(Group(3), "o_ja_new");
+            // closed by the follower, it is no longer served: its menu offers the deletion
+            var left = WaitCard(Group(3), "o_ja_new");
+            Assert.True(left.CardMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除此联系人").Available);
+        }
+
+        [Fact]
+        public void The_counter_stops_at_the_reply_and_starts_again_at_the_next_message()
+        {
+            Form();
+            Visit("o_ja_count", "等回复");
+            Assert.True(WaitCard(Group(0), "o_ja_count").Conversation.Accept());
+            var card = WaitCard(Group(1), "o_ja_count");
+            Assert.True(WaitFor(() => Field<System.Timers.Timer>(card, "_timeCounter") != null), "counting");
+            card.Conversation.SendMsg("马上来", false, false);
+            Assert.True(WaitFor(() => Field<System.Timers.Timer>(card, "_timeCounter") == null), "stopped at the reply");
+            Visit("o_ja_count", "还有一个问题");
+            Assert.True(WaitFor(() => Field<System.Timers.Timer>(card, "_timeCounter") != null), "counting again");
+            Assert.True(DateTime.Now - card.Conversation.NotResponseTime < TimeSpan.FromMinutes(1));
         }
 
         [Fact]
@@ -184,6 +201,7 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.Null(CompanyServer.Store.Transfer("U3", "U2", sessionId, "请帮忙"));
             TransferNotifyForm notice = null;
             Assert.True(WaitFor(() => (notice = Application.OpenForms.OfType<TransferNotifyForm>().FirstOrDefault(n => Field<Conversation>(n, "_conversation").ClientID == "o_ja_refuse")) != null), "transfer notice");
+            Assert.Equal("请帮忙", Field<Minetec.BaseUI.BaseControl.DZLable>(notice, "Lab_Reason").Text);
             Call(notice, "Btn_Refuse_Click", null, EventArgs.Empty);
             var back = Session("o_ja_refuse");
             Assert.Equal("U3", (string)back["UserID"]);
