@@ -529,7 +529,15 @@ namespace MineTec.CommunicationModule
                     this.UpdatePageState();
                     if (DZMessageBox.Show("导出完成，是否要打开文件？", "提示", MessageBoxButtons.YesNo, false) == DialogResult.Yes)
                     {
-                        Process.Start(exportPath);
+                        try
+                        {
+                            Process.Start(exportPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            MyException.Record(ex);
+                            DZMessageBox.Show(ex.Message, "提示");
+                        }
                     }
                 }
                 Btn_Export.Text = "导出";

@@ -1608,7 +1608,15 @@ namespace MineTec.CommunicationModule
                         UpdatePageState();
                         if (DZMessageBox.Show("导出完成，是否要打开文件？", "提示", MessageBoxButtons.YesNo, false) == DialogResult.Yes)
                         {
-                            System.Diagnostics.Process.Start(exportPath);
+                            try
+                            {
+                                System.Diagnostics.Process.Start(exportPath);
+                            }
+                            catch (Exception ex)
+                            {
+                                WeldeRio.Utility.MyException.Record(ex);
+                                DZMessageBox.Show(ex.Message, "提示");
+                            }
                         }
                     }
                     Btn_Export.Text = "导出";

@@ -536,6 +536,7 @@ namespace MineTec.CommunicationModule
                     }
 
                     Cmb_Users.CheckedItemsChanged += Cmb_Users_CheckedItemsChanged;
+                    Cmb_AppList.CheckedItemsChanged += Cmb_AppList_CheckedItemsChanged;
                     Num_MinSessionCount.ValueChanged += Num_MinSessionCount_ValueChanged;
                     Num_MaxSessionCount.ValueChanged += Num_MaxSessionCount_ValueChanged;
                     Txb_Location.TextChanged += Txb_Location_TextChanged;
@@ -586,6 +587,8 @@ namespace MineTec.CommunicationModule
             Num_MaxSessionCount.Value = 0;
 
             Cbx_Share.IsCheck = false;
+
+            UpdateFilterText();
         }
 
         private string UpdateFilterText()

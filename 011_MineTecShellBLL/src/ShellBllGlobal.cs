@@ -715,11 +715,12 @@ namespace MineTec.ShellBLL
 
         private static void checkConversationLimit(int totalSessionCount)
         {
-            if (totalSessionCount > TotalSessionCount)
+            int lastSessionCount = TotalSessionCount;
+            TotalSessionCount = totalSessionCount > TotalSessionCount ? totalSessionCount : TotalSessionCount;
+            if (totalSessionCount > lastSessionCount)
             {
                 FlowChanged?.Invoke(null, new FlowChangedEventArgs { Level = 2 });
             }
-            TotalSessionCount = totalSessionCount > TotalSessionCount ? totalSessionCount : TotalSessionCount;
             switch (CompanyInfo.ServerType)
             {
                 case ServerTypeOption.Base:

@@ -273,9 +273,9 @@ namespace CompanyServer
                     s = new CompanySessionParam
                     {
                         CompanyID = Company.ID, ID = NewID("WXS"), AppID = appId, AppName = account.Name, DomainCode = account.DomainCode,
-                        ClientID = openId, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, SessionStatus = Waiting,
+                        ClientID = openId, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, ClientAddress = f.Info.Province + f.Info.City, SessionStatus = Waiting,
                         StartTime = DateTime.Now, LastSessionID = f.Info.LastSessionID ?? "", IsFirst = string.IsNullOrEmpty(f.Info.LastSessionID),
-                        NewClient = f.Info.SessionTotal == 0, SessionSource = SessionSourceOption.ClientOpenSession, SendMsgState = true,
+                        NewClient = f.Info.SessionTotal == 0, ClientNumber = f.Info.ComeTotal + 1, SessionSource = SessionSourceOption.ClientOpenSession, SendMsgState = true,
                         SessionTagID = f.Info.ClientTagID ?? "", TeamUserIDList = f.Info.TeamUserIDList ?? ""
                     };
                     f.Info.SessionTotal++;
@@ -421,7 +421,7 @@ namespace CompanyServer
                     s = new CompanySessionParam
                     {
                         CompanyID = Company.ID, ID = NewID("WXS"), AppID = appId, AppName = account.Name, DomainCode = account.DomainCode,
-                        ClientID = f.OpenID, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, SessionStatus = Accepted,
+                        ClientID = f.OpenID, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, ClientAddress = f.Info.Province + f.Info.City, SessionStatus = Accepted,
                         StartTime = DateTime.Now, LastSessionID = f.Info.LastSessionID ?? "", SessionSource = m.InviteType == SessionSourceOption.Unknown ? SessionSourceOption.UserOpenSession : m.InviteType,
                         UserID = userId, UserName = Name(userId), SendMsgState = true, SessionTagID = f.Info.ClientTagID ?? ""
                     };
@@ -545,7 +545,7 @@ namespace CompanyServer
                 pack.InformList = Informs.Where(i => i.TickTime > since).ToList();
                 pack.BroadcastMessageList = Broadcasts.Where(b => b.CreateTime.Ticks > since).ToList();
                 pack.AutoInviteGuestList = InviteTasks.Where(t => Stamp("task" + t.ID) > since).ToList();
-                pack.TotalSessionCount = Sessions.Count(IsOpen);
+                pack.TotalSessionCount = Sessions.Count(s => s.StartTime >= DateTime.Today);
                 pack.TotalFirstCount = Sessions.Count(s => IsOpen(s) && s.IsFirst);
                 pack.GuestTotal = Followers.Count;
                 pack.UserSessionStatistics = Statistics(DateTime.Today, DateTime.Today.AddDays(1));

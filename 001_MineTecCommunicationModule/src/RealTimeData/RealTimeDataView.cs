@@ -425,8 +425,17 @@ namespace MineTec.CommunicationModule.RealTimeData
                     else if (DZMessageBox.Show("导出完成，是否要打开文件？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         // Process.Start with a file path opens the file with the program
-                        // registered for its extension.
-                        Process.Start(exportPath);
+                        // registered for its extension. This runs inside the pool thread's Invoke, which
+                        // Application.ThreadException doesn't cover: a failure is recorded and shown here.
+                        try
+                        {
+                            Process.Start(exportPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            MyException.Record(ex);
+                            DZMessageBox.Show(ex.Message, "提示");
+                        }
                     }
                     // Both paths restore the button text to 导出 and enable it, undoing the disable
                     // made by a cancel click.

@@ -108,5 +108,32 @@ namespace MineTec.Tests.Home
             Click(form, "Btn_Today");
             Assert.Equal("7", Row(form, "_drTotal", t => t[1] == "7")[1]);
         }
+
+        [Fact]
+        public void TotalSessionsAreTodaysSessionsByTheTimeTheFlowChanges()
+        {
+            var form = Open();
+            // A follower who came and left today, then a new one.
+            using (var client = new System.Net.WebClient())
+            {
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&openId=o_flow1&content=hi", "");
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/close?appId=wxapp1&openId=o_flow1", "");
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&openId=o_flow2&content=hi", "");
+            }
+            int read = -1;
+            EventHandler<FlowChangedEventArgs> reader = (s, e) => read = ShellBllGlobal.TotalSessionCount;
+            ShellBllGlobal.FlowChanged += reader;
+            try
+            {
+                Jobs.Modules.ModulesTests.PollOnce();
+            }
+            finally
+            {
+                ShellBllGlobal.FlowChanged -= reader;
+            }
+            int today = CompanyServer.Store.Sessions.Count(s => s.StartTime >= DateTime.Today);
+            Assert.Equal(today, read);
+            Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_TotalSession").Text == today.ToString());
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using MineTec.CommunicationBLL.Manage;
@@ -9,6 +11,8 @@ using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.MassInvent;
+using MineTec.CommunicationModule.RealTimeData;
+using MineTec.CompanyModel.ConfigModel;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel.FilterParam;
@@ -16,6 +20,10 @@ using MineTec.ShellBLL;
 using MineTec.ShellBLL.EventArgs;
 using MineTec.ShellBLL.Manager;
 using MineTec.Tests.Communication;
+using MineTec.Tests.Jobs.Modules;
+using Minetec.BaseUI.BaseControl.CheckableCmb;
+using Minetec.BaseUI.BaseControl.Cmb;
+using Minetec.BaseUI.BaseForm;
 using MineTec.WeiXinModel.MessageModel.MassMessageModel;
 using Xunit;
 using static MineTec.Tests.Jobs.Management.ManagementTests;
@@ -132,6 +140,113 @@ namespace MineTec.Tests.Jobs.Management
                 Assert.Equal("CommunicationModule", sent.ModuleName);
                 Assert.Equal("OpenChatWindow", sent.Command);
                 Assert.Equal("o_mon", sent.Parameter);
+            }
+        }
+
+        /// <summary>Plays a follower at the stand-in (sim/message, sim/close); gives the session it names.</summary>
+        static string Sim(string what, string appId, string openId)
+        {
+            using (WebClient client = new WebClient())
+            {
+                string reply = client.UploadString(CompanyServer.Program.BaseUrl + "sim/" + what + "?appId=" + appId + "&openId=" + openId + "&content=hi", "");
+                return (string)Newtonsoft.Json.Linq.JToken.Parse(reply)["SessionID"];
+            }
+        }
+
+        [Fact]
+        public void RealTimeDataExportWhoseFileNoProgramOpensShowsWhyAndGoesOn()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                RealTimeDataView view = Field<RealTimeDataView>(form, "RTDV");
+                Sim("message", "wxapp1", "o_export");
+                ModulesTests.PollOnce();
+                Call(view, "Btn_Auto1_Click", Field<Control>(view, "Btn_Manual"), EventArgs.Empty);
+                Pump(() => Field<DataGridView>(view, "DGV_Data").Rows.Count > 0);
+
+                // The user saves under a path of the test's and answers 确定 to every box (the open prompt, then the error).
+                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
+                List<string> shown = new List<string>();
+                Timer user = new Timer { Interval = 100 };
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+                    {
+                        if (open is DZMessageBox)
+                        {
+                            shown.Add(Field<Control>(open, "Lab_Content").Text);
+                            Call(open, "Btn_OK_Click", null, EventArgs.Empty);
+                        }
+                        else if (Descendants(open).OfType<ComboBox>().Any(c => c.Text == "公众号数据统计"))
+                        {
+                            Descendants(open).OfType<ComboBox>().First(c => c.Text == "公众号数据统计").Text = path;
+                            ((Button)open.AcceptButton).PerformClick();
+                        }
+                    }
+                };
+                user.Start();
+                try
+                {
+                    Call(view, "Btn_Export_Click", null, EventArgs.Empty);
+                    Control export = Field<Control>(view, "Btn_Export");
+                    // no program opens an .xls here: Process.Start throws, the second box says why
+                    Pump(() => shown.Count == 2 && export.Text == "导出" && export.Enabled);
+                }
+                finally
+                {
+                    user.Dispose();
+                }
+                Assert.Equal("导出完成，是否要打开文件？", shown[0]);
+                Assert.True(File.Exists(path));
+                File.Delete(path);
+            }
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        [Fact]
+        public void MonitorFilterCaptionDescribesTheAccountTickedAfterClearing()
+        {
+            using (MonitorFilterForm filter = new MonitorFilterForm(new SessionMonitoringFilterParam { ResponseMessageCount = 1 }))
+            {
+                filter.Show();
+                CheckableComboBoxEx apps = Field<CheckableComboBoxEx>(filter, "Cmb_AppList");
+                Control caption = Field<Control>(filter, "Lab_SelectedFilter");
+                Pump(() => apps.Items.Count > 0 && caption.Text.Contains("未应答消息数"));
+
+                Call(filter, "Btn_Clear_Click", null, EventArgs.Empty);
+                ComboBoxOverlay overlay = Field<ComboBoxOverlay>(apps, "_overlay");
+                ComboBoxItemContainer first = Descendants(overlay).OfType<ComboBoxItemContainer>().First();
+                first.IsChecked = true; // as a click on its box
+                Assert.Equal("搜索: 公众号: " + apps.Text, caption.Text);
+            }
+        }
+
+        [Fact]
+        public void MonitorRowsShowTheFollowersRegionAndHowManyTimesTheyCame()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string, DataGridViewRow> row = id => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((CompanySessionParam)r.Tag).ID == id);
+                string first = Sim("message", "wxapp2", "o_wang");
+                ModulesTests.PollOnce();
+                Pump(() => row(first) != null);
+                Assert.Equal("北京北京", row(first).Cells["ClientAddress"].Value);
+                int visits = (int)row(first).Cells["ClientNum"].Value;
+
+                Sim("close", "wxapp2", "o_wang");
+                ModulesTests.PollOnce();
+                Pump(() => row(first) == null);
+                string second = Sim("message", "wxapp2", "o_wang");
+                ModulesTests.PollOnce();
+                Pump(() => row(second) != null);
+                Assert.Equal(visits + 1, row(second).Cells["ClientNum"].Value);
             }
         }
     }

@@ -50,7 +50,7 @@ namespace MineTec.Tests.Jobs.Modules
         }
 
         /// <summary>One turn of ConnectToServer's poll, as its timer makes it.</summary>
-        static void PollOnce()
+        internal static void PollOnce()
         {
             typeof(ShellBllGlobal).GetMethod("GetCompanyPackTimer_Elapsed", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { null, null });
         }
