@@ -55,8 +55,11 @@ namespace CompanyServer
             On("W", "api/messageapi/sendcustommassmessage", r =>
             {
                 var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
-                var to = Store.Followers.Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
-                m.TotalCount = to.Count; m.SentCount = to.Count; m.StartTime = m.EndTime = DateTime.Now;
+                var to = Guests(Wire.Dec<GuestFileterParam>(m.FilterValue)).Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
+                CompanyMsgTypeOption type; Enum.TryParse(m.MsgType.ToString(), true, out type);
+                m.FilterCount = to.Count; m.StartTime = DateTime.Now;
+                m.SentCount = to.Count(f => Store.Invite(r.AppID, new InviteGuestMessage { GuestID = f.OpenID, InviteType = SessionSourceOption.MassInviteGuestSession, MsgType = type, MessageContent = m.MessageContent, InviteUserID = r.UserID }) != null);
+                m.ErrorCount = to.Count - m.SentCount; m.EndTime = DateTime.Now;
                 Store.WeiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
                 Store.WeiXinMass.Add(m);
                 return Reply.Ok();
