@@ -170,7 +170,7 @@ namespace CompanyServer
             On("C", "api/custommassdataapi/paging", r =>
             {
                 var p = Wire.Dec<PagingParam>(r.Content);
-                return Reply.Ok(Filter.Page(new Filter(p.Content).Apply(Store.MassTasks), p.PageIndex, p.PageSize));
+                return Reply.Ok(Filter.Page(Store.MassTasks.Where(t => string.IsNullOrEmpty(p.Content) || (t.Title ?? "").Contains(p.Content)), p.PageIndex, p.PageSize));
             });
             On("C", "api/custommassdataapi/add", r =>
             {
@@ -198,7 +198,7 @@ namespace CompanyServer
                 {
                     t.ID = Id(t.ID);
                     Store.AutoMass.RemoveAll(x => x.ID == t.ID);
-                    if (r["TickTime"] != "-1") Store.AutoMass.Add(t);
+                    if (t.TickTime != -1) Store.AutoMass.Add(t);
                 }
                 return Reply.Ok();
             });
