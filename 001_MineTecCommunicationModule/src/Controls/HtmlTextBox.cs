@@ -377,8 +377,9 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 else
                 {
-                    // No browser engine gives a document (Mono): what is queued in Tag is the content.
-                    return Convert.ToString(this.Tag);
+                    // No browser engine gives a document (Mono): what is queued in Tag is the content, read as the
+                    // document would give it (faces as their codes, breaks as new lines).
+                    return HttpUtility.HtmlDecode(ConvertWeiXinMessage.ReplaceWXFace(Convert.ToString(this.Tag).Replace("<IMG border=0 src =", "<IMG border = 0 src =").Replace("<br/>", "\r\n")));
                 }
             }
             // Assigns through InnerText, so markup in value shows literally once loaded; before

@@ -684,6 +684,7 @@ namespace MineTec.CommunicationModule.MassInvent
             Chb_QQ.IsCheck = false;
             Chb_WeiXin.IsCheck = false;
             Cmb_State.Focus();
+            UpdateFilterText();
         }
 
         /// <summary>
