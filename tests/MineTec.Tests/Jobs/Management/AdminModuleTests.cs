@@ -7,9 +7,11 @@ using System.Windows.Forms;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.AutoMassInvent;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.MassInvent;
 using MineTec.CompanyModel;
+using MineTec.CompanyModel.ConfigModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
@@ -17,6 +19,8 @@ using MineTec.ShellBLL.EventArgs;
 using MineTec.ShellBLL.Manager;
 using MineTec.Tests.Communication;
 using MineTec.WeiXinModel.MessageModel.MassMessageModel;
+using Minetec.BaseUI.BaseControl;
+using WeldeRio.Utility.ConvertEntity;
 using Xunit;
 using static MineTec.Tests.Jobs.Management.ManagementTests;
 
@@ -69,6 +73,99 @@ namespace MineTec.Tests.Jobs.Management
                 Call(form, "Btn_Refresh_Click", null, EventArgs.Empty);
                 DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
                 Pump(() => tasks.DataSource is List<CustomMassTaskInFo> && ((List<CustomMassTaskInFo>)tasks.DataSource).Exists(t => t.Title == title));
+            }
+        }
+
+        [Fact]
+        public void BatchInviteByATagReachesThatTagsFollowersOnlyWithCountsThatAgree()
+        {
+            string text = "TagInvite" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            MassInventConfirmForm confirm = new MassInventConfirmForm();
+            confirm.SetData("标签: 高意向", new MessageEditResult { Type = MessageEditResultType.Text, Text = text },
+                new GuestFileterParam { AppID = "wxapp1", TagID = "T1" });
+            confirm.Show();
+            Field<Minetec.BaseUI.BaseControl.DZTextBox>(confirm, "Txb_Title").Text = text;
+            foreach (MassInventAppItem item in Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls)
+            {
+                item.IsChecked = item.AppID == "wxapp1";
+            }
+            Call(confirm, "Btn_OK_Click", null, EventArgs.Empty);
+            Pump(() => confirm.IsDisposed || !confirm.Visible);
+
+            Assert.Contains(text, MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("GET", "outbox?appId=wxapp1&openId=o_zhang"));
+            Assert.DoesNotContain(text, MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("GET", "outbox?appId=wxapp1&openId=o_li"));
+            CustomWeiXinMassMessageInFo sent = new MassMessageManager().GetWeiXinTasks(Field<CustomMassTaskInFo>(confirm, "_task").ID, DateTime.Now.Year).Single();
+            int tagged = CompanyServer.Store.Followers.Count(f => f.AppID == "wxapp1" && f.Info.ClientTagID == "T1");
+            Assert.Equal(new[] { tagged, tagged }, new[] { sent.FilterCount, sent.SentCount });
+        }
+
+        [Fact]
+        public void TaskSearchFindsOneTaskByItsTitle()
+        {
+            string title = "TagInv" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            MassMessageManager manager = new MassMessageManager();
+            manager.AddTask(new CustomMassTaskInFo { Title = title, AppID = "wxapp1", StartTime = DateTime.Now });
+            manager.AddTask(new CustomMassTaskInFo { Title = "TagOther", AppID = "wxapp1", StartTime = DateTime.Now });
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
+                Pump(() => tasks.DataSource is List<CustomMassTaskInFo>);
+                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Sbx_Keyword").Keyword = title;
+                Call(form, "Sbx_Keyword_Search", null, new MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs(title));
+                Pump(() => ((List<CustomMassTaskInFo>)tasks.DataSource).Count == 1 && ((List<CustomMassTaskInFo>)tasks.DataSource)[0].Title == title);
+            }
+        }
+
+        [Fact]
+        public void AutomaticMessageDeletedFromItsRowMenuStaysGone()
+        {
+            AutoMassTaskInfo task = new AutoMassTaskInfo { ID = Guid.NewGuid().ToString("N"), AppID = "wxapp1", MessageContent = "bye" };
+            new MassMessageManager().AddAutoMassMessage(task);
+            new MassMessageManager().GetAutoMassMessage(true);
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                Call(form, "Btn_AutoMass_Click", null, EventArgs.Empty);
+                AutoMassInventPanel panel = Field<AutoMassInventPanel>(form, "_autoMassInventPanel");
+                Call(panel, "Btn_Setting_Click", null, EventArgs.Empty);
+                AutoMassInventCard card = Field<FlowLayoutPanel>(panel, "Fpan").Controls.OfType<AutoMassInventCard>().Single(c => c.Model.ID == task.ID);
+                Call(card, "Menu_Option_ItemClicked", null, new ToolStripItemClickedEventArgs(Field<ToolStripMenuItem>(card, "删除ToolStripMenuItem")));
+                Assert.DoesNotContain(new MassMessageManager().GetAutoMassMessage(true), t => t.ID == task.ID);
+            }
+        }
+
+        [Fact]
+        public void AutomaticMessageWithAFaceKeepsItsCodeWhenOnlyItsDaysAreEdited()
+        {
+            AutoMassTaskInfo task = new AutoMassTaskInfo { AppID = "wxapp1", SendWeek = "1,2", MessageContent = "/::)hello" };
+            AutoMassEditForm edit = new AutoMassEditForm(task);
+            edit.Show();
+            Call(edit, "Lab_1_Click", Field<DZLable>(edit, "Lab_3"), EventArgs.Empty);
+            Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
+            Assert.Equal("1,2,3", edit.Model.SendWeek);
+            Assert.Equal("/::)hello", edit.Model.MessageContent);
+        }
+
+        [Fact]
+        public void CustomAfterAFavouriteEmptiesTheSummary()
+        {
+            string title = "Fav" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new SearchFilterManager().SetSearchFilter(new FilterConfigInFo
+            {
+                FilterConfigType = FilterConfigTypeOption.CustomMass, BelongUserID = ShellBllGlobal.User.UserID, CreateUserID = ShellBllGlobal.User.UserID,
+                Title = title, Content = new GuestFileterParam { AppID = "wxapp1", TagID = "T1", UserID = "U2" }.ToEncode()
+            });
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                MassInventPanel panel = Field<MassInventPanel>(form, "massInventPanel1");
+                Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx favourites = Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(panel, "Cmb_Favorite");
+                DZLable summary = Field<DZLable>(panel, "Lab_SelectedFilter");
+                favourites.SelectedIndex = ((List<FilterConfigInFo>)favourites.DataSource).FindIndex(f => f.Title == title);
+                Assert.Contains("标签", summary.Text);
+                favourites.SelectedIndex = 0;
+                Assert.Equal("发送给: ", summary.Text);
             }
         }
 
