@@ -1378,7 +1378,7 @@ namespace MineTec.ShellBLL
         {
             if (string.IsNullOrEmpty(TempDataPath))
             {
-                TempDataPath = System.Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\MineTecSoftware\TempData\";
+                TempDataPath = Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.Personal), "MineTecSoftware", "TempData") + Path.DirectorySeparatorChar;
             }
             if (!Directory.Exists(TempDataPath))
             {

@@ -158,8 +158,8 @@ namespace WeldeRio.Utility
                             }
                             break;
                         case ".mp3":
-                            string SrcFilePath = FileHelper.PathCombine(AppDomain.CurrentDomain.BaseDirectory, "ffmpeg.exe");
-                            if (File.Exists(SrcFilePath))
+                            string SrcFilePath = MediaEncoderUtil.FFmpegUtil.FFmpegPath;
+                            if (!string.IsNullOrEmpty(SrcFilePath))
                             {
                                 using (System.Diagnostics.Process p = new System.Diagnostics.Process())
                                 {

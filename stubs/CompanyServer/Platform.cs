@@ -347,7 +347,8 @@ namespace CompanyServer
                 if (type == MsgTypeOption.image)
                 {
                     if (r.File == null || r.File.Length == 0) return new Reply { Status = 400, RawText = "an image message needs the image as the body" };
-                    content = StoreMedia(appId, r.File, r.FileName == "" ? "image.jpg" : r.FileName, MaterialTypeOption.image);
+                    // the key as JSON (Wire.Enc), not percent-encoded: the client reads it both as JSON and URL-decoded
+                    content = Wire.Unwrap(StoreMedia(appId, r.File, r.FileName == "" ? "image.jpg" : r.FileName, MaterialTypeOption.image));
                 }
                 var s = Store.VisitorMessage(appId, openId, r["nickName"], r["headImg"], type, content);
                 return Sim(new Dictionary<string, string> { { "SessionID", s.ID }, { "Status", s.SessionStatus.ToString() }, { "UserID", s.UserID } });

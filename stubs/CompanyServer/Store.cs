@@ -57,6 +57,8 @@ namespace CompanyServer
         public List<WeiXinMaterialGroupInFo> MaterialGroups { get; set; }
         public List<QrcodeInFo> Qrcodes { get; set; }
         public List<TemplateMessageInFo> Templates { get; set; }
+        /// <summary>Seeded media bytes (base64) by file name; GetMediaFile serves each under its name without extension.</summary>
+        public Dictionary<string, string> MediaFiles { get; set; }
         public List<WeiXinGroupInFo> WeiXinGroups { get; set; }
         public CompanyConfig CompanyConfig { get; set; }
         public List<MacMapping> MacMappings { get; set; }
@@ -119,10 +121,12 @@ namespace CompanyServer
 
         public static void Load(string json)
         {
-            Data = Wire.Dec<Seed>(json);
+            Data = Wire.Dec<Seed>(json.Replace("#BaseUrl#", Program.BaseUrl)); // seeded media links point at this server
             Followers.Clear(); Sessions.Clear(); Tokens.Clear(); Presence.Clear(); MediaFiles.Clear(); DeletedContacts.Clear(); Removals.Clear();
             Informs.Clear(); Broadcasts.Clear(); InviteTasks.Clear(); Stamps.Clear();
             MassTasks.Clear(); WeiXinMass.Clear(); AutoMass.Clear();
+            foreach (var kv in Data.MediaFiles ?? new Dictionary<string, string>())
+                MediaFiles[System.IO.Path.GetFileNameWithoutExtension(kv.Key)] = new Media { Bytes = Convert.FromBase64String(kv.Value), Name = kv.Key, Format = System.IO.Path.GetExtension(kv.Key) };
             foreach (var kv in Data.Followers ?? new Dictionary<string, List<WeiXinClientInFo>>())
                 foreach (var f in kv.Value) Followers.Add(new Follower { AppID = kv.Key, Info = Unset(f) });
             foreach (var u in Data.Users)

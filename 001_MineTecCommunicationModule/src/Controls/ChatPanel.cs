@@ -1240,7 +1240,7 @@ namespace MineTec.CommunicationModule.Controls
 
                 // Templates are offered only for service and subscription accounts; the small-app
                 // check below may override this.
-                if (weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Serve && weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe)
+                if (weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.ServeCertified && weixinMpConfig.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe)
                 {
                     MsgEditer.IsShowTemplate = false;
                 }
@@ -1713,7 +1713,7 @@ namespace MineTec.CommunicationModule.Controls
                     });
                     break;
 
-                case MaterialTypeOption.Cards:
+                case MaterialTypeOption.MiniprogramPage:
                     this.Web_ChatContent.HtmlContent += MsgHtmlConverter.ConvertMinApp(ShellBllGlobal.User.UserName, DateTime.Now.ToString(), ShellBllGlobal.GetUserSetting().IsNewView);
                     MsgEditer.Clear();
                     Task.DoAsyncTask(() =>

@@ -371,6 +371,7 @@ namespace MineTec.CommunicationModule.Controls
             this.Load += MessageEditor_Load;
             _faceSelectForm = new FaceSelectForm();
             _faceSelectForm.LostFocus += FaceSelectForm_LostFocus;
+            _faceSelectForm.VisibleChanged += (s, e) => { if (!_faceSelectForm.Visible) FaceSelectForm_LostFocus(s, e); };
             Btn_SelectImage.Click += Btn_SelectImage_Click;
             Btn_CaptureScreen.Click += Btn_CaptureScreen_Click;
             Btn_SelectFace.Click += Btn_SelectFace_Click;
@@ -1514,6 +1515,7 @@ namespace MineTec.CommunicationModule.Controls
             if (!string.IsNullOrEmpty(_faceSelectForm.FacePath))
             {
                 string path = _faceSelectForm.FacePath;
+                _faceSelectForm.FacePath = string.Empty;
                 RTxb_ChatInput.InsertImg(path);
                 RTxb_ChatInput.SetInputFocus();
             }

@@ -83,6 +83,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             this.Btn_Link.Click += Btn_Link_Click;
             this.Btn_Face.Click += Btn_Face_Click;
             this.FaceSelectForm.LostFocus += new EventHandler(FaceSelectForm_LostFocus);
+            this.FaceSelectForm.VisibleChanged += (s, e) => { if (!FaceSelectForm.Visible) FaceSelectForm_LostFocus(s, e); };
             this.Txb_Title.KeyPress += Txb_Title_KeyPress;
 
             Txb_Title.MaxTextLength = 20;
@@ -165,6 +166,7 @@ namespace MineTec.CommunicationModule.ReplyForms
                 if (!string.IsNullOrEmpty(obj.FacePath))
                 {
                     var path = obj.FacePath;
+                    obj.FacePath = string.Empty;
                     Txb_Content.InsertImg(path);
                     Txb_Content.SetInputFocus();
                 }

@@ -165,6 +165,24 @@ namespace MineTec.Tests.Jobs.Conversations
         }
 
         [Fact]
+        public void A_followers_image_is_downloaded_and_found_again_as_its_local_copy()
+        {
+            Form();
+            var jpg = new MemoryStream();
+            using (var bitmap = new System.Drawing.Bitmap(64, 48))
+            {
+                System.Drawing.Graphics.FromImage(bitmap).Clear(System.Drawing.Color.Orange);
+                bitmap.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("POST", "message?appId=wxapp1&openId=o_ja_img&nickName=o_ja_img&msgType=image", jpg.ToArray());
+            Assert.True(Group(0).InvokeContactCardClick(WaitCard(Group(0), "o_ja_img").Conversation.ClientID));
+            // the chat panel downloads it (the key URL-decoded); the transcript builder reads the same key as JSON
+            var conversation = WaitCard(Group(0), "o_ja_img").Conversation;
+            Assert.True(WaitFor(() => conversation.MessageList.Exists(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.image
+                && File.Exists(MediaMsgManager.GetLocalFile("wxapp1", "o_ja_img", m.Content)))));
+        }
+
+        [Fact]
         public void Accepting_takes_the_waiting_visitor_and_refusing_a_transfer_hands_it_back()
         {
             var form = Form();

@@ -13,6 +13,7 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.Material;
 using MineTec.CommunicationModule.ReplyForms;
 using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel;
@@ -140,12 +141,18 @@ namespace MineTec.Tests.Jobs.Replying
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 Assert.Equal("<a href='http://example.com/help'>官网</a>", (string)Outbox("o_jobsB_text", 2).Last["Content"]);
 
-                // An image goes up through FileDataAPI/UploadMediaMessage and reaches the follower as image media.
+                // A dropped .png goes into the temp folder as .jpg, up through FileDataAPI/UploadMediaMessage, and reaches
+                // the follower as image media that can be fetched back.
                 string image = Png("jobsB-reply.png");
-                editor.AddImgToEditor(image);
+                Call(editor, "RTxb_ChatInput_DragImg", image, EventArgs.Empty);
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 sent = Outbox("o_jobsB_text", 3);
                 Assert.Equal("image", (string)sent.Last["MsgType"]);
+                using (WebClient client = new WebClient())
+                using (Image fetched = Image.FromStream(new MemoryStream(client.DownloadData(Server + "wx/WX-1/API/FileDataAPI/GetMediaFile?Key=" + ((string)sent.Last["Content"]).Replace("#ActionMediaUrl#", "")))))
+                {
+                    Assert.Equal(ImageFormat.Jpeg, fetched.RawFormat);
+                }
             }
         }
 
@@ -158,11 +165,10 @@ namespace MineTec.Tests.Jobs.Replying
             {
                 ChatPanel panel = OpenChat(host, conversation);
                 MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
-                // A face picked in FaceSelectForm goes out as its WeChat code.
+                // A face picked in FaceSelectForm (the click hides it) goes out as its WeChat code.
                 Call(editor, "Btn_SelectFace_Click", null, EventArgs.Empty);
                 FaceSelectForm faces = Field<FaceSelectForm>(editor, "_faceSelectForm");
                 Call(faces, "Pb_MouseClick", Descendants(faces).OfType<PictureBox>().First(), null);
-                Call(editor, "FaceSelectForm_LostFocus", faces, EventArgs.Empty);
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 Assert.Equal("/::)", (string)Outbox("o_jobsF_face", 1).Last["Content"]);
 
@@ -179,6 +185,86 @@ namespace MineTec.Tests.Jobs.Replying
                     Call(editor, "Btn_SelectArticle_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal("image", (string)Outbox("o_jobsF_face", 2).Last["MsgType"]);
+            }
+        }
+
+        [Fact]
+        public void MediaSelectForm_SendsTheSeededArticleFileAndCardToTheFollower()
+        {
+            Conversation conversation = AcceptedConversation("o_jobs23_media");
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                string[][] picks = { new[] { "图文", "news" }, new[] { "文件", "file" }, new[] { "卡片", "miniprogrampage" } };
+                for (int i = 0; i < picks.Length; i++)
+                {
+                    // The tab's card, once loaded, is picked and confirmed; the editor sends it at once.
+                    using (Answer<MediaSelectForm>(form =>
+                    {
+                        TabControl tabs = Field<TabControl>(form, "Tab_Main");
+                        TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == picks[i][0]);
+                        if (tabs.SelectedTab != page) { tabs.SelectedTab = page; return false; }
+                        Control card = Descendants(page).FirstOrDefault(c => c is ArticleContainer || c is FileCard || c is MiniAppCard);
+                        if (card == null) return false;
+                        if (card is ArticleContainer) Call(card, "Article_MouseClick", card, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                        else Call(card, card is FileCard ? "this_Click" : "Img_Click", card, EventArgs.Empty);
+                        Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                        return true;
+                    }))
+                    {
+                        Call(editor, "Btn_SelectArticle_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Equal(picks[i][1], (string)Outbox("o_jobs23_media", i + 1).Last["MsgType"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void ChatPanel_SendsAVoiceFileThatShowsItsLength()
+        {
+            Conversation conversation = AcceptedConversation("o_jobs23_voice");
+            string mp3 = Path.Combine(Path.GetTempPath(), "jobs23-voice.mp3");
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ffmpeg", "-loglevel error -y -f lavfi -i sine=duration=1 \"" + mp3 + "\"") { UseShellExecute = false }).WaitForExit();
+            using (Form host = new Form())
+            {
+                ChatPanel panel = OpenChat(host, conversation);
+                MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                editor.AddVoiceToEditor(mp3);
+                Assert.Equal("1\"", Descendants(editor).OfType<DZLable>().Single(l => mp3.Equals(l.Tag)).Text);
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                Assert.Equal("voice", (string)Outbox("o_jobs23_voice", 1).Last["MsgType"]);
+            }
+        }
+
+        [Fact]
+        public void TemplateSelectView_OpensTheSavedTemplateInTemplateMessageEditForm()
+        {
+            using (TemplateSelectForm form = new TemplateSelectForm("wxapp1"))
+            {
+                form.Show();
+                TemplateMessageCard card = null;
+                for (int i = 0; i < 100 && card == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                    card = Descendants(form).OfType<TemplateMessageCard>().FirstOrDefault();
+                }
+                TemplateSelectView view = Field<TemplateSelectView>(form, "_selectView");
+                Call(view, "Card_Click", card, EventArgs.Empty);
+                // 编辑 shows the saved message's values; the one changed there is what the form hands back.
+                using (Answer<TemplateMessageEditForm>(edit =>
+                {
+                    Descendants(edit).OfType<TextBox>().Single(t => t.Text == "A1001").Text = "A2002";
+                    Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(view, "Btn_Edit_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("TM1", form.TemplateMsg.TemplateID);
+                Assert.Contains(form.TemplateMsg.Data, d => d.Value == "A2002");
             }
         }
 
@@ -358,6 +444,7 @@ namespace MineTec.Tests.Jobs.Replying
             {
                 ChatPanel panel = OpenChat(host, conversation);
                 MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
+                Assert.True(Field<Control>(editor, "Btn_Template").Visible);
                 // The composer's template button shows TemplateSelectForm modally: the test fills the account's template
                 // once its rows have loaded, and confirms.
                 using (Answer<TemplateSelectForm>(form =>
