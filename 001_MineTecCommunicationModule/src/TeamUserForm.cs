@@ -169,6 +169,7 @@ namespace MineTec.CommunicationModule
 				}
 			}
 			Fpan.Controls.Add(Btn_Add);
+			Fpan.MinimumSize = new Size(0, Fpan.GetPreferredSize(new Size(Fpan.MaximumSize.Width, 0)).Height);
 			userIDs = text;
 			foreach (Control control in Fpan.Controls)
 			{
@@ -213,6 +214,7 @@ namespace MineTec.CommunicationModule
 					addUserCard(userID);
 				}
 				Fpan.Controls.Add(Btn_Add);
+				Fpan.MinimumSize = new Size(0, Fpan.GetPreferredSize(new Size(Fpan.MaximumSize.Width, 0)).Height);
 				userIDs = userIDs + "," + userSelectForm.UserIDs;
 				userNames = string.Empty;
 				foreach (Control control in Fpan.Controls)

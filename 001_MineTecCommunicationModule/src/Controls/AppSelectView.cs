@@ -110,8 +110,8 @@ namespace MineTec.CommunicationModule.Controls {
             fpanel.WrapContents = true;
             fpanel.AutoScroll = false;
             fpanel.AutoSize = true;
-            // A fixed width with AutoSize lets the panel wrap cards into rows and grow only in
-            // height, up to the 10000 cap, inside the scroller.
+            // A fixed width with AutoSize lets the panel wrap cards into rows inside the scroller;
+            // Mono keeps the first row's height, so the wrapped height is set once the cards are in.
             fpanel.Width = this.dzScroller.Width;
             fpanel.MaximumSize = new Size(this.dzScroller.Width, 10000);
             this.dzScroller.Content = fpanel;
@@ -154,6 +154,7 @@ namespace MineTec.CommunicationModule.Controls {
                 appDic.Add(lb, appCardList);
             }
             Btn_ViewChange.Text = string.Format("查看已标注公众号({0})", SelectedAppCardList.Count.ToString());
+            fpanel.MinimumSize = new Size(0, fpanel.GetPreferredSize(new Size(fpanel.MaximumSize.Width, 0)).Height);
             fpanel.ResumeLayout();
         }
 

@@ -152,8 +152,8 @@ namespace MineTec.CommunicationModule.Controls
             fpanel.FlowDirection = FlowDirection.LeftToRight;
             fpanel.WrapContents = true;
             fpanel.AutoScroll = false;
-            // AutoSize combined with a maximum width equal to the scroller's width lets the panel
-            // grow only downward, wrapping tag cards into rows, up to 10000 pixels high.
+            // AutoSize combined with a maximum width equal to the scroller's width wraps tag cards
+            // into rows; Mono keeps the first row's height, so the wrapped height is set at the end.
             fpanel.AutoSize = true;
             fpanel.Width = dzScroller.Width;
 
@@ -253,6 +253,7 @@ namespace MineTec.CommunicationModule.Controls
             }
 
             Btn_ViewChange.Text = string.Format("查看已标注标签({0})", SelectedTagCardList.Count.ToString());
+            fpanel.MinimumSize = new Size(0, fpanel.GetPreferredSize(new Size(fpanel.MaximumSize.Width, 0)).Height);
 
             fpanel.ResumeLayout();
         }

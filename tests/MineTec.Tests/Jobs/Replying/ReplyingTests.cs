@@ -351,6 +351,39 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void TeamUserForm_AddsAFourthMemberAndShowsEveryMemberAndTheAddButtonWhole()
+        {
+            AcceptedConversation("o_jobsB_team4");
+            // agent1's team of three, as ChatPanel.teamwork posts it
+            WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientTeamUser", new Dictionary<string, string> { { "OpenID", "o_jobsB_team4" },
+                { "UserID", "U2" }, { "UserName", "客服一" }, { "TeamUserID", "U2,U1,U3" }, { "TeamUserName", "客服一,管理员,客服二" } }, "wxapp1");
+            using (TeamUserForm team = new TeamUserForm(new Conversation(Session("o_jobsB_team4"))))
+            {
+                team.Show();
+                using (Answer<UserSelectForm>(form =>
+                {
+                    Descendants(form).OfType<TransferCard>().Single(c => c.UserID == "U4").IsSelected = true;
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(team, "Btn_Add_Click", null, EventArgs.Empty);
+                }
+                Application.DoEvents();
+                Control[] shown = Descendants(team).Where(c => c is UserCard || c.Name == "Btn_Add").ToArray();
+                Assert.Equal(5, shown.Length);
+                // each lies whole inside every panel that holds it (the scroller's 279 px take the three rows)
+                foreach (Control c in shown)
+                {
+                    for (Control p = c.Parent; p != null; p = p.Parent)
+                    {
+                        Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle)), c.Name + " " + c.Bounds + " outside " + p.Name + " " + p.ClientRectangle);
+                    }
+                }
+            }
+        }
+
+        [Fact]
         public void TemplateSelectForm_FillsATemplateThatGoesToTheFollower()
         {
             Conversation conversation = AcceptedConversation("o_jobsB_template");
