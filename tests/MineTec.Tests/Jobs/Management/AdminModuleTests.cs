@@ -105,6 +105,11 @@ namespace MineTec.Tests.Jobs.Management
             CustomWeiXinMassMessageInFo sent = new MassMessageManager().GetWeiXinTasks(Field<CustomMassTaskInFo>(confirm, "_task").ID, DateTime.Now.Year).Single();
             int tagged = CompanyServer.Store.Followers.Count(f => f.AppID == "wxapp1" && f.Info.ClientTagID == "T1");
             Assert.Equal(new[] { tagged, tagged }, new[] { sent.FilterCount, sent.SentCount });
+            // the invited followers leave, so that their open sessions feed no later test
+            foreach (var f in CompanyServer.Store.Followers.Where(f => f.AppID == "wxapp1" && f.Info.ClientTagID == "T1").ToList())
+            {
+                MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=" + f.OpenID);
+            }
         }
 
         [Fact]
