@@ -835,6 +835,10 @@ namespace MineTec.CommunicationModule
                     {
                         isFirstLoaded = true;
                         Btn_Expand_Click(null, null);
+                        if (_foursdCard != null)
+                        {
+                            _clientInfoForm.Update(_foursdCard.Model.ID, _foursdCard.Model.AppID);
+                        }
                     }
                 });
             }, Pan_Clients, "   加载中，请稍候...");

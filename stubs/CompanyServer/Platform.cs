@@ -235,17 +235,57 @@ namespace CompanyServer
             };
         }
 
-        /// <summary>Followers matching a guest filter: account, tag ("All", "NoTag" or a CSV of tag IDs), owner ("All" or a CSV of user IDs), name/phone text.</summary>
+        /// <summary>Followers matching a guest filter (IsGuest), the latest speaker first.</summary>
         static List<Follower> Guests(GuestFileterParam p)
         {
+            return Store.Followers.Where(f => IsGuest(f, p)).OrderByDescending(f => f.Info.LastReceiveTime).ToList();
+        }
+
+        /// <summary>
+        /// Whether a follower's own record matches a guest filter: account, tag ("All", "NoTag" or a CSV of tag IDs), owner
+        /// ("All" or a CSV of user IDs), name/phone text, sex, age range, address, the time range on its field, visitor
+        /// type (GuestSubscribe), status (GuestStatus), source (GuestType, SourceType, QR code), contact kinds and minimum counts.
+        /// </summary>
+        public static bool IsGuest(Follower f, GuestFileterParam p)
+        {
+            var i = f.Info;
             var users = string.IsNullOrEmpty(p.UserID) || p.UserID.Equals("All", StringComparison.OrdinalIgnoreCase) ? null : p.UserID.Split(',').ToList();
             string text = !string.IsNullOrEmpty(p.GuestName) ? p.GuestName : p.SelectValue;
-            return Store.Followers.Where(f => string.IsNullOrEmpty(p.AppID) || p.AppID.Split(',').Contains(f.AppID))
-                .Where(f => string.IsNullOrEmpty(p.TagID) || p.TagID.Equals("All", StringComparison.OrdinalIgnoreCase)
-                    || p.TagID.Split(',').Any(t => t == "NoTag" ? string.IsNullOrEmpty(f.Info.ClientTagID) : (f.Info.ClientTagID ?? "").Split(',').Contains(t)))
-                .Where(f => users == null || users.Contains(f.Info.LastUserID) || (p.ShareGuest && string.IsNullOrEmpty(f.Info.LastUserID)))
-                .Where(f => string.IsNullOrEmpty(text) || (f.Info.NickName + "|" + f.Info.Remark + "|" + f.Info.Phone).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
-                .OrderByDescending(f => f.Info.LastReceiveTime).ToList();
+            DateTime time = p.TimeField == FilterTimeFieldOption.FirstTime ? i.SubscribeTime : p.TimeField == FilterTimeFieldOption.LastReceiveTime ? i.LastReceiveTime : i.LastCallTime;
+            DateTime end = p.FilterTime == FilterTimeOption.Custom && p.EndTime == p.EndTime.Date ? p.EndTime.AddDays(1) : p.EndTime;
+            double hours = (DateTime.Now - i.LastReceiveTime).TotalHours;
+            string qr = p.QrcodeID ?? "", source = p.SourceType.ToString(), contacts = p.GuestContact ?? "";
+            bool phone = !string.IsNullOrEmpty(i.Phone), weiXin = !string.IsNullOrEmpty(i.WeiXinCode);
+            return (string.IsNullOrEmpty(p.AppID) || p.AppID.Split(',').Contains(f.AppID))
+                && (string.IsNullOrEmpty(p.TagID) || p.TagID.Equals("All", StringComparison.OrdinalIgnoreCase)
+                    || p.TagID.Split(',').Any(t => t == "NoTag" ? string.IsNullOrEmpty(i.ClientTagID) : (i.ClientTagID ?? "").Split(',').Contains(t)))
+                && (users == null || users.Contains(i.LastUserID) || (p.ShareGuest && string.IsNullOrEmpty(i.LastUserID)))
+                && (string.IsNullOrEmpty(text) || (i.NickName + "|" + i.Remark + "|" + i.Phone).IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                && (string.IsNullOrEmpty(p.Sex) || (p.Sex == "未知" ? i.Sex != "男" && i.Sex != "女" : i.Sex == p.Sex))
+                && (p.MaxAge == 0 || (i.Age > 0 && i.Age >= p.MinAge && i.Age < p.MaxAge))
+                && (string.IsNullOrEmpty(p.Address) || (i.Address ?? "").Contains(p.Address))
+                && (p.FilterTime == FilterTimeOption.All || (time >= p.StartTime && time < end))
+                && (p.GuestSubscribe == (int)GuestSubscribeTypeOption.NoSubscribe ? i.SessionTotal == 0
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.UserSubscribe ? i.ReceiveMessageTotal > 0 && i.SendMessageTotal == 0
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.GuestSubscribe ? i.ComeTotal > 0 && i.SuccessReceptionTotal == 0
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.GuestCall ? i.CallTotal > 0
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.GuestMessage ? Store.Sessions.Any(s => s.AppID == f.AppID && s.ClientID == i.OpenID && s.SessionStatus == Store.LeftMessage)
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.MissGuest ? i.MissTotal > 0
+                    : p.GuestSubscribe == (int)GuestSubscribeTypeOption.InviteGuest ? i.InviteTotal > 0
+                    : p.GuestSubscribe != (int)GuestSubscribeTypeOption.NotSubscribe || !i.SubscribeStatus)
+                // 关注中, 取消关注, 可直接邀请 (spoke within 48 hours), 需强制邀请, 需现在邀请 (the 48 hours end within a day), 新分配访客
+                && (p.GuestStatus == 1 ? i.SubscribeStatus : p.GuestStatus == 2 ? !i.SubscribeStatus : p.GuestStatus == 3 ? hours < 48
+                    : p.GuestStatus == 4 ? hours >= 48 : p.GuestStatus == 5 ? hours >= 24 && hours < 48 : p.GuestStatus != 6 || i.GuestStatus != 0)
+                && (p.GuestType == 0 || p.GuestType == (int)SessionTypeOption.WeiXin)
+                && (p.Contact == 0 ? true : p.Contact == 1 ? phone : p.Contact == 2 && weiXin)
+                && (contacts == "" || (contacts.Contains("phone") && phone) || (contacts.Contains("WeiXin") && weiXin) || (contacts.Contains("Not") && !phone && !weiXin))
+                && (qr == "" || qr.Equals("All", StringComparison.OrdinalIgnoreCase) ? true : qr == "scansubscribe" ? i.SubscribeSourceType == WeiXinSubscribeSourceOption.DefaultQrcode
+                    : qr == "subscribe" ? i.SubscribeSourceType == WeiXinSubscribeSourceOption.Default : i.SubscribeKey == qr)
+                && (string.IsNullOrEmpty(p.QrcodeTitle) || (qr != "" && p.SourceType != GuestSourceTypeOption.SoruceName) || (i.SubscribeKeyRemark ?? "").Contains(p.QrcodeTitle))
+                && (p.SourceType == GuestSourceTypeOption.All || p.SourceType == GuestSourceTypeOption.SoruceName || p.SourceType == GuestSourceTypeOption.GuestQrcode
+                    || (p.SourceType == GuestSourceTypeOption.DefaultSubscribe ? i.SubscribeSourceType == WeiXinSubscribeSourceOption.Default : i.SubscribeSourceType.ToString() == source))
+                && (p.MinSessionTotal <= 0 || i.SessionTotal >= p.MinSessionTotal) && i.SendMessageTotal >= p.MinSendMessageCount && i.ReceiveMessageTotal >= p.MinReceiveMessageCount
+                && i.ComeTotal >= p.MinComeCount && i.SuccessReceptionTotal >= p.MinSuccessReceptionCount && i.InviteTotal >= p.MinInviteCount && i.SuccessInviteTotal >= p.MinSuccessInviteCount;
         }
 
         static DataTable ToTable<T>(IEnumerable<T> rows)

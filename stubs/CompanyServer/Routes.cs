@@ -263,7 +263,6 @@ namespace CompanyServer
             foreach (var s in Store.Sessions.Where(s => s.AppID == f.AppID && s.ClientID == f.OpenID && Store.IsOpen(s)))
             {
                 s.ClientName = string.IsNullOrEmpty(f.Info.Remark) ? f.Info.NickName : f.Info.Remark;
-                s.SessionTagID = f.Info.ClientTagID ?? "";
                 s.TeamUserIDList = f.Info.TeamUserIDList ?? "";
                 s.TickTime = Store.NextTick();
             }

@@ -280,6 +280,7 @@ namespace CompanyServer
                     };
                     f.Info.SessionTotal++;
                     f.Info.ComeTotal++;
+                    f.Info.LastCallTime = s.StartTime;
                     s.SessionTotal = f.Info.SessionTotal;
                     f.Info.LastSessionID = s.ID;
                     Sessions.Add(s);
@@ -400,7 +401,7 @@ namespace CompanyServer
                     s.NotResponseTime = DateTime.MinValue;
                     s.LastSendTime = DateTime.Now;
                     var f = FindFollower(appId, p.OpenID);
-                    if (f != null) { f.Info.SendMessageTotal++; f.Info.LastCallTime = DateTime.Now; }
+                    if (f != null) f.Info.SendMessageTotal++;
                 }
                 return null;
             }

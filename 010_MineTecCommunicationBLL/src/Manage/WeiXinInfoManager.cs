@@ -446,6 +446,12 @@ namespace MineTec.CommunicationBLL.Manage
                 param2.Add("TagID", tagID);
                 param2.Add("AppID", appid);
                 ReportServiceProxy.Instance.Post("API/GuestDataAPI/SetGuestTag", param2);
+                WeiXinClientInFo cached = CacheContainerManage.GetCache<WeiXinClientInFo>("CacheWeiXinClientInFo" + openid);
+                if (cached != null)
+                {
+                    cached.ClientTagID = tagID;
+                    cached.TagQuotientTotal = tagQuotient;
+                }
 
                 if (ClientTagChangedEvent != null)
                 {
@@ -831,7 +837,7 @@ namespace MineTec.CommunicationBLL.Manage
                 CompanyID = ShellBllGlobal.CompanyInfo.ID,
                 ID = Guid.NewGuid().ToString(),
                 InviteContent = string.Empty,
-                InviteType = SessionSourceOption.ClientOpenSession,
+                InviteType = SessionSourceOption.UserOpenSession,
                 InviteUserID = ShellBllGlobal.User.UserID,
                 InviteUserName = ShellBllGlobal.User.UserName,
                 CoerceInvite = isforce,

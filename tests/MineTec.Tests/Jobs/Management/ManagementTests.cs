@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -14,6 +15,7 @@ using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.MultiInvent;
+using MineTec.CompanyModel.SessionModel;
 using MineTec.Tests.Communication;
 using MineTec.WeiXinModel.ClientModel;
 using MineTec.WeiXinModel.MessageModel;
@@ -179,6 +181,75 @@ namespace MineTec.Tests.Jobs.Management
                 Call(form, "Btn_ClientName_Click", null, EventArgs.Empty);
                 Assert.True(composer.HasContent);
                 Assert.Contains("[访客名称]", composer.Text);
+            }
+        }
+
+        [Fact]
+        public void CrmBatchInviteOpensTheSessionAsTheAgentsInvitation()
+        {
+            VisitorSays("o_inv27", "邀请访客", "你好");
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_inv27");
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_inv27", "wxapp1", ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName);
+            // The CRM's 邀请 shows the form modally; its OK shows the sending form the same way.
+            var sent = Jobs.Visitors.VisitorJobs.Answer<MultiInventSendForm>(send => Jobs.Visitors.VisitorJobs.Pump(() => CompanyServer.Store.OpenSession("wxapp1", "o_inv27") != null));
+            var invite = Jobs.Visitors.VisitorJobs.Answer<MultiInventForm>(form =>
+            {
+                Jobs.Visitors.VisitorJobs.Pump(() => Field<FlowLayoutPanel>(form, "fpan").Controls.Count == 1);
+                Call(form, "Btn_ClientName_Click", null, EventArgs.Empty);
+                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+            });
+            using (MultiInventForm form = new MultiInventForm(new Dictionary<string, string> { { "o_inv27", "wxapp1" } }))
+            {
+                form.ShowDialog();
+            }
+            invite.Stop();
+            sent.Stop();
+            Assert.Equal(SessionSourceOption.UserOpenSession, CompanyServer.Store.OpenSession("wxapp1", "o_inv27").SessionSource);
+        }
+
+        [Fact]
+        public void CrmSecondBatchTagSetKeepsTheFirstsTag()
+        {
+            VisitorSays("o_tag27", "双标签访客", "你好");
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                Pump(() => Field<bool>(form, "isFirstLoaded"));
+                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Searcher").Keyword = "双标签访客";
+                Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                Control.ControlCollection cards = Field<FlowLayoutPanel>(form, "Pan_Content").Controls;
+                ClientCard card = (ClientCard)cards[0];
+                Pump(() => card.Model != null && card.Model.ID == "o_tag27" && !cards[1].Visible); // the search's one card, not the first load's
+                card.IsSelected = true;
+                WeiXinClientInFo follower = CompanyServer.Store.FindFollower("wxapp1", "o_tag27").Info;
+                foreach (string[] tag in new[] { new[] { "老客户", "T3" }, new[] { "高意向", "T1" } })
+                {
+                    var answer = Jobs.Visitors.VisitorJobs.Answer<SetSessionTagForm>(tags =>
+                    {
+                        Jobs.Visitors.VisitorJobs.Press(Field<FlowLayoutPanel>(tags, "fpanel").Controls.OfType<DZSuperLable>().Single(n => n.Text == tag[0]));
+                        Call(tags, "Btn_OK_Click", null, EventArgs.Empty);
+                    });
+                    Call(form, "Btn_SetTag_Click", null, EventArgs.Empty);
+                    answer.Stop();
+                    Pump(() => follower.ClientTagID.Split(',').Contains(tag[1]));
+                }
+                Assert.Contains("T3", follower.ClientTagID.Split(','));
+            }
+        }
+
+        [Fact]
+        public void CrmShowsTheFirstClientsOwnDetailsOnFirstLoad()
+        {
+            VisitorSays("o_first27", "首位客户", "你好");
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_first27", "wxapp1", ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName);
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                Pump(() => Field<bool>(form, "isFirstLoaded"));
+                ClientCard first = (ClientCard)Field<FlowLayoutPanel>(form, "Pan_Content").Controls[0];
+                ClientViewBig view = Field<ClientViewBig>(Field<ClientInfoForm>(form, "_clientInfoForm"), "_clientInfoView");
+                Pump(() => Field<WeiXinClientInFo>(view, "_clientInfo") != null);
+                Assert.Equal(first.Model.ID, Field<WeiXinClientInFo>(view, "_clientInfo").OpenID);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
@@ -33,6 +34,25 @@ namespace MineTec.Tests.Jobs.Visitors
             Pump(() => session.SessionTagID == "T3" && WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_rt11", "wxapp1", true).ClientTagID == "T3");
             Assert.Equal("T3", session.SessionTagID);
             Assert.Equal("T3", WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_rt11", "wxapp1", true).ClientTagID);
+        }
+
+        [Fact]
+        public void SessionTagsStayAsSetWhenTheVisitorsPhoneIsEdited()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_rt27", "改电话访客");
+            WeiXinInfoManager.CreateInstance().SetWeixinTagID("o_rt27", "wxapp1", new List<GuestTagInFo> { new GuestTagInFo { ID = "T3", Title = "老客户", GroupID = "G2" } });
+            using (RemarkAndTag form = new RemarkAndTag(conversation))
+            {
+                form.Show();
+                Press(Field<FlowLayoutPanel>(Field<TagSelectView>(form, "_tagView"), "fpanel").Controls.OfType<DZSuperLable>().Single(n => n.Text == "高意向"));
+                Click(form, "Btn_OK_Click");
+            }
+            CompanySessionParam session = CompanyServer.Store.Sessions.Single(s => s.ID == conversation.ConversationID);
+            Pump(() => CompanyServer.Store.FindFollower("wxapp1", "o_rt27").Info.ClientTagID.Contains("T1"));
+            Assert.Equal("T1", session.SessionTagID);
+            Assert.Equal("", WeiXinInfoManager.CreateInstance().SetPhone("o_rt27", "13900000027", "wxapp1"));
+            Assert.Equal("T1", session.SessionTagID);
         }
     }
 }

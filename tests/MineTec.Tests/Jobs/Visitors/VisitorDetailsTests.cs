@@ -22,6 +22,22 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void ClientViewBigShowsTheTimeOfTheLastVisit()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_visit27", "来访访客");
+            string visit = CompanyServer.Store.OpenSession("wxapp1", "o_visit27").StartTime.ToString("yyyy/MM/dd HH:mm:ss");
+            using (Form host = new Form())
+            {
+                ClientViewBig view = new ClientViewBig();
+                host.Controls.Add(view);
+                host.Show();
+                view.Update(WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_visit27", "wxapp1", true), "wxapp1");
+                Assert.Equal(visit, Field<Control>(view, "Lab_LastTime").Text);
+            }
+        }
+
+        [Fact]
         public void ClientViewBigSavesNamePhoneRemarkAgeWeChatIdGroupAndOwner()
         {
             Assert.Equal("1", StandIn.SignIn());

@@ -17,6 +17,30 @@ namespace MineTec.Tests.Jobs.Visitors
     public class VisitorSearchTests
     {
         [Fact]
+        public void HisContactFilterFormsSexFilterFindsOnlyWomen()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            foreach (string[] visitor in new[] { new[] { "o_she27", "女" }, new[] { "o_he27", "男" } })
+            {
+                Follower(visitor[0], visitor[0]);
+                CompanyServer.Store.FindFollower("wxapp1", visitor[0]).Info.Sex = visitor[1]; // the platform's profile; a played follower has none
+                WeiXinInfoManager.CreateInstance().SetWeixinLastUser(visitor[0], "wxapp1", "U2", "agent1");
+            }
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()))
+            {
+                form.Show();
+                Pump(() => Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_Favorite").DataSource != null); // then the form shows its filter
+                Field<Control>(form, "Cmb_Gender").Text = "女";
+                Click(form, "Btn_Search_Click");
+                Assert.Equal("女", form.Filter.Sex);
+                int total;
+                List<string> found = ConversationCenter.Instance.GetHistoryContact(form.Filter, 1, out total).Select(c => c.ClientID).ToList();
+                Assert.Contains("o_she27", found);
+                Assert.DoesNotContain("o_he27", found);
+            }
+        }
+
+        [Fact]
         public void HisContactFilterFormSavesATagFilterAndItsSearchFindsTheTaggedVisitor()
         {
             Assert.Equal("1", StandIn.SignIn());
