@@ -252,7 +252,12 @@ namespace CompanyServer
             var users = string.IsNullOrEmpty(p.UserID) || p.UserID.Equals("All", StringComparison.OrdinalIgnoreCase) ? null : p.UserID.Split(',').ToList();
             string text = !string.IsNullOrEmpty(p.GuestName) ? p.GuestName : p.SelectValue;
             DateTime time = p.TimeField == FilterTimeFieldOption.FirstTime ? i.SubscribeTime : p.TimeField == FilterTimeFieldOption.LastReceiveTime ? i.LastReceiveTime : i.LastCallTime;
-            DateTime end = p.FilterTime == FilterTimeOption.Custom && p.EndTime == p.EndTime.Date ? p.EndTime.AddDays(1) : p.EndTime;
+            // the named ranges as the filter forms show them (a preset filter sends the name alone); a custom end date counts whole
+            DateTime d = DateTime.Today, week = d.AddDays(-(((int)d.DayOfWeek + 6) % 7)), month = d.AddDays(1 - d.Day), start = p.FilterTime == FilterTimeOption.Yesterday ? d.AddDays(-1)
+                : p.FilterTime == FilterTimeOption.Week ? week : p.FilterTime == FilterTimeOption.LastWeek ? week.AddDays(-7) : p.FilterTime == FilterTimeOption.Month ? month
+                : p.FilterTime == FilterTimeOption.LastMonth ? month.AddMonths(-1) : p.FilterTime == FilterTimeOption.Year ? new DateTime(d.Year, 1, 1) : p.FilterTime == FilterTimeOption.Today ? d : p.StartTime;
+            DateTime end = p.FilterTime == FilterTimeOption.Yesterday ? d : p.FilterTime == FilterTimeOption.LastWeek ? week : p.FilterTime == FilterTimeOption.LastMonth ? month
+                : p.FilterTime != FilterTimeOption.Custom ? d.AddDays(1) : p.EndTime == p.EndTime.Date ? p.EndTime.AddDays(1) : p.EndTime;
             double hours = (DateTime.Now - i.LastReceiveTime).TotalHours;
             string qr = p.QrcodeID ?? "", source = p.SourceType.ToString(), contacts = p.GuestContact ?? "";
             bool phone = !string.IsNullOrEmpty(i.Phone), weiXin = !string.IsNullOrEmpty(i.WeiXinCode);
@@ -264,7 +269,7 @@ namespace CompanyServer
                 && (string.IsNullOrEmpty(p.Sex) || (p.Sex == "未知" ? i.Sex != "男" && i.Sex != "女" : i.Sex == p.Sex))
                 && (p.MaxAge == 0 || (i.Age > 0 && i.Age >= p.MinAge && i.Age < p.MaxAge))
                 && (string.IsNullOrEmpty(p.Address) || (i.Address ?? "").Contains(p.Address))
-                && (p.FilterTime == FilterTimeOption.All || (time >= p.StartTime && time < end))
+                && (p.FilterTime == FilterTimeOption.All || (time >= start && time < end))
                 && (p.GuestSubscribe == (int)GuestSubscribeTypeOption.NoSubscribe ? i.SessionTotal == 0
                     : p.GuestSubscribe == (int)GuestSubscribeTypeOption.UserSubscribe ? i.ReceiveMessageTotal > 0 && i.SendMessageTotal == 0
                     : p.GuestSubscribe == (int)GuestSubscribeTypeOption.GuestSubscribe ? i.ComeTotal > 0 && i.SuccessReceptionTotal == 0
