@@ -103,10 +103,10 @@ namespace MineTec.Tests.Jobs.Management
             Assert.Contains(text, MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("GET", "outbox?appId=wxapp1&openId=o_zhang"));
             Assert.DoesNotContain(text, MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("GET", "outbox?appId=wxapp1&openId=o_li"));
             CustomWeiXinMassMessageInFo sent = new MassMessageManager().GetWeiXinTasks(Field<CustomMassTaskInFo>(confirm, "_task").ID, DateTime.Now.Year).Single();
-            int tagged = CompanyServer.Store.Followers.Count(f => f.AppID == "wxapp1" && f.Info.ClientTagID == "T1");
-            Assert.Equal(new[] { tagged, tagged }, new[] { sent.FilterCount, sent.SentCount });
+            var tagged = CompanyServer.Store.Followers.Where(f => f.AppID == "wxapp1" && (f.Info.ClientTagID ?? "").Split(',').Contains("T1")).ToList();
+            Assert.Equal(new[] { tagged.Count, tagged.Count }, new[] { sent.FilterCount, sent.SentCount });
             // the invited followers leave, so that their open sessions feed no later test
-            foreach (var f in CompanyServer.Store.Followers.Where(f => f.AppID == "wxapp1" && f.Info.ClientTagID == "T1").ToList())
+            foreach (var f in tagged)
             {
                 MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=" + f.OpenID);
             }
