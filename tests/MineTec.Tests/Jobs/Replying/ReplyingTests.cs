@@ -590,9 +590,11 @@ namespace MineTec.Tests.Jobs.Replying
         /// <summary>Answers Mono's open-file dialog (a form of its own) as a user does: the path typed as file name, then Open.</summary>
         internal static IDisposable ChooseFile(string path)
         {
-            return Answer<Form>(form =>
+            // the dialog is looked for among all open forms: one that opens after it (a notice) comes last
+            return Answer<Form>(_ =>
             {
-                if (form.GetType().Name != "DialogForm") return false;
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm");
+                if (form == null) return false;
                 Descendants(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Descendants(form).OfType<Button>().First(b => b.Text == "Open").PerformClick();
                 return true;
