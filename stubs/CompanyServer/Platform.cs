@@ -249,7 +249,7 @@ namespace CompanyServer
         /// ("All" or a CSV of user IDs), name/phone text, sex, age range, address, the time range on its field, visitor
         /// type (GuestSubscribe), status (GuestStatus), source (GuestType, SourceType, QR code), contact kinds and minimum counts.
         /// </summary>
-        public static bool IsGuest(Follower f, GuestFileterParam p)
+        static bool IsGuest(Follower f, GuestFileterParam p)
         {
             var i = f.Info;
             var users = string.IsNullOrEmpty(p.UserID) || p.UserID.Equals("All", StringComparison.OrdinalIgnoreCase) ? null : p.UserID.Split(',').ToList();

@@ -280,9 +280,9 @@ namespace MineTec.Tests.Jobs.Management
                             shown.Add(Field<Control>(open, "Lab_Content").Text);
                             Call(open, "Btn_OK_Click", null, EventArgs.Empty);
                         }
-                        else if (Descendants(open).OfType<ComboBox>().Any(c => c.Text == "公众号数据统计"))
+                        else if (MineTec.Tests.Jobs.Replying.ReplyingTests.Descendants(open).OfType<ComboBox>().Any(c => c.Text == "公众号数据统计"))
                         {
-                            Descendants(open).OfType<ComboBox>().First(c => c.Text == "公众号数据统计").Text = path;
+                            MineTec.Tests.Jobs.Replying.ReplyingTests.Descendants(open).OfType<ComboBox>().First(c => c.Text == "公众号数据统计").Text = path;
                             ((Button)open.AcceptButton).PerformClick();
                         }
                     }
@@ -305,11 +305,6 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
-        static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
         [Fact]
         public void MonitorFilterCaptionDescribesTheAccountTickedAfterClearing()
         {
@@ -322,7 +317,7 @@ namespace MineTec.Tests.Jobs.Management
 
                 Call(filter, "Btn_Clear_Click", null, EventArgs.Empty);
                 ComboBoxOverlay overlay = Field<ComboBoxOverlay>(apps, "_overlay");
-                ComboBoxItemContainer first = Descendants(overlay).OfType<ComboBoxItemContainer>().First();
+                ComboBoxItemContainer first = MineTec.Tests.Jobs.Replying.ReplyingTests.Descendants(overlay).OfType<ComboBoxItemContainer>().First();
                 first.IsChecked = true; // as a click on its box
                 Assert.Equal("搜索: 公众号: " + apps.Text, caption.Text);
             }

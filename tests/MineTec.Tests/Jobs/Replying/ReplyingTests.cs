@@ -601,7 +601,7 @@ namespace MineTec.Tests.Jobs.Replying
             });
         }
 
-        static IEnumerable<Control> Descendants(Control parent)
+        internal static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
