@@ -263,9 +263,13 @@ namespace MineTec.Tests.Jobs.Management
             {
                 RealTimeDataView view = Field<RealTimeDataView>(form, "RTDV");
                 Sim("message", "wxapp1", "o_export");
-                ModulesTests.PollOnce();
-                Call(view, "Btn_Auto1_Click", Field<Control>(view, "Btn_Manual"), EventArgs.Empty);
-                Pump(() => Field<DataGridView>(view, "DGV_Data").Rows.Count > 0);
+                // the view merges a pack when it arrives: the manual refresh is pressed again until the rows are in
+                Pump(() =>
+                {
+                    ModulesTests.PollOnce();
+                    Call(view, "Btn_Auto1_Click", Field<Control>(view, "Btn_Manual"), EventArgs.Empty);
+                    return Field<DataGridView>(view, "DGV_Data").Rows.Count > 0;
+                });
 
                 // The user saves under a path of the test's and answers 确定 to every box (the open prompt, then the error).
                 string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
