@@ -62,6 +62,8 @@ namespace CompanyServer
                 m.ErrorCount = to.Count - m.SentCount; m.EndTime = DateTime.Now;
                 Store.WeiXinMass.RemoveAll(x => x.MassID == m.MassID && x.AppID == m.AppID);
                 Store.WeiXinMass.Add(m);
+                var task = Store.MassTasks.Find(t => t.ID == m.MassID);
+                if (task != null && Store.WeiXinMass.Where(x => x.MassID == m.MassID).All(x => x.EndTime != DateTime.MinValue)) { task.Status = true; task.EndTime = m.EndTime; }
                 return Reply.Ok();
             });
 

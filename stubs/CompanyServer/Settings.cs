@@ -216,6 +216,7 @@ namespace CompanyServer
             foreach (var g in groups)
             {
                 var old = Store.Data.ReplyGroups.Find(x => x.ID == g.ID);
+                if (g.TickTime == -1) { Store.Data.ReplyGroups.Remove(old); continue; }
                 if (old == null)
                 {
                     // SetGroup also carries the groups that ReplyEditForm made (new or imported from CSV, with their replies).
@@ -235,7 +236,7 @@ namespace CompanyServer
             {
                 foreach (var g in Store.Data.ReplyGroups) g.ShortcutReplyList.RemoveAll(y => y.ID == x.ID);
                 var group = Store.Data.ReplyGroups.Find(g => g.ID == x.GroupID);
-                if (group != null) group.ShortcutReplyList.Add(x);
+                if (group != null && x.TickTime != -1) group.ShortcutReplyList.Add(x);
             }
             foreach (var g in Store.Data.ReplyGroups) g.ShortcutReplyList = g.ShortcutReplyList.OrderBy(y => y.ShowIndex).ToList();
             Store.Touch("ShortcutReplyInFo");

@@ -1050,6 +1050,10 @@ namespace MineTec.CommunicationModule.MassInvent
                     userList.Add(user);
                 }
             }
+            if (param.ShareGuest)
+            {
+                userList.Add(new UserInFo { UserName = "未指定客服" });
+            }
             MPG_User.AddItems(userList);
             // Checks the same tag keys GetValueFromUI writes: "NoTag", "All", empty, or an ID list
             // whose TagSelectType chooses the mode.

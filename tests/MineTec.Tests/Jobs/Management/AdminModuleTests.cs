@@ -59,7 +59,7 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
-        public void BatchInviteCreatesATaskThatTheTaskListShows()
+        public void BatchInviteCreatesATaskThatTheTaskListShowsAsDone()
         {
             Assert.True(AuthMange.CheckModuleAuth(typeof(MassSendingForm).FullName));
             MassSendingForm form;
@@ -81,6 +81,8 @@ namespace MineTec.Tests.Jobs.Management
                 Call(form, "Btn_Refresh_Click", null, EventArgs.Empty);
                 DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
                 Pump(() => tasks.DataSource is List<CustomMassTaskInFo> && ((List<CustomMassTaskInFo>)tasks.DataSource).Exists(t => t.Title == title));
+                // its one send has ended, so the list reads it as done
+                Assert.True(((List<CustomMassTaskInFo>)tasks.DataSource).Single(t => t.Title == title).Status);
             }
         }
 
@@ -179,6 +181,38 @@ namespace MineTec.Tests.Jobs.Management
                 Assert.Contains("标签", summary.Text);
                 favourites.SelectedIndex = 0;
                 Assert.Equal("发送给: ", summary.Text);
+            }
+        }
+
+        [Fact]
+        public void FavouriteSavedWithNoAgentPickedReachesWhomTheSameConditionsSetByHandReach()
+        {
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                MassInventPanel panel = Field<MassInventPanel>(form, "massInventPanel1");
+                Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(panel, "Cmb_Gender").Text = "男";
+                Field<MutiPickGroup>(panel, "MPG_App").AddItems(new List<object> { WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(a => a.AppID == "wxapp1") });
+                Func<int> reached = () =>
+                {
+                    using (MassInventConfirmForm confirm = new MassInventConfirmForm())
+                    {
+                        confirm.SetData("", new MessageEditResult { Type = MessageEditResultType.Text, Text = "hi" }, (GuestFileterParam)MineTec.Tests.Jobs.Visitors.VisitorJobs.Call(panel, "GetValueFromUI"));
+                        return Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls.OfType<MassInventAppItem>().Where(i => i.AppID == "wxapp1").Sum(i => i.Count);
+                    }
+                };
+                int byHand = reached();
+                using (MineTec.Tests.Jobs.Replying.ReplyingTests.Answer<FavoriteTitleForm>(title =>
+                {
+                    Field<Control>(title, "Txb_Title").Text = "男" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                    Call(title, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(panel, "Btn_AddFavorite_Click", null, EventArgs.Empty);
+                }
+                Assert.True(byHand > 0);
+                Assert.Equal(byHand, reached());
             }
         }
 

@@ -336,6 +336,30 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void ReplyEditForm_DeletedReplyAndGroupStayDeleted()
+        {
+            string kept = Guid.NewGuid().ToString("N"), gone = Guid.NewGuid().ToString("N");
+            Func<string, string, ShortcutReplyInFo> reply = (id, title) => new ShortcutReplyInFo { ID = id, GroupID = kept, Title = title, Content = title, ShowIndex = title == "留" ? 0 : 1 };
+            new ShortCutReplyManager().UpdateReplyGroup(new List<ShortcutReplyGroupInFo> {
+                new ShortcutReplyGroupInFo { ID = kept, Title = "删回复", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo> { reply("r" + kept, "留"), reply("x" + kept, "删") } },
+                new ShortcutReplyGroupInFo { ID = gone, Title = "删分组", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo>() } });
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                Call(edit, "Rgi_Click", Descendants(edit).Single(c => c.Tag is ShortcutReplyGroupInFo && ((ShortcutReplyGroupInFo)c.Tag).ID == kept), EventArgs.Empty);
+                Descendants(edit).OfType<ReplyEditItem>().Single(r => r.ReplyInfo.Title == "删").IsCheck = true;
+                Call(edit, "Btn_Del_Click", null, EventArgs.Empty);
+                Call(edit, "Rgi_Click", Descendants(edit).Single(c => c.Tag is ShortcutReplyGroupInFo && ((ShortcutReplyGroupInFo)c.Tag).ID == gone), EventArgs.Empty);
+                Call(edit, "Btn_DelGroup_Click", null, EventArgs.Empty);
+                Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
+            }
+
+            List<ShortcutReplyGroupInFo> groups = ShortCutReplyManager.GetReply();
+            Assert.DoesNotContain(groups, g => g.ID == gone);
+            Assert.Equal(new[] { "留" }, groups.Single(g => g.ID == kept).ShortcutReplyList.Select(r => r.Title));
+        }
+
+        [Fact]
         public void ReplyForm_BackFromASearchShowsTheGroupsAgain()
         {
             using (var form = new MineTec.CommunicationModule.ReplyForms.ReplyForm())
