@@ -115,6 +115,7 @@ namespace MineTec.CommunicationModule
 
             Lab_Count.Text = string.Format("已标注{0}个标签", TagList.Count.ToString());
             Lab_Q.Text = string.Format("权重({0})", CountQ());
+            this.fpanel.MinimumSize = new Size(0, fpanel.GetPreferredSize(new Size(fpanel.MaximumSize.Width, 0)).Height);
 
             fpanel.ResumeLayout();
         }

@@ -34,8 +34,8 @@ namespace CompanyServer
     {
         static void RegisterPlatform()
         {
-            On("W", "api/messageapi/sendmessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), false)));
-            On("W", "api/messageapi/sendusermessage", r => Done(Store.AgentMessage(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content), true)));
+            On("W", "api/messageapi/sendmessage", r => Done(Store.AgentMessage(r.AppID, Kept(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content)), false)));
+            On("W", "api/messageapi/sendusermessage", r => Done(Store.AgentMessage(r.AppID, Kept(r.AppID, Wire.Dec<WeiXinSendMessageParam>(r.Content)), true)));
             On("W", "api/messageapi/inviteguest", r => Reply.Ok(Wire.Dec<List<InviteGuestMessage>>(r.Content).Select(m =>
             {
                 var s = Store.Invite(r.AppID, m);
@@ -154,6 +154,41 @@ namespace CompanyServer
             var p = new GetMediaFileParam { MediaID = id, AppID = appId, MediaFormat = ext, MediaType = type, Year = DateTime.Now.Year, Month = DateTime.Now.Month };
             Store.MediaFiles[id] = new Media { Bytes = bytes ?? new byte[0], Name = fileName ?? id, Format = ext };
             return Wire.Escape(Wire.Enc(p));
+        }
+
+        /// <summary>
+        /// An agent's media kept as the client reads it back (as a follower's): an image as its media key in JSON, a voice as
+        /// its record, a video with its IDs as keys; an uploaded "#ActionMediaUrl#" key, a GetMediaFile link or a material's
+        /// ID each name that file.
+        /// </summary>
+        static WeiXinSendMessageParam Kept(string appId, WeiXinSendMessageParam p)
+        {
+            if (p.MsgType == MsgTypeOption.image) p.Content = Key(appId, p.Content);
+            if (p.MsgType == MsgTypeOption.voice)
+            {
+                var m = Store.Data.Materials.FirstOrDefault(x => x.MediaID == p.Content);
+                long length; long.TryParse(m == null ? "" : m.Content, out length);
+                p.Content = Wire.Enc(new VoiceMessageRecord { VoiceID = Key(appId, p.Content), VoiceDuration = length });
+            }
+            if (p.MsgType == MsgTypeOption.video)
+            {
+                var v = Wire.Dec<VideoMessageTemplateModel>(p.Content);
+                v.VideoID = "#ActionMediaUrl#" + Key(appId, v.VideoID);
+                v.ThumbID = Key(appId, v.ThumbID);
+                p.Content = Wire.Enc(v);
+            }
+            return p;
+        }
+
+        static string Key(string appId, string key)
+        {
+            key = Wire.Unwrap((key ?? "").Replace("#ActionMediaUrl#", ""));
+            if (key.Contains("?Key=")) key = Wire.Unwrap(key.Substring(key.IndexOf("?Key=") + 5));
+            if (key.StartsWith("{")) return key;
+            Media f;
+            Store.MediaFiles.TryGetValue(key, out f);
+            string ext = f == null ? "" : f.Format;
+            return Wire.Enc(new GetMediaFileParam { MediaID = key, AppID = appId, MediaFormat = ext, MediaType = TypeOf(ext), Year = DateTime.Now.Year, Month = DateTime.Now.Month });
         }
 
         static MaterialTypeOption TypeOf(string fileName)

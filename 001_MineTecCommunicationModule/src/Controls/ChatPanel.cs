@@ -1749,7 +1749,7 @@ namespace MineTec.CommunicationModule.Controls
                         // encoded again before it is sent.
                         VideoMessageTemplateModel model = new VideoMessageTemplateModel();
                         model.ToEntity(videoMediaInfo.Content);
-                        string result = _conversation.SendLinkVideo(model.ToEncode(), MsgEditer.isTeamworkMessage, MsgEditer.IsShowUserNameAndPhoto);
+                        string result = _conversation.SendLinkVideo(model.ToJson(), MsgEditer.isTeamworkMessage, MsgEditer.IsShowUserNameAndPhoto);
                         if (!string.IsNullOrEmpty(result) && !result.Contains("成功"))
                         {
                             DZMessageBox.Show("链接视频发送失败:" + result, "", MessageBoxButtons.OK, false);

@@ -25,6 +25,7 @@ namespace MineTec.CommunicationModule.Controls
             this.Fpan_Detail = new FlowLayoutPanel();
             this.Lab_Link = new Label();
             this.Txb_Link = new TextBox();
+            this.Size = new Size(480, 500);
 
             this.Lab_Title.Font = new Font("微软雅黑", 11F, FontStyle.Bold);
             this.Lab_Title.Location = new Point(20, 10);
@@ -53,7 +54,6 @@ namespace MineTec.CommunicationModule.Controls
             this.Controls.Add(this.Fpan_Detail);
             this.Controls.Add(this.Lab_Link);
             this.Controls.Add(this.Txb_Link);
-            this.Size = new Size(480, 500);
         }
 
         /// <summary>

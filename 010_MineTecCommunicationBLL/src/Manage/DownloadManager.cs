@@ -529,8 +529,8 @@ namespace MineTec.CommunicationBLL.Manage
                     }
                     else
                     {
-                        //创建一个下载中的标志
-                        File.WriteAllText(info.Path + ".downloading", " ");
+                        //创建一个下载中的标志（已有则是另一次下载刚刚开始，抛出后返回""）
+                        new FileStream(info.Path + ".downloading", FileMode.CreateNew).Dispose();
 
                         switch (info.DownloadType)
                         {

@@ -2387,11 +2387,11 @@ namespace MineTec.CommunicationBLL.Model
         {
             if (isNeedInvent() && !isTeamwork)
             {
-                return CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().SendTemplateMsg(model.ToEncode(), this.AppID, this.ClientID, false, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, showNameAndPhoto);
+                return CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().SendTemplateMsg(model.ToJson(), this.AppID, this.ClientID, false, ShellBllGlobal.User.UserID, ShellBllGlobal.User.UserName, showNameAndPhoto);
             }
             else
             {
-                return SendMsgToServer(model.ToEncode(), MsgTypeOption.TemplateMessage, isTeamwork, showNameAndPhoto);
+                return SendMsgToServer(model.ToJson(), MsgTypeOption.TemplateMessage, isTeamwork, showNameAndPhoto);
             }
 
         }

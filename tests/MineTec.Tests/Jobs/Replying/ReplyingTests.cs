@@ -196,7 +196,7 @@ namespace MineTec.Tests.Jobs.Replying
             {
                 ChatPanel panel = OpenChat(host, conversation);
                 MessageEditor editor = Field<MessageEditor>(panel, "MsgEditer");
-                string[][] picks = { new[] { "图文", "news" }, new[] { "文件", "file" }, new[] { "卡片", "miniprogrampage" } };
+                string[][] picks = { new[] { "图文", "news" }, new[] { "文件", "file" }, new[] { "卡片", "miniprogrampage" }, new[] { "视频", "video" } };
                 for (int i = 0; i < picks.Length; i++)
                 {
                     // The tab's card, once loaded, is picked and confirmed; the editor sends it at once.
@@ -205,10 +205,10 @@ namespace MineTec.Tests.Jobs.Replying
                         TabControl tabs = Field<TabControl>(form, "Tab_Main");
                         TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == picks[i][0]);
                         if (tabs.SelectedTab != page) { tabs.SelectedTab = page; return false; }
-                        Control card = Descendants(page).FirstOrDefault(c => c is ArticleContainer || c is FileCard || c is MiniAppCard);
+                        Control card = Descendants(page).FirstOrDefault(c => c is ArticleContainer || c is FileCard || c is MiniAppCard || c is VideoCard);
                         if (card == null) return false;
                         if (card is ArticleContainer) Call(card, "Article_MouseClick", card, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                        else Call(card, card is FileCard ? "this_Click" : "Img_Click", card, EventArgs.Empty);
+                        else Call(card, card is FileCard ? "this_Click" : card is VideoCard ? "Video_Click" : "Img_Click", card, EventArgs.Empty);
                         Call(form, "Btn_OK_Click", null, EventArgs.Empty);
                         return true;
                     }))
@@ -217,6 +217,8 @@ namespace MineTec.Tests.Jobs.Replying
                     }
                     Assert.Equal(picks[i][1], (string)Outbox("o_jobs23_media", i + 1).Last["MsgType"]);
                 }
+                // the video goes out as the JSON that the transcript reads
+                Assert.Equal("M5", (string)JObject.Parse((string)Outbox("o_jobs23_media", 4).Last["Content"])["MediaID"]);
             }
         }
 
@@ -238,6 +240,47 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void ChatPanel_FindsTheAgentsOwnImagesAgainWhenTheConversationOpensAgain()
+        {
+            Conversation conversation = AcceptedConversation("o_jobs34_own");
+            string mp4 = Path.Combine(Path.GetTempPath(), "jobs34-own.mp4");
+            File.WriteAllBytes(mp4, CompanyServer.Store.MediaFiles["M5"].Bytes);
+            // a video and a voice before the images: a content that the search for images cannot read ends it
+            Assert.Equal("", conversation.SendMedia(mp4, MsgTypeOption.video));
+            Assert.Equal("", conversation.SendLinkVoice("M6"));
+            Assert.Equal("", conversation.SendMedia(Png("jobs34-own.jpg"), MsgTypeOption.image));
+            Assert.Equal("", conversation.SendLinkImg("M2"));
+
+            Conversation again = new Conversation(Session("o_jobs34_own"));
+            using (Form host = new Form())
+            {
+                OpenChat(host, again);
+                string[] copies = { };
+                for (int i = 0; i < 100 && !(copies.Length == 2 && copies.All(c => c != "" && again.Content.Contains("src =\"" + c + "\""))); i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                    copies = again.MessageList.Where(m => m.MsgType == MsgTypeOption.image).Select(m => MediaMsgManager.GetLocalFile("wxapp1", "o_jobs34_own", m.Content)).ToArray();
+                }
+                Assert.Equal(2, copies.Length);
+                Assert.All(copies, c => Assert.Contains("src =\"" + c + "\"", again.Content));
+            }
+        }
+
+        [Fact]
+        public void DownloadManager_KeepsAFollowersImageThatSeveralOpeningsFetchAtOnce()
+        {
+            Conversation conversation = AcceptedConversation("o_jobs34_race");
+            MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("POST", "message?appId=wxapp1&openId=o_jobs34_race&msgType=image", File.ReadAllBytes(Png("jobs34-race.jpg")));
+            string key = new Conversation(Session("o_jobs34_race")).MessageList.Last(m => m.MsgType == MsgTypeOption.image).Content;
+            Barrier start = new Barrier(8);
+            Thread[] openings = Enumerable.Range(0, 8).Select(i => new Thread(() => { start.SignalAndWait(); DownloadManager.GetImgByKey("wxapp1", "o_jobs34_race", key); })).ToArray();
+            Array.ForEach(openings, t => t.Start());
+            Array.ForEach(openings, t => t.Join());
+            Assert.True(DownloadManager.checkImageValid(MediaMsgManager.GetLocalFile("wxapp1", "o_jobs34_race", key)));
+        }
+
+        [Fact]
         public void TemplateSelectView_OpensTheSavedTemplateInTemplateMessageEditForm()
         {
             using (TemplateSelectForm form = new TemplateSelectForm("wxapp1"))
@@ -256,6 +299,10 @@ namespace MineTec.Tests.Jobs.Replying
                 using (Answer<TemplateMessageEditForm>(edit =>
                 {
                     Descendants(edit).OfType<TextBox>().Single(t => t.Text == "A1001").Text = "A2002";
+                    // the link's box lies whole inside the form, below the template's rows
+                    TextBox link = Field<TextBox>(Field<TemplateEditView>(edit, "templateEditView1"), "Txb_Link");
+                    Assert.True(edit.RectangleToScreen(edit.ClientRectangle).Contains(link.RectangleToScreen(link.ClientRectangle)), link.Bounds + " outside the form");
+                    link.Text = "http://example.com/order";
                     Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
                     return true;
                 }))
@@ -265,6 +312,7 @@ namespace MineTec.Tests.Jobs.Replying
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.Equal("TM1", form.TemplateMsg.TemplateID);
                 Assert.Contains(form.TemplateMsg.Data, d => d.Value == "A2002");
+                Assert.Equal("http://example.com/order", form.TemplateMsg.Url);
             }
         }
 
@@ -557,8 +605,8 @@ namespace MineTec.Tests.Jobs.Replying
                 Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
                 JToken sent = Outbox("o_jobsB_template", 1).Last;
                 Assert.Equal("TemplateMessage", (string)sent["MsgType"]);
-                string content = Uri.UnescapeDataString((string)sent["Content"]);
-                Assert.Contains("\"TemplateID\":\"TM1\"", content);
+                string content = (string)sent["Content"];
+                Assert.Equal("TM1", (string)JObject.Parse(content)["TemplateID"]);
                 Assert.Contains("值1", content);
             }
         }

@@ -1,8 +1,14 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.Cmb;
 using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
 using MineTec.Tests.Shell;
 using MineTec.WeiXinModel.ClientModel;
@@ -69,6 +75,35 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.Equal("100", saved.GroupID);
                 Assert.Equal("U3", saved.LastUserID);
             }
+        }
+
+        [Fact]
+        public void ViewSessionTagFormShowsAVisitorsThreeTagsWhole()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_tags34", "标签访客");
+            WeiXinClientInFo client = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_tags34", "wxapp1", true);
+            client.ClientTagID = "T1,T2,T3";
+            using (Form host = new Form())
+            {
+                WeixinInfoPanel panel = new WeixinInfoPanel(WeiXinInfoManager.CreateInstance());
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Update(client, "wxapp1");
+                // 查看: each tag lies whole inside every panel that holds it
+                string[] shown = null;
+                using (Answer<ViewSessionTagForm>(form => shown = Replying.ReplyingTests.Descendants(form).Where(c => c.Tag is GuestTagInFo).Select(c => c.Text
+                    + (Ancestors(c).All(p => p.RectangleToScreen(p.ClientRectangle).Contains(c.RectangleToScreen(c.ClientRectangle))) ? "" : " cut at " + c.Bounds)).ToArray()))
+                {
+                    Call(panel, "Btn_ViewTag_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "高意向", "低意向", "老客户" }, shown);
+            }
+        }
+
+        static IEnumerable<Control> Ancestors(Control c)
+        {
+            for (Control p = c.Parent; p != null; p = p.Parent) yield return p;
         }
     }
 }
