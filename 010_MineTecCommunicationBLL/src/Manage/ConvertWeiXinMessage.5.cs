@@ -290,7 +290,7 @@ namespace MineTec.CommunicationBLL.Manage
                             //播放图片
                             var playerImg = AppDomain.CurrentDomain.BaseDirectory + "img\\videoplay.png";
 
-                            if (Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.MassMessage)
+                            if (Message.ActionType == ActionTypeOption.MassMessage || Message.ActionType == ActionTypeOption.CustomMassMessage || Message.ActionType == ActionTypeOption.SendMessage)
                             {
                                 if (Message.ResultCode == "BroadcastHost")
                                 {
