@@ -94,6 +94,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 {
                     try
                     {
+                        Bitmap headImg;
                         string path = DownloadManager.GetClientHeadShot(
                                        appid,
                                        clientInfo.OpenID,
@@ -102,14 +103,7 @@ namespace MineTec.CommunicationModule.ClientManage
                             && FileHelper.GetFileLength(path) > 0)
                         {
                             Image img = Image.FromFile(path);
-                            // The previous bitmap is disposed before it is replaced, so repeated
-                            // Updata calls that reach this path release earlier images.
-                            if (_headImg != null)
-                            {
-                                _headImg.Dispose();
-                            }
-                            _headImg = new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
-                            this.creatRoundImg();
+                            headImg = new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                             img.Dispose();
                         }
                         else
@@ -118,20 +112,16 @@ namespace MineTec.CommunicationModule.ClientManage
                             // from this client and app ID: WebApp and SmallApp get their own
                             // pictures, and every other type gets the general one.
                             Conversation cvs = new Conversation(clientInfo, appid);
-                            if (_headImg != null)
-                            {
-                                _headImg.Dispose();
-                            }
                             switch (cvs.SessionType)
                             {
                                 case SessionTypeOption.WeiXinWebApp:
-                                    _headImg = new Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    headImg = new Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 case SessionTypeOption.SmallApp:
-                                    _headImg = new Bitmap(Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    headImg = new Bitmap(Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
-                                    _headImg = new Bitmap(Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    headImg = new Bitmap(Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                             }
                         }
@@ -145,10 +135,16 @@ namespace MineTec.CommunicationModule.ClientManage
                         //通知界面刷新
                         if (this.IsHandleCreated)
                         {
-                            // Refresh is marshalled to the control's UI thread because this code
-                            // runs on a background task.
+                            // The bitmap is swapped in and the old one disposed on the control's UI
+                            // thread, which may be painting it, because this code runs on a background task.
                             Task.RunOnControlThread(this, () =>
                             {
+                                if (_headImg != null)
+                                {
+                                    _headImg.Dispose();
+                                }
+                                _headImg = headImg;
+                                this.creatRoundImg();
                                 this.Refresh();
                             });
                         }

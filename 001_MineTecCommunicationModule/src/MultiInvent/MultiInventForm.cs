@@ -11,6 +11,7 @@ using MineTec.WeiXinModel.ClientModel;
 using MineTec.ShellBLL;
 using MineTec.CompanyModel.ParamModel;
 using MineTec.CommunicationBLL.Model;
+using WeldeRio.Utility.ConvertEntity;
 
 namespace MineTec.CommunicationModule.MultiInvent
 {
@@ -115,7 +116,7 @@ namespace MineTec.CommunicationModule.MultiInvent
             {
                 foreach (var item in clientIDDic)
                 {
-                    WeiXinClientInFo weiXinClientInFo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(item.Key, item.Value);
+                    WeiXinClientInFo weiXinClientInFo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(item.Key, item.Value).MakeNewEntity();
                     if (weiXinClientInFo == null)
                         continue;                   
 

@@ -491,6 +491,13 @@ namespace MineTec.CommunicationBLL.Manage
 
             if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
             {
+                WeiXinClientInFo cached = CacheContainerManage.GetCache<WeiXinClientInFo>("CacheWeiXinClientInFo" + openid);
+                if (cached != null)
+                {
+                    cached.LastUserID = lastUserID;
+                    cached.LastUserName = lastUserName;
+                }
+
                 if (ClientUserChangedEvent != null)
                 {
                     ClientUserChangedEventArgs e = new ClientUserChangedEventArgs();

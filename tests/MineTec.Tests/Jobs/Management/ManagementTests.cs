@@ -281,5 +281,66 @@ namespace MineTec.Tests.Jobs.Management
                 Assert.Equal("访客乙", ((GuestFileterParam)sent.Parameter).SelectValue);
             }
         }
+
+        [Fact]
+        public void OpeningAnotherClientKeepsThePaintedPhotoWholeUntilTheSwap()
+        {
+            VisitorSays("o_photo35a", "头像甲", "你好");
+            VisitorSays("o_photo35b", "头像乙", "你好");
+            using (Form window = new Form())
+            {
+                ClientViewBig view = new ClientViewBig();
+                window.Controls.Add(view);
+                window.Show();
+                ClientHeader header = Field<ClientHeader>(view, "CH");
+                view.Update(WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_photo35a", "wxapp1"), "wxapp1");
+                Pump(() => Field<System.Drawing.Bitmap>(header, "_headImg") != null);
+                System.Drawing.Bitmap shown = Field<System.Drawing.Bitmap>(header, "_headImg");
+                view.Update(WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo("o_photo35b", "wxapp1"), "wxapp1");
+                // The next photo is built on a background task; the UI thread, which paints the shown one, swaps it in.
+                System.Threading.Thread.Sleep(1000);
+                Assert.Same(shown, Field<System.Drawing.Bitmap>(header, "_headImg"));
+                Pump(() => Field<System.Drawing.Bitmap>(header, "_headImg") != shown);
+            }
+        }
+
+        [Fact]
+        public void CrmBatchInviteLeavesTheVisitorsAddressAlone()
+        {
+            VisitorSays("o_addr35a", "地址甲", "你好");
+            VisitorSays("o_addr35b", "地址乙", "你好");
+            Dictionary<string, string> visitors = new Dictionary<string, string> { { "o_addr35a", "wxapp1" }, { "o_addr35b", "wxapp1" } };
+            using (MultiInventForm form = new MultiInventForm(visitors))
+            {
+                form.Show();
+                Pump(() => Field<List<WeiXinClientInFo>>(form, "_clientInfos").Count == 2);
+            }
+            foreach (string id in visitors.Keys)
+            {
+                WeiXinClientInFo held = CompanyServer.Store.FindFollower("wxapp1", id).Info;
+                WeiXinClientInFo shown = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(id, "wxapp1");
+                Assert.Equal(held.Province + held.City + held.UnionID, shown.Province + shown.City + shown.UnionID);
+            }
+        }
+
+        [Fact]
+        public void ANewOwnerShowsInTheDetailPaneAtOnceAndTheOldOneCanBeSetBack()
+        {
+            VisitorSays("o_owner35", "换主访客", "你好");
+            WeiXinInfoManager manager = WeiXinInfoManager.CreateInstance();
+            manager.SetWeixinLastUser("o_owner35", "wxapp1", "U2", "客服一");
+            manager.GetClientWeiXinInfo("o_owner35", "wxapp1", true);
+            manager.SetWeixinLastUser("o_owner35", "wxapp1", "U3", "客服二");
+            using (Form window = new Form())
+            {
+                ClientViewBig view = new ClientViewBig();
+                window.Controls.Add(view);
+                window.Show();
+                view.Update(manager.GetClientWeiXinInfo("o_owner35", "wxapp1"), "wxapp1");
+                Assert.Equal("客服二", Field<Control>(view, "Cmb_Users").Text);
+                Call(view, "Cmb_Users_SelectedItemChanged", null, new Minetec.BaseUI.BaseControl.Cmb.ComboBoxItemClickedEventArgs(ShellBllGlobal.AllUserList.Find(n => n.UserID == "U2")));
+                Pump(() => CompanyServer.Store.FindFollower("wxapp1", "o_owner35").Info.LastUserID == "U2");
+            }
+        }
     }
 }
