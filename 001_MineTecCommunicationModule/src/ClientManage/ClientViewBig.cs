@@ -346,6 +346,8 @@ namespace MineTec.CommunicationModule.ClientManage
 
             Cmb_Users.DisplayMember = "UserName";
 
+            // Update calls this for every client opened: the handler is subscribed once.
+            Cmb_Users.SelectedItemChanged -= Cmb_Users_SelectedItemChanged;
             Cmb_Users.SelectedItemChanged += new EventHandler<ComboBoxItemClickedEventArgs>(Cmb_Users_SelectedItemChanged);
         }
 

@@ -336,10 +336,18 @@ namespace MineTec.Tests.Jobs.Management
                 ClientViewBig view = new ClientViewBig();
                 window.Controls.Add(view);
                 window.Show();
+                // The client opened twice in the pane, then the old owner picked in its combo: one save.
+                view.Update(manager.GetClientWeiXinInfo("o_owner35", "wxapp1"), "wxapp1");
                 view.Update(manager.GetClientWeiXinInfo("o_owner35", "wxapp1"), "wxapp1");
                 Assert.Equal("客服二", Field<Control>(view, "Cmb_Users").Text);
-                Call(view, "Cmb_Users_SelectedItemChanged", null, new Minetec.BaseUI.BaseControl.Cmb.ComboBoxItemClickedEventArgs(ShellBllGlobal.AllUserList.Find(n => n.UserID == "U2")));
+                int saves = 0;
+                EventHandler<ClientUserChangedEventArgs> saved = (o, e) => saves += e.ClientID == "o_owner35" ? 1 : 0;
+                manager.ClientUserChangedEvent += saved;
+                Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(view, "Cmb_Users").SelectedItem = ShellBllGlobal.AllUserList.Find(n => n.UserID == "U2");
                 Pump(() => CompanyServer.Store.FindFollower("wxapp1", "o_owner35").Info.LastUserID == "U2");
+                System.Threading.Thread.Sleep(500);
+                manager.ClientUserChangedEvent -= saved;
+                Assert.Equal(1, saves);
             }
         }
     }
