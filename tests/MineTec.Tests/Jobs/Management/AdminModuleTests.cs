@@ -66,6 +66,7 @@ namespace MineTec.Tests.Jobs.Management
             using (Host(out form))
             {
                 string title = "邀请" + Guid.NewGuid().ToString("N").Substring(0, 6);
+                var before = CompanyServer.Store.Sessions.Select(s => s.ID).ToList();
                 MassInventConfirmForm confirm = new MassInventConfirmForm();
                 confirm.SetData("全部访客", new MessageEditResult { Type = MessageEditResultType.Text, Text = "回来看看吧" },
                     new GuestFileterParam { AppID = "wxapp1", GuestSubscribe = 5 });
@@ -83,6 +84,11 @@ namespace MineTec.Tests.Jobs.Management
                 Pump(() => tasks.DataSource is List<CustomMassTaskInFo> && ((List<CustomMassTaskInFo>)tasks.DataSource).Exists(t => t.Title == title));
                 // its one send has ended, so the list reads it as done
                 Assert.True(((List<CustomMassTaskInFo>)tasks.DataSource).Single(t => t.Title == title).Status);
+                // the invited followers leave, so that their open sessions feed no later test
+                foreach (var s in CompanyServer.Store.Sessions.Where(s => !before.Contains(s.ID) && CompanyServer.Store.IsOpen(s)).ToList())
+                {
+                    MineTec.Tests.Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=" + s.AppID + "&openId=" + s.ClientID);
+                }
             }
         }
 
