@@ -114,6 +114,11 @@ namespace MineTec.CommunicationModule
                 }
             }
 
+            // the shown page's form, by its full type name, is the view that a module's timed redraw asks for
+            EventHandler showPage = (s, e) => ShellBllGlobal.CurrentView = tabs.SelectedTab == null ? null : tabs.SelectedTab.Tag.GetType().FullName;
+            tabs.SelectedIndexChanged += showPage;
+            showPage(tabs, EventArgs.Empty);
+
             EventHandler<ShellBLL.EventArgs.ModuleCommandEventArgs> commandPending = (s, e) =>
             {
                 TabPage page;

@@ -280,7 +280,7 @@ namespace CompanyServer
                         CompanyID = Company.ID, ID = NewID("WXS"), AppID = appId, AppName = account.Name, DomainCode = account.DomainCode,
                         ClientID = openId, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, ClientAddress = f.Info.Province + f.Info.City, SessionStatus = Waiting,
                         StartTime = DateTime.Now, LastSessionID = f.Info.LastSessionID ?? "", IsFirst = string.IsNullOrEmpty(f.Info.LastSessionID),
-                        NewClient = f.Info.SessionTotal == 0, ClientNumber = f.Info.ComeTotal + 1, SessionSource = SessionSourceOption.ClientOpenSession, SendMsgState = true,
+                        NewClient = f.Info.SessionTotal == 0, ClientNumber = f.Info.SessionTotal + 1, SessionSource = SessionSourceOption.ClientOpenSession, SendMsgState = true,
                         SessionTagID = f.Info.ClientTagID ?? "", TeamUserIDList = f.Info.TeamUserIDList ?? ""
                     };
                     f.Info.SessionTotal++;
@@ -431,7 +431,7 @@ namespace CompanyServer
                         CompanyID = Company.ID, ID = NewID("WXS"), AppID = appId, AppName = account.Name, DomainCode = account.DomainCode,
                         ClientID = f.OpenID, ClientName = f.Info.NickName, ClientHeadImgUrl = f.Info.HeadImgUrl, ClientAddress = f.Info.Province + f.Info.City, SessionStatus = Accepted,
                         StartTime = DateTime.Now, LastSessionID = f.Info.LastSessionID ?? "", SessionSource = m.InviteType == SessionSourceOption.Unknown ? SessionSourceOption.UserOpenSession : m.InviteType,
-                        UserID = userId, UserName = Name(userId), SendMsgState = true, SessionTagID = f.Info.ClientTagID ?? ""
+                        UserID = userId, UserName = Name(userId), SendMsgState = true, SessionTagID = f.Info.ClientTagID ?? "", ClientNumber = f.Info.SessionTotal + 1
                     };
                     f.Info.SessionTotal++;
                     f.Info.LastSessionID = s.ID;

@@ -310,6 +310,66 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void RealTimeDataRedrawsOnItsTimerOnceTheMonitorPageIsShown()
+        {
+            // the main window as the program builds it from admin's modules (the home page and the monitor's)
+            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(admin.moduleList.FindAll(m => m.ModuleName == "HomeInfoModule" || m.ModuleName == "MonitorModule"));
+            window.Show();
+            try
+            {
+                TabControl tabs = window.Controls.OfType<TabControl>().Single();
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is MonitorForm);
+                DataGridView rows = Field<DataGridView>(Field<RealTimeDataView>(tabs.SelectedTab.Tag, "RTDV"), "DGV_Data");
+                Sim("message", "wxapp1", "o_rtd");
+                ModulesTests.PollOnce();
+                // 2s刷新, the default: no manual refresh
+                Pump(() => rows.Rows.Count > 0);
+                Sim("close", "wxapp1", "o_rtd");
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AdminsSavedVisitorFilterKeepsItsTwoOwners()
+        {
+            string title = "Owners" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new SearchFilterManager().SetSearchFilter(new FilterConfigInFo
+            {
+                FilterConfigType = FilterConfigTypeOption.WeiXinHistory, BelongUserID = "U1", CreateUserID = "U1",
+                Title = title, Content = new GuestFileterParam { Sex = "男", UserID = "U1,U3" }.ToEncode()
+            });
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()) { SelectedFavoriteItem = title })
+            {
+                form.Show();
+                Pump(() => Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_Favorite").Text == title);
+                Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                Assert.Equal("U1,U3", form.Filter.UserID);
+            }
+        }
+
+        [Fact]
+        public void MonitorNumbersASessionOpenedByAnInvitation()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((CompanySessionParam)r.Tag).ClientID == "o_asked");
+                Sim("message", "wxapp1", "o_asked");
+                Sim("close", "wxapp1", "o_asked");
+                // the follower's second session, opened by the agent's invitation
+                Assert.Equal("", WeiXinInfoManager.CreateInstance().SendMsg("回来看看吧", "wxapp1", "o_asked", false, "U1", "管理员", false));
+                ModulesTests.PollOnce();
+                Pump(() => row() != null);
+                Assert.Equal(2, row().Cells["ClientNum"].Value);
+                Sim("close", "wxapp1", "o_asked");
+            }
+        }
+
+        [Fact]
         public void MonitorFilterCaptionDescribesTheAccountTickedAfterClearing()
         {
             using (MonitorFilterForm filter = new MonitorFilterForm(new SessionMonitoringFilterParam { ResponseMessageCount = 1 }))
