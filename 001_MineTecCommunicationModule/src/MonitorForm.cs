@@ -413,7 +413,7 @@ namespace MineTec.CommunicationModule
                 //按客服过滤
                 if (!string.IsNullOrEmpty(_filter.UserIDList))
                 {
-                    newList = newList.FindAll(n => _filter.UserIDList.Contains(n.UserID) );
+                    newList = newList.FindAll(n => Array.IndexOf(_filter.UserIDList.Split(','), n.UserID) >= 0);
                 }
                 //按会话状态筛选
                 if (_filter.SessionStatus != SessionStatusOption.Default)

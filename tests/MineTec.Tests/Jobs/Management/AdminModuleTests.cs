@@ -370,6 +370,46 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void MonitorFilteredToOneAgentListsThatAgentsSessionsOnly()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                string waiting = Sim("message", "wxapp1", "o_unserved");
+                string served = Sim("message", "wxapp1", "o_served");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+
+                // the user ticks 客服一 in the filter's 接待客服 box and presses 搜索
+                Timer user = new Timer { Interval = 100 };
+                int ticks = 0;
+                user.Tick += (s, e) =>
+                {
+                    MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().FirstOrDefault();
+                    CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
+                    // a box left without agents is searched all the same after 10 s, so that the dialog closes
+                    if (users != null && (users.Items.Count > 0 || ++ticks > 100))
+                    {
+                        user.Stop();
+                        users.CheckedItems = users.Items.Cast<object>().Where(u => ((UserInFo)u).UserID == "U2").ToArray();
+                        Call(filter, "Btn_Search_Click", null, EventArgs.Empty);
+                    }
+                };
+                user.Start();
+                Call(form, "Btn_Filter_Click", null, EventArgs.Empty);
+                user.Dispose();
+                // the rows are drawn again in the order the sessions came: the waiting one first
+                Pump(() => shown().Contains(served));
+                Assert.DoesNotContain(waiting, shown());
+                Sim("close", "wxapp1", "o_unserved");
+                Sim("close", "wxapp1", "o_served");
+            }
+        }
+
+        [Fact]
         public void MonitorFilterCaptionDescribesTheAccountTickedAfterClearing()
         {
             using (MonitorFilterForm filter = new MonitorFilterForm(new SessionMonitoringFilterParam { ResponseMessageCount = 1 }))
