@@ -350,6 +350,106 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void RealTimeDataRedrawsOnItsTimerOnceTheMonitorPageIsShown()
+        {
+            // the main window as the program builds it from admin's modules (the home page and the monitor's)
+            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(admin.moduleList.FindAll(m => m.ModuleName == "HomeInfoModule" || m.ModuleName == "MonitorModule"));
+            window.Show();
+            try
+            {
+                TabControl tabs = window.Controls.OfType<TabControl>().Single();
+                tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is MonitorForm);
+                DataGridView rows = Field<DataGridView>(Field<RealTimeDataView>(tabs.SelectedTab.Tag, "RTDV"), "DGV_Data");
+                Sim("message", "wxapp1", "o_rtd");
+                ModulesTests.PollOnce();
+                // 2s刷新, the default: no manual refresh
+                Pump(() => rows.Rows.Count > 0);
+                Sim("close", "wxapp1", "o_rtd");
+            }
+            finally
+            {
+                window.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AdminsSavedVisitorFilterKeepsItsTwoOwners()
+        {
+            string title = "Owners" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new SearchFilterManager().SetSearchFilter(new FilterConfigInFo
+            {
+                FilterConfigType = FilterConfigTypeOption.WeiXinHistory, BelongUserID = "U1", CreateUserID = "U1",
+                Title = title, Content = new GuestFileterParam { Sex = "男", UserID = "U1,U3" }.ToEncode()
+            });
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()) { SelectedFavoriteItem = title })
+            {
+                form.Show();
+                Pump(() => Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_Favorite").Text == title);
+                Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                Assert.Equal("U1,U3", form.Filter.UserID);
+            }
+        }
+
+        [Fact]
+        public void MonitorNumbersASessionOpenedByAnInvitation()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((CompanySessionParam)r.Tag).ClientID == "o_asked");
+                Sim("message", "wxapp1", "o_asked");
+                Sim("close", "wxapp1", "o_asked");
+                // the follower's second session, opened by the agent's invitation
+                Assert.Equal("", WeiXinInfoManager.CreateInstance().SendMsg("回来看看吧", "wxapp1", "o_asked", false, "U1", "管理员", false));
+                ModulesTests.PollOnce();
+                Pump(() => row() != null);
+                Assert.Equal(2, row().Cells["ClientNum"].Value);
+                Sim("close", "wxapp1", "o_asked");
+            }
+        }
+
+        [Fact]
+        public void MonitorFilteredToOneAgentListsThatAgentsSessionsOnly()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                string waiting = Sim("message", "wxapp1", "o_unserved");
+                string served = Sim("message", "wxapp1", "o_served");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+
+                // the user ticks 客服一 in the filter's 接待客服 box and presses 搜索
+                Timer user = new Timer { Interval = 100 };
+                int ticks = 0;
+                user.Tick += (s, e) =>
+                {
+                    MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().FirstOrDefault();
+                    CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
+                    // a box left without agents is searched all the same after 10 s, so that the dialog closes
+                    if (users != null && (users.Items.Count > 0 || ++ticks > 100))
+                    {
+                        user.Stop();
+                        users.CheckedItems = users.Items.Cast<object>().Where(u => ((UserInFo)u).UserID == "U2").ToArray();
+                        Call(filter, "Btn_Search_Click", null, EventArgs.Empty);
+                    }
+                };
+                user.Start();
+                Call(form, "Btn_Filter_Click", null, EventArgs.Empty);
+                user.Dispose();
+                // the rows are drawn again in the order the sessions came: the waiting one first
+                Pump(() => shown().Contains(served));
+                Assert.DoesNotContain(waiting, shown());
+                Sim("close", "wxapp1", "o_unserved");
+                Sim("close", "wxapp1", "o_served");
+            }
+        }
+
+        [Fact]
         public void MonitorFilterCaptionDescribesTheAccountTickedAfterClearing()
         {
             using (MonitorFilterForm filter = new MonitorFilterForm(new SessionMonitoringFilterParam { ResponseMessageCount = 1 }))
