@@ -352,8 +352,8 @@ namespace MineTec.Tests.Jobs.Management
         [Fact]
         public void RealTimeDataRedrawsOnItsTimerOnceTheMonitorPageIsShown()
         {
-            // the main window as the program builds it from admin's modules (the home page and the monitor's)
-            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(admin.moduleList.FindAll(m => m.ModuleName == "HomeInfoModule" || m.ModuleName == "MonitorModule"));
+            // the main window as the program builds it from admin's modules (invitation management and the monitor)
+            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(admin.moduleList.FindAll(m => m.ModuleName == "MassSendingModule" || m.ModuleName == "MonitorModule"));
             window.Show();
             try
             {
@@ -369,6 +369,8 @@ namespace MineTec.Tests.Jobs.Management
             finally
             {
                 window.Dispose();
+                // no page is shown any more: the monitors of later tests redraw only when asked
+                ShellBllGlobal.CurrentView = null;
             }
         }
 
