@@ -74,9 +74,6 @@ namespace MineTec.CommunicationModule
             Num_TagQuotient.ValueChanged += Num_TagQuotient_ValueChanged;
             Btn_TagUp.Click += Btn_TagUp_Click;
             Btn_TagDown.Click += Btn_TagDown_Click;
-            Btn_Export.Click += Btn_Export_Click;
-            Btn_Import.Click += Btn_Import_Click;
-            Btn_DownLoadTemplate.Click += Btn_DownLoadTemplate_Click;
 
             dzScroller1.Content = Pan_TagList;
             Btn_TagUp.MouseHoverBackgroundColor = ColorTranslator.FromHtml("#287DDF");

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.Cmb;
 using Minetec.BaseUI.BaseForm;
@@ -188,6 +189,35 @@ namespace MineTec.Tests.CommunicationModule
                 Assert.NotNull(groups.Find(g => g.Text == "来源").Items.Find(i => i.Text == "转介绍"));
                 Assert.Null(groups.Find(g => g.Text == "分组"));
             }
+        }
+
+        [Fact]
+        public void TagImport_OneClickOpensOneDialog()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "settings-tags-once.csv");
+            File.WriteAllText(csv, "分组,标签,颜色,\r\n来源,一次导入,#2ECC71,\r\n", Encoding.UTF8);
+            var dialogs = new HashSet<Form>();
+            using (SettingForm form = new SettingForm())
+            {
+                form.Show();
+                Call(form, "Btn_SessionTag_Click", Field<DZButton>(form, "Btn_SessionTag"));
+                using (ReplyingTests.Answer<Form>(_ =>
+                {
+                    foreach (var open in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (open is DZMessageBox) open.Close();
+                        if (open.GetType().Name != "DialogForm" || !dialogs.Add(open)) continue;
+                        ReplyingTests.Descendants(open).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = csv;
+                        ReplyingTests.Descendants(open).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    }
+                    return false;
+                }))
+                {
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<DZButton>(form, "Btn_Import"), new object[] { EventArgs.Empty });
+                }
+                Assert.NotNull(Field<DZGroupList>(form, "Pan_TagList").Groups.Find(g => g.Text == "来源").Items.Find(i => i.Text == "一次导入"));
+            }
+            Assert.Single(dialogs);
         }
     }
 }
