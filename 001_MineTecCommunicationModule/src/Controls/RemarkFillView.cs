@@ -23,6 +23,7 @@ namespace MineTec.CommunicationModule.Controls
             this.Lab_Remark = new Label();
             this.Txb_Remark = new TextBox();
             this.Slb_Remark = new TextBoxStateLabel();
+            this.Size = new Size(398, 238);
 
             this.Lab_Remark.AutoSize = true;
             this.Lab_Remark.Font = new Font("微软雅黑", 9F);
@@ -46,7 +47,6 @@ namespace MineTec.CommunicationModule.Controls
             this.Controls.Add(this.Lab_Remark);
             this.Controls.Add(this.Txb_Remark);
             this.Controls.Add(this.Slb_Remark);
-            this.Size = new Size(398, 238);
 
             this.Slb_Remark.SetAssociateTextBox(this.Txb_Remark, MAX_REMARK_LENGTH, "备注");
         }

@@ -54,5 +54,21 @@ namespace MineTec.Tests.Jobs.Visitors
             Assert.Equal("", WeiXinInfoManager.CreateInstance().SetPhone("o_rt27", "13900000027", "wxapp1"));
             Assert.Equal("T1", session.SessionTagID);
         }
+
+        [Fact]
+        public void RemarkBoxAndItsCounterLieInsideTheRemarkPage()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            using (RemarkAndTag form = new RemarkAndTag(Served("o_rt40", "备注框访客")))
+            {
+                form.Show();
+                RemarkFillView view = Field<RemarkFillView>(form, "_remarkView");
+                TextBox remark = Field<TextBox>(view, "Txb_Remark");
+                Control counter = Field<Control>(view, "Slb_Remark");
+                remark.Text = new string('a', 200);
+                Assert.True(view.ClientRectangle.Contains(remark.Bounds), "box at " + remark.Bounds + " in " + view.ClientRectangle);
+                Assert.True(view.ClientRectangle.Contains(counter.Bounds), "counter at " + counter.Bounds + " in " + view.ClientRectangle);
+            }
+        }
     }
 }
