@@ -119,6 +119,7 @@ namespace MineTec.CommunicationModule
                     DZMessageBox.Show("删除收藏成功", "", MessageBoxButtons.OK, false);
                     LoadSearchFilters();
                     Cmb_Favorite.Text = "自定义";
+                    Btn_Fav.Text = "收藏";
                 }
                 else
                 {

@@ -15,6 +15,7 @@ using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
 using MineTec.CommunicationModule.Controls;
 using MineTec.CommunicationModule.MultiInvent;
+using MineTec.CompanyModel.ConfigModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.Tests.Communication;
 using MineTec.WeiXinModel.ClientModel;
@@ -22,6 +23,7 @@ using MineTec.WeiXinModel.MessageModel;
 using MineTec.ReportModel.FilterParam;
 using MineTec.ShellBLL;
 using MineTec.ShellBLL.EventArgs;
+using WeldeRio.Utility.ConvertEntity;
 using Xunit;
 
 namespace MineTec.Tests.Jobs.Management
@@ -234,6 +236,29 @@ namespace MineTec.Tests.Jobs.Management
                     Pump(() => follower.ClientTagID.Split(',').Contains(tag[1]));
                 }
                 Assert.Contains("T3", follower.ClientTagID.Split(','));
+            }
+        }
+
+        [Fact]
+        public void CrmAfterDeletingAFavouriteOffersToSaveANewOne()
+        {
+            new SearchFilterManager().SetSearchFilter(new FilterConfigInFo { FilterConfigType = FilterConfigTypeOption.Guest, BelongUserID = ShellBllGlobal.User.UserID, CreateUserID = ShellBllGlobal.User.UserID, Title = "删后再存", Content = new GuestFileterParam().ToEncode() });
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                var favourites = Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_Favorite");
+                Pump(() => Field<bool>(form, "isFirstLoaded") && Field<Delegate>(favourites, "SelectedItemChanged") != null);
+                favourites.SelectedItem = favourites.Items.Cast<FilterConfigInFo>().Single(f => f.Title == "    删后再存");
+                Assert.Equal("删除收藏", Field<Button>(form, "Btn_Fav").Text);
+                bool offered = false;
+                var deleted = Jobs.Visitors.VisitorJobs.Answer<DZMessageBox>(box => { });
+                var save = Jobs.Visitors.VisitorJobs.Answer<NewFavForm>(fav => offered = true);
+                Call(form, "Btn_Fav_Click", null, EventArgs.Empty);
+                Assert.DoesNotContain(CompanyServer.Store.Data.Filters, f => f.Title == "删后再存");
+                Call(form, "Btn_Fav_Click", null, EventArgs.Empty);
+                deleted.Stop();
+                save.Stop();
+                Assert.True(offered);
             }
         }
 
