@@ -686,10 +686,11 @@ namespace MineTec.CommunicationModule
                 {
                     if (e.CompanyPackeModel.SessionList.Count > 0)
                     {
-                        List<CompanySessionParam> newSessions = FilteSessions(e.CompanyPackeModel.SessionList.MakeNewEntity());
+                        List<CompanySessionParam> allSessions = e.CompanyPackeModel.SessionList.MakeNewEntity();
 
                         //缓存最新会话
-                        CacheNewSession(newSessions);
+                        CacheNewSession(allSessions);
+                        List<CompanySessionParam> newSessions = FilteSessions(allSessions);
 
                         if (this._isMonitorEnable)
                         {
@@ -1014,6 +1015,8 @@ namespace MineTec.CommunicationModule
 
         void MargeSessions(CompanySessionParam oldone, CompanySessionParam newone)
         {
+            oldone.ID = newone.ID;
+            oldone.ClientNumber = newone.ClientNumber;
             oldone.ClientAddress = newone.ClientAddress;
             oldone.ClientName = newone.ClientName;
             oldone.DomainCode = newone.DomainCode;

@@ -425,29 +425,69 @@ namespace MineTec.Tests.Jobs.Management
                 ModulesTests.PollOnce();
                 Pump(() => shown().Contains(waiting) && shown().Contains(served));
 
-                // the user ticks 客服一 in the filter's 接待客服 box and presses 搜索
-                Timer user = new Timer { Interval = 100 };
-                int ticks = 0;
-                user.Tick += (s, e) =>
-                {
-                    MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().FirstOrDefault();
-                    CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
-                    // a box left without agents is searched all the same after 10 s, so that the dialog closes
-                    if (users != null && (users.Items.Count > 0 || ++ticks > 100))
-                    {
-                        user.Stop();
-                        users.CheckedItems = users.Items.Cast<object>().Where(u => ((UserInFo)u).UserID == "U2").ToArray();
-                        Call(filter, "Btn_Search_Click", null, EventArgs.Empty);
-                    }
-                };
-                user.Start();
-                Call(form, "Btn_Filter_Click", null, EventArgs.Empty);
-                user.Dispose();
+                FilterToAgentOne(form);
                 // the rows are drawn again in the order the sessions came: the waiting one first
                 Pump(() => shown().Contains(served));
                 Assert.DoesNotContain(waiting, shown());
                 Sim("close", "wxapp1", "o_unserved");
                 Sim("close", "wxapp1", "o_served");
+            }
+        }
+
+        /// <summary>The user ticks 客服一 in the monitor filter's 接待客服 box and presses 搜索.</summary>
+        static void FilterToAgentOne(MonitorForm form)
+        {
+            Timer user = new Timer { Interval = 100 };
+            int ticks = 0;
+            user.Tick += (s, e) =>
+            {
+                MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().FirstOrDefault();
+                CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
+                // a box left without agents is searched all the same after 10 s, so that the dialog closes
+                if (users != null && (users.Items.Count > 0 || ++ticks > 100))
+                {
+                    user.Stop();
+                    users.CheckedItems = users.Items.Cast<object>().Where(u => ((UserInFo)u).UserID == "U2").ToArray();
+                    Call(filter, "Btn_Search_Click", null, EventArgs.Empty);
+                }
+            };
+            user.Start();
+            Call(form, "Btn_Filter_Click", null, EventArgs.Empty);
+            user.Dispose();
+        }
+
+        [Fact]
+        public void MonitorKeepsTheSessionsThatCameWhileFilteredForWhenTheFilterIsCleared()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                string ann = Sim("message", "wxapp1", "o_ann");
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(ann));
+
+                FilterToAgentOne(form);
+                Pump(() => !shown().Contains(ann));
+                // while only 客服一's sessions are listed, Ann leaves and Eve comes
+                Sim("close", "wxapp1", "o_ann");
+                string eve = Sim("message", "wxapp1", "o_eve");
+                ModulesTests.PollOnce();
+
+                // the user picks 请选择过滤条件
+                ComboBoxEx filters = Field<ComboBoxEx>(form, "Cmb_FilterList");
+                filters.SelectedItem = filters.Items.Cast<FilterConfigInFo>().First(f => f.Title == "请选择过滤条件");
+                Pump(() => shown().Contains(eve));
+                Assert.DoesNotContain(ann, shown());
+
+                // Eve leaves and comes back between two polls: her row takes the new session
+                Sim("close", "wxapp1", "o_eve");
+                string back = Sim("message", "wxapp1", "o_eve");
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(back));
+                Assert.DoesNotContain(eve, shown());
+                Sim("close", "wxapp1", "o_eve");
             }
         }
 
