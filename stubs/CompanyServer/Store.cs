@@ -476,7 +476,19 @@ namespace CompanyServer
         {
             var f = FindFollower(s.AppID, s.ClientID);
             var last = s.MessageList.LastOrDefault(m => m.MsgActionType != InfoAction && m.MsgActionType != EventAction);
-            string lastText = last == null ? "" : Wire.Dec<WeiXinHistoryMessageInFo>(last.MessageContent).Content;
+            var lastMsg = last == null ? null : Wire.Dec<WeiXinHistoryMessageInFo>(last.MessageContent);
+            // a message of another kind than text in the words that the client's own conversation list gives it
+            string lastText = lastMsg == null ? "" : lastMsg.MsgType switch
+            {
+                MsgTypeOption.image => "[图片]",
+                MsgTypeOption.voice or MsgTypeOption.music => "[语音]",
+                MsgTypeOption.video or MsgTypeOption.shortvideo => "[视频]",
+                MsgTypeOption.location => "[位置]" + Wire.Dec<MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveLocationMessageRecordModel>(lastMsg.Content).Label,
+                MsgTypeOption.news => "[图文]",
+                MsgTypeOption.file => "[文件]",
+                MsgTypeOption.miniprogrampage => "[小程序]",
+                _ => lastMsg.Content
+            };
             return new RecentContactInfo
             {
                 GuestID = s.ClientID, AppID = s.AppID, UserID = s.UserID, UserIDList = Agents(s), Name = f != null && !string.IsNullOrEmpty(f.Info.Remark) ? f.Info.Remark : s.ClientName,

@@ -261,6 +261,21 @@ namespace MineTec.Tests.Jobs.Conversations
         }
 
         [Fact]
+        public void A_recent_contact_whose_last_message_is_an_image_reads_as_a_picture()
+        {
+            var form = Form();
+            // served by agent1 and gone after sending an image, between two polls
+            lock (CompanyServer.Store.Lock)
+            {
+                var session = CompanyServer.Store.VisitorMessage("wxapp1", "o_ja_pic", "o_ja_pic", "", WeiXinModel.MsgTypeOption.text, "看看这个");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", session.ID));
+                CompanyServer.Store.VisitorMessage("wxapp1", "o_ja_pic", "o_ja_pic", "", WeiXinModel.MsgTypeOption.image, "{\"AppID\":\"wxapp1\",\"MediaID\":\"pic\"}");
+                Assert.Null(CompanyServer.Store.Close("", session.ID, "", CompanyServer.Store.TimedOut));
+            }
+            Assert.Equal("[图片]", WaitCard(Field<ContactCardList>(form, "RecentContactCardList"), "o_ja_pic").Conversation.LastWord);
+        }
+
+        [Fact]
         public void A_contact_served_and_then_closed_keeps_a_recent_card_that_offers_its_deletion()
         {
             var form = Form();
