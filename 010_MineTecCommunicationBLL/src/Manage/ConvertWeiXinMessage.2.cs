@@ -266,15 +266,14 @@ namespace MineTec.CommunicationBLL.Manage
                                         }
                                         sb.Append("<div class=\"dialoguePart\"><p class=\"" + ReceiveHtmlClass + "\">" + clientNameHtml + "&nbsp;" + WeiXinMessage.MessageTime.ToString("HH:mm:ss") + platform + "</p><div class=\"dialogueCont\">" + msgContent + "</div></div><div style='clear:both;'></div>");
                                         break;
-                                    case (MsgTypeOption.voice):
-                                    case (MsgTypeOption.image):
-                                    case (MsgTypeOption.video):
-                                    case (MsgTypeOption.link):
-                                        break;
                                     case (MsgTypeOption.ScanEvent):
                                     case (MsgTypeOption.CustomMass):
                                         sb.Append("<div class=\"dialoguePart\" style='margin-top:5px;'>" + msgContent + "</div><div style='clear:both;'></div>");
                                         break;
+                                    case (MsgTypeOption.voice):
+                                    case (MsgTypeOption.image):
+                                    case (MsgTypeOption.video):
+                                    case (MsgTypeOption.link):
                                     case (MsgTypeOption.OrderCreated):
                                     case (MsgTypeOption.OrderPayed):
                                     case (MsgTypeOption.OrderReceived):

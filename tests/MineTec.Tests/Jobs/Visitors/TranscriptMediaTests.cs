@@ -50,5 +50,38 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.Equal("门店二维码", title);
             }
         }
+
+        [Fact]
+        public void A_followers_two_images_reach_the_live_transcript_linked_to_their_downloaded_files()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_med2img", "两图访客");
+            foreach (Color color in new[] { Color.Orange, Color.Teal })
+            {
+                MemoryStream jpg = new MemoryStream();
+                using (Bitmap bitmap = new Bitmap(64, 48))
+                {
+                    Graphics.FromImage(bitmap).Clear(color);
+                    bitmap.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                Sim("POST", "message?appId=wxapp1&openId=o_med2img&nickName=o_med2img&msgType=image", jpg.ToArray());
+            }
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_med2img"));
+            using (Form host = new Form())
+            {
+                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                panel.SetConversation(conversation);
+                // the chat panel downloads each image and links it in the transcript to its local file
+                var images = conversation.MessageList.Where(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.image).ToList();
+                Assert.Equal(2, images.Count);
+                Func<string, string> local = key => MineTec.CommunicationBLL.Manage.MediaMsgManager.GetLocalFile("wxapp1", "o_med2img", key);
+                Pump(() => images.All(m => local(m.Content) != "" && conversation.Content.Contains("href=\"" + local(m.Content) + "\"")));
+                Assert.All(images, m => Assert.Contains("href=\"" + local(m.Content) + "\"", conversation.Content));
+                Assert.All(images, m => Assert.True(File.Exists(local(m.Content))));
+            }
+        }
     }
 }
