@@ -202,7 +202,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 if (_WXFace == null)
                 {
-                    _WXFace = new Hashtable();
+                    Hashtable _WXFace = new Hashtable();   // filled here, published below once whole
                     _WXFace.Add(1, "/::)");
                     _WXFace.Add(2, "/::~");
                     _WXFace.Add(3, "/::B");
@@ -304,6 +304,7 @@ namespace MineTec.CommunicationBLL.Manage
                     _WXFace.Add(99, "/:skip");
                     _WXFace.Add(100, "/:oY");
 
+                    ConvertWeiXinMessage._WXFace = _WXFace;
                 }
                 return _WXFace;
             }

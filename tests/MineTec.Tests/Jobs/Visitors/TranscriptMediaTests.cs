@@ -83,5 +83,29 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.All(images, m => Assert.True(File.Exists(local(m.Content))));
             }
         }
+
+        [Fact]
+        public void Two_transcripts_drawn_at_once_both_get_their_faces()
+        {
+            string whole = MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage.ReplaceWXSymbol("hi /::) /:oY");
+            var table = typeof(MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage).GetField("_WXFace", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            for (int round = 0; round < 200; round++)
+            {
+                table.SetValue(null, null); // as at the start: the face table not made yet
+                string[] drawn = new string[2];
+                using (var start = new System.Threading.Barrier(2))
+                {
+                    var threads = Enumerable.Range(0, 2).Select(i => new System.Threading.Thread(() =>
+                    {
+                        start.SignalAndWait();
+                        try { drawn[i] = MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage.ReplaceWXSymbol("hi /::) /:oY"); }
+                        catch (Exception e) { drawn[i] = e.Message; }
+                    })).ToList();
+                    threads.ForEach(t => t.Start());
+                    threads.ForEach(t => t.Join());
+                }
+                Assert.All(drawn, html => Assert.Equal(whole, html));
+            }
+        }
     }
 }
