@@ -232,6 +232,7 @@ namespace CompanyServer
         static Reply GetMedia(Req r)
         {
             string key = r.Query.ContainsKey("Key") ? r.Query["Key"] : r["Key"];
+            if (key == "" && r.Path.StartsWith("media/")) key = Store.MediaFiles.Keys.FirstOrDefault(k => "media/" + Store.MediaFiles[k].Name.ToLowerInvariant() == r.Path) ?? "";
             for (int i = 0; i < 3 && !key.TrimStart().StartsWith("{") && key.Contains("%"); i++) key = Uri.UnescapeDataString(key);
             key = key.Replace("#ActionMediaUrl#", "");
             string id = key;

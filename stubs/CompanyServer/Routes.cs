@@ -58,6 +58,7 @@ namespace CompanyServer
             string key = (req.Base == "S" ? "S" : req.Base) + ":" + req.Path;
             Func<Req, Reply> handler;
             if (req.Path.EndsWith("checklogin.aspx")) key = "C:checklogin.aspx";   // the web manager pages, under any view path
+            if (req.Base == "W" && req.Path.StartsWith("media/")) key = "W:api/filedataapi/getmediafile";   // a media file by its own name (media/<name>)
             if (!Table.TryGetValue(key, out handler))
                 return new Reply { Status = 404, RawText = "not found: " + req.Path };
             if (req.Base != "S" && !Open.Contains(key))

@@ -219,7 +219,7 @@ namespace MineTec.CommunicationBLL.Manage
             string rstPath = string.Empty;
             try
             {
-                var model = key.ToDecode<GetMediaFileParam>();
+                var model = (key.StartsWith("http") ? null : key.ToDecode<GetMediaFileParam>()) ?? new GetMediaFileParam();
                 string folder = ShellBllGlobal.GetWeiXinClientDataPath(appid, openID);
                 string path = folder;
                 if (string.IsNullOrEmpty(model.MediaID))
@@ -617,7 +617,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private static ImageDownloadType getImageDownloadType(string key)
         {
-            var param = key.ToDecode<GetMediaFileParam>();
+            var param = (key.StartsWith("http") ? null : key.ToDecode<GetMediaFileParam>()) ?? new GetMediaFileParam();
             if (string.IsNullOrEmpty(param.MediaID) && key.LastIndexOf(@"/") > 0)
             {
                 return ImageDownloadType.InteractionPlatform;

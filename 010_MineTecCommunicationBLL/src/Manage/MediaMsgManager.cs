@@ -22,7 +22,7 @@ namespace MineTec.CommunicationBLL.Manage
             string localpath = string.Empty;
             try
             {
-                GetMediaFileParam param = key.ToDecode<GetMediaFileParam>(CodingTypeOption.Json);
+                GetMediaFileParam param = (key.StartsWith("http") ? null : key.ToDecode<GetMediaFileParam>(CodingTypeOption.Json)) ?? new GetMediaFileParam();
                 string mediaPath = ShellBllGlobal.GetWeiXinClientDataPath(appid, openID);
                 if (string.IsNullOrEmpty(param.MediaID))
                 {

@@ -107,5 +107,28 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.All(drawn, html => Assert.Equal(whole, html));
             }
         }
+
+        [Fact]
+        public void A_sent_mini_program_cards_thumbnail_is_downloaded_to_the_file_the_transcript_reads()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medmini", "卡片访客");
+            string card = CompanyServer.Store.Data.Materials.Single(m => m.MediaID == "M7").Content;
+            Assert.Equal("", conversation.SendMinApp(card));
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medmini"));
+            string thumb = (string)Newtonsoft.Json.Linq.JObject.Parse(card)["ThumbUrl"];
+            using (Form host = new Form())
+            {
+                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                panel.SetConversation(conversation);
+                // the chat panel downloads the link; the transcript builder finds the same file by it
+                Func<string> local = () => MineTec.CommunicationBLL.Manage.MediaMsgManager.GetLocalFile("wxapp1", "o_medmini", thumb);
+                Pump(() => local() != "");
+                Assert.True(File.Exists(local()));
+            }
+        }
     }
 }
