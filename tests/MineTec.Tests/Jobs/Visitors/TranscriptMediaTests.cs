@@ -50,5 +50,85 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.Equal("门店二维码", title);
             }
         }
+
+        [Fact]
+        public void A_followers_two_images_reach_the_live_transcript_linked_to_their_downloaded_files()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_med2img", "两图访客");
+            foreach (Color color in new[] { Color.Orange, Color.Teal })
+            {
+                MemoryStream jpg = new MemoryStream();
+                using (Bitmap bitmap = new Bitmap(64, 48))
+                {
+                    Graphics.FromImage(bitmap).Clear(color);
+                    bitmap.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                Sim("POST", "message?appId=wxapp1&openId=o_med2img&nickName=o_med2img&msgType=image", jpg.ToArray());
+            }
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_med2img"));
+            using (Form host = new Form())
+            {
+                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                panel.SetConversation(conversation);
+                // the chat panel downloads each image and links it in the transcript to its local file
+                var images = conversation.MessageList.Where(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.image).ToList();
+                Assert.Equal(2, images.Count);
+                Func<string, string> local = key => MineTec.CommunicationBLL.Manage.MediaMsgManager.GetLocalFile("wxapp1", "o_med2img", key);
+                Pump(() => images.All(m => local(m.Content) != "" && conversation.Content.Contains("href=\"" + local(m.Content) + "\"")));
+                Assert.All(images, m => Assert.Contains("href=\"" + local(m.Content) + "\"", conversation.Content));
+                Assert.All(images, m => Assert.True(File.Exists(local(m.Content))));
+            }
+        }
+
+        [Fact]
+        public void Two_transcripts_drawn_at_once_both_get_their_faces()
+        {
+            string whole = MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage.ReplaceWXSymbol("hi /::) /:oY");
+            var table = typeof(MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage).GetField("_WXFace", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            for (int round = 0; round < 200; round++)
+            {
+                table.SetValue(null, null); // as at the start: the face table not made yet
+                string[] drawn = new string[2];
+                using (var start = new System.Threading.Barrier(2))
+                {
+                    var threads = Enumerable.Range(0, 2).Select(i => new System.Threading.Thread(() =>
+                    {
+                        start.SignalAndWait();
+                        try { drawn[i] = MineTec.CommunicationBLL.Manage.ConvertWeiXinMessage.ReplaceWXSymbol("hi /::) /:oY"); }
+                        catch (Exception e) { drawn[i] = e.Message; }
+                    })).ToList();
+                    threads.ForEach(t => t.Start());
+                    threads.ForEach(t => t.Join());
+                }
+                Assert.All(drawn, html => Assert.Equal(whole, html));
+            }
+        }
+
+        [Fact]
+        public void A_sent_mini_program_cards_thumbnail_is_downloaded_to_the_file_the_transcript_reads()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medmini", "卡片访客");
+            string card = CompanyServer.Store.Data.Materials.Single(m => m.MediaID == "M7").Content;
+            Assert.Equal("", conversation.SendMinApp(card));
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medmini"));
+            string thumb = (string)Newtonsoft.Json.Linq.JObject.Parse(card)["ThumbUrl"];
+            using (Form host = new Form())
+            {
+                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.Initialize();
+                panel.SetConversation(conversation);
+                // the chat panel downloads the link; the transcript builder finds the same file by it
+                Func<string> local = () => MineTec.CommunicationBLL.Manage.MediaMsgManager.GetLocalFile("wxapp1", "o_medmini", thumb);
+                Pump(() => local() != "");
+                Assert.True(File.Exists(local()));
+            }
+        }
     }
 }
