@@ -100,7 +100,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (SessionTitleList == null || SessionTitleList.Count == 0)
             {
-                SessionTitleList = new List<SessionTitleInFo>();
+                List<SessionTitleInFo> SessionTitleList = new List<SessionTitleInFo>();   // filled here, published below once whole
 
                 string authToken = ShellBllGlobal.GetAccessToken();
 
@@ -122,6 +122,7 @@ namespace MineTec.CommunicationBLL.Manage
                         SessionTitleList.ToDecode(resultParam.Result);
                     }
                 }
+                ConversationSettingManager.SessionTitleList = SessionTitleList;
             }
             return SessionTitleList.MakeNewEntity();
         }
@@ -585,7 +586,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (SessionTypeList == null || SessionTypeList.Count == 0)
             {
-                SessionTypeList = new List<SessionTypeConfig>();
+                List<SessionTypeConfig> SessionTypeList = new List<SessionTypeConfig>();   // filled here, published below once whole
 
                 string authToken = ShellBllGlobal.GetAccessToken();
 
@@ -607,6 +608,7 @@ namespace MineTec.CommunicationBLL.Manage
                         SessionTypeList.ToDecode(resultParam.Result);
                     }
                 }
+                ConversationSettingManager.SessionTypeList = SessionTypeList;
             }
             return SessionTypeList.MakeNewEntity();
         }
