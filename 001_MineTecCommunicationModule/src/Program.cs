@@ -3,7 +3,7 @@
  * line (LoginManager.Login), builds one main window that holds a page for each module of
  * LoginManager.moduleList that AuthMange allows, opening on CommunicationForm's page, starts the poll
  * (ShellBllGlobal.ConnectToServer) and runs the window. Module commands sent through ModuleManager
- * reach the named module's ExecuteCommand. An exception that a handler lets through is recorded and shown, and the
+ * reach the named module's ExecuteCommand, and so do the commands that the server's notices queue in ShellBllGlobal. An exception that a handler lets through is recorded and shown, and the
  * program goes on.
  */
 using System;
@@ -68,7 +68,7 @@ namespace MineTec.CommunicationModule
         /// The main window: one page per permitted module in ModuleIndex order, titled with its
         /// ModuleDisplayName, the CommunicationForm's page in front; a menu opens the settings of
         /// each module that names a setting class. It stays subscribed to
-        /// ModuleManager.CommandPending until it is disposed.
+        /// ModuleManager.CommandPending and ShellBllGlobal.GotCommand until it is disposed.
         /// </summary>
         public static Form CreateMainWindow(List<ModuleInfoModel> modules)
         {
@@ -134,6 +134,24 @@ namespace MineTec.CommunicationModule
             };
             ModuleManager.Instance.CommandPending += commandPending;
             mainWindow.Disposed += (s, e) => ModuleManager.Instance.CommandPending -= commandPending;
+
+            // the server's notices (replies or tags changed) are queued for a module by name and announced on the poll's
+            // thread, inside the queue's lock: the pages take their queued commands on the UI thread, and those queued
+            // before the window had a handle (the first poll) once it has one
+            MethodInvoker runCachedCommands = () =>
+            {
+                foreach (KeyValuePair<string, TabPage> page in pages)
+                {
+                    foreach (CacheCommand command in ShellBllGlobal.GetCacheCommand(page.Key))
+                    {
+                        ((DockerForm)page.Value.Tag).ExecuteCommand(command.Command, command.Parameter);
+                    }
+                }
+            };
+            EventHandler<CommandEventArgs> gotCommand = (s, e) => Task.RunOnControlThread(mainWindow, runCachedCommands);
+            ShellBllGlobal.GotCommand += gotCommand;
+            mainWindow.HandleCreated += (s, e) => mainWindow.BeginInvoke(runCachedCommands);
+            mainWindow.Disposed += (s, e) => ShellBllGlobal.GotCommand -= gotCommand;
 
             mainWindow.Controls.Add(tabs);
             mainWindow.Controls.Add(menu);

@@ -129,6 +129,8 @@ namespace MineTec.HomeInfoModule
 
 		void HomeForm_Load(object sender, EventArgs e)
 		{
+			// the first poll's count came before the page had a handle, and FlowChanged's update of it was dropped
+			Lab_TotalSession.Text = ShellBllGlobal.TotalSessionCount.ToString();
 			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Count == 0)
 			{
 				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb));

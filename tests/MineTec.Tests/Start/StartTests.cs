@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,9 @@ using System.Windows.Forms;
 using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
+using MineTec.CommunicationModule.Controls;
+using MineTec.CommunicationModule.ReplyForms;
+using MineTec.HomeInfoModule;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
 using MineTec.ShellBLL.Manager;
@@ -146,6 +150,57 @@ namespace MineTec.Tests.Start
             finally
             {
                 mainWindow.Hide();
+            }
+        }
+
+        [Fact]
+        public void ServerNoticeOfChangedRepliesReloadsTheShownQuickReplies()
+        {
+            Form mainWindow = Host();
+            mainWindow.Show();
+            try
+            {
+                Rectangle page;
+                ChatPanel panel = (ChatPanel)Field(Front<CommunicationForm>(mainWindow.Controls.OfType<TabControl>().Single(), out page), "ChatPanel");
+                string id = Guid.NewGuid().ToString("N");
+                // a colleague's new group reaches the server, and its notice the poll (DealServerNotify)
+                Assert.True(new ShortCutReplyManager().UpdateReplyGroup(new List<ShortcutReplyGroupInFo> { new ShortcutReplyGroupInFo { ID = id, Title = "新知识",
+                    ShortcutReplyList = new List<ShortcutReplyInFo> { new ShortcutReplyInFo { ID = "r" + id, GroupID = id, Title = "新回复", Content = "新回复" } } } }));
+                ShellBllGlobal.AddCacheCommand("CommunicationModule", "UpdateReply");
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(n => new[] { n }.Concat(all(n)));
+                Jobs.Management.ManagementTests.Pump(() => all(panel._replyView).OfType<ReplyItem>().Any(r => r.ReplyInfo.ID == "r" + id));
+            }
+            finally
+            {
+                mainWindow.Hide();
+            }
+        }
+
+        [Fact]
+        public void HomePageShowsTheTotalThatAPollBroughtBeforeTheWindowHadAHandle()
+        {
+            // as at the start, where the first poll runs before Application.Run: a window with the home page alone, left
+            // open (a disposed home page stays subscribed to the counts)
+            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(SignedIn().moduleList.FindAll(m => m.ModuleName == "HomeInfoModule"));
+            using (var client = new System.Net.WebClient())
+            {
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&openId=o_total&content=hi", "");
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/close?appId=wxapp1&openId=o_total", "");
+            }
+            Jobs.Modules.ModulesTests.PollOnce();
+            Assert.NotEqual(0, ShellBllGlobal.TotalSessionCount);
+            window.Show();
+            try
+            {
+                Rectangle page;
+                Control total = Field(Front<HomeForm>(window.Controls.OfType<TabControl>().Single(), out page), "Lab_TotalSession");
+                Jobs.Management.ManagementTests.Pump(() => total.Text == ShellBllGlobal.TotalSessionCount.ToString());
+            }
+            finally
+            {
+                window.Hide();
+                ShellBllGlobal.CurrentView = null;
             }
         }
 
