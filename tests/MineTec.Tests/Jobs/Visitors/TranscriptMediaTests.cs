@@ -14,18 +14,26 @@ namespace MineTec.Tests.Jobs.Visitors
 {
     public class TranscriptMediaTests
     {
+        /// <summary>A window with a chat panel showing the conversation, as the conversation page shows it.</summary>
+        static Form ShowChat(Conversation conversation, out ChatPanel panel)
+        {
+            Form host = new Form();
+            panel = new ChatPanel { Dock = DockStyle.Fill };
+            host.Controls.Add(panel);
+            host.Show();
+            panel.Initialize();
+            panel.SetConversation(conversation);
+            return host;
+        }
+
         [Fact]
         public void ClickingAnImageOrAQrCodeInTheTranscriptOpensItsViewer()
         {
             Assert.Equal("1", StandIn.SignIn());
             Conversation conversation = Served("o_med13", "媒体访客");
-            using (Form host = new Form())
+            ChatPanel panel;
+            using (ShowChat(conversation, out panel))
             {
-                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
-                host.Controls.Add(panel);
-                host.Show();
-                panel.Initialize();
-                panel.SetConversation(conversation);
                 Application.DoEvents();
 
                 // an image in the transcript (its cached file) opens the image viewer on it
@@ -67,13 +75,9 @@ namespace MineTec.Tests.Jobs.Visitors
                 Sim("POST", "message?appId=wxapp1&openId=o_med2img&nickName=o_med2img&msgType=image", jpg.ToArray());
             }
             conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_med2img"));
-            using (Form host = new Form())
+            ChatPanel panel;
+            using (ShowChat(conversation, out panel))
             {
-                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
-                host.Controls.Add(panel);
-                host.Show();
-                panel.Initialize();
-                panel.SetConversation(conversation);
                 // the chat panel downloads each image and links it in the transcript to its local file
                 var images = conversation.MessageList.Where(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.image).ToList();
                 Assert.Equal(2, images.Count);
@@ -117,13 +121,9 @@ namespace MineTec.Tests.Jobs.Visitors
             Assert.Equal("", conversation.SendMinApp(card));
             conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medmini"));
             string thumb = (string)Newtonsoft.Json.Linq.JObject.Parse(card)["ThumbUrl"];
-            using (Form host = new Form())
+            ChatPanel panel;
+            using (ShowChat(conversation, out panel))
             {
-                ChatPanel panel = new ChatPanel { Dock = DockStyle.Fill };
-                host.Controls.Add(panel);
-                host.Show();
-                panel.Initialize();
-                panel.SetConversation(conversation);
                 // the chat panel downloads the link; the transcript builder finds the same file by it
                 Func<string> local = () => MineTec.CommunicationBLL.Manage.MediaMsgManager.GetLocalFile("wxapp1", "o_medmini", thumb);
                 Pump(() => local() != "");
