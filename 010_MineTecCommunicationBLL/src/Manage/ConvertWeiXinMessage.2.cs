@@ -46,7 +46,7 @@ namespace MineTec.CommunicationBLL.Manage
                              {
                                  if (x.MsgActionType != y.MsgActionType)
                                  {
-                                     if (x.MsgActionType.Equals(MsgActionTypeOption.SendMessage))
+                                     if (x.MsgActionType.Equals(MsgActionTypeOption.ResponseMessage))
                                      {
                                          return 1;
                                      }
@@ -296,7 +296,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 this.lastMsgType = WeiXinMessage.ActionType;
                                 break;
-                            case (MsgActionTypeOption.SendMessage):
+                            case (MsgActionTypeOption.ResponseMessage):
                                 WeiXinHistoryMessageInFo SendWeiXinMessage = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(SendWeiXinMessage, Message.MessageContent, CodingTypeOption.Json);
                                 string sendHtml = string.Empty;
@@ -382,7 +382,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                                 sb.Append("<div class=\"" + dialoguePart + "\"><p class=\"" + dialogueClass1 + "\">" + sendMsgWord + "&nbsp;&nbsp;<span style='color:#048ed6'>[" + sendMsgTitle + "]</span>&nbsp;&nbsp;" + SendWeiXinMessage.MessageTime.ToString("HH:mm:ss") + "&nbsp;&nbsp;</p><div class=\"dialogueCont\">" + sendHtml + "</div></div><div style='clear:both;'></div>");
                                 break;
-                            case (MsgActionTypeOption.ResponseMessage):
+                            case (MsgActionTypeOption.SendMessage):
                             case (MsgActionTypeOption.MassMessage):
                                 WeiXinHistoryMessageInFo KefuSendMsg = new WeiXinHistoryMessageInFo();
                                 CodingExtend.ToDecode(KefuSendMsg, Message.MessageContent, CodingTypeOption.Json);

@@ -130,5 +130,16 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.True(File.Exists(local()));
             }
         }
+
+        [Fact]
+        public void An_agents_reply_is_titled_with_his_name_not_as_an_automatic_reply()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medreply", "回复访客");
+            Assert.Equal("", conversation.SendMsg("请稍等"));
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medreply"));
+            Assert.Contains(">小一(客服一) &nbsp;", conversation.Content); // his nickname, then his name
+            Assert.DoesNotContain("自动回复", conversation.Content);
+        }
     }
 }
