@@ -1917,7 +1917,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 Uri u = new Uri(AppDomain.CurrentDomain.BaseDirectory + "\\img\\imgLoading.gif");
                 string vp = AppDomain.CurrentDomain.BaseDirectory + "img\\videoplay.png";
-                string oldstr = "<img style=\"margin:5px 0\" id=\"" + key.Replace(".videoImg", "") + "\" class=\"maxWidthImg\" src =\"" + u.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + vp + "\"/></a>";
+                string oldstr = "<img style=\"margin:5px 0\" id=\"" + System.Net.WebUtility.HtmlEncode(key.Replace(".videoImg", "")) + "\" class=\"maxWidthImg\" src =\"" + u.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + vp + "\"/></a>";
                 string newstr = "<img style=\"margin:5px 0\" id=\"" + path + "\" class=\"maxWidthImg\" src =\"" + path + "\";/><img style=\"position:absolute;top:30px;left:45px;\" src=\"" + vp + "\"/></a>";
                 contactinfo.HtmlToShow = contactinfo.HtmlToShow.Replace(oldstr, newstr);
             }
@@ -1925,7 +1925,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 int[] imgsize = MediaMsgManager.GetImgSize(path);
                 Uri u = new Uri(AppDomain.CurrentDomain.BaseDirectory + "\\img\\imgLoading.gif");
-                string oldstr = "<a id=\"" + key + "Link\" href=\"" + key + "\"><img style=\"margin:5px 0\" id=\"" + key + "\" src =\"" + u.ToString() + "\"/></a>";
+                string oldstr = "<a id=\"" + System.Net.WebUtility.HtmlEncode(key) + "Link\" href=\"" + System.Net.WebUtility.HtmlEncode(key) + "\"><img style=\"margin:5px 0\" id=\"" + System.Net.WebUtility.HtmlEncode(key) + "\" src =\"" + u.ToString() + "\"/></a>";
                 string newstr = "<a href=\"" + path + "\"><img style=\"margin:5px 0\" id=\"" + path + "\" src =\"" + path + "\"" + " width=\"" + imgsize[0] + "\";height=\"" + imgsize[1] + "\"/></a>";
                 contactinfo.HtmlToShow = contactinfo.HtmlToShow.Replace(oldstr, newstr);
             }

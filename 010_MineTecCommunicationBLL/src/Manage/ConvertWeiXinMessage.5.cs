@@ -1,5 +1,6 @@
 using System;
 using System.Web;
+using System.Net;
 using System.Text;
 using MineTec.WeiXinModel.MessageModel;
 using MineTec.WeiXinModel.MessageModel.MessageTemplateModel;
@@ -178,22 +179,22 @@ namespace MineTec.CommunicationBLL.Manage
 
                                     if (noTip)
                                     {
-                                        imgUrl1 = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        imgUrl1 = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        imgUrl1 = "<label class=\"sendTipIcon\">·</label><a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        imgUrl1 = "<label class=\"sendTipIcon\">·</label><a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                 }
                                 else
                                 {
                                     if (noTip)
                                     {
-                                        imgUrl1 = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        imgUrl1 = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        imgUrl1 = "<label class=\"receTipIcon\">·</label><a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        imgUrl1 = "<label class=\"receTipIcon\">·</label><a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + loadImg.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
 
                                 }
@@ -365,22 +366,22 @@ namespace MineTec.CommunicationBLL.Manage
                                 {
                                     if (noTip)
                                     {
-                                        imgUrl1 = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + videoUrl + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
+                                        imgUrl1 = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(videoUrl) + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        imgUrl1 = "<label class=\"sendTipIcon\">·</label><div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + videoUrl + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
+                                        imgUrl1 = "<label class=\"sendTipIcon\">·</label><div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(videoUrl) + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                 }
                                 else
                                 {
                                     if (noTip)
                                     {
-                                        imgUrl1 = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + videoUrl + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
+                                        imgUrl1 = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(videoUrl) + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        imgUrl1 = "<label class=\"receTipIcon\">·</label><div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + videoUrl + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
+                                        imgUrl1 = "<label class=\"receTipIcon\">·</label><div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(videoUrl) + "\" class=\"maxWidthImg\" src =\"" + loadImg.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + playerImg + "\"/></a></div><div style='clear:both;'></div>";
                                     }
 
                                 }

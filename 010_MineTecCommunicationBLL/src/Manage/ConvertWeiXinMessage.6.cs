@@ -175,22 +175,22 @@ namespace MineTec.CommunicationBLL.Manage
                                 {
                                     if (noTip)
                                     {
-                                        ImgM = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        ImgM = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        ImgM = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        ImgM = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                 }
                                 else
                                 {
                                     if (noTip)
                                     {
-                                        ImgM = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        ImgM = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        ImgM = "<a id=\"" + Message.Content + "Link\" href=\"" + Message.Content + "\"><img style=\"margin:5px 0\" id=\"" + Message.Content + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
+                                        ImgM = "<a id=\"" + WebUtility.HtmlEncode(Message.Content) + "Link\" href=\"" + WebUtility.HtmlEncode(Message.Content) + "\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(Message.Content) + "\" src =\"" + path.ToString() + "\"/></a><div style='clear:both;'></div>";
                                     }
                                 }
                                 sb_html.Append(ImgM);
@@ -335,22 +335,22 @@ namespace MineTec.CommunicationBLL.Manage
                                 {
                                     if (noTip)
                                     {
-                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + ThumbID + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
+                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(ThumbID) + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + ThumbID + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
+                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(ThumbID) + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                 }
                                 else
                                 {
                                     if (noTip)
                                     {
-                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + ThumbID + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
+                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(ThumbID) + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                     else
                                     {
-                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + ThumbID + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
+                                        VideoM = "<div style=\"position:relative\"><a href=\"" + Message.ID + ".video\"><img style=\"margin:5px 0\" id=\"" + WebUtility.HtmlEncode(ThumbID) + "\" class=\"maxWidthImg\" src =\"" + path.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + play_pic + "\"/></a></div><div style='clear:both;'></div>";
                                     }
                                 }
                                 sb_html.Append(VideoM);

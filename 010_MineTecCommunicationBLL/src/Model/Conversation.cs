@@ -1881,7 +1881,7 @@ namespace MineTec.CommunicationBLL.Model
                     {
                         if (msgSession.MsgType == MsgTypeOption.image)
                         {
-                            if (!DownloadManager.CheckExist(AppID, ClientID, msgSession.Content) || _content.Contains(msgSession.Content))
+                            if (!DownloadManager.CheckExist(AppID, ClientID, msgSession.Content) || _content.Contains(System.Net.WebUtility.HtmlEncode(msgSession.Content)))
                             {
                                 unloadKeys.Add(msgSession.Content);
                             }
@@ -1905,7 +1905,7 @@ namespace MineTec.CommunicationBLL.Model
                             if (msgSession.ActionType == ActionTypeOption.ReceiveMessage||msgSession.ActionType==ActionTypeOption.ReceiveMessage)
                             {
                                 ReceiveVideoMessageRecordModel model = msgSession.Content.ToEntity<ReceiveVideoMessageRecordModel>();
-                                if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(model.VideoThumbID))
+                                if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(System.Net.WebUtility.HtmlEncode(model.VideoThumbID)))
                                 {
                                     if (!string.IsNullOrEmpty(model.VideoThumbID))
                                     {
@@ -1916,7 +1916,7 @@ namespace MineTec.CommunicationBLL.Model
                             else
                             {
                                 VideoMessageTemplateModel model = msgSession.Content.ToEntity<VideoMessageTemplateModel>();
-                                if (!DownloadManager.CheckExist(AppID, ClientID, model.ThumbID) || _content.Contains(model.ThumbID))
+                                if (!DownloadManager.CheckExist(AppID, ClientID, model.ThumbID) || _content.Contains(System.Net.WebUtility.HtmlEncode(model.ThumbID)))
                                 {
                                     if (!string.IsNullOrEmpty(model.ThumbID))
                                     {
@@ -1950,7 +1950,7 @@ namespace MineTec.CommunicationBLL.Model
                                     if (msgSession.ActionType == ActionTypeOption.ReceiveMessage)
                                     {
                                         ReceiveVideoMessageRecordModel model = msgSession.Content.ToEntity<ReceiveVideoMessageRecordModel>();
-                                        if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(model.VideoThumbID))
+                                        if (!DownloadManager.CheckExist(AppID, ClientID, model.VideoThumbID) || _content.Contains(System.Net.WebUtility.HtmlEncode(model.VideoThumbID)))
                                         {
                                             if (!string.IsNullOrEmpty(model.VideoThumbID))
                                             {
@@ -1961,7 +1961,7 @@ namespace MineTec.CommunicationBLL.Model
                                     else
                                     {
                                         VideoMessageTemplateModel model = msgSession.Content.ToEntity<VideoMessageTemplateModel>();
-                                        if (!DownloadManager.CheckExist(AppID, ClientID, model.ThumbID) || _content.Contains(model.ThumbID))
+                                        if (!DownloadManager.CheckExist(AppID, ClientID, model.ThumbID) || _content.Contains(System.Net.WebUtility.HtmlEncode(model.ThumbID)))
                                         {
                                             if (!string.IsNullOrEmpty(model.ThumbID))
                                             {
@@ -1990,7 +1990,7 @@ namespace MineTec.CommunicationBLL.Model
                 Uri uri = new Uri(AppDomain.CurrentDomain.BaseDirectory + "\\img\\imgLoading.gif");
                 string videoPlayPath = AppDomain.CurrentDomain.BaseDirectory + "img\\videoplay.png";
 
-                string pargpraphText = "<img style=\"margin:5px 0\" id=\"" + key.Replace(".videoImg", "") +
+                string pargpraphText = "<img style=\"margin:5px 0\" id=\"" + System.Net.WebUtility.HtmlEncode(key.Replace(".videoImg", "")) +
                                    "\" class=\"maxWidthImg\" src =\"" + uri.ToString() + "\";/><img style=\"position:absolute;top:30px;left:45px\" src=\"" + videoPlayPath +
                                    "\"/></a>";
 
@@ -2006,7 +2006,7 @@ namespace MineTec.CommunicationBLL.Model
 
                 Uri uri = new Uri(AppDomain.CurrentDomain.BaseDirectory + "\\img\\imgLoading.gif");
 
-                string pargpraphText = "<a id=\"" + key + "Link\" href=\"" + key + "\"><img style=\"margin:5px 0\" id=\"" + key + "\" src =\"" + uri.ToString() + "\"/></a>";
+                string pargpraphText = "<a id=\"" + System.Net.WebUtility.HtmlEncode(key) + "Link\" href=\"" + System.Net.WebUtility.HtmlEncode(key) + "\"><img style=\"margin:5px 0\" id=\"" + System.Net.WebUtility.HtmlEncode(key) + "\" src =\"" + uri.ToString() + "\"/></a>";
 
                 string renewText = "<a href=\"" + path + "\"><img style=\"margin:5px 0\" id=\"" + path + "\" src =\"" + path + "\" width=\"" + imgSize[0] + "\";height=\"" + imgSize[1] + "\"/></a>";
 

@@ -141,5 +141,31 @@ namespace MineTec.Tests.Jobs.Visitors
             Assert.Contains(">小一(客服一) &nbsp;", conversation.Content); // his nickname, then his name
             Assert.DoesNotContain("自动回复", conversation.Content);
         }
+
+        [Fact]
+        public void An_images_placeholder_holds_its_whole_key_and_gives_way_to_the_downloaded_file()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medkey", "键访客");
+            Sim("POST", "message?appId=wxapp1&openId=o_medkey&nickName=o_medkey&msgType=image", new byte[] { 1, 2, 3 });
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medkey"));
+            string key = conversation.MessageList.Last(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.image).Content;
+            Assert.Contains("\"", key);
+            // a double-quoted attribute's value as the page reads it (getElementById compares the decoded value)
+            Func<string, string, string[]> values = (html, name) => System.Text.RegularExpressions.Regex.Matches(html, " " + name + "=\"([^\"]*)\"")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => System.Net.WebUtility.HtmlDecode(m.Groups[1].Value)).ToArray();
+            Assert.Contains(key, values(conversation.Content, "id"));
+            Assert.Contains(key + "Link", values(conversation.Content, "id"));
+            Assert.Contains(key, values(conversation.Content, "href"));
+
+            string image = Path.Combine(Path.GetTempPath(), "jobsC-key.png");
+            using (Bitmap bitmap = new Bitmap(64, 48))
+            {
+                bitmap.Save(image);
+            }
+            conversation.UpdateContent(key, image);
+            Assert.Contains(image, values(conversation.Content, "href"));
+            Assert.DoesNotContain(key, values(conversation.Content, "id"));
+        }
     }
 }
