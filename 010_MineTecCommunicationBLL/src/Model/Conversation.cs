@@ -32,6 +32,7 @@ namespace MineTec.CommunicationBLL.Model
         private List<WeiXinHistorySessionInFo> _hisConversations = new List<WeiXinHistorySessionInFo>();
         private string _lastWord;
         private string _content;
+        private readonly object _contentLock = new object();
         private bool isSessonConversation = false;
         private string _oldUserList;
         private MessageEditResult draft;
@@ -1753,7 +1754,7 @@ namespace MineTec.CommunicationBLL.Model
                 _hisConversations.Add(sessionInfo);
             }
 
-            _content = htmlContent + _content;
+            lock (_contentLock) _content = htmlContent + _content;
             return htmlContent;
         }
 
@@ -1864,7 +1865,7 @@ namespace MineTec.CommunicationBLL.Model
                                                                                isInCache);
             }
 
-            _content += htmlContent;
+            lock (_contentLock) _content += htmlContent;
 
             return htmlContent;
         }
@@ -1998,7 +1999,7 @@ namespace MineTec.CommunicationBLL.Model
                                 "\" class=\"maxWidthImg\" src =\"" + path + "\";/><img style=\"position:absolute;top:30px;left:45px;\" src=\"" + videoPlayPath +
                                    "\"/></a>";
 
-                _content = _content.Replace(pargpraphText, renewText);
+                lock (_contentLock) _content = _content.Replace(pargpraphText, renewText);
             }
             else
             {
@@ -2010,7 +2011,7 @@ namespace MineTec.CommunicationBLL.Model
 
                 string renewText = "<a href=\"" + path + "\"><img style=\"margin:5px 0\" id=\"" + path + "\" src =\"" + path + "\" width=\"" + imgSize[0] + "\";height=\"" + imgSize[1] + "\"/></a>";
 
-                _content = _content.Replace(pargpraphText, renewText);
+                lock (_contentLock) _content = _content.Replace(pargpraphText, renewText);
             }
         }
 
