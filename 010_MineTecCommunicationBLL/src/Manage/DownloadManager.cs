@@ -617,7 +617,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         private static ImageDownloadType getImageDownloadType(string key)
         {
-            var param = (key.StartsWith("http") ? null : key.ToDecode<GetMediaFileParam>()) ?? new GetMediaFileParam();
+            var param = (key.StartsWith("http") ? null : key.Replace(@".videoImg", "").ToDecode<GetMediaFileParam>()) ?? new GetMediaFileParam();
             if (string.IsNullOrEmpty(param.MediaID) && key.LastIndexOf(@"/") > 0)
             {
                 return ImageDownloadType.InteractionPlatform;
@@ -632,7 +632,7 @@ namespace MineTec.CommunicationBLL.Manage
         private static ImageDownloadInfo getImgFormDZServer(string appid, string openid, string key)
         {
             var info = new ImageDownloadInfo();
-            var param = key.ToDecode<GetMediaFileParam>();
+            var param = key.Replace(@".videoImg", "").ToDecode<GetMediaFileParam>();
             if (string.IsNullOrEmpty(param.MediaID))
             {
                 info.Path = ShellBllGlobal.GetWeiXinMaterialPath(appid);
@@ -668,7 +668,7 @@ namespace MineTec.CommunicationBLL.Manage
         public static ImageDownloadInfo getImgFromWXServer(string appid, string openid, string key)
         {
             var info = new ImageDownloadInfo();
-            var param = key.ToDecode<GetMediaFileParam>();
+            var param = key.Replace(@".videoImg", "").ToDecode<GetMediaFileParam>();
             string folder = ShellBllGlobal.GetWeiXinClientDataPath(appid, openid);
             info.Path = FileHelper.PathCombine(folder, @"\" + param.MediaID + ".jpg");
             if (!isInFolder(folder, info.Path))

@@ -65,6 +65,35 @@ namespace MineTec.Tests.Jobs
         }
 
         [Fact]
+        public void AFollowersVideoThumbnailIsDownloadedAsTheMonitorAsksForIt()
+        {
+            Conversation conversation = Served("o_read_video", "视频访客");
+            using (MemoryStream image = new MemoryStream())
+            {
+                using (Bitmap bitmap = new Bitmap(40, 30))
+                {
+                    bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
+                Sim("POST", "message?appId=wxapp1&openId=o_read_video&msgType=image", image.ToArray());
+            }
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_video"));
+            string thumb = conversation.GetUnLoadImageMessage().Single();
+            string video = Newtonsoft.Json.JsonConvert.SerializeObject(new MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel { VideoID = thumb, VideoThumbID = thumb });
+            Sim("POST", "message?appId=wxapp1&openId=o_read_video&msgType=video&content=" + Uri.EscapeDataString(video));
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_video"));
+            // What MonitorForm (and the history) does for a video of the transcript: its thumbnail under "<key>.videoImg".
+            var record = Newtonsoft.Json.JsonConvert.DeserializeObject<MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel>(conversation.MessageList.Last(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.video).Content);
+            FileDownloadedEventArgs done = null;
+            HistoryManager.CreateInstance().FileDownloadedEvent += (s, e) => { if (e.key == thumb) done = e; };
+            HistoryManager.CreateInstance().GetImg(new List<string> { record.VideoThumbID + ".videoImg" }, "wxapp1", "o_read_video");
+            Pump(() => done != null);
+            Assert.True(File.Exists(done.path), "path: " + done.path);
+            string mediaId = (string)Newtonsoft.Json.Linq.JObject.Parse(thumb)["MediaID"];
+            string records = WeldeRio.Utility.UtilityGlobal.Path.MyExceptionDirectory;
+            Assert.DoesNotContain(Directory.Exists(records) ? Directory.GetFiles(records) : new string[0], f => File.ReadAllText(f).Contains(mediaId));
+        }
+
+        [Fact]
         public void AColleagueWhoQuitsLeavesTheRestOfTheTeamInPlace()
         {
             Conversation conversation = Served("o_read_team", "协作访客");
