@@ -239,13 +239,14 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (OrderInventTemplateList == null)
             {
-                OrderInventTemplateList = new List<AutoInviteTemplateInfo>();
+                List<AutoInviteTemplateInfo> OrderInventTemplateList = new List<AutoInviteTemplateInfo>();   // filled here, published below once whole
 
                 RequestResultParam resultParam = CompanyServiceProxy.Instance.Post("/API/SessionConfigDataAPI/GetAutoInviteTemplate", "");
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     OrderInventTemplateList.ToDecode(resultParam.Result);
                 }
+                ConversationSettingManager.OrderInventTemplateList = OrderInventTemplateList;
             }
             return OrderInventTemplateList.MakeNewEntity();
         }
