@@ -262,6 +262,8 @@ namespace MineTec.CommunicationModule
             timer.Start();
             LoadSearchFilters();
             Chb_All.IsCheck = true;
+            RefreshView(true);
+            UpdataCountView();
         }
         void Btn_ShowContent_Click(object sender, EventArgs e)
         {  
@@ -694,6 +696,17 @@ namespace MineTec.CommunicationModule
 
                         if (this._isMonitorEnable)
                         {
+                            //移除不再符合过滤条件的会话
+                            List<CompanySessionParam> leftSessions = FilteSessions(this.CacheSessionList.FindAll(n => allSessions.Exists(m => m.ClientID == n.ClientID)));
+                            foreach (CompanySessionParam item in this.DisplaySessionList.FindAll(n => allSessions.Exists(m => m.ClientID == n.ClientID) && !leftSessions.Exists(m => m.ClientID == n.ClientID)))
+                            {
+                                Task.RunOnControlThread(this, new MethodInvoker(delegate()
+                                {
+                                    RemoveRow(item);
+                                    this.DisplaySessionList.Remove(item);
+                                }));
+                            }
+
                             //刷新导航条
                             DisplayNewSession(newSessions);
 

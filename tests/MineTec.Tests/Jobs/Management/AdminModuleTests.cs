@@ -532,5 +532,56 @@ namespace MineTec.Tests.Jobs.Management
                 Assert.Equal(visits + 1, row(second).Cells["ClientNum"].Value);
             }
         }
+
+        [Fact]
+        public void MonitorListsTheSessionsThatCameBeforeItsPageWasFirstShown()
+        {
+            // as at the start: the first pack comes before the main window is shown
+            Form window = MineTec.CommunicationModule.Program.CreateMainWindow(admin.moduleList.FindAll(m => m.ModuleName == "MassSendingModule" || m.ModuleName == "MonitorModule"));
+            try
+            {
+                TabControl tabs = window.Controls.OfType<TabControl>().Single();
+                TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Tag is MonitorForm);
+                string early = Sim("message", "wxapp1", "o_early");
+                ModulesTests.PollOnce();
+                Pump(() => Field<List<CompanySessionParam>>(page.Tag, "DisplaySessionList").Exists(s => s.ID == early));
+
+                window.Show();
+                tabs.SelectedTab = page;
+                DataGridView grid = Field<DataGridView>(page.Tag, "DGV");
+                Func<int> rows = () => grid.Rows.Cast<DataGridViewRow>().Count(r => ((CompanySessionParam)r.Tag).ID == early);
+                Pump(() => rows() > 0);
+                Assert.Equal(1, rows());
+                Sim("close", "wxapp1", "o_early");
+            }
+            finally
+            {
+                window.Dispose();
+                ShellBllGlobal.CurrentView = null;
+            }
+        }
+
+        [Fact]
+        public void MonitorFilteredToServedSessionsDropsTheRowOfAFollowerWhoLeaves()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                string served = Sim("message", "wxapp1", "o_leaver");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(served));
+                // the user picks 正在接待
+                ComboBoxEx filters = Field<ComboBoxEx>(form, "Cmb_FilterList");
+                filters.SelectedItem = filters.Items.Cast<FilterConfigInFo>().First(f => f.Title == "    正在接待");
+                Pump(() => shown().Contains(served));
+
+                Sim("close", "wxapp1", "o_leaver");
+                ModulesTests.PollOnce();
+                Pump(() => !shown().Contains(served));
+            }
+        }
     }
 }
