@@ -129,8 +129,14 @@ namespace MineTec.HomeInfoModule
 
 		void HomeForm_Load(object sender, EventArgs e)
 		{
-			// the first poll's count came before the page had a handle, and FlowChanged's update of it was dropped
+			// the first poll's figures came before the page had a handle, and the handlers' updates of them were dropped
 			Lab_TotalSession.Text = ShellBllGlobal.TotalSessionCount.ToString();
+			Lab_OnlineCount.Text = (OnlineUserList.Count + 1).ToString();
+			if (MyDataModel != null)
+			{
+				Lab_MissCount.Text = MyDataModel.MissedCount.ToString();
+				Lab_RespondTime.Text = MyDataModel.RespandTime > 0 ? string.Format("{0}\"", MyDataModel.RespandTime) : "-";
+			}
 			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Count == 0)
 			{
 				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb));

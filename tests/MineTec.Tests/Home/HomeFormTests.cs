@@ -38,10 +38,11 @@ namespace MineTec.Tests.Home
             return _form;
         }
 
-        /// <summary>Today's figures: 3 sessions of mine (U2) and 4 of a colleague (U3).</summary>
-        static void RaiseTodaysPack()
+        /// <summary>Today's figures: 3 sessions of mine (U2) and 4 of a colleague (U3); the given colleagues online.</summary>
+        static void RaiseTodaysPack(params CacheUserParam[] online)
         {
             var pack = new CompanyPackeModel();
+            pack.UserList.AddRange(online);
             pack.UserSessionStatistics.Add(new UserSessionStatisticsRecord { UserID = "U2", EndReceptionCount = 3, TotalGuestCount = 2, TotalFirstCount = 1, EfficaciousCount = 2, PhoneCount = 1, MissCount = 2, TotalResponseTime = 30, TotalResponseCount = 3 });
             pack.UserSessionStatistics.Add(new UserSessionStatisticsRecord { UserID = "U3", EndReceptionCount = 4, TotalGuestCount = 5, EfficaciousCount = 3, MissCount = 5 });
             var subscribers = (MulticastDelegate)typeof(ShellBllGlobal).GetField("GotCompanyPack", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -90,6 +91,20 @@ namespace MineTec.Tests.Home
             Assert.Equal(new[] { "我的", "3", "3", "1", "2", "1", "33.33%" }, Row(form, "_drMine", t => t[1] == "3"));
             Assert.Equal("2", Find<Label>(form, "Lab_MissCount").Text);
             Assert.Equal("10\"", Find<Label>(form, "Lab_RespondTime").Text);
+        }
+
+        [Fact]
+        public void StripShowsWhatCameBeforeThePageHadAHandle()
+        {
+            MineTec.CommunicationBLL.Manage.UserManager.Instance.Initialize();
+            using (var form = new HomeForm())
+            {
+                // as after a restart: a colleague online and today's figures reach the page before it is first shown
+                RaiseTodaysPack(new CacheUserParam { UserID = "U3", UserOnlineStatus = UserOnlineStatusOption.OnLine });
+                form.Show();
+                Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_OnlineCount").Text == "2"
+                    && Find<Label>(form, "Lab_MissCount").Text == "2" && Find<Label>(form, "Lab_RespondTime").Text == "10\"");
+            }
         }
 
         [Fact]
