@@ -84,10 +84,7 @@ namespace MineTec.CommunicationModule.ClientManage
             // only the end hour and minute.
             Lab_Time.Text = Model.StartTime.ToString("yyyy.MM.dd HH:mm") + " - " + Model.EndTime.ToString("HH:mm");
             Lab_Type.Text = this.getConversationType();
-            if (!string.IsNullOrEmpty(Model.SessionRemark))
-            {
-                Lab_Remark.Text = Model.SessionRemark;
-            }
+            Lab_Remark.Text = string.IsNullOrEmpty(Model.SessionRemark) ? "请添加会话备注" : Model.SessionRemark;
             // Tags are rebuilt before setHeight, and both depend only on whether SessionTagID is
             // empty.
             this.initTags();

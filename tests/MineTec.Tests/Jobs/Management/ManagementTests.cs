@@ -263,6 +263,30 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void CrmHistoryCardShowsThePlaceholderOnceItsRemarkIsEmptied()
+        {
+            VisitorSays("o_remark44", "备注访客", "你好");
+            var session = CompanyServer.Store.OpenSession("wxapp1", "o_remark44");
+            session.SessionRemark = "旧备注";
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_remark44");
+            using (Form window = new Form())
+            {
+                ConversationCard card = new ConversationCard(HistoryManager.GetWeiXinSessionByID("wxapp1", session.ID, "o_remark44"));
+                window.Controls.Add(card);
+                window.Show();
+                Assert.Equal("旧备注", Field<Control>(card, "Lab_Remark").Text);
+                var emptied = Jobs.Visitors.VisitorJobs.Answer<HistoryRemarkForm>(remark =>
+                {
+                    Field<RemarkFillView>(remark, "remarkFillView1").SetRemark("");
+                    Call(remark, "Btn_OK_Click", null, EventArgs.Empty);
+                });
+                Call(card, "Btn_Remark_Click", null, EventArgs.Empty);
+                emptied.Stop();
+                Assert.Equal("请添加会话备注", Field<Control>(card, "Lab_Remark").Text);
+            }
+        }
+
+        [Fact]
         public void CrmShowsTheFirstClientsOwnDetailsOnFirstLoad()
         {
             VisitorSays("o_first27", "首位客户", "你好");
