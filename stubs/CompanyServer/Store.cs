@@ -532,15 +532,17 @@ namespace CompanyServer
             }
         }
 
-        /// <summary>Hides a contact from a user's recent (or leave-message) list until the follower writes again.</summary>
+        /// <summary>Hides a contact from a user's recent and leave-message lists (or the latter alone) until the follower writes again.</summary>
         public static void Forget(string userId, RecentContactInfo c, bool leave)
         {
             lock (Lock)
             {
-                string key = leave ? userId + "#leave" : userId;
-                HashSet<string> set;
-                if (!DeletedContacts.TryGetValue(key, out set)) DeletedContacts[key] = set = new HashSet<string>();
-                set.Add(c.GuestID);
+                foreach (string key in leave ? new[] { userId + "#leave" } : new[] { userId, userId + "#leave" })
+                {
+                    HashSet<string> set;
+                    if (!DeletedContacts.TryGetValue(key, out set)) DeletedContacts[key] = set = new HashSet<string>();
+                    set.Add(c.GuestID);
+                }
                 c.TickTime = -NextTick();
                 Removals.Add(new KeyValuePair<string, RecentContactInfo>(userId, c));
             }
