@@ -97,14 +97,14 @@ namespace MineTec.Tests.Home
         public void StripShowsWhatCameBeforeThePageHadAHandle()
         {
             MineTec.CommunicationBLL.Manage.UserManager.Instance.Initialize();
-            using (var form = new HomeForm())
-            {
-                // as after a restart: a colleague online and today's figures reach the page before it is first shown
-                RaiseTodaysPack(new CacheUserParam { UserID = "U3", UserOnlineStatus = UserOnlineStatusOption.OnLine });
-                form.Show();
-                Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_OnlineCount").Text == "2"
-                    && Find<Label>(form, "Lab_MissCount").Text == "2" && Find<Label>(form, "Lab_RespondTime").Text == "10\"");
-            }
+            // not disposed: a page stays subscribed to the managers' events, and a disposed one would stop their later handlers
+            var form = new HomeForm();
+            // as after a restart: a colleague online and today's figures reach the page before it is first shown
+            RaiseTodaysPack(new CacheUserParam { UserID = "U3", UserOnlineStatus = UserOnlineStatusOption.OnLine });
+            form.Show();
+            Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_OnlineCount").Text == "2"
+                && Find<Label>(form, "Lab_MissCount").Text == "2" && Find<Label>(form, "Lab_RespondTime").Text == "10\"");
+            form.Hide();
         }
 
         [Fact]

@@ -441,7 +441,7 @@ namespace MineTec.Tests.Jobs.Management
             int ticks = 0;
             user.Tick += (s, e) =>
             {
-                MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().FirstOrDefault(f => f.Visible);
+                MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().LastOrDefault(f => f.Visible);
                 CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
                 // a box left without agents is searched all the same after 10 s, so that the dialog closes
                 if (users != null && (users.Items.Count > 0 || ++ticks > 100))
