@@ -441,12 +441,12 @@ namespace MineTec.Tests.Jobs.Management
             int ticks = 0;
             user.Tick += (s, e) =>
             {
-                MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().LastOrDefault(f => f.Visible);
+                MonitorFilterForm filter = Application.OpenForms.OfType<MonitorFilterForm>().LastOrDefault(f => f.Visible && !f.IsDisposed && f.DialogResult == DialogResult.None);
                 CheckableComboBoxEx users = filter == null ? null : Field<CheckableComboBoxEx>(filter, "Cmb_Users");
-                // a box left without agents is searched all the same after 10 s, so that the dialog closes
+                // a box left without agents is searched all the same after 10 s, so that the dialog closes; the timer runs
+                // on until the dialog has closed, so a search made before the dialog was ready is made again
                 if (users != null && (users.Items.Count > 0 || ++ticks > 100))
                 {
-                    user.Stop();
                     users.CheckedItems = users.Items.Cast<object>().Where(u => ((UserInFo)u).UserID == "U2").ToArray();
                     Call(filter, "Btn_Search_Click", null, EventArgs.Empty);
                 }
