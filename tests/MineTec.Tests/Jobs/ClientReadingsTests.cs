@@ -44,19 +44,25 @@ namespace MineTec.Tests.Jobs
             Assert.Equal("访客发起", row["SessionSource"]);
         }
 
-        [Fact]
-        public void AFollowersImageIsDownloadedIntoTheLocalMediaFolder()
+        /// <summary>The served follower sends a small picture, and the conversation takes the poll's update of it.</summary>
+        static void SendsAnImage(Conversation conversation)
         {
-            Conversation conversation = Served("o_read_img", "图片访客");
             using (MemoryStream image = new MemoryStream())
             {
                 using (Bitmap bitmap = new Bitmap(40, 30))
                 {
                     bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
-                Sim("POST", "message?appId=wxapp1&openId=o_read_img&msgType=image", image.ToArray());
+                Sim("POST", "message?appId=wxapp1&openId=" + conversation.ClientID + "&msgType=image", image.ToArray());
             }
-            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_img"));
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == conversation.ClientID));
+        }
+
+        [Fact]
+        public void AFollowersImageIsDownloadedIntoTheLocalMediaFolder()
+        {
+            Conversation conversation = Served("o_read_img", "图片访客");
+            SendsAnImage(conversation);
             // What ChatPanel.tryGetChatImages does for each image of the transcript that has no local file yet.
             string key = conversation.GetUnLoadImageMessage().Single();
             string path = DownloadManager.GetImgByKey(conversation.AppID, conversation.ClientID, key);
@@ -68,15 +74,7 @@ namespace MineTec.Tests.Jobs
         public void AFollowersVideoThumbnailIsDownloadedAsTheMonitorAsksForIt()
         {
             Conversation conversation = Served("o_read_video", "视频访客");
-            using (MemoryStream image = new MemoryStream())
-            {
-                using (Bitmap bitmap = new Bitmap(40, 30))
-                {
-                    bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
-                }
-                Sim("POST", "message?appId=wxapp1&openId=o_read_video&msgType=image", image.ToArray());
-            }
-            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_read_video"));
+            SendsAnImage(conversation);
             string thumb = conversation.GetUnLoadImageMessage().Single();
             string video = Newtonsoft.Json.JsonConvert.SerializeObject(new MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel { VideoID = thumb, VideoThumbID = thumb });
             Sim("POST", "message?appId=wxapp1&openId=o_read_video&msgType=video&content=" + Uri.EscapeDataString(video));
