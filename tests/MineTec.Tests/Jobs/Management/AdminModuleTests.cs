@@ -72,6 +72,8 @@ namespace MineTec.Tests.Jobs.Management
                     new GuestFileterParam { AppID = "wxapp1", GuestSubscribe = 5 });
                 confirm.Show();
                 Field<Minetec.BaseUI.BaseControl.DZTextBox>(confirm, "Txb_Title").Text = title;
+                // with no account listed (the list request failed), 发送 would stop on a modal box
+                Assert.Contains(Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls.OfType<MassInventAppItem>(), item => item.AppID == "wxapp1");
                 foreach (MassInventAppItem item in Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls)
                 {
                     item.IsChecked = item.AppID == "wxapp1";
