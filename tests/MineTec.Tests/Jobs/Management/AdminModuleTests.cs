@@ -72,14 +72,18 @@ namespace MineTec.Tests.Jobs.Management
                     new GuestFileterParam { AppID = "wxapp1", GuestSubscribe = 5 });
                 confirm.Show();
                 Field<Minetec.BaseUI.BaseControl.DZTextBox>(confirm, "Txb_Title").Text = title;
-                // with no account listed (the list request failed), 发送 would stop on a modal box
-                Assert.Contains(Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls.OfType<MassInventAppItem>(), item => item.AppID == "wxapp1");
                 foreach (MassInventAppItem item in Field<FlowLayoutPanel>(confirm, "Fpan_App").Controls)
                 {
                     item.IsChecked = item.AppID == "wxapp1";
                 }
-                Call(confirm, "Btn_OK_Click", null, EventArgs.Empty);
-                Pump(() => confirm.IsDisposed || !confirm.Visible);
+                // a failed request ends on a modal box ("任务创建失败"): it is closed, so that the test fails instead of waiting on it
+                bool boxed = false;
+                using (MineTec.Tests.Jobs.Visitors.VisitorJobs.Answer<DZMessageBox>(box => boxed = true))
+                {
+                    Call(confirm, "Btn_OK_Click", null, EventArgs.Empty);
+                    Pump(() => boxed || confirm.IsDisposed || !confirm.Visible);
+                }
+                Assert.False(boxed, "a message box came up");
 
                 Call(form, "Btn_Refresh_Click", null, EventArgs.Empty);
                 DataGridView tasks = Field<DataGridView>(form, "Dgv_Tasks");
