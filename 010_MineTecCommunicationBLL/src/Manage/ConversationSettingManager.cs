@@ -49,8 +49,8 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         public static void ClearTagData()
         {
-            SessionTagList.Clear();
-            GuestTagGroupList.Clear();
+            SessionTagList?.Clear();
+            GuestTagGroupList?.Clear();
         }
         /// <summary>
         /// 获取会话设置

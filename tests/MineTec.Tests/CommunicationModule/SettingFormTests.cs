@@ -107,6 +107,23 @@ namespace MineTec.Tests.CommunicationModule
         }
 
         [Fact]
+        public void TagData_ClearedAfterSettingsOpened_IsFetchedAgain()
+        {
+            ConversationSettingManager.ClearAllSetting(); // as SettingForm opens
+            try
+            {
+                CompanyServer.Store.Data.Tags.Add(new GuestTagInFo { ID = "T9", GroupID = "G1", Title = "新标签" });
+                ConversationSettingManager.ClearTagData(); // a tag notice
+                Assert.Contains(ConversationSettingManager.GetSessionTagList(), t => t.Title == "新标签");
+            }
+            finally
+            {
+                CompanyServer.Store.Data.Tags.RemoveAll(t => t.ID == "T9");
+                ConversationSettingManager.ClearAllSetting();
+            }
+        }
+
+        [Fact]
         public void NewTemplate_IsSavedAsEdited()
         {
             Edit(() =>
