@@ -274,6 +274,7 @@ namespace CompanyServer
         {
             string who = r.Content;
             var users = who == "all" ? null : who == "" ? new List<string> { r.UserID } : who.Split(',').ToList();
+            Store.LeaveUsers[r.UserID] = users;
             return Reply.Ok(Store.LeaveMessages(r.UserID, users, 0));
         }
 

@@ -92,6 +92,8 @@ namespace CompanyServer
         public static Dictionary<string, HashSet<string>> DeletedContacts = new Dictionary<string, HashSet<string>>();
         // contacts a user removed, sent once in the pack with a negative TickTime (the client's sign for "remove")
         public static List<KeyValuePair<string, RecentContactInfo>> Removals = new List<KeyValuePair<string, RecentContactInfo>>();
+        // the agents whose leave messages each user asked for at sign-in (null = all); that user's pack lists the same
+        public static Dictionary<string, List<string>> LeaveUsers = new Dictionary<string, List<string>>();
         public static List<UpdateInformParam> Informs = new List<UpdateInformParam>();
         public static List<BroadcastMessageInFo> Broadcasts = new List<BroadcastMessageInFo>();
         public static List<AutoInviteGuestTaskInFo> InviteTasks = new List<AutoInviteGuestTaskInFo>();
@@ -561,7 +563,8 @@ namespace CompanyServer
                 if (since > 0)
                 {
                     pack.RecentContactList = RecentContacts(userId, since);
-                    pack.RecentContactList.AddRange(LeaveMessages(userId, new List<string> { userId }, since));
+                    List<string> users;
+                    pack.RecentContactList.AddRange(LeaveMessages(userId, LeaveUsers.TryGetValue(userId, out users) ? users : new List<string> { userId }, since));
                     pack.RecentContactList.AddRange(Removals.Where(x => x.Key == userId && -x.Value.TickTime > since).Select(x => x.Value));
                 }
                 pack.InformList = Informs.Where(i => i.TickTime > since).ToList();
