@@ -767,10 +767,11 @@ namespace MineTec.CommunicationModule
                 {
                     if (item.SessionStatus != SessionStatusOption.AutoCloseSession && item.SessionStatus != SessionStatusOption.UserCloseSession && item.SessionStatus != SessionStatusOption.ClientCloseSession)
                     {
-                        this.DisplaySessionList.Add(item);
+                        CompanySessionParam cached = this.CacheSessionList.Find(n => n.ClientID == item.ClientID) ?? item;
+                        this.DisplaySessionList.Add(cached);
                         Task.RunOnControlThread(this, new MethodInvoker(delegate()
                         {
-                            AddRow(item);
+                            AddRow(cached);
                         }));
                     }
                 }

@@ -589,5 +589,31 @@ namespace MineTec.Tests.Jobs.Management
                 Pump(() => !shown().Contains(served));
             }
         }
+
+        [Fact]
+        public void MonitorRowOfASessionThatJoinsTheFilterCountsItsEarlierMessages()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                ComboBoxEx filters = Field<ComboBoxEx>(form, "Cmb_FilterList");
+                Pump(() => filters.Items.Count > 0);
+                filters.SelectedItem = filters.Items.Cast<FilterConfigInFo>().First(f => f.Title == "    正在接待");
+                // Ivy writes twice while she waits, then 客服一 takes her: her row joins the list
+                string ivy = Sim("message", "wxapp1", "o_ivy");
+                ModulesTests.PollOnce();
+                Sim("message", "wxapp1", "o_ivy");
+                ModulesTests.PollOnce();
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", ivy));
+                ModulesTests.PollOnce();
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((CompanySessionParam)r.Tag).ID == ivy);
+                Pump(() => row() != null);
+                List<TickMessageParam> cached = Field<List<CompanySessionParam>>(form, "CacheSessionList").Single(c => c.ID == ivy).MessageList;
+                Assert.Equal(cached.Count(m => m.MsgActionType == MsgActionTypeOption.ReceiveMessage) + "/" + cached.Count(m => m.MsgActionType == MsgActionTypeOption.SendMessage),
+                    row().Cells["MsgCount"].Value);
+                Sim("close", "wxapp1", "o_ivy");
+            }
+        }
     }
 }
