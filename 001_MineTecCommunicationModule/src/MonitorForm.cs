@@ -180,29 +180,35 @@ namespace MineTec.CommunicationModule
         void Lab_All_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = "请选择过滤条件";
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
         void Lab_Online_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    在线访客");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
 
         void Lab_NoAnswer_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    未应答");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
         void Lab_Away_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    已离开");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
 
         void Lab_Do_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    正在接待");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
 
         void Lab_Wait_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    等待接待");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
 
 
@@ -214,6 +220,7 @@ namespace MineTec.CommunicationModule
         void Lab_ListenerCount_Click(object sender, EventArgs e)
         {
             this.Cmb_FilterList.Text = ("    收听广播");
+            Cmb_FilterList_SelectedItemChanged(null, null);
         }
 
 

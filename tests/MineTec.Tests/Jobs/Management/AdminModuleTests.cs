@@ -615,5 +615,30 @@ namespace MineTec.Tests.Jobs.Management
                 Sim("close", "wxapp1", "o_ivy");
             }
         }
+
+        [Fact]
+        public void MonitorStripsServedLabelListsServedSessionsOnlyAndAllListsEveryOneAgain()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                Action<string> click = name => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(form, name), new object[] { EventArgs.Empty });
+                string waiting = Sim("message", "wxapp1", "o_stripwait");
+                string served = Sim("message", "wxapp1", "o_stripserved");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+
+                click("Lab_Do");
+                Pump(() => shown().Contains(served));
+                Assert.DoesNotContain(waiting, shown());
+                click("Lab_All");
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+                Sim("close", "wxapp1", "o_stripwait");
+                Sim("close", "wxapp1", "o_stripserved");
+            }
+        }
     }
 }
