@@ -589,5 +589,56 @@ namespace MineTec.Tests.Jobs.Management
                 Pump(() => !shown().Contains(served));
             }
         }
+
+        [Fact]
+        public void MonitorRowOfASessionThatJoinsTheFilterCountsItsEarlierMessages()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                ComboBoxEx filters = Field<ComboBoxEx>(form, "Cmb_FilterList");
+                Pump(() => filters.Items.Count > 0);
+                filters.SelectedItem = filters.Items.Cast<FilterConfigInFo>().First(f => f.Title == "    正在接待");
+                // Ivy writes twice while she waits, then 客服一 takes her: her row joins the list
+                string ivy = Sim("message", "wxapp1", "o_ivy");
+                ModulesTests.PollOnce();
+                Sim("message", "wxapp1", "o_ivy");
+                ModulesTests.PollOnce();
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", ivy));
+                ModulesTests.PollOnce();
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => ((CompanySessionParam)r.Tag).ID == ivy);
+                Pump(() => row() != null);
+                List<TickMessageParam> cached = Field<List<CompanySessionParam>>(form, "CacheSessionList").Single(c => c.ID == ivy).MessageList;
+                Assert.Equal(cached.Count(m => m.MsgActionType == MsgActionTypeOption.ReceiveMessage) + "/" + cached.Count(m => m.MsgActionType == MsgActionTypeOption.SendMessage),
+                    row().Cells["MsgCount"].Value);
+                Sim("close", "wxapp1", "o_ivy");
+            }
+        }
+
+        [Fact]
+        public void MonitorStripsServedLabelListsServedSessionsOnlyAndAllListsEveryOneAgain()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+                Action<string> click = name => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(form, name), new object[] { EventArgs.Empty });
+                string waiting = Sim("message", "wxapp1", "o_stripwait");
+                string served = Sim("message", "wxapp1", "o_stripserved");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+                ModulesTests.PollOnce();
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+
+                click("Lab_Do");
+                Pump(() => shown().Contains(served));
+                Assert.DoesNotContain(waiting, shown());
+                click("Lab_All");
+                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+                Sim("close", "wxapp1", "o_stripwait");
+                Sim("close", "wxapp1", "o_stripserved");
+            }
+        }
     }
 }
