@@ -46,6 +46,8 @@ namespace MineTec.HomeInfoModule
 			ConversationCenter.Instance.ConversationAdded += new EventHandler<ConversationEventArg>(Instance_ConversationChanged);
 			ConversationCenter.Instance.ConversationRemoved += new EventHandler<ConversationEventArg>(Instance_ConversationChanged);
 			ConversationCenter.Instance.ConversationStateChanged += new EventHandler<ConversationEventArg>(Instance_ConversationChanged);
+			ConversationCenter.Instance.LeaveMessageContactAdded += new EventHandler<ConversationEventArg>(Instance_ConversationChanged);
+			ConversationCenter.Instance.LeaveMessageContactRemoved += new EventHandler<ConversationEventArg>(Instance_ConversationChanged);
 			UserManager.Instance.UserStateChanged += new EventHandler<UserStateChangedArg>(Instance_UserStateChanged);
 			ShellBllGlobal.TimeInfoUpdateEvent += new EventHandler(ShellBllGlobal_TimeInfoUpdateEvent);
 

@@ -150,5 +150,37 @@ namespace MineTec.Tests.Home
             Assert.Equal(today, read);
             Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_TotalSession").Text == today.ToString());
         }
+
+        [Fact]
+        public void LeaveMessageCountTakesAWaitingFollowerWhoLeavesWithinOnePoll()
+        {
+            var form = Open();
+            var center = MineTec.CommunicationBLL.Manage.ConversationCenter.Instance;
+            // What CommunicationForm, hosted beside it, does on load.
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            center.GetAllRecentContact();
+            // a visitor whom nobody took is announced to those who may see public visitors, as an administrator
+            bool wasAdmin = ShellBllGlobal.User.IsAdmin;
+            ShellBllGlobal.User.IsAdmin = true;
+            try
+            {
+                using (var client = new System.Net.WebClient())
+                {
+                    client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&openId=o_gone&content=hi", "");
+                    Jobs.Modules.ModulesTests.PollOnce();
+                    Jobs.Management.ManagementTests.Pump(() => center.Conversations.Exists(c => c.ClientID == "o_gone"));
+                    client.UploadString(CompanyServer.Program.BaseUrl + "sim/close?appId=wxapp1&openId=o_gone", "");
+                }
+                // the poll hands the package to its subscribers asynchronously
+                Jobs.Modules.ModulesTests.PollOnce();
+                Jobs.Management.ManagementTests.Pump(() => center.LeaveMessageContacts.Exists(c => c.ClientID == "o_gone"));
+                Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_LeaveMessageAll").Text == center.LeaveMessageContacts.Count.ToString());
+            }
+            finally
+            {
+                ShellBllGlobal.User.IsAdmin = wasAdmin;
+            }
+        }
     }
 }
