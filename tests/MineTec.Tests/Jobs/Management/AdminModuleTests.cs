@@ -423,13 +423,8 @@ namespace MineTec.Tests.Jobs.Management
             MonitorForm form;
             using (Host(out form))
             {
-                DataGridView grid = Field<DataGridView>(form, "DGV");
-                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
-                string waiting = Sim("message", "wxapp1", "o_unserved");
-                string served = Sim("message", "wxapp1", "o_served");
-                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
-                ModulesTests.PollOnce();
-                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+                string waiting, served;
+                Func<string[]> shown = WaitingAndServed(form, "o_unserved", "o_served", out waiting, out served);
 
                 FilterToAgentOne(form);
                 // the rows are drawn again in the order the sessions came: the waiting one first
@@ -438,6 +433,19 @@ namespace MineTec.Tests.Jobs.Management
                 Sim("close", "wxapp1", "o_unserved");
                 Sim("close", "wxapp1", "o_served");
             }
+        }
+
+        /// <summary>One follower waits and 客服一 serves another; returns the monitor's listed session IDs once both are listed.</summary>
+        static Func<string[]> WaitingAndServed(MonitorForm form, string waitingOpenId, string servedOpenId, out string waiting, out string served)
+        {
+            DataGridView grid = Field<DataGridView>(form, "DGV");
+            Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
+            string w = waiting = Sim("message", "wxapp1", waitingOpenId);
+            string s = served = Sim("message", "wxapp1", servedOpenId);
+            Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
+            ModulesTests.PollOnce();
+            Pump(() => shown().Contains(w) && shown().Contains(s));
+            return shown;
         }
 
         /// <summary>The user ticks 客服一 in the monitor filter's 接待客服 box and presses 搜索.</summary>
@@ -622,14 +630,9 @@ namespace MineTec.Tests.Jobs.Management
             MonitorForm form;
             using (Host(out form))
             {
-                DataGridView grid = Field<DataGridView>(form, "DGV");
-                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((CompanySessionParam)r.Tag).ID).ToArray();
                 Action<string> click = name => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field<Control>(form, name), new object[] { EventArgs.Empty });
-                string waiting = Sim("message", "wxapp1", "o_stripwait");
-                string served = Sim("message", "wxapp1", "o_stripserved");
-                Assert.Null(CompanyServer.Store.Reception("U2", "U2", served));
-                ModulesTests.PollOnce();
-                Pump(() => shown().Contains(waiting) && shown().Contains(served));
+                string waiting, served;
+                Func<string[]> shown = WaitingAndServed(form, "o_stripwait", "o_stripserved", out waiting, out served);
 
                 click("Lab_Do");
                 Pump(() => shown().Contains(served));
