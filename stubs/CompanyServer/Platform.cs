@@ -374,6 +374,11 @@ namespace CompanyServer
                     .Where(s => string.IsNullOrEmpty(p.DoingUserIDList) || p.DoingUserIDList.Split(',').Contains(s.UserID) || p.DoingUserIDList.Split(',').Contains(s.FromUserID))
                     .Where(s => string.IsNullOrEmpty(p.ClientName) || Text(s).Contains(p.ClientName))
                     .Where(s => string.IsNullOrEmpty(p.SearchStr) || Text(s).Contains(p.SearchStr))
+                    .Where(s => string.IsNullOrEmpty(p.OwnerUserIDList) || p.OwnerUserIDList.Split(',').Contains(s.UserID))
+                    .Where(s => string.IsNullOrEmpty(p.AppIDList) || p.AppIDList.Split(',').Contains(s.AppID))
+                    .Where(s => Within(s.ReceiveMessageCount, p.MinReceiveMessageCount, p.MaxReceiveMessageCount) && Within(s.SendMessageCount, p.MinSendMessageCount, p.MaxSendMessageCount))
+                    .Where(s => string.IsNullOrEmpty(p.MsgType) || Store.Messages(s).Any(m => ((long)m.MsgType).ToString() == p.MsgType))
+                    .Where(s => IsClient(Store.FindFollower(s.AppID, s.ClientID), p))
                     .Where(s => p.StartTime == DateTime.MinValue || s.StartTime >= p.StartTime)
                     .Where(s => p.EndTime == DateTime.MinValue || s.StartTime <= p.EndTime)
                     .OrderByDescending(s => s.StartTime).Select(s => History(s, false));
@@ -397,6 +402,19 @@ namespace CompanyServer
                 if (to <= from) to = from.AddDays(1);
                 return Reply.Ok(ToTable(Store.Statistics(from, to)));
             });
+        }
+
+        /// <summary>The follower conditions of a history search: sex, location, a phone left, and visits (-1 = no bound).</summary>
+        static bool IsClient(Follower f, WeiXinHistoryFilterParam p)
+        {
+            var i = f == null ? new WeiXinClientInFo() : f.Info;
+            return (string.IsNullOrEmpty(p.Sex) || i.Sex == p.Sex) && (string.IsNullOrEmpty(p.Location) || (i.Address ?? "").Contains(p.Location))
+                && (!p.IsPhone || !string.IsNullOrEmpty(i.Phone)) && Within(i.SessionTotal, p.MinSessionCount, p.MaxSessionCount);
+        }
+
+        static bool Within(int n, int min, int max)
+        {
+            return (min < 0 || n >= min) && (max < 0 || n <= max);
         }
 
         /// <summary>What a history keyword is looked for in: the follower's name, the remark and the messages.</summary>

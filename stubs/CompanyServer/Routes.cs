@@ -253,7 +253,8 @@ namespace CompanyServer
             var s = Store.Session(r["SessionID"]);
             if (s == null) return Reply.Fail(RequestResultCodeRefer.Param_NotExist, "会话不存在");
             edit(s);
-            s.TickTime = Store.NextTick();
+            // only an open session goes back into the poll: a closed one, sent again, would close the follower's live conversation
+            if (Store.IsOpen(s)) s.TickTime = Store.NextTick();
             return Reply.Ok();
         }
 

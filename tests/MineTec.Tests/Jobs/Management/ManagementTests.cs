@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseForm;
 using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.ClientManage;
 using MineTec.CommunicationModule.Controls;
@@ -284,6 +285,45 @@ namespace MineTec.Tests.Jobs.Management
                 emptied.Stop();
                 Assert.Equal("请添加会话备注", Field<Control>(card, "Lab_Remark").Text);
             }
+        }
+
+        [Fact]
+        public void CrmHistoryTagOnAnOlderClosedSessionLeavesTheLiveConversation()
+        {
+            ConversationCenter center = ConversationCenter.Instance;
+            // what CommunicationForm does on load
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            center.GetAllRecentContact();
+            VisitorSays("o_tag50", "老会话访客", "你好");
+            string older = CompanyServer.Store.OpenSession("wxapp1", "o_tag50").ID;
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_tag50");
+            Jobs.Visitors.VisitorJobs.Served("o_tag50", "老会话访客");
+            Modules.ModulesTests.PollOnce();
+            Pump(() => center.Conversations.Exists(c => c.ClientID == "o_tag50" && c.ConversationState == ConversationState.Doing));
+            var live = center.Conversations.Single(c => c.ClientID == "o_tag50");
+            using (Form window = new Form())
+            {
+                // the CRM's history card of the older session → 标签 → 老客户 → OK
+                ConversationCard card = new ConversationCard(HistoryManager.GetWeiXinSessionByID("wxapp1", older, "o_tag50"));
+                window.Controls.Add(card);
+                window.Show();
+                var tagged = Jobs.Visitors.VisitorJobs.Answer<HistoryTagForm>(tag =>
+                {
+                    var tags = Field<FlowLayoutPanel>(Field<TagSelectView>(tag, "tagSelectView1"), "fpanel").Controls.OfType<DZSuperLable>();
+                    Jobs.Visitors.VisitorJobs.Press(tags.Single(n => n.Text == "老客户"));
+                    Call(tag, "Btn_OK_Click", null, EventArgs.Empty);
+                });
+                Call(card, "Btn_Tag_Click", null, EventArgs.Empty);
+                tagged.Stop();
+            }
+            Assert.Equal("T3", CompanyServer.Store.Session(older).SessionTagID);
+            // his next message reaches the same live conversation
+            VisitorSays("o_tag50", "老会话访客", "还在吗");
+            Modules.ModulesTests.PollOnce();
+            Pump(() => live.MessageList.Exists(m => m.Content == "还在吗") || !center.Conversations.Contains(live));
+            Assert.Contains(live, center.Conversations);
+            Assert.Equal(ConversationState.Doing, live.ConversationState);
         }
 
         [Fact]

@@ -56,11 +56,11 @@ namespace MineTec.Tests.Jobs.Modules
         }
 
         /// <summary>Plays a follower with its own nickname; gives the session the server put the message in.</summary>
-        static string Says(string openId, string nickName, string content)
+        static string Says(string openId, string nickName, string content, string appId = "wxapp1")
         {
             using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
             {
-                string query = string.Format("sim/message?appId=wxapp1&openId={0}&nickName={1}&content={2}", openId, Uri.EscapeDataString(nickName), Uri.EscapeDataString(content));
+                string query = string.Format("sim/message?appId={3}&openId={0}&nickName={1}&content={2}", openId, Uri.EscapeDataString(nickName), Uri.EscapeDataString(content), appId);
                 return (string)JToken.Parse(client.UploadString(CompanyServer.Program.BaseUrl + query, ""))["SessionID"];
             }
         }
@@ -138,6 +138,43 @@ namespace MineTec.Tests.Jobs.Modules
             }
         }
     
+        [Fact]
+        public void HistoryFilterListsOnlyTheChosenOwnersAndTheChosenAccountsSessions()
+        {
+            // Four sessions of one visitor name, over both accounts, served by admin (U1) and by agent1 (U2).
+            var owners = new Dictionary<string, string>();
+            foreach (string app in new[] { "wxapp1", "wxapp2" })
+                foreach (string user in new[] { "U1", "U2" })
+                {
+                    string id = Says("o_own_" + app + user, "归属访客", "你好", app);
+                    Assert.Null(CompanyServer.Store.Reception(user, user, id));
+                    owners[id] = app + "|" + user;
+                }
+            using (HistoryMainForm history = new HistoryMainForm())
+            {
+                history.Show();
+                DataGridView grid = Field<DataGridView>(history, "DGV_Session");
+                // 会话所属客服 then 按公众号, each alone with the name: the grid lists just the sessions that match.
+                foreach (string[] choice in new[] { new[] { "U1", null }, new[] { null, "wxapp2" } })
+                {
+                    history.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        HistoryFilterFormOld filterForm = Application.OpenForms.OfType<HistoryFilterFormOld>().First();
+                        Field<Control>(filterForm, "Txb_NameOfCLient").Text = "归属访客";
+                        CheckedListBox owner = Field<CheckedListBox>(filterForm, "CLB_Owner"), app = Field<CheckedListBox>(filterForm, "CLB_App");
+                        for (int i = 0; i < owner.Items.Count; i++) owner.SetItemChecked(i, ((MineTec.CompanyModel.UserInFo)owner.Items[i]).UserID == choice[0]);
+                        for (int i = 0; i < app.Items.Count; i++) app.SetItemChecked(i, ((MineTec.CompanyModel.ParamModel.WeiXinMPConfigInFo)app.Items[i]).AppID == choice[1]);
+                        Click(Field<Control>(filterForm, "Btn_OK"));
+                    }));
+                    history.GetType().GetMethod("Btn_Filter_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, new object[] { null, EventArgs.Empty });
+                    var expected = owners.Where(o => o.Value.Split('|').Contains(choice[0] ?? choice[1])).Select(o => o.Key).OrderBy(k => k).ToList();
+                    Func<List<string>> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["SessionID"].Value).OrderBy(k => k).ToList();
+                    Until(() => listed().SequenceEqual(expected));
+                    Assert.Equal(expected, listed());
+                }
+            }
+        }
+
         [Fact]
         public void ColleagueConversationsShowAColleaguesVisitorOpenItAndFilterColleaguesByState()
         {
