@@ -139,6 +139,7 @@ namespace MineTec.HomeInfoModule
 				Lab_MissCount.Text = MyDataModel.MissedCount.ToString();
 				Lab_RespondTime.Text = MyDataModel.RespandTime > 0 ? string.Format("{0}\"", MyDataModel.RespandTime) : "-";
 			}
+			Instance_ConversationChanged(this, null);
 			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Count == 0)
 			{
 				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb));
@@ -948,8 +949,9 @@ namespace MineTec.HomeInfoModule
 			int waitting = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Waitting).Count;
 			int myonline = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Online && n.UserID == ShellBllGlobal.User.UserID).Count;
 			int mydoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing).Count;
-			int leave = ConversationCenter.Instance.LeaveMessageContacts.Count;
-			int leaveMine = ConversationCenter.Instance.LeaveMessageContacts.FindAll(n => n.UserID == ShellBllGlobal.User.UserID).Count;
+			List<Conversation> leaveContacts = ConversationCenter.Instance.LeaveMessageContacts ?? new List<Conversation>();
+			int leave = leaveContacts.Count;
+			int leaveMine = leaveContacts.FindAll(n => n.UserID == ShellBllGlobal.User.UserID).Count;
 
 			Task.RunOnControlThread(this, () =>
 			{

@@ -5,12 +5,15 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
+using MineTec.CommunicationBLL.Manage;
+using MineTec.CommunicationBLL.Model;
 using MineTec.CompanyModel;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.HomeInfoBLL.Manage;
 using MineTec.HomeInfoModule;
 using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MineTec.Tests.Home
@@ -104,6 +107,33 @@ namespace MineTec.Tests.Home
             form.Show();
             Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_OnlineCount").Text == "2"
                 && Find<Label>(form, "Lab_MissCount").Text == "2" && Find<Label>(form, "Lab_RespondTime").Text == "10\"");
+            form.Hide();
+        }
+
+        [Fact]
+        public void VisitorCountsShowWhatCameBeforeThePageHadAHandle()
+        {
+            var center = ConversationCenter.Instance;
+            var form = new HomeForm();
+            // as after a restart, all before the page is first shown: a follower waits, one is served, one left unanswered;
+            // CommunicationForm, hosted beside it, loads the lists and the poll brings the sessions
+            using (var client = new System.Net.WebClient())
+            {
+                Func<string, string> says = id => (string)JToken.Parse(client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&content=hi&openId=" + id, ""))["SessionID"];
+                says("o_loadwait");
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", says("o_loadserved")));
+                Assert.Null(CompanyServer.Store.Reception("U2", "U2", says("o_loadleft")));
+                client.UploadString(CompanyServer.Program.BaseUrl + "sim/close?appId=wxapp1&openId=o_loadleft", "");
+            }
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            Jobs.Modules.ModulesTests.PollOnce();
+            Jobs.Management.ManagementTests.Pump(() => center.Conversations.Exists(c => c.ClientID == "o_loadserved") && center.LeaveMessageContacts.Exists(c => c.ClientID == "o_loadleft"));
+            form.Show();
+            Func<ConversationState[], string> count = states => center.Conversations.Count(c => states.Contains(c.ConversationState)).ToString();
+            Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_Waitting").Text == count(new[] { ConversationState.Waitting })
+                && Find<Label>(form, "Lab_DoingAll").Text == count(new[] { ConversationState.Doing, ConversationState.Others })
+                && Find<Label>(form, "Lab_LeaveMessageAll").Text == center.LeaveMessageContacts.Count.ToString());
             form.Hide();
         }
 
