@@ -590,21 +590,23 @@ namespace MineTec.CommunicationBLL.Manage
                             {
                                 Conversation conversation = new Conversation(recentContact);
                                 conversation.isLeaveMessageContact = true;
-                                LeaveMessageContacts.Insert(0, conversation);
 
                                 if (string.IsNullOrEmpty(recentContact.UserID))
                                 {
                                     if (AuthMange.CanViewPublic())
                                     {
+                                        LeaveMessageContacts.Insert(0, conversation);
                                         conversationEventArg.Conversations.Add(conversation);
                                     }
                                 }
                                 else if (AuthMange.CanViewFriends() && UserManager.Instance.IsMyFriend(conversation.UserID))
                                 {
+                                    LeaveMessageContacts.Insert(0, conversation);
                                     conversationEventArg.Conversations.Add(conversation);
                                 }
                                 else if (conversation.UserID == ShellBllGlobal.User.UserID)
                                 {
+                                    LeaveMessageContacts.Insert(0, conversation);
                                     conversationEventArg.Conversations.Add(conversation);
                                 }
                             }

@@ -152,8 +152,9 @@ namespace MineTec.CommunicationBLL.Manage
                         resultParam.ToEntity(reValue.ResultString.ToDecode());
                         if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                         {
-                            GuestTagGroupList = new List<GuestTagGroupInFo>();
-                            GuestTagGroupList.ToDecode(resultParam.Result);
+                            List<GuestTagGroupInFo> groupList = new List<GuestTagGroupInFo>();   // filled here, published once whole
+                            groupList.ToDecode(resultParam.Result);
+                            GuestTagGroupList = groupList;
                         }
                     }
                 }
@@ -192,8 +193,9 @@ namespace MineTec.CommunicationBLL.Manage
                         resultParam.ToEntity(reValue.ResultString.ToDecode());
                         if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                         {
-                            SessionTagList = new List<GuestTagInFo>();
-                            SessionTagList.ToDecode(resultParam.Result);
+                            List<GuestTagInFo> tagList = new List<GuestTagInFo>();   // filled here, published once whole
+                            tagList.ToDecode(resultParam.Result);
+                            SessionTagList = tagList;
                         }
                     }
                 }

@@ -182,5 +182,27 @@ namespace MineTec.Tests.Home
                 ShellBllGlobal.User.IsAdmin = wasAdmin;
             }
         }
+
+        [Fact]
+        public void AnAgentsLeaveCountLeavesOutTheUnassignedFollowersHeMayNotSee()
+        {
+            var form = Open();
+            var center = MineTec.CommunicationBLL.Manage.ConversationCenter.Instance;
+            center.Initialize();
+            center.GetAllLeaveMessageContact();
+            center.GetAllRecentContact();
+            Assert.False(AuthMange.CanViewPublic());
+            // one follower whom nobody took and one whom agent1 took; both leave unanswered
+            Jobs.Visitors.VisitorJobs.Follower("o_unseen", "无人接");
+            Jobs.Visitors.VisitorJobs.Served("o_taken", "已接");
+            Jobs.Modules.ModulesTests.PollOnce();
+            Jobs.Management.ManagementTests.Pump(() => center.Conversations.Exists(c => c.ClientID == "o_taken"));
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_unseen");
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_taken");
+            Jobs.Modules.ModulesTests.PollOnce();
+            Jobs.Management.ManagementTests.Pump(() => center.LeaveMessageContacts.Exists(c => c.ClientID == "o_taken"));
+            Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_LeaveMessageAll").Text == center.LeaveMessageContacts.Count.ToString());
+            Assert.DoesNotContain(center.LeaveMessageContacts, c => c.ClientID == "o_unseen");
+        }
     }
 }
