@@ -259,6 +259,11 @@ namespace MineTec.CommunicationModule
 
         void CommunicationForm_Load(object sender, EventArgs e)
         {
+            foreach (var cclist in OtherContactCardList)
+            {
+                cclist.SetUI(cclist.Tag as ContactGroupInfo);
+            }
+            this.setHideUsers();
         }
 
         void Instance_UserStateChanged(object sender, UserStateChangedArg e)

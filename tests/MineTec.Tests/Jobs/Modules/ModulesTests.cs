@@ -184,6 +184,24 @@ namespace MineTec.Tests.Jobs.Modules
                 Assert.True(agent2.Visible);
             }
         }
+
+        [Fact]
+        public void ColleagueConversationsListAColleagueWhoCameOnlineBeforeThePageLoaded()
+        {
+            CompanyServer.Store.SetPresence("U3", MineTec.CompanyModel.UserOnlineStatusOption.OffLine, "");
+            PollOnce();
+            using (CommunicationAdminForm admin = new CommunicationAdminForm())
+            {
+                // Agent2 comes online in the first poll after the page is made, before it has a handle.
+                CompanyServer.Store.SetPresence("U3", MineTec.CompanyModel.UserOnlineStatusOption.OnLine, "");
+                PollOnce();
+                admin.Show();
+                ContactCardList agent2 = Field<List<ContactCardList>>(admin, "OtherContactCardList").Single(l => ((ContactGroupInfo)l.Tag).ID == "U3");
+                Assert.True(agent2.Visible);
+                Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#666"), Field<Control>(agent2, "Btn_ContactTitle").ForeColor);
+                Assert.Equal("客服:1", Field<Control>(admin, "Btn_UserView").Text);
+            }
+        }
     
         [Fact]
         public void SettingsSaveSessionTimesANewTagAndANewCloseReasonWithoutLosingTheOthers()
