@@ -13,7 +13,6 @@ using MineTec.HomeInfoBLL.Manage;
 using MineTec.HomeInfoModule;
 using MineTec.ShellBLL;
 using MineTec.Tests.Communication;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MineTec.Tests.Home
@@ -117,14 +116,10 @@ namespace MineTec.Tests.Home
             var form = new HomeForm();
             // as after a restart, all before the page is first shown: a follower waits, one is served, one left unanswered;
             // CommunicationForm, hosted beside it, loads the lists and the poll brings the sessions
-            using (var client = new System.Net.WebClient())
-            {
-                Func<string, string> says = id => (string)JToken.Parse(client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&content=hi&openId=" + id, ""))["SessionID"];
-                says("o_loadwait");
-                Assert.Null(CompanyServer.Store.Reception("U2", "U2", says("o_loadserved")));
-                Assert.Null(CompanyServer.Store.Reception("U2", "U2", says("o_loadleft")));
-                client.UploadString(CompanyServer.Program.BaseUrl + "sim/close?appId=wxapp1&openId=o_loadleft", "");
-            }
+            Jobs.Visitors.VisitorJobs.Follower("o_loadwait", "等待");
+            Jobs.Visitors.VisitorJobs.Served("o_loadserved", "已接");
+            Jobs.Visitors.VisitorJobs.Served("o_loadleft", "留言");
+            Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_loadleft");
             center.Initialize();
             center.GetAllLeaveMessageContact();
             Jobs.Modules.ModulesTests.PollOnce();
