@@ -447,6 +447,7 @@ namespace CompanyServer
                 s.SendMessageCount++;
                 s.LastSendTime = DateTime.Now;
                 f.Info.InviteTotal++;
+                f.Info.SendMessageTotal++;
                 return s;
             }
         }

@@ -176,6 +176,33 @@ namespace MineTec.Tests.Jobs.Modules
         }
 
         [Fact]
+        public void HistoryValidSessionTypeListsTheAnsweredSessionAndLeavesOutTheUnanswered()
+        {
+            string answered = Says("o_type_answered", "类型访客", "在吗");
+            Says("o_type_silent", "类型访客", "在吗");
+            Assert.Null(CompanyServer.Store.Reception("U1", "U1", answered));
+            Assert.Null(CompanyServer.Store.AgentMessage("wxapp1", new WeiXinModel.ParamModel.WeiXinSendMessageParam { OpenID = "o_type_answered", MsgType = WeiXinModel.MsgTypeOption.text, Content = "在的", UserID = "U1" }, false));
+            using (HistoryMainForm history = new HistoryMainForm())
+            {
+                history.Show();
+                DataGridView grid = Field<DataGridView>(history, "DGV_Session");
+                history.BeginInvoke((MethodInvoker)(() =>
+                {
+                    HistoryFilterFormOld filterForm = Application.OpenForms.OfType<HistoryFilterFormOld>().First();
+                    Field<Control>(filterForm, "Txb_NameOfCLient").Text = "类型访客";
+                    ComboBox type = Field<ComboBox>(filterForm, "Cmb_SessionType");
+                    type.SelectedItem = type.Items.Cast<MineTec.CompanyModel.SessionModel.SessionTypeConfig>().Single(t => t.Title == "有效会话");
+                    filterForm.GetType().GetMethod("Cmb_SessionType_SelectionChangeCommitted", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(filterForm, new object[] { type, EventArgs.Empty });
+                    Click(Field<Control>(filterForm, "Btn_OK"));
+                }));
+                history.GetType().GetMethod("Btn_Filter_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, new object[] { null, EventArgs.Empty });
+                Func<string[]> listed = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["SessionID"].Value).ToArray();
+                Until(() => listed().SequenceEqual(new[] { answered }));
+                Assert.Equal(new[] { answered }, listed());
+            }
+        }
+
+        [Fact]
         public void ColleagueConversationsShowAColleaguesVisitorOpenItAndFilterColleaguesByState()
         {
             Assert.True(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.CommunicationAdminForm"));
