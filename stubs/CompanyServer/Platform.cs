@@ -56,7 +56,8 @@ namespace CompanyServer
             {
                 var m = Wire.Dec<CustomWeiXinMassMessageInFo>(r.Content);
                 var to = Guests(Wire.Dec<GuestFileterParam>(m.FilterValue)).Where(f => f.AppID == r.AppID && (m.ClientIDList == null || m.ClientIDList.Count == 0 || m.ClientIDList.Contains(f.OpenID))).ToList();
-                CompanyMsgTypeOption type; Enum.TryParse(m.MsgType.ToString(), true, out type);
+                CompanyMsgTypeOption type = CompanyMsgTypeOption.Template;
+                if (m.MsgType != MsgTypeOption.TemplateMessage) Enum.TryParse(m.MsgType.ToString(), true, out type);
                 m.FilterCount = to.Count; m.StartTime = DateTime.Now;
                 m.SentCount = to.Count(f => Store.Invite(r.AppID, new InviteGuestMessage { GuestID = f.OpenID, InviteType = SessionSourceOption.MassInviteGuestSession, MsgType = type, MessageContent = m.MessageContent, InviteUserID = r.UserID }) != null);
                 m.ErrorCount = to.Count - m.SentCount; m.EndTime = DateTime.Now;

@@ -442,7 +442,8 @@ namespace CompanyServer
                     AddInfo(s, s.UserName + " 邀请了访客");
                 }
                 MsgTypeOption type;
-                if (!Enum.TryParse(m.MsgType.ToString(), true, out type) || type == MsgTypeOption.Default) type = MsgTypeOption.text;
+                if (m.MsgType == CompanyMsgTypeOption.Template) type = MsgTypeOption.TemplateMessage;
+                else if (!Enum.TryParse(m.MsgType.ToString(), true, out type) || type == MsgTypeOption.Default) type = MsgTypeOption.text;
                 AddMessage(s, AgentAction, AgentSend, type, m.MessageContent, userId, Name(userId));
                 s.SendMessageCount++;
                 s.LastSendTime = DateTime.Now;
@@ -490,6 +491,7 @@ namespace CompanyServer
                 MsgTypeOption.news => "[图文]",
                 MsgTypeOption.file => "[文件]",
                 MsgTypeOption.miniprogrampage => "[小程序]",
+                MsgTypeOption.TemplateMessage => "[模板消息]",
                 _ => lastMsg.Content
             };
             return new RecentContactInfo
