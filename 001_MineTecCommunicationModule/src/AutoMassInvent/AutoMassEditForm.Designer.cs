@@ -379,7 +379,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             this.Time_Hour.BackColor = System.Drawing.Color.Transparent;
             this.Time_Hour.Location = new System.Drawing.Point(16, 46);
             this.Time_Hour.Margin = new System.Windows.Forms.Padding(0);
-            this.Time_Hour.MaxValue = 24;
+            this.Time_Hour.MaxValue = 23;
             this.Time_Hour.MinValue = 0;
             this.Time_Hour.Name = "Time_Hour";
             this.Time_Hour.Size = new System.Drawing.Size(98, 26);
