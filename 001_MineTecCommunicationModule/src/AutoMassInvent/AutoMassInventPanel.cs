@@ -2,8 +2,8 @@
  * Shows the scheduled auto-message tasks as rows of cards in one of two modes: today's active
  * tasks, or every task setting. Both modes load the full list from MassMessageManager, and
  * loadData narrows it by today's weekday and by account, sorts it by send time, then rebuilds the
- * cards. Whether the today view is active is read back from Btn_Result's white foreground, which
- * Btn_Result_Click sets and Btn_Setting_Click clears. Card events save the changed task and reload
+ * cards. Each account combo shows in one view only, and its handler loads into that view. Card
+ * events save the changed task and reload
  * into the settings layout. The session flag AutoInviteOff decides the header look and whether the
  * today view can be chosen at all.
  */
@@ -70,8 +70,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         }
 
         /// <summary>
-        /// Switches to the today layout. The white ForeColor set here is what
-        /// Cmb_App_SelectedItemChanged later reads to tell which mode is showing.
+        /// Switches to the today layout.
         /// </summary>
         private void Btn_Result_Click(object sender, EventArgs e)
         {
@@ -169,7 +168,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             {
                 newData = list.FindAll(n => n.SendWeek.Contains("7"));
             }
-            loadData(newData);
+            loadData(newData, false);
         }
 
         /// <summary>
@@ -190,9 +189,25 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             {
                 newData = list.FindAll(n => n.AppID == appId);
             }
-            // Btn_Result's foreground is white only after Btn_Result_Click, so this keeps
-            // whichever mode is currently showing.
-            loadData(newData, this.Btn_Result.ForeColor == Color.White);
+            // Cmb_App is visible only in the settings view (Btn_Result keeps its white foreground
+            // when setStopAll disables it), so the list stays there, cut to the week combo's choice.
+            loadData(filterByWeekDay(newData), false);
+        }
+
+        /// <summary>
+        /// Applies the weekday choice shown in Cmb_WeekDay, using the same rules as
+        /// Cmb_WeekDay_SelectedItemChanged.
+        /// </summary>
+        private List<AutoMassTaskInfo> filterByWeekDay(List<AutoMassTaskInfo> list)
+        {
+            string[] labels = { "全部时间", "每天", "工作日", "周末", "每周一", "每周二", "每周三", "每周四", "每周五", "每周六", "每周日" };
+            string[] exact = { null, "1,2,3,4,5,6,7", "1,2,3,4,5", "6,7" };
+            int i = Array.IndexOf(labels, this.Cmb_WeekDay.SelectedItem?.ToString());
+            if (i <= 0)
+            {
+                return list;
+            }
+            return i < exact.Length ? list.FindAll(n => n.SendWeek == exact[i]) : list.FindAll(n => n.SendWeek.Contains((i - 3).ToString()));
         }
 
         /// <summary>
@@ -392,7 +407,12 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 cards[i] = card;
             }
 
+            Control[] oldCards = this.Fpan.Controls.Cast<Control>().ToArray();
             this.Fpan.Controls.Clear();
+            foreach (Control c in oldCards)
+            {
+                c.Dispose();
+            }
             this.Fpan.Controls.AddRange(cards);
             this.ResumeLayout();
         }
