@@ -121,7 +121,6 @@ namespace MineTec.CommunicationModule
             {
                 card.Kill();
             }
-            Dispose();
         }
 
         private void Instance_ConversationAdded(object sender, ConversationEventArg e)
@@ -160,6 +159,7 @@ namespace MineTec.CommunicationModule
             {
                 this._chatFormList[i].Close();
             }
+            Dispose();
         }
 
         public static void OpenChatForm(Conversation conversation)
@@ -287,6 +287,8 @@ namespace MineTec.CommunicationModule
             }
 
             this.pan_Contacts.Controls.Remove(card);
+            card?.Kill();
+            card?.Dispose();
 
             this._miniCards.Remove(card);
             if (this._activeCard == card)
@@ -321,7 +323,7 @@ namespace MineTec.CommunicationModule
             if (_chatFormContainers.Exists(n => n.IsExsit(userID)))
             {
                 ChatFormContainer chatFormContainer = _chatFormContainers.Find(n => n.IsExsit(userID));
-                if (chatFormContainer._chatFormList.Exists(n => n.Conversation.ClientID == contactID))
+                if (chatFormContainer._miniCards.Exists(n => n.Conversation.ClientID == contactID))
                 {
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT && (chatFormContainer.WindowState == FormWindowState.Minimized || GetActiveWindow() != chatFormContainer.Handle))
                     {
@@ -373,7 +375,7 @@ namespace MineTec.CommunicationModule
                 {
                     if (chatForm != null)
                     {
-                        if (chatForm._chatFormList.Exists(n => n.Conversation.ClientID == conversation.ClientID))
+                        if (chatForm._miniCards.Exists(n => n.Conversation.ClientID == conversation.ClientID))
                         {
                             tag = true;
                             ContactCardMini tempCard = null;
