@@ -101,20 +101,12 @@ namespace MineTec.CommunicationModule
                         if (!String.IsNullOrEmpty(imgPath) && WeldeRio.Utility.FileHelper.GetFileLength(imgPath) > 0)
                         {
                             System.Drawing.Image image = System.Drawing.Image.FromFile(imgPath);
-                            if (this._headImg != null)
-                            {
-                                this._headImg.Dispose();
-                            }
                             this._headImg = new System.Drawing.Bitmap(image, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                             image.Dispose();
                         }
                         else
                         {
                             Conversation conversation = new Conversation(clientInfo, appid);
-                            if (this._headImg != null)
-                            {
-                                this._headImg.Dispose();
-                            }
                             switch (conversation.SessionType)
                             {
                                 case SessionTypeOption.SmallApp://微信小程序
@@ -170,7 +162,21 @@ namespace MineTec.CommunicationModule
         /// </summary>
         private void showPhoto()
         {
+            Image oldImg = this._picPhoto.Image;
             this._picPhoto.Image = this._headImg;
+            if (oldImg != null && oldImg != this._headImg)
+            {
+                oldImg.Dispose();
+            }
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_isShowPhoto && this._headImg != null)
+            {
+                showPhoto();
+            }
         }
         private void setUI()
         {
