@@ -714,7 +714,7 @@ namespace MineTec.CommunicationModule.ClientManage
         {
             // The old labels are disposed before the panel is cleared, because Clear alone only
             // removes them.
-            foreach (Control c in FPan_Tags.Controls)
+            foreach (Control c in FPan_Tags.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }
@@ -732,8 +732,8 @@ namespace MineTec.CommunicationModule.ClientManage
 
             foreach (var item in Tags)
             {
-                // A tag is shown when its ID occurs anywhere within the tagIDs string.
-                if (tagIDs.Contains(item.ID))
+                // A tag is shown when its ID is one of the comma-separated entries in tagIDs.
+                if (tagIDs.Split(',').Contains(item.ID))
                 {
                     Control c = CreatTag(item, TagGroups);
                     FPan_Tags.Controls.Add(c);
@@ -748,6 +748,10 @@ namespace MineTec.CommunicationModule.ClientManage
         /// </summary>
         private void updateTag(List<GuestTagInFo> SessionTags)
         {
+            foreach (Control c in FPan_Tags.Controls.Cast<Control>().ToList())
+            {
+                c.Dispose();
+            }
             FPan_Tags.Controls.Clear();
             FPan_Tags.Padding = new Padding(6, 4, 2, 0);
             if (SessionTags == null || SessionTags.Count == 0)
