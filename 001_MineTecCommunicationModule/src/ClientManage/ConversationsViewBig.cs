@@ -113,6 +113,7 @@ namespace MineTec.CommunicationModule.ClientManage
             // The keyword is kept and used for every later page load until the next search
             // replaces it, so paging stays within the search results.
             this.keyword = e.Keyword;
+            pageNum = 1;
             requestPageData();
         }
 
@@ -656,7 +657,7 @@ namespace MineTec.CommunicationModule.ClientManage
             // The cache key combines the app ID and the QR-code ID, for example appA|42.
             string key = _fouresCard.Model.AppID + "|" + qrCodeID;
             // When an entry is found, the detail form opens at once without a service request.
-            QrcodeInFo info = CacheContainerManage.GetCache<QrcodeInFo>(qrCodeID);
+            QrcodeInFo info = CacheContainerManage.GetCache<QrcodeInFo>(key);
             if (info != null)
             {
                 QRCodeDetailForm formQRCode = new QRCodeDetailForm(qrCodeID, _fouresCard.Model.AppID);
