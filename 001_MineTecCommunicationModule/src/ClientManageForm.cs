@@ -59,6 +59,7 @@ namespace MineTec.CommunicationModule
         Minetec.BaseUI.BaseControl.DZLable Lab_EmptyInfo = new Minetec.BaseUI.BaseControl.DZLable();
 
         private string PlayingMediaKey = string.Empty;
+        private readonly Font _tagFont = new Font("微软雅黑", 9);
         #region 其他
 
         List<GuestTagInFo> CacheTagList;
@@ -337,7 +338,7 @@ namespace MineTec.CommunicationModule
                         string hasTagsStr = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(eachIDinfo.Key, eachIDinfo.Value,false).ClientTagID;
                         foreach (var tag in tags)
                         {
-                            if (!hasTagsStr.Contains(tag.ID))
+                            if (Array.IndexOf(hasTagsStr.Split(','), tag.ID) < 0)
                             {
                                 hasTagsStr += "," + tag.ID;
                             }
@@ -345,7 +346,7 @@ namespace MineTec.CommunicationModule
                         List<GuestTagInFo> hasTagList = new List<GuestTagInFo>();
                         foreach (var tag in allSessionTagList)
                         {
-                            if (hasTagsStr.Contains(tag.ID))
+                            if (Array.IndexOf(hasTagsStr.Split(','), tag.ID) >= 0)
                             {
                                 hasTagList.Add(tag);
                             }
@@ -543,7 +544,27 @@ namespace MineTec.CommunicationModule
                 Btn_Export.Text = "导出";
                 Btn_Export.Enabled = true;
             });
-            action.BeginInvoke(null, x => this.Btn_Export.Invoke(invoker), null);
+            action.BeginInvoke(null, x =>
+            {
+                try
+                {
+                    action.EndInvoke(x);
+                }
+                catch (Exception ex)
+                {
+                    MyException.Record(ex);
+                    this.Btn_Export.Invoke(new MethodInvoker(delegate
+                    {
+                        this._cancelExportPending = false;
+                        this.Lab_ExportState.Text = "导出失败";
+                        this.UpdatePageState();
+                        Btn_Export.Text = "导出";
+                        Btn_Export.Enabled = true;
+                    }));
+                    return;
+                }
+                this.Btn_Export.Invoke(invoker);
+            }, null);
         }
         /// <summary>
         /// 准备导出的数据。
@@ -738,7 +759,7 @@ namespace MineTec.CommunicationModule
                 List<GuestTagInFo> tag = new List<GuestTagInFo>();
                 StringBuilder sb = new StringBuilder();
 
-                Graphics graphics = this.CreateGraphics();
+                Graphics graphics = e.Graphics;
 
                 float fw = 0;
                 foreach (var TagID in str.Split(','))
@@ -754,7 +775,7 @@ namespace MineTec.CommunicationModule
                         sb.Append(eachTag.Title);
 
                         //计算文本的宽度
-                        SizeF newSize = graphics.MeasureString(eachTag.Title, new Font("微软雅黑", 9));
+                        SizeF newSize = graphics.MeasureString(eachTag.Title, _tagFont);
 
                         fw += newSize.Width;
                     }
@@ -775,12 +796,12 @@ namespace MineTec.CommunicationModule
                         r.X = newLeft;
 
                         //测量文本本身可显示出来的宽度
-                        SizeF newSize = graphics.MeasureString(item.Title, new Font("微软雅黑", 9));//测量文本
+                        SizeF newSize = graphics.MeasureString(item.Title, _tagFont);//测量文本
 
-                        SizeF w1 = graphics.MeasureString("我...", new Font("微软雅黑", 9));//测量文本
-                        SizeF w2 = graphics.MeasureString("我们...", new Font("微软雅黑", 9));//测量文本
-                        SizeF w3 = graphics.MeasureString("我们的...", new Font("微软雅黑", 9));//测量文本
-                        SizeF w4 = graphics.MeasureString("我们的爱...", new Font("微软雅黑", 9));//测量文本
+                        SizeF w1 = graphics.MeasureString("我...", _tagFont);//测量文本
+                        SizeF w2 = graphics.MeasureString("我们...", _tagFont);//测量文本
+                        SizeF w3 = graphics.MeasureString("我们的...", _tagFont);//测量文本
+                        SizeF w4 = graphics.MeasureString("我们的爱...", _tagFont);//测量文本
                         string titleStr = string.Empty;
                         //文字总宽度小于绘制宽度时,显示全部
                         if (fw < r.Width)
@@ -822,7 +843,7 @@ namespace MineTec.CommunicationModule
                         using (SolidBrush backgroundBrush = new SolidBrush(ColorTranslator.FromHtml(item.TagColor)))
                         {
                             e.Graphics.FillRectangle(backgroundBrush, r);
-                            e.Graphics.DrawString(titleStr, new Font("微软雅黑", 9), new SolidBrush(Color.Black), r.Location);
+                            e.Graphics.DrawString(titleStr, _tagFont, Brushes.Black, r.Location);
                         }
                     }
                 }
@@ -1937,7 +1958,7 @@ namespace MineTec.CommunicationModule
                 Task.DoAsyncTask(() =>
                 {
                     DataGridViewRow selectedRow = this.DGV_Main.SelectedRows[0];
-                    string sessionid = e.Url.Replace(".history", "");
+                    string sessionid = e.Url.Replace("about:", "").Replace(".history", "");
                     string iAppID = selectedRow.Cells["AppID"].Value.ToString();
                     string clientid = selectedRow.Cells["ID"].Value.ToString();
                     WeiXinHistorySessionInFo sessionInfo = MineTec.CommunicationBLL.Manage.HistoryManager.GetWeiXinSessionByID(iAppID, sessionid, clientid,false);
@@ -2073,7 +2094,7 @@ namespace MineTec.CommunicationModule
         {
             //本地缓存，避免重复查询
             string key = _cruttenHistoryInfo.AppID + "|" + qrcodeID;
-            QrcodeInFo qrCodeInfo = CacheContainerManage.GetCache<QrcodeInFo>(qrcodeID);
+            QrcodeInFo qrCodeInfo = CacheContainerManage.GetCache<QrcodeInFo>(key);
             if (qrCodeInfo != null)
             {
                 QRCodeDetailForm qrForm = new QRCodeDetailForm(qrcodeID, _cruttenHistoryInfo.AppID);
@@ -2123,7 +2144,7 @@ namespace MineTec.CommunicationModule
             {
                 string path = AppDomain.CurrentDomain.BaseDirectory + @"img\audioloading.gif";
 
-                object[] objects = new object[] { key.Replace("voice", ""), path, null, null };
+                object[] objects = new object[] { key.Replace(".voice", ""), path, null, null };
 
                 Task.RunOnControlThread(this, () =>
                 {
