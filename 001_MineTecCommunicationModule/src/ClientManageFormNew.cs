@@ -85,7 +85,7 @@ namespace MineTec.CommunicationModule
 
         private void ClientManageFormNew_ClientUserChangedEvent(object sender, ClientUserChangedEventArgs e)
         {
-            MineTec.ShellBLL.Task.DoAsyncTask(() =>
+            MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
             {
                 if (_currentGuests.Exists(n => n.AppID == e.AppID && n.ID == e.ClientID))
                 {
@@ -94,19 +94,19 @@ namespace MineTec.CommunicationModule
                     guest.UserName = e.UserName;
                     MineTec.ShellBLL.Task.RunOnControlThread(this, () => Refresh());
                 }
-            },null,"   加载中，请稍候...");
+            });
         }
 
         private void ClientManageFormNew_ClientTagChangedEvent(object sender, ClientTagChangedEventArgs e)
         {
-            MineTec.ShellBLL.Task.DoAsyncTask(() =>
+            MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
             {
                 if (_currentGuests.Exists(n => n.AppID == e.AppID && n.ID == e.ClientID))
                 {
                     _currentGuests.Find(n => n.AppID == e.AppID && n.ID == e.ClientID).TagID = e.NewTagIDS;
                     MineTec.ShellBLL.Task.RunOnControlThread(this, () => Refresh());
                 }
-            }, null, "   加载中，请稍候...");
+            });
         }
 
         private void Btn_Fav_Click(object sender, EventArgs e)
@@ -235,7 +235,7 @@ namespace MineTec.CommunicationModule
                         string tagIds = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(v.Key, v.Value,false).ClientTagID;
                         foreach (var tag in tags)
                         {
-                            if (!tagIds.Contains(tag.ID))
+                            if (Array.IndexOf(tagIds.Split(','), tag.ID) < 0)
                             {
                                 tagIds = tagIds + "," + tag.ID;
                             }
@@ -244,7 +244,7 @@ namespace MineTec.CommunicationModule
                         List<GuestTagInFo> list = new List<GuestTagInFo>();
                         foreach (var alltag in allTags)
                         {
-                            if (tagIds.Contains(alltag.ID))
+                            if (Array.IndexOf(tagIds.Split(','), alltag.ID) >= 0)
                             {
                                 list.Add(alltag);
                             }
@@ -282,6 +282,7 @@ namespace MineTec.CommunicationModule
 
         private void Btn_Search_Click(object sender, EventArgs e)
         {
+            PageNum_HisContact = 1;
             SearchHisContact(false);
             
         }
@@ -331,6 +332,10 @@ namespace MineTec.CommunicationModule
             else if (SB_Sex.GetSelectedDataItems().Contains("女"))
             {
                 filter.Sex = "女";
+            }
+            else if (SB_Sex.GetSelectedDataItems().Contains("未知"))
+            {
+                filter.Sex = "未知";
             }
             else
             {
@@ -814,6 +819,7 @@ namespace MineTec.CommunicationModule
                 filter = _filterParam.MakeNewEntity();
             }
             filter.SelectValue = Searcher.Keyword;
+            _filterParam = filter.MakeNewEntity();
             List<GuestInFo> list = null;
             Application.DoEvents();
             if (_foursdCard != null)
@@ -1312,7 +1318,7 @@ namespace MineTec.CommunicationModule
                             SetValueToUI(param);
                             Cmb_Favorite.ToolTip = info.Remark;
                             PageNum_HisContact = 1;
-                            SearchHisContact(true);
+                            SearchHisContact(true, param.MakeNewEntity());
                         }
                         break;
                 }
@@ -1599,12 +1605,26 @@ namespace MineTec.CommunicationModule
             };
             action.BeginInvoke(null, new System.AsyncCallback(r =>
             {
+                Exception error = null;
+                try
+                {
+                    action.EndInvoke(r);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
                 Btn_Export.Invoke(new System.Windows.Forms.MethodInvoker(() =>
                 {
                     if (_cancelExportPending)
                     {
                         _cancelExportPending = false;
                         Lab_ExportState.Text = "导出已取消";
+                        UpdatePageState();
+                    }
+                    else if (error != null)
+                    {
+                        Lab_ExportState.Text = "导出失败：" + error.Message;
                         UpdatePageState();
                     }
                     else
