@@ -324,7 +324,7 @@ namespace MineTec.CommunicationModule
             {
                 try
                 {
-                    Point pt = new Point(msg.LParam.ToInt32() & 0xFFFF, msg.LParam.ToInt32() >> 16);
+                    Point pt = new Point((short)(msg.LParam.ToInt64() & 0xFFFF), (short)((msg.LParam.ToInt64() >> 16) & 0xFFFF));
                     if (this.Pan_SOtherContact.Visible)
                     {
                         Point Filterpt = Pan_POtherContact.PointToClient(pt);
