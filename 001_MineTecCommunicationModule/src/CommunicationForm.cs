@@ -849,7 +849,8 @@ namespace MineTec.CommunicationModule
                 SearchSessionContact();
             }else {
                 if(string.IsNullOrEmpty(Cmb_FilterList.SearchKeyword)){
-                    Cmb_FilterList.Text = "    48小时内留言访客";
+                    Cmb_FilterList.Text = "    留言访客";
+                    Cmb_FilterList_SelectedItemChanged(sender, null);
                     return;
                 }
                 PageNum_HisContact = 1;
@@ -1032,8 +1033,8 @@ namespace MineTec.CommunicationModule
             {
                 try
                 {
-                    int xPos = msg.LParam.ToInt32() & 0xFFFF;
-                    int yPos = msg.LParam.ToInt32() >> 16;
+                    int xPos = unchecked((short)(msg.LParam.ToInt64() & 0xFFFF));
+                    int yPos = unchecked((short)((msg.LParam.ToInt64() >> 16) & 0xFFFF));
                     Point pos = new Point(xPos, yPos);
 
                     if (IsMyContactShow)
