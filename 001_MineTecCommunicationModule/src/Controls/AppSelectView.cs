@@ -212,9 +212,9 @@ namespace MineTec.CommunicationModule.Controls {
             foreach (AppCard app in SelectedAppCardList) {
                 WeiXinMPConfigInFo info = app.Tag as WeiXinMPConfigInFo;
                 this.SelectedAppList.Add(info);
-                // Counts marked accounts whose ID occurs in the saved string; this check uses ID,
-                // while Load matched on AppID.
-                if (currentAppList.Contains(info.ID)) {
+                // Counts marked accounts whose AppID occurs in the saved string, matching as Load
+                // does.
+                if (currentAppList.Contains(info.AppID)) {
                     saveNum += 1;
                 }
             }
