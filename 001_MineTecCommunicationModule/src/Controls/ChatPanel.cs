@@ -144,6 +144,11 @@ namespace MineTec.CommunicationModule.Controls
         const int HEAD_IMAGE_WIDTH = 58;
 
         /// <summary>
+        /// Name of this panel's own chat page file in the template folder.
+        /// </summary>
+        private readonly string _contentFileName = "currentContent" + Guid.NewGuid().ToString("N") + ".html";
+
+        /// <summary>
         /// Wires events and styling only; everything that needs a conversation waits for Initialize
         /// and SetConversation. The start cover is added last so it sits above every designer
         /// control.
@@ -257,6 +262,7 @@ namespace MineTec.CommunicationModule.Controls
         public void Kill()
         {
             ShellBllGlobal.UserLogOff -= ShellBllGlobal_UserLogOff;
+            PlayerForm.PlayStopped -= PlayerForm_PlayStopped;
             inventTaskView.Dispose();
             _clientInfoView.Dispose();
             // The chat body is emptied before the browser is disposed, so the loaded chat HTML is
@@ -266,6 +272,7 @@ namespace MineTec.CommunicationModule.Controls
                 Web_ChatContent.Document.Body.InnerHtml = string.Empty;
             }
             Web_ChatContent.Dispose();
+            try { File.Delete(FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), _contentFileName)); } catch { }
             if (_headImg != null)
             {
                 _headImg.Dispose();
@@ -1123,8 +1130,8 @@ namespace MineTec.CommunicationModule.Controls
         }
         /// <summary>
         /// Wraps the chat HTML between the user's header and bottom template files, writes the
-        /// result to currentContent.html in the template folder, and returns that file's URI. Every
-        /// panel writes the same file, so the named lock lets only one writer in at a time. On any
+        /// result to this panel's own currentContent file in the template folder, and returns that
+        /// file's URI. The named lock lets only one writer in at a time. On any
         /// failure the error is recorded and an empty string is returned.
         /// </summary>
         string prepareHtmlContent(string html)
@@ -1137,7 +1144,7 @@ namespace MineTec.CommunicationModule.Controls
                 string h = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat");
                 string b = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat");
                 string c = h + html + b;
-                string filepath = FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), "currentContent.html");
+                string filepath = FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), _contentFileName);
                 File.WriteAllText(filepath, c);
                 path = new Uri(filepath).ToString();
             }
@@ -1552,10 +1559,10 @@ namespace MineTec.CommunicationModule.Controls
                     Task.DoAsyncTask(() =>
                     {
                         // Text that contains "</A>" has its double quotes turned into single
-                        // quotes and every uppercase "A" turned into lowercase before it is sent.
+                        // quotes and its uppercase link tags turned into lowercase before it is sent.
                         if (tosend.Contains("</A>"))
                         {
-                            tosend = tosend.Replace("\"", "'").Replace("A", "a");
+                            tosend = tosend.Replace("\"", "'").Replace("<A", "<a").Replace("</A>", "</a>");
                         }
                         // On failure, the error box goes through the UI thread and the
                         // conversation's content is appended, so the view shows what was actually
@@ -2026,10 +2033,6 @@ namespace MineTec.CommunicationModule.Controls
                     Task.DoAsyncTask(() =>
                     {
                         _conversation.Transfer(targetid, reason1);
-
-                        // OnNeedClose raises NeedClose again after Transfer returns on the
-                        // background task, in addition to the immediate raise below.
-                        OnNeedClose();
                     });
                     if (NeedClose != null)
                     {
@@ -2106,8 +2109,7 @@ namespace MineTec.CommunicationModule.Controls
             return i;
         }
         /// <summary>
-        /// Raises NeedClose when anyone is subscribed; it is called from the background task after
-        /// a transfer.
+        /// Raises NeedClose when anyone is subscribed.
         /// </summary>
         private void OnNeedClose()
         {
@@ -2252,9 +2254,9 @@ namespace MineTec.CommunicationModule.Controls
                 if (!string.IsNullOrEmpty(weixinInfo.ClientTagID))
                 {
                     List<GuestTagGroupInFo> groups = ConversationSettingManager.GetSessionTagGroupList();
-                    // Stored tags are matched by substring Contains against the comma-separated
-                    // ClientTagID.
-                    List<GuestTagInFo> alltags = ConversationSettingManager.GetSessionTagList().FindAll(n => weixinInfo.ClientTagID.Contains(n.ID));
+                    // Stored tags are the entries of the comma-separated ClientTagID.
+                    string[] storedIDs = weixinInfo.ClientTagID.Split(',');
+                    List<GuestTagInFo> alltags = ConversationSettingManager.GetSessionTagList().FindAll(n => Array.IndexOf(storedIDs, n.ID) >= 0);
                     foreach (var item in sessionTags)
                     {
                         GuestTagGroupInFo itemgroup = groups.Find(n => n.ID == item.GroupID);
@@ -2279,7 +2281,7 @@ namespace MineTec.CommunicationModule.Controls
                     int n = 0;
                     foreach (var item in alltags)
                     {
-                        if (weixinInfo.ClientTagID.Contains(item.ID))
+                        if (Array.IndexOf(storedIDs, item.ID) >= 0)
                         {
                             n++;
                         }
@@ -2626,7 +2628,7 @@ namespace MineTec.CommunicationModule.Controls
         void ShowQRCodeDetail(string qrCodeID, bool isPerpetual)
         {
             string key = _conversation.AppID + "|" + qrCodeID;
-            QrcodeInFo qrinfo = CacheContainerManage.GetCache<QrcodeInFo>(qrCodeID);
+            QrcodeInFo qrinfo = CacheContainerManage.GetCache<QrcodeInFo>(key);
             if (qrinfo != null)
             {
                 QRCodeDetailForm detailform = new QRCodeDetailForm(qrCodeID, _conversation.AppID);
