@@ -24,6 +24,7 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         private WeiXinClientInFo _info;
         private Bitmap _headImg;
+        private readonly object _imgLock = new object();
 
         /// <summary>
         /// [应用（小程序/公众号）ID]用于定位客服端
@@ -78,17 +79,20 @@ namespace MineTec.CommunicationModule.Controls
 
                         // A missing path or a zero-length file falls back to the built-in default
                         // picture, scaled to the same size.
-                        if (!String.IsNullOrEmpty(headImg) && FileHelper.GetFileLength(headImg) > 0)
+                        lock (_imgLock)
                         {
-                            System.Drawing.Image ming = System.Drawing.Image.FromFile(headImg);
-                            _headImg = new System.Drawing.Bitmap(ming, ImgHeight, ImgHeight);
-                            ming.Dispose();
+                            if (!String.IsNullOrEmpty(headImg) && FileHelper.GetFileLength(headImg) > 0)
+                            {
+                                System.Drawing.Image ming = System.Drawing.Image.FromFile(headImg);
+                                _headImg = new System.Drawing.Bitmap(ming, ImgHeight, ImgHeight);
+                                ming.Dispose();
+                            }
+                            else
+                            {
+                                _headImg = new System.Drawing.Bitmap(Properties.Resources.DefaultPhoto, ImgHeight, ImgHeight);
+                            }
+                            creatRoundImg();
                         }
-                        else
-                        {
-                            _headImg = new System.Drawing.Bitmap(Properties.Resources.DefaultPhoto, ImgHeight, ImgHeight);
-                        }
-                        creatRoundImg();
                         if (!this.IsHandleCreated)
                         {
                             // 以防线程启动的太快，导致控件还未MainWindow中创建，无法待调用。
@@ -104,7 +108,22 @@ namespace MineTec.CommunicationModule.Controls
                             }));
                         }
                     }
-                    catch { }
+                    catch (Exception err)
+                    {
+                        MyException.Record(err);
+                        lock (_imgLock)
+                        {
+                            _headImg = new System.Drawing.Bitmap(Properties.Resources.DefaultPhoto, ImgHeight, ImgHeight);
+                            creatRoundImg();
+                        }
+                        if (this.IsHandleCreated)
+                        {
+                            Task.RunOnControlThread(this, new MethodInvoker(delegate
+                            {
+                                this.Refresh();
+                            }));
+                        }
+                    }
                 }), null, "   加载中，请稍候...");
             }
             else
@@ -112,13 +131,18 @@ namespace MineTec.CommunicationModule.Controls
                 try
                 {
                     // The cached-file path runs on the calling thread. An exception here is
-                    // swallowed and leaves _headImg null, so no avatar is drawn.
+                    // recorded and the built-in default picture is used instead.
                     System.Drawing.Image bitImage = System.Drawing.Image.FromFile(localHeadShotPath);
                     _headImg = new System.Drawing.Bitmap(bitImage, ImgHeight, ImgHeight);
                     bitImage.Dispose();
                     creatRoundImg();
                 }
-                catch { }
+                catch (Exception err)
+                {
+                    MyException.Record(err);
+                    _headImg = new System.Drawing.Bitmap(Properties.Resources.DefaultPhoto, ImgHeight, ImgHeight);
+                    creatRoundImg();
+                }
             }
             // Runs for both branches. In the download branch the image is usually not ready yet,
             // so it is the later refresh from the delegate that shows it.
@@ -155,6 +179,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             try
             {
+                lock (_imgLock)
                 if (_headImg != null)
                 {
                     e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
