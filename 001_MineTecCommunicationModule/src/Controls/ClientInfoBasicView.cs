@@ -23,10 +23,11 @@ namespace MineTec.CommunicationModule.Controls
     public class ClientInfoBasicView : UserControl
     {
         /// <summary>
-        /// Replaced on each avatar load; if Update runs again before a download ends, whichever
-        /// load finishes last sets it.
+        /// Replaced on each avatar load; a download that ends after a newer Update is dropped.
         /// </summary>
         private Bitmap _headImg;
+
+        private volatile int _photoVersion;
         
         /// <summary>
         /// 头像高度和宽度
@@ -196,8 +197,11 @@ namespace MineTec.CommunicationModule.Controls
                 // A vertical line at x=1 over the full height and a horizontal one along the
                 // bottom row (y=Height-1), from x=1 to the right edge, together form the left and
                 // bottom frame.
-                e.Graphics.DrawLine(new Pen(myBrush), 1, 0, 1, this.Height);
-                e.Graphics.DrawLine(new Pen(myBrush), 1, this.Height - 1, this.Width, this.Height - 1);
+                using (Pen pen = new Pen(myBrush))
+                {
+                    e.Graphics.DrawLine(pen, 1, 0, 1, this.Height);
+                    e.Graphics.DrawLine(pen, 1, this.Height - 1, this.Width, this.Height - 1);
+                }
             }
         }
 
@@ -212,6 +216,7 @@ namespace MineTec.CommunicationModule.Controls
             // A cached file is loaded on the calling thread. Otherwise the download runs in
             // Task.DoAsyncTask, and the repaint is sent back through Task.RunOnControlThread.
             String localHeadShotPath = DownloadManager.TryGetLocalHeadShot(appid, clientInfo.OpenID, clientInfo.HeadImgUrl,false);
+            int version = ++_photoVersion;
             if (string.IsNullOrEmpty(localHeadShotPath))
             {
                 Task.DoAsyncTask(new TaskInvoker(() =>
@@ -219,6 +224,7 @@ namespace MineTec.CommunicationModule.Controls
                     try
                     {
                         String headImg = DownloadManager.GetClientHeadShot(appid, clientInfo.OpenID, clientInfo.HeadImgUrl, false);
+                        Bitmap img;
 
                         // With no usable file, the default picture follows the conversation's
                         // session type: web app, small program, or the general default for every
@@ -226,7 +232,7 @@ namespace MineTec.CommunicationModule.Controls
                         if (!String.IsNullOrEmpty(headImg) && FileHelper.GetFileLength(headImg) > 0)
                         {
                             System.Drawing.Image ming = System.Drawing.Image.FromFile(headImg);
-                            _headImg = new System.Drawing.Bitmap(ming, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                            img = new System.Drawing.Bitmap(ming, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                             ming.Dispose();
                         }
                         else
@@ -236,18 +242,17 @@ namespace MineTec.CommunicationModule.Controls
                             switch (conversation.SessionType)
                             {
                                 case SessionTypeOption.WeiXinWebApp:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    img = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 case SessionTypeOption.SmallApp:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    img = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    img = new Bitmap(Properties.Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                             }
                             
                         }
-                        creatRoundImg();
                         if (!this.IsHandleCreated)
                         {
                             // 以防线程启动的太快，导致控件还未MainWindow中创建，无法待调用。
@@ -259,9 +264,24 @@ namespace MineTec.CommunicationModule.Controls
                         {
                             Task.RunOnControlThread(this, new MethodInvoker(delegate
                             {
-                               
+                                if (version != _photoVersion) { img.Dispose(); return; }
+                                var old = _headImg;
+                                _headImg = img;
+                                creatRoundImg();
+                                if (old != null) old.Dispose();
                                 this.Refresh();
                             }));
+                        }
+                        else if (version == _photoVersion)
+                        {
+                            var old = _headImg;
+                            _headImg = img;
+                            creatRoundImg();
+                            if (old != null) old.Dispose();
+                        }
+                        else
+                        {
+                            img.Dispose();
                         }
                     }
                     catch { }
@@ -274,9 +294,11 @@ namespace MineTec.CommunicationModule.Controls
                     // Any exception on this path is swallowed, which leaves the previous avatar,
                     // or none, on screen.
                     System.Drawing.Image bitImage = System.Drawing.Image.FromFile(localHeadShotPath);
+                    var oldImg = _headImg;
                     _headImg = new System.Drawing.Bitmap(bitImage, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                     bitImage.Dispose();
                     creatRoundImg();
+                    if (oldImg != null) oldImg.Dispose();
                     this.Refresh();
                 }
                 catch { }
@@ -310,6 +332,13 @@ namespace MineTec.CommunicationModule.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _photoVersion++;
+                _clientInfoExtandForm.Dispose();
+                _tooltip.Dispose();
+                if (_headImg != null) { _headImg.Dispose(); _headImg = null; }
             }
             base.Dispose(disposing);
         }
