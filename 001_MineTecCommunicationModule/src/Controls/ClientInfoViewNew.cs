@@ -245,6 +245,24 @@ namespace MineTec.CommunicationModule.Controls
             return String.IsNullOrEmpty(value) ? string.Empty : Uri.EscapeDataString(value);
         }
 
+        /// <summary>
+        /// Replaces the avatar and disposes the previous one; a bitmap for a visitor no longer
+        /// shown is discarded.
+        /// </summary>
+        private void setHeadImg(WeiXinClientInFo clientInfo, Bitmap headImg)
+        {
+            if (clientInfo != _clientInfo)
+            {
+                headImg.Dispose();
+                return;
+            }
+            if (_headImg != null)
+            {
+                _headImg.Dispose();
+            }
+            _headImg = headImg;
+        }
+
         #endregion
 
         #region 公共函数
@@ -279,7 +297,13 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     try
                     {
-                        string localHeadImg = DownloadManager.GetClientHeadShot(appid, clientInfo.OpenID, clientInfo.HeadImgUrl, true);
+                        string localHeadImg = null;
+                        try
+                        {
+                            localHeadImg = DownloadManager.GetClientHeadShot(appid, clientInfo.OpenID, clientInfo.HeadImgUrl, true);
+                        }
+                        catch { }
+                        Bitmap newHeadImg;
                         // A zero-length file counts as a failed download and falls through to the
                         // default picture.
                         if (!String.IsNullOrEmpty(localHeadImg) && WeldeRio.Utility.FileHelper.GetFileLength(localHeadImg) > 0)
@@ -287,32 +311,24 @@ namespace MineTec.CommunicationModule.Controls
                             // Image.FromFile keeps the file locked until disposed, so the image is
                             // copied into a new scaled Bitmap and the source is released at once.
                             Image img = Image.FromFile(localHeadImg);
-                            if (_headImg != null)
-                            {
-                                _headImg.Dispose();
-                            }
-                            _headImg = new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                            newHeadImg = new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                             img.Dispose();
                         }
                         else
                         {
                             Conversation conversation = new Conversation(clientInfo, appid);
-                            if (_headImg != null)
-                            {
-                                _headImg.Dispose();
-                            }
                             // Web visitors and mini-program visitors get their own default
                             // picture; every other session type gets the generic one.
                             switch (conversation.SessionType)
                             {
                                 case MineTec.CompanyModel.SessionModel.SessionTypeOption.Web:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    newHeadImg = new Bitmap(Properties.Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 case MineTec.CompanyModel.SessionModel.SessionTypeOption.SmallApp:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    newHeadImg = new Bitmap(Properties.Resources.DefaultPhoto_SmallApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                                 default:
-                                    _headImg = new Bitmap(Properties.Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                                    newHeadImg = new Bitmap(Properties.Resources.DefaultPhoto, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
                                     break;
                             }
                         }
@@ -326,9 +342,13 @@ namespace MineTec.CommunicationModule.Controls
                         }
                         if (this.IsHandleCreated)
                         {
-                            // Refresh must run on the control's own thread, not on the background
-                            // task.
-                            ShellBLL.Task.RunOnControlThread(this, () => { this.Refresh(); });
+                            // The avatar swap and Refresh must run on the control's own thread, not
+                            // on the background task.
+                            ShellBLL.Task.RunOnControlThread(this, () => { setHeadImg(clientInfo, newHeadImg); this.Refresh(); });
+                        }
+                        else
+                        {
+                            setHeadImg(clientInfo, newHeadImg);
                         }
                     }
                     catch { }
@@ -341,7 +361,7 @@ namespace MineTec.CommunicationModule.Controls
                 try
                 {
                     Image img = Image.FromFile(lastHeadImg);
-                    _headImg = new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                    setHeadImg(clientInfo, new Bitmap(img, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH));
                     img.Dispose();
                     this.Refresh();
                 }
@@ -466,9 +486,12 @@ namespace MineTec.CommunicationModule.Controls
                         {
                             e.Graphics.DrawImage(sex_Icon, 13, 180 - outlinkBtnOffset);
                         }
-                        if (getClientTagImage(_clientInfo, _appID) != null)
+                        sex_Icon.Dispose();
+                        Bitmap tagImg = getClientTagImage(_clientInfo, _appID);
+                        if (tagImg != null)
                         {
-                            e.Graphics.DrawImage(getClientTagImage(_clientInfo, _appID), 36, 180 - outlinkBtnOffset);
+                            e.Graphics.DrawImage(tagImg, 36, 180 - outlinkBtnOffset);
+                            tagImg.Dispose();
                         }
 
                         e.Graphics.DrawString(_appName, smallFont, brushFore, 10F, 200 - outlinkBtnOffset);
@@ -478,7 +501,10 @@ namespace MineTec.CommunicationModule.Controls
                         // SubscribeTime was ever set.
                         if (this.isUnfriended(_clientInfo, _appID) && _clientInfo.SubscribeTime != DateTime.MinValue)
                         {
-                            e.Graphics.DrawImage(MineTec.CommunicationModule.Properties.Resources.unfriended, 204, 6);
+                            using (Bitmap unfriended = MineTec.CommunicationModule.Properties.Resources.unfriended)
+                            {
+                                e.Graphics.DrawImage(unfriended, 204, 6);
+                            }
                         }
 
                     }
