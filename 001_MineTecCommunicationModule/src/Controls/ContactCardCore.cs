@@ -162,6 +162,7 @@ namespace MineTec.CommunicationModule.Controls
             _countTimer = new System.Windows.Forms.Timer();
             _countTimer.Tick += countTimer_Tick;
             _countTimer.Interval = 1000;// 1秒
+            _countTimer.Start();
         }
 
         /// <summary>
