@@ -725,6 +725,7 @@ namespace MineTec.CommunicationModule.Controls
             if (conversation.ConversationState == ConversationState.Doing)
             {
                 ShowNotify();
+                conversation.GotNewClientMessage -= Conversation_GotNewClientMessage;
                 conversation.GotNewClientMessage += Conversation_GotNewClientMessage;
             }
         }
@@ -807,6 +808,8 @@ namespace MineTec.CommunicationModule.Controls
             // Places the card directly below the pinned block, above all other unpinned cards.
             var offset = getUnTopOffset();
             Pan_ContactCards.Controls.SetChildIndex(card, offset);
+            if (CList.Remove(card))
+                CList.Insert(offset, card);
         }
 
         /// <summary>
@@ -950,7 +953,7 @@ namespace MineTec.CommunicationModule.Controls
             // The new position is the index of the first card, pinned or not, whose
             // LastRecieveTime is older than this card's. The card itself never matches, because
             // its time is not greater than its own.
-            var position = 0;
+            var position = Pan_ContactCards.Controls.Count - 1;
             for (int i = 0; i < Pan_ContactCards.Controls.Count; i++)
             {
                 var target = Pan_ContactCards.Controls[i] as ContactCard;
@@ -1033,8 +1036,8 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     Height += 54;
                 }
+                notifyNewContact(conversation);
             }
-            notifyNewContact(conversation);
             return item;
         }
 
@@ -1057,6 +1060,7 @@ namespace MineTec.CommunicationModule.Controls
                 // The card leaves the panel first and is then killed and dropped from CList, so
                 // the panel never holds a card that is missing from CList.
                 Pan_ContactCards.Controls.Remove(CList[index]);
+                ((Conversation)(CList[index].Tag)).GotNewClientMessage -= Conversation_GotNewClientMessage;
                 CList[index].Kill();
                 CList.RemoveAt(index);
                 if (_staticCount == -1)
@@ -1120,11 +1124,13 @@ namespace MineTec.CommunicationModule.Controls
             {
                 CList[index].SetUI(conversation);
             }
-            // Moves the card to panel index 0, above any pinned cards. CList keeps its order.
+            // Moves the card to panel index 0, above any pinned cards. CList is reordered to match.
             if (isNeedMoveToTop)
             {
                 ContactCard card = FindContactCardByID(conversation.ClientID);
                 Pan_ContactCards.Controls.SetChildIndex(card, 0);
+                CList.Remove(card);
+                CList.Insert(0, card);
             }
         }
 
@@ -1155,6 +1161,7 @@ namespace MineTec.CommunicationModule.Controls
             else
             {
                 Lab_ContactCount.Text = count.ToString();
+                tooltip.SetToolTip(Lab_ContactCount, null);
             }
         }
 
@@ -1384,9 +1391,9 @@ namespace MineTec.CommunicationModule.Controls
                     // one minute, otherwise a fixed text. For example, 1 hour 25 minutes builds
                     // "1小时25分". Each branch then keeps the right edge fixed as in
                     // Lab_Time_TextChanged.
-                    if (timespan.Hours > 0)
+                    if (timespan.TotalHours >= 1)
                     {
-                        Lab_Time.Text = timespan.Hours + "小时" + timespan.Minutes + "分";
+                        Lab_Time.Text = (int)timespan.TotalHours + "小时" + timespan.Minutes + "分";
                         Lab_Time.Left += labtimeLengh - Lab_Time.Width;
                         labtimeLengh = Lab_Time.Width;
                         return;
