@@ -25,6 +25,10 @@ namespace MineTec.CommunicationModule.Controls
             get { return content; }
             set
             {
+                if (content != null)
+                {
+                    Pan_Content.Controls.Remove(content);
+                }
                 content = value;
                 content.Dock = DockStyle.Fill;
                 Pan_Content.Controls.Add(content);
