@@ -22,12 +22,14 @@ namespace MineTec.CommunicationModule.Controls
         private ProgressBarEx bar = new ProgressBarEx();
         public string TaskName { get; private set; }
         public string TaskID { get; private set; }
+        private int lastProcess;
         /// <summary>
         /// Set-only, so callers can push progress but cannot read it back. The value is shown with
         /// a percent sign, for example 45 becomes "45%".
         /// </summary>
         public int TaskProcess { set {
                 Lab_Percnet.Text = value.ToString()+"%";
+                lastProcess = value;
                 bar.Value = value;
             } }
 
@@ -47,7 +49,7 @@ namespace MineTec.CommunicationModule.Controls
 
         /// <summary>
         /// Configures a smooth, metal-painted bar with a range of 0–100. It sizes the bar to cover
-        /// the given container exactly, then starts its animation from 0.
+        /// the given container exactly, then starts its animation from the last reported progress.
         /// </summary>
         private void ShowWaitingBar(Control control)
         {
@@ -69,7 +71,7 @@ namespace MineTec.CommunicationModule.Controls
             this.bar.Left = 0;
             this.bar.Height = control.Height;
             this.bar.Width = control.Width;
-            this.bar.Value = 0;
+            this.bar.Value = this.lastProcess;
             this.bar.StartAnimation();
         }
 
