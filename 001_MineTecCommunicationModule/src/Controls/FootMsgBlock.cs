@@ -90,6 +90,13 @@ namespace MineTec.CommunicationModule.Controls
             foreach (Control r in willRemove)
             {
                 controls.Remove(r);
+                FootMsgBlock old = (FootMsgBlock)r;
+                if (old.timer != null)
+                {
+                    old.timer.Stop();
+                    old.timer = null;
+                }
+                old.Dispose();
             }
         }
 
