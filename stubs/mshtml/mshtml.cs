@@ -20,7 +20,7 @@ namespace mshtml
 
     public interface IHTMLTxtRange
     {
-        string text { get; }
+        string text { get; set; }
         void pasteHTML(string html);
     }
 

@@ -173,6 +173,10 @@ namespace MineTec.CommunicationModule.Controls
             {
                 e.Cancel = true;
             }
+            else
+            {
+                return;
+            }
             if (e.Url.LocalPath.ToLower().EndsWith(".png") || e.Url.LocalPath.ToLower().EndsWith(".jpg"))
             {
                 if (DragImg != null)
@@ -338,6 +342,7 @@ namespace MineTec.CommunicationModule.Controls
                 {
 
                     string htmltext = wb.Document.Body.InnerHtml;
+                    string originalHtml = htmltext;
 
                     foreach (var item in GetFacekey())
                     {
@@ -372,7 +377,7 @@ namespace MineTec.CommunicationModule.Controls
                         // serialized.
                         text = text.Replace(kv.Key, kv.Value.Replace("<A", "<a").Replace("</A>", "</a>"));
                     }
-                    wb.Document.Body.InnerHtml = htmltext;
+                    wb.Document.Body.InnerHtml = originalHtml;
                     return text != null ? text : String.Empty;
                 }
                 else
@@ -621,7 +626,11 @@ namespace MineTec.CommunicationModule.Controls
         public void InsertText(string text)
         {
             if (wb.Document != null)
-                wb.Document.ExecCommand("Paste", true, text);
+            {
+                var range = (wb.Document.DomDocument as mshtml.IHTMLDocument2).selection.createRange() as mshtml.IHTMLTxtRange;
+                if (range != null)
+                    range.text = text;
+            }
             else // no document (Mono): the text joins the kept-aside content
                 this.Tag = Convert.ToString(this.Tag) + text;
         }
@@ -641,11 +650,11 @@ namespace MineTec.CommunicationModule.Controls
                 this.Tag = null;
             }
             // PictureBox children, which IsImg reports on, are removed even before the page loads.
-            foreach (var item in this.Controls)
+            for (int i = this.Controls.Count - 1; i >= 0; i--)
             {
-                if (item is PictureBox)
+                if (this.Controls[i] is PictureBox)
                 {
-                    this.Controls.Remove(item as System.Windows.Forms.Control);
+                    this.Controls.RemoveAt(i);
                 }
             }
         }
@@ -678,6 +687,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             // Browser and menu are disposed before the control itself; the instance must not be
             // used afterwards.
+            Application.RemoveMessageFilter(this);
             wb.Dispose();
             Menu.Dispose();
             this.Dispose();
