@@ -125,7 +125,9 @@ namespace MineTec.CommunicationModule.Controls
                 // Label takes the same position so it covers the hidden PictureBox exactly.
                 string NewPath = setGifSize(path, Pic.Width, Pic.Height);
 
-                l.Image = Image.FromFile(NewPath);
+                Image gif = Image.FromFile(NewPath);
+                l.Image = gif;
+                l.Disposed += (s, ev) => gif.Dispose();
                 l.Height = Pic.Height;
                 l.Width = Pic.Width;
                 l.Top = Pic.Top;
@@ -213,6 +215,11 @@ namespace MineTec.CommunicationModule.Controls
                 eps.Param[0] = new EncoderParameter(myEncoder, (long)EncoderValue.Flush);
                 newImage.SaveAdd(eps);
             }
+            newPainter.Dispose();
+            toSavePainter.Dispose();
+            newImage.Dispose();
+            toSave.Dispose();
+            from.Dispose();
             return path.Replace(".gif", "_change.gif");
 
         }
