@@ -119,15 +119,16 @@ namespace MineTec.CommunicationModule.Controls
             Lab_State.MouseLeave += InventTaskCard_MouseLeave;
 
             this.Lab_Inventer.Text = model.GuestName;
-            // The creator must be in AllUserList. Find returns null when no entry has a matching
-            // UserID, and reading UserName then throws.
-            this.Lab_InventUser.Text = ShellBLL.ShellBllGlobal.AllUserList.Find(n => n.UserID == model.CreateUserID).UserName;
+            // A creator no longer in AllUserList shows "-".
+            UserInFo creator = ShellBLL.ShellBllGlobal.AllUserList.Find(n => n.UserID == model.CreateUserID);
+            this.Lab_InventUser.Text = creator != null ? creator.UserName : "-";
             this.Lab_Remark.Text = model.Remark;
             // Shows 24-hour time to the minute, with seconds dropped.
             this.Lab_CallTime.Text = model.CallTime.ToString("yyyy-MM-dd HH:mm");
 
             _tooltip.SetToolTip(this.Btn_Send, "现在邀约");
             _tooltip.SetToolTip(Btn_Del, "删除邀约");
+            Disposed += (s, e) => _tooltip.Dispose();
 
             // Only Waiting leaves Btn_Send's Enabled untouched; every other listed status disables
             // it. A status not listed here keeps Lab_State's designer text.
