@@ -126,7 +126,8 @@ namespace MineTec.CommunicationModule.Controls
         void InitTask(AutoInviteGuestTaskInFo info)
         {
             //创建客服
-            Lab_CreatUser.Text = ShellBllGlobal.AllUserList.Find(n => n.UserID == info.CreateUserID).UserName;
+            UserInFo creator = ShellBllGlobal.AllUserList.Find(n => n.UserID == info.CreateUserID);
+            Lab_CreatUser.Text = creator != null ? creator.UserName : "-";
 
             // If the receiving agent is no longer in the user list, the name stored on the task is
             // shown instead.
@@ -160,12 +161,12 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         void SetTaskContent(AutoInviteGuestTaskInFo Task)
         {
-            // Only the Text branch clears the editor first. A message type not listed here leaves
-            // the editor as it was.
+            // The editor is cleared before any branch runs. A message type not listed here leaves
+            // the editor empty.
+            Msg_Content.Clear();
             switch (Task.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    Msg_Content.Clear();
                     string context = ConvertWeiXinMessage.ReplaceWXSymbol(Task.Content);
                     Msg_Content.HtmlText = context;
                     break;
