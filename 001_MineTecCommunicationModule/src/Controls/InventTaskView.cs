@@ -193,7 +193,17 @@ namespace MineTec.CommunicationModule.Controls
             // Layout is suspended while every card is removed and re-added, and resumed at the
             // end, so the list is not re-laid out once per card.
             Fpan_List.SuspendLayout();
+            List<Control> oldCards = new List<Control>();
+            foreach (Control item in Fpan_List.Controls)
+            {
+                oldCards.Add(item);
+            }
             Fpan_List.Controls.Clear();
+            foreach (Control item in oldCards)
+            {
+                item.Dispose();
+            }
+            _selectCard = null;
             // One call returns both the page total and the encoded page content. The query uses
             // the current page, the page size of 30 and all stored filter fields.
             PagingResult pageResult = ConversationCenter.Instance.GetInventTask(_cruttenPage, _pageSize, _key, _startTime, _endTime, _state, _isAllDate);
@@ -279,6 +289,18 @@ namespace MineTec.CommunicationModule.Controls
                 ((InventTaskCard)Fpan_List.Controls[0]).IsSelected = true;
                 Card_CardSelected(Fpan_List.Controls[0], null);
             }
+            else
+            {
+                Lab_Inventer.Text = string.Empty;
+                Lab_InventUser.Text = string.Empty;
+                Lab_DoUser.Text = string.Empty;
+                Lab_Remark.Text = string.Empty;
+                Lab_CreatTime.Text = string.Empty;
+                Lab_SendTime.Text = string.Empty;
+                Lab_State.Text = string.Empty;
+                Btn_Send.Visible = false;
+                Msg_Content.Clear();
+            }
             Fpan_List.ResumeLayout();
         }
 
@@ -305,8 +327,9 @@ namespace MineTec.CommunicationModule.Controls
             AutoInviteGuestTaskInFo task = card.Tag as AutoInviteGuestTaskInFo;
             Lab_Inventer.Text = task.GuestName;
             // The inviter's name comes from the global user list, matched on the task's
-            // CreateUserID.
-            Lab_InventUser.Text = ShellBllGlobal.AllUserList.Find(n => { return n.UserID == task.CreateUserID; }).UserName;
+            // CreateUserID; an inviter no longer in the list shows "-".
+            UserInFo creator = ShellBllGlobal.AllUserList.Find(n => { return n.UserID == task.CreateUserID; });
+            Lab_InventUser.Text = creator != null ? creator.UserName : "-";
             Lab_DoUser.Text = task.UserName;
             Lab_Remark.Text = task.Remark;
             Lab_CreatTime.Text = task.CreateTime.ToString("yyyy/MM/dd HH:mm");
@@ -485,11 +508,17 @@ namespace MineTec.CommunicationModule.Controls
                     if (DZMessageBox.Show(string.Format("是否确认删除[{0}]", task.Remark), "删除邀请确认", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
                     {
                         // After the delete the same page is queried again, so the list and the
-                        // first-card selection are rebuilt without the removed task.
+                        // first-card selection are rebuilt without the removed task; a page that no
+                        // longer exists gives way to the last one.
                         ConversationCenter.Instance.DelInventTask(task);
 
                         //重新查询并显示
                         GetPageView();
+                        if (_cruttenPage > 1 && _cruttenPage > _totalPage)
+                        {
+                            _cruttenPage = Math.Max(_totalPage, 1);
+                            GetPageView();
+                        }
                     }
                     #endregion
                     break;
