@@ -49,6 +49,10 @@ namespace MineTec.CommunicationModule.Controls
 
         public void Btn_New_Click(object sender, EventArgs e)
         {
+            if (_clientInfo == null || _appInfo == null)
+            {
+                return;
+            }
             InventClientForm frm = new InventClientForm(_lastTime,
                                         string.Format("访客邀请: {0}", _clientInfo.Remark),
                                         _appInfo.AppID, 
@@ -258,6 +262,11 @@ namespace MineTec.CommunicationModule.Controls
             // Builds cards from a supplied list and flag without reading the stored visitor; these
             // cards get a bottom margin and no open-button handler, so they never show the detail
             // view.
+            Fpan_List.Controls.Remove(_inventTaskContentView);
+            while (Fpan_List.Controls.Count > 0)
+            {
+                Fpan_List.Controls[0].Dispose();
+            }
             Fpan_List.Controls.Clear();
 
             Lab_NoResult.Visible = (tasks.Count == 0);
