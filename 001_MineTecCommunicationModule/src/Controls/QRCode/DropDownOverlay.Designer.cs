@@ -117,7 +117,7 @@ namespace MineTec.CommunicationModule.Controls.QRCode
             this.Btn_LastPage.BackgroundImage = global::MineTec.CommunicationModule.Properties.Resources.last_page_enable;
             this.Btn_LastPage.Img_Disabled = global::MineTec.CommunicationModule.Properties.Resources.last_page_disable;
             this.Btn_LastPage.Img_Normal = global::MineTec.CommunicationModule.Properties.Resources.last_page_enable;
-            this.Btn_LastPage.Img_Over = global::MineTec.CommunicationModule.Properties.Resources.first_page_hover;
+            this.Btn_LastPage.Img_Over = global::MineTec.CommunicationModule.Properties.Resources.last_page_enable;
             this.Btn_LastPage.Img_Selected = null;
             this.Btn_LastPage.IsMouseHover = false;
             this.Btn_LastPage.IsSelected = false;
