@@ -8,6 +8,7 @@
  */
 using System;
 using System.Drawing;
+using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
 using Minetec.BaseUI.BaseControl.Cmb;
@@ -133,17 +134,30 @@ namespace MineTec.CommunicationModule.Controls.QRCode
             {
                 // The completion callback runs on the pool thread; Invoke moves the updates back
                 // to the UI thread and blocks until they finish.
+                Exception error = null;
+                try
+                {
+                    ((Action<object>)((AsyncResult)ir).AsyncDelegate).EndInvoke(ir);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
                 this.Invoke((MethodInvoker)delegate
                 {
                     Lab_Waiting.Visible = false;
                     Lbx_Data.Visible = true;
                     Pan_PagerControls.Visible = true;
                     Sbx_Title.Enabled = true;
-                    if (arg.Cancel)
+                    if (arg.Cancel || error != null)
                     {
-                        // A cancelled request leaves the previous data bound and just hides the
-                        // drop-down.
+                        // A cancelled or failed request leaves the previous data bound and just
+                        // hides the drop-down.
                         this.Hide();
+                        if (error != null)
+                        {
+                            MessageBox.Show(error.Message);
+                        }
                     }
                     else
                     {
@@ -314,15 +328,15 @@ namespace MineTec.CommunicationModule.Controls.QRCode
             // Hover colour wins over selection colour, so a hovered selected row shows light grey.
             if (e.Index == _mouseIndex)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.LightGray), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.LightGray, e.Bounds);
             }
             else if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.DarkGray), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.DarkGray, e.Bounds);
             }
             else
             {
-                e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
+                e.Graphics.FillRectangle(Brushes.White, e.Bounds);
             }
             // Uses the same lookup as the selector's caption, so list rows and button text match
             // when both DisplayMember values agree.
@@ -330,8 +344,11 @@ namespace MineTec.CommunicationModule.Controls.QRCode
             SizeF size = e.Graphics.MeasureString(text, Lbx_Data.Font);
             // Text starts 5 pixels from the left and is centred vertically. For example, a
             // 24-pixel row with 18-pixel-high text starts 3 pixels below the row top.
-            e.Graphics.DrawString(text, Lbx_Data.Font, new SolidBrush(Lbx_Data.ForeColor),
-                5, e.Bounds.Y + (e.Bounds.Height - size.Height) / 2);
+            using (SolidBrush textBrush = new SolidBrush(Lbx_Data.ForeColor))
+            {
+                e.Graphics.DrawString(text, Lbx_Data.Font, textBrush,
+                    5, e.Bounds.Y + (e.Bounds.Height - size.Height) / 2);
+            }
         }
     }
 }
