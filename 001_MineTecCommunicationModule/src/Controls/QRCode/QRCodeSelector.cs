@@ -113,9 +113,11 @@ namespace MineTec.CommunicationModule.Controls.QRCode
         protected override void OnPaint(PaintEventArgs pevent)
         {
             base.OnPaint(pevent);
-            Bitmap bmp = Resources.search_magnifier;
-            // The icon sits 5 pixels from the right edge, centred vertically.
-            pevent.Graphics.DrawImage(bmp, this.Width - bmp.Width - 5, (this.Height - bmp.Height) / 2);
+            using (Bitmap bmp = Resources.search_magnifier)
+            {
+                // The icon sits 5 pixels from the right edge, centred vertically.
+                pevent.Graphics.DrawImage(bmp, this.Width - bmp.Width - 5, (this.Height - bmp.Height) / 2);
+            }
         }
 
         protected override void OnClick(EventArgs e)
