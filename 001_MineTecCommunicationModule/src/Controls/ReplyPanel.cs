@@ -3,8 +3,8 @@
  * level 0, groups at level 1 and replies at level 2, and each non-root node carries its
  * ShortcutReplyGroupInFo or ShortcutReplyInFo model in Tag. ReplyPanel_Load rebuilds the tree from
  * ShortCutReplyManager.GetReply(), sorting by ShowIndex, and keeps the fetched list in GroupList.
- * Search filters GroupList into a separate pair of roots and keeps the live roots aside so they
- * can be restored. Menu and button edits call the manager first, change the tree only on success,
+ * Search filters GroupList into a separate pair of roots, and clearing the keyword reloads the
+ * normal view. Menu and button edits call the manager first, change the tree only on success,
  * then ask InstanceManager to reload every other open panel. Drag-drop rewrites ShowIndex to node
  * positions and persists one insert for the model marked TickTime 0 plus a batch update for the
  * rest.
@@ -58,8 +58,7 @@ namespace MineTec.CommunicationModule.Controls
 
         /// <summary>
         /// Live roots of the normal view, recreated on every load. A search takes them out of
-        /// Tree_Reply but keeps them here, so clearing the keyword can put the same nodes back,
-        /// children and expansion included, without fetching again.
+        /// Tree_Reply, and clearing the keyword reloads the tree, which recreates them.
         /// </summary>
         TreeNode myreply;
         TreeNode pubreply;
@@ -370,7 +369,15 @@ namespace MineTec.CommunicationModule.Controls
                 if (vri != null)
                 {
                     lists.Remove(vri);
-                    manager.AddReplyGroup(vri);
+                    ShortcutReplyGroupInFo stored = manager.AddReplyGroup(vri);
+                    if (stored != null && !string.IsNullOrEmpty(stored.ID))
+                    {
+                        dragNode.Tag = stored;
+                    }
+                    else
+                    {
+                        dragNode.Remove();
+                    }
                 }
                 // An empty list, as after a drop that matched no branch, sends nothing to the
                 // manager.
@@ -890,14 +897,12 @@ namespace MineTec.CommunicationModule.Controls
             // 当搜索为空时，恢复回复树的显示我的回复公共回复
             if (string.IsNullOrEmpty(e.Keyword))
             {
-                // An empty keyword puts back the live roots kept in myreply and pubreply, so the
-                // tree returns to its state before the search without a reload. The check avoids
-                // clearing the tree when both roots are already shown.
+                // An empty keyword reloads the normal view, so changes made while results were
+                // shown appear in it. The check avoids reloading when both roots are already
+                // shown.
                 if (!this.Tree_Reply.Nodes.Contains(myreply) || !this.Tree_Reply.Nodes.Contains(pubreply))
                 {
-                    this.Tree_Reply.Nodes.Clear();
-                    this.Tree_Reply.Nodes.Add(myreply);
-                    this.Tree_Reply.Nodes.Add(pubreply);
+                    this.ReplyPanel_Load(null, null);
                 }
                 return;
             }
@@ -917,11 +922,11 @@ namespace MineTec.CommunicationModule.Controls
                 // below, so only groups with a hit appear and each shows only its matching
                 // replies. Example: keyword "ok" with group G holding replies titled "ok" and
                 // "bye" yields G with one child.
-                groupList = GroupList.FindAll(x => x.ShortcutReplyList.Exists(y => y.Content.Contains(searchStr) || y.Title.Contains(searchStr) || y.Hotkey.Contains(searchStr)));
+                groupList = GroupList.FindAll(x => x.ShortcutReplyList != null && x.ShortcutReplyList.Exists(y => y.Content.Contains(searchStr) || y.Title.Contains(searchStr) || (y.Hotkey != null && y.Hotkey.Contains(searchStr))));
             }
             else//否则实时搜索匹配快捷键
             {
-                groupList = GroupList.FindAll(x => x.ShortcutReplyList.Exists(y => MatchKey(y.Hotkey, searchStr)));
+                groupList = GroupList.FindAll(x => x.ShortcutReplyList != null && x.ShortcutReplyList.Exists(y => MatchKey(y.Hotkey, searchStr)));
             }
 
             this.Tree_Reply.Nodes.Clear();
@@ -946,7 +951,7 @@ namespace MineTec.CommunicationModule.Controls
                 List<ShortcutReplyInFo> searchReplyList = new List<ShortcutReplyInFo>();
                 if (sender != null)
                 {
-                    searchReplyList = group.ShortcutReplyList.FindAll(x => x.Content.Contains(searchStr) || x.Title.Contains(searchStr) || x.Hotkey.Contains(searchStr));
+                    searchReplyList = group.ShortcutReplyList.FindAll(x => x.Content.Contains(searchStr) || x.Title.Contains(searchStr) || (x.Hotkey != null && x.Hotkey.Contains(searchStr)));
                 }
                 else
                 {
@@ -1362,7 +1367,12 @@ namespace MineTec.CommunicationModule.Controls
             this.Tree_Reply.Nodes.Clear();
 
             //为TreeView设置imageList
+            ImageList oldImageList = this.Tree_Reply.ImageList;
             this.Tree_Reply.ImageList = new ImageList();
+            if (oldImageList != null)
+            {
+                oldImageList.Dispose();
+            }
             // A new ImageList is built on every load, and the keys added here must match the
             // ImageKey strings set on nodes.
             this.Tree_Reply.ImageList.Images.Add("Group", img_ReplyGroup);//添加图片key为“Group”
@@ -1455,7 +1465,7 @@ namespace MineTec.CommunicationModule.Controls
                         });
                     }
 
-                    foreach (ShortcutReplyInFo replyinfo in group.ShortcutReplyList)
+                    foreach (ShortcutReplyInFo replyinfo in group.ShortcutReplyList ?? new List<ShortcutReplyInFo>())
                     {
                         TreeNode replynode = new TreeNode();
                         replynode.Text = replyinfo.Title;
@@ -1493,7 +1503,7 @@ namespace MineTec.CommunicationModule.Controls
                         });
                     }
 
-                    foreach (ShortcutReplyInFo replyinfo in group.ShortcutReplyList)
+                    foreach (ShortcutReplyInFo replyinfo in group.ShortcutReplyList ?? new List<ShortcutReplyInFo>())
                     {
                         TreeNode replynode = new TreeNode();
                         replynode.Text = replyinfo.Title;
@@ -1539,8 +1549,8 @@ namespace MineTec.CommunicationModule.Controls
         }
 
         /// <summary>
-        /// A process-wide static registry of every ReplyPanel created, so that a change made in one
-        /// panel reloads the others.
+        /// A process-wide static registry of every ReplyPanel created and not yet disposed, so that
+        /// a change made in one panel reloads the others.
         /// </summary>
         internal static class InstanceManager
         {
@@ -1548,6 +1558,7 @@ namespace MineTec.CommunicationModule.Controls
 
             internal static void AddInstance(ReplyPanel rp)
             {
+                _instanceList.RemoveAll(x => x.IsDisposed);
                 if (!_instanceList.Contains(rp))
                 {
                     _instanceList.Add(rp);
@@ -1560,6 +1571,7 @@ namespace MineTec.CommunicationModule.Controls
             /// </summary>
             internal static void RefreshExcept(ReplyPanel except)
             {
+                _instanceList.RemoveAll(x => x.IsDisposed);
                 foreach (ReplyPanel p in _instanceList)
                 {
                     if (p != except)
