@@ -146,7 +146,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 Btn_Up.Enabled = false;
                 Btn_Down.Enabled = false;
-                Btn_Add.Enabled = false;
+                Btn_Add.Enabled = true;
                 Btn_Delete.Enabled = false;
                 _initializing = false;
                 return;
@@ -180,6 +180,8 @@ namespace MineTec.CommunicationModule.Controls
             // Up is disabled on the first row and Down on the last, so a single row disables both.
             Btn_Up.Enabled = true;
             Btn_Down.Enabled = true;
+            Btn_Add.Enabled = true;
+            Btn_Delete.Enabled = true;
             if (Lbx_Items.SelectedIndex == 0)
                 Btn_Up.Enabled = false;
             if (Lbx_Items.SelectedIndex == Lbx_Items.Items.Count - 1)
@@ -305,8 +307,12 @@ namespace MineTec.CommunicationModule.Controls
         private void Btn_Add_Click(object sender, EventArgs e)
         {
             SessionTypeConfig config = new SessionTypeConfig();
-            // Computed from the row count before the new row is added.
-            config.OrderIndex = Lbx_Items.Items.Count - 1;
+            // One past the largest OrderIndex, so the new row sorts last whether the stored
+            // indexes start at 0 or at 1.
+            List<int> indexes = new List<int>();
+            foreach (ListBoxItem o in dataSource)
+                indexes.Add(o.Item.OrderIndex);
+            config.OrderIndex = GetBigestValue(indexes) + 1;
             config.TickTime = 0;
 
             // The row starts with empty text and is not Changed. Selecting it loads its values
@@ -347,16 +353,21 @@ namespace MineTec.CommunicationModule.Controls
             }
             if ((e.State & DrawItemState.Selected) == DrawItemState.Selected)
             {
-                g.FillRectangle(new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("#388DEF")), e.Bounds);
+                using (var selBrush = new System.Drawing.SolidBrush(System.Drawing.ColorTranslator.FromHtml("#388DEF")))
+                    g.FillRectangle(selBrush, e.Bounds);
             }
             else
-                g.FillRectangle(new System.Drawing.SolidBrush(Lbx_Items.BackColor), e.Bounds);
+                using (var backBrush = new System.Drawing.SolidBrush(Lbx_Items.BackColor))
+                    g.FillRectangle(backBrush, e.Bounds);
             // The 8x12 swatch sits at x = 10, centred in the row, and the text starts at 15 + 8 =
             // 23.
             var block = CreateColorBlock(blockColor);
             g.DrawImage(block, 10, (e.Bounds.Height - block.Height) / 2 + e.Bounds.Y);
 
-            g.DrawString(item, font, new System.Drawing.SolidBrush(color), 15 + block.Width, e.Bounds.Y + jus);
+            using (var textBrush = new System.Drawing.SolidBrush(color))
+                g.DrawString(item, font, textBrush, 15 + block.Width, e.Bounds.Y + jus);
+            block.Dispose();
+            font.Dispose();
         }
 
         private System.Drawing.Image CreateColorBlock(System.Drawing.Color color)
@@ -373,7 +384,8 @@ namespace MineTec.CommunicationModule.Controls
             System.Drawing.Bitmap bt = new System.Drawing.Bitmap(size.Width, size.Height);
             using (var g = System.Drawing.Graphics.FromImage(bt))
             {
-                g.FillRectangle(new System.Drawing.SolidBrush(color), 0, 0, size.Width, size.Height);
+                using (var brush = new System.Drawing.SolidBrush(color))
+                    g.FillRectangle(brush, 0, 0, size.Width, size.Height);
                 g.Save();
             }
              
