@@ -128,7 +128,6 @@ namespace MineTec.CommunicationModule.Controls
             {
                 Pic_Img.ImageLocation = card.ThumbUrl;
             }
-            Pic_Img.ImageLocation = card.ThumbUrl;
         }
 
         void Pic_LoadCompleted(object sender, AsyncCompletedEventArgs e)
