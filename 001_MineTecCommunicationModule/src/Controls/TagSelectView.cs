@@ -239,9 +239,9 @@ namespace MineTec.CommunicationModule.Controls
                     var tagCard = creatTagCard(tag);
                     fpanel.Controls.Add(tagCard);
                     tagCardsInGroup.Add(tagCard);
-                    // A tag starts selected when its ID occurs anywhere in currentTagList; for
-                    // example, with "a,b" the tag with ID "b" is pre-selected.
-                    if (currentTagList.Contains(tag.ID))
+                    // A tag starts selected when its ID is one of the comma-separated IDs in
+                    // currentTagList; for example, with "a,b" the tag with ID "b" is pre-selected.
+                    if (Array.IndexOf(currentTagList.Split(','), tag.ID) >= 0)
                     {
                         tagCard.IsSelected = true;
                         SelectedTagCardList.Add(tagCard);
@@ -306,6 +306,7 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         SelectedTagCardList[i].IsSelected = false;
                         SelectedTagCardList.Remove(SelectedTagCardList[i]);
+                        i--;
                     }
                 }
             }
@@ -405,7 +406,7 @@ namespace MineTec.CommunicationModule.Controls
                 var tag = dzl.Tag as GuestTagInFo;
                 SelectedTagList.Add(tag);
 
-                if (currentTagList.Contains(tag.ID))
+                if (Array.IndexOf(currentTagList.Split(','), tag.ID) >= 0)
                 {
                     matchedCount = matchedCount + 1;
                 }
