@@ -45,6 +45,8 @@ namespace MineTec.CommunicationModule.Controls
 
             this.MouseHover += TemplateCard_MouseHover;
             Lab_Title.MouseHover += TemplateCard_MouseHover;
+            borderPanel1.MouseHover += TemplateCard_MouseHover;
+            borderPanel1.MouseLeave += TemplateCard_MouseLeave;
             this.MouseLeave += TemplateCard_MouseLeave;
             this.Load += TemplateCard_Load;
             this.Click += TemplateCard_Click;
