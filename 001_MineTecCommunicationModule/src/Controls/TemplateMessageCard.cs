@@ -122,6 +122,22 @@ namespace MineTec.CommunicationModule.Controls
 				{
 					text2 = "{{" + current.Name + ".Data}}";
 					index = text.IndexOf(text2);
+					if (index < 0)
+					{
+						continue;
+					}
+				}
+				int delta = current.Value.Length - text2.Length;
+				for (int i = 0; i < list.Count; i++)
+				{
+					dataFlag flag = list[i];
+					int shift = 0;
+					for (int p = text.IndexOf(text2); p >= 0 && p < flag.Index; p = text.IndexOf(text2, p + text2.Length))
+					{
+						shift += delta;
+					}
+					flag.Index += shift;
+					list[i] = flag;
 				}
 				int length = current.Value.Length;
 				list.Add(new dataFlag
