@@ -94,6 +94,7 @@ namespace MineTec.CommunicationModule.Controls {
                         this.SelectOver(null, null);
                     }
                 }
+                editForm.Dispose();
             }
         }
 
@@ -119,6 +120,10 @@ namespace MineTec.CommunicationModule.Controls {
             // Both are cleared first so that a reload replaces the earlier groups instead of
             // appending to them.
             this._groupList.Clear();
+            for (int i = this.groupPanel.Controls.Count - 1; i >= 0; i--) {
+                this.groupPanel.Controls[i].Dispose();
+            }
+            this._selectGroup = null;
             this.groupPanel.Controls.Clear();
             this._groupList.AddRange(WeiXinInfoManager.CreateInstance().GetMediaGroup(this._appid, MaterialTypeOption.TemplateMessage));
             // The all-groups count is the sum of every group's count; for example, groups of 3 and
@@ -170,6 +175,9 @@ namespace MineTec.CommunicationModule.Controls {
                     this.Lab_Count.Text = "第" + curttenPage.ToString() + "页, 共" + totalPage.ToString() + "页";
                     List<WeiXinMaterialInFo> infos = new List<WeiXinMaterialInFo>();
                     infos.ToEntity(presult.Content);
+                    for (int i = this.contentPanel.Controls.Count - 1; i >= 0; i--) {
+                        this.contentPanel.Controls[i].Dispose();
+                    }
                     this.contentPanel.Controls.Clear();
                     foreach (WeiXinMaterialInFo item in infos) {
                         TemplateMessageParam param = new TemplateMessageParam();
@@ -228,7 +236,7 @@ namespace MineTec.CommunicationModule.Controls {
 
         void Btn_PPage_Click(object sender, EventArgs e) {
             // Stops at page 1; otherwise requests the page before curttenPage.
-            if (this.curttenPage == 1) {
+            if (this.curttenPage <= 1) {
                 return;
             }
             int groupID = (this._selectGroup.Tag as WeiXinMaterialGroupInFo).ID;
