@@ -28,6 +28,7 @@ namespace MineTec.CommunicationModule.Controls
         private TextBox textBox;
         private Int32 maxLength;
         private String displayName;
+        private Color normalColor;
 
         public TextBoxStateLabel()
             : base() {
@@ -38,6 +39,7 @@ namespace MineTec.CommunicationModule.Controls
             this.textBox = textBox;
             this.maxLength = maxLength;
             this.displayName = displayName;
+            this.normalColor = this.ForeColor;
 
             // Calling the handler once shows the count for any text already in the box.
             this.textBox.TextChanged += new EventHandler(this.TextBox_TextChanged);
@@ -51,6 +53,7 @@ namespace MineTec.CommunicationModule.Controls
             Int32 leftLength = this.maxLength - this.textBox.Text.Length;
             if (leftLength > 0) {
                 this.Text = String.Format(TextBoxStateLabel.StatusMessageFormat, leftLength);
+                this.ForeColor = this.normalColor;
             }
             else if (leftLength == 0) {
                 this.Text = String.Format(TextBoxStateLabel.StatusMessageFormat, leftLength);
