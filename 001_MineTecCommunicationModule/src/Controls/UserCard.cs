@@ -64,6 +64,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 // _headImg is written by the load delegate; while it is null, or if loading threw
                 // and was swallowed, the avatar area stays blank.
+                lock (_headImgLock)
                 if (_headImg != null)
                 {
                     e.Graphics.SmoothingMode = SmoothingMode.HighQuality;
@@ -92,6 +93,7 @@ namespace MineTec.CommunicationModule.Controls
         #region 加载头像图片
         private const int HEAD_IMAGE_WIDTH = 40;
         private System.Drawing.Bitmap _headImg;
+        private readonly object _headImgLock = new object();
 
         void setUserPhoto()
         {
@@ -104,6 +106,8 @@ namespace MineTec.CommunicationModule.Controls
 
                         // An empty path or a zero-length file falls back to the bundled default
                         // photo, scaled to the same 40x40 size.
+                        lock (_headImgLock)
+                        {
                         if (!string.IsNullOrEmpty(localFilePath) && WeldeRio.Utility.FileHelper.GetFileLength(localFilePath) > 0)
                         {
                             System.Drawing.Image img = System.Drawing.Image.FromFile(localFilePath);
@@ -118,6 +122,7 @@ namespace MineTec.CommunicationModule.Controls
                         }
 
                         creatRoundImg();
+                        }
                         // With no window handle yet, wait once for half a second; if there is
                         // still none, no refresh is posted and the avatar appears on the next
                         // ordinary paint.
@@ -131,8 +136,9 @@ namespace MineTec.CommunicationModule.Controls
                             }); 
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        MyException.Record(ex);
                     }
                 }), null, "   加载中，请稍候...");
         }
