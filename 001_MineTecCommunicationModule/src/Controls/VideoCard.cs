@@ -130,7 +130,7 @@ namespace MineTec.CommunicationModule.Controls
 
                 if (File.Exists(path))
                 {
-                    Pan_Img.BackgroundImage = Image.FromFile(path);
+                    Pan_Img.BackgroundImage = LoadImageCopy(path);
                     Pan_Mask.Visible = true;
                     Pan_Mask.BringToFront();
                 }
@@ -159,7 +159,7 @@ namespace MineTec.CommunicationModule.Controls
                                   // The file must exist and be longer than one byte, otherwise the
                                   // failure image is shown; the mask appears either way.
                                   if (System.IO.File.Exists(path) && WeldeRio.Utility.FileHelper.GetFileLength(path) > 1)
-                                      Pan_Img.BackgroundImage = Image.FromFile(path);
+                                      Pan_Img.BackgroundImage = LoadImageCopy(path);
                                   else
                                       Pan_Img.BackgroundImage = Properties.Resources.LoadImgFailed;
                                   Pan_Mask.Visible = true;
@@ -187,7 +187,7 @@ namespace MineTec.CommunicationModule.Controls
                 }
 
                 if (System.IO.File.Exists(path))
-                    Pan_Img.BackgroundImage = Image.FromFile(path);
+                    Pan_Img.BackgroundImage = LoadImageCopy(path);
                 else
                     Pan_Img.BackgroundImage = Properties.Resources.LoadImgFailed;
                 Lab.Text = info.Name;
@@ -204,6 +204,20 @@ namespace MineTec.CommunicationModule.Controls
             this.IsSelected = !this.IsSelected;
             if (CardSelected != null)
                 CardSelected(this, null);
+        }
+
+        private static Image LoadImageCopy(string path)
+        {
+            // A file that is no image (an error page that a download stored) shows the failure image.
+            try
+            {
+                using (Image img = Image.FromFile(path))
+                    return new Bitmap(img);
+            }
+            catch (OutOfMemoryException)
+            {
+                return Properties.Resources.LoadImgFailed;
+            }
         }
 
         void Btn_Play_Click(object sender, EventArgs e)
