@@ -276,7 +276,15 @@ namespace MineTec.CommunicationModule.Controls
                                 // Control updates are passed to RunOnControlThread rather than
                                 // made directly inside the background delegate.
                                 Task.RunOnControlThread(this, delegate {
-                                    this.Pan_Pic.BackgroundImage = Image.FromFile(path);
+                                    Image old = this.Pan_Pic.BackgroundImage;
+                                    using (Image loaded = Image.FromFile(path))
+                                    {
+                                        this.Pan_Pic.BackgroundImage = new Bitmap(loaded);
+                                    }
+                                    if (old != null)
+                                    {
+                                        old.Dispose();
+                                    }
                                 });
                             }
                             else
@@ -387,15 +395,15 @@ namespace MineTec.CommunicationModule.Controls
 
         /// <summary>
         /// Rebuilds the tag strip from a comma-joined ID string. Labels, counts and padding are
-        /// reset first, so an empty string leaves the strip blank with empty texts. Matching is a
-        /// substring test of each tag's ID against the joined string, walked over the global tag
-        /// list in OrderIndex order.
+        /// reset first, so an empty string leaves the strip blank with empty texts. A tag is shown
+        /// when its ID is one of the comma-separated IDs, walked over the global tag list in
+        /// OrderIndex order.
         /// </summary>
         private void UpdateTag(string SessionTagID)
         {
             this.Lab_Q.Text = string.Empty;
             this.Btn_ViewTag.Text = string.Empty;
-            this.FPan_SessionTags.Controls.Clear();
+            this.ClearSessionTags();
             this.FPan_SessionTags.Padding = new Padding(6, 0, 2, 0);
             string sessionTagList = SessionTagID;
             if (!string.IsNullOrEmpty(sessionTagList))
@@ -408,7 +416,7 @@ namespace MineTec.CommunicationModule.Controls
                 int cnt = 0;
                 foreach (GuestTagInFo info in list)
                 {
-                    if (sessionTagList.Contains(info.ID))
+                    if (Array.IndexOf(sessionTagList.Split(','), info.ID) >= 0)
                     {
                         DZSuperLable newBtn = new DZSuperLable();
                         newBtn.AutoSize = true;
@@ -447,7 +455,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             this.Lab_Q.Text = string.Empty;
             this.Btn_ViewTag.Text = string.Empty;
-            this.FPan_SessionTags.Controls.Clear();
+            this.ClearSessionTags();
             this.FPan_SessionTags.Padding = new Padding(6, 0, 2, 0);
             if ((SessionTags != null) && (SessionTags.Count != 0))
             {
@@ -532,8 +540,10 @@ namespace MineTec.CommunicationModule.Controls
             {
                 string GroupID = this.ACmb_WeiXinGroup.SelectValue;
                 this.weixinClientInfo.GroupID = GroupID;
+                string OpenID = this.weixinClientInfo.OpenID;
+                string AppID = this.appid;
                 Task.DoAsyncTask(delegate {
-                    this.WeiXinInfoManager.SetWeixinGroup(this.weixinClientInfo.OpenID, this.appid, GroupID);
+                    this.WeiXinInfoManager.SetWeixinGroup(OpenID, AppID, GroupID);
                 }, null, "   加载中，请稍候...");
             }
         }
@@ -557,8 +567,10 @@ namespace MineTec.CommunicationModule.Controls
                     {
                         name = ShellBllGlobal.AllUserList.Find(n => n.UserID == ID).UserName;
                     }
+                    string AppID = this.appid;
                     Task.DoAsyncTask(delegate (object obj) {
-                        string result = this.WeiXinInfoManager.SetWeixinLastUser(this.weixinClientInfo.OpenID, this.appid, ID, name);
+                        WeiXinClientInFo info = obj as WeiXinClientInFo;
+                        string result = this.WeiXinInfoManager.SetWeixinLastUser(info.OpenID, AppID, ID, name);
                         if (!string.IsNullOrEmpty(result))
                         {
                             Task.RunOnControlThread(this, delegate {
@@ -567,10 +579,13 @@ namespace MineTec.CommunicationModule.Controls
                         }
                         else
                         {
-                            this.weixinClientInfo.LastUserID = ID;
-                            this.weixinClientInfo.LastUserName = name;
                             Task.RunOnControlThread(this, delegate {
-                                this.Lab_LastUser.Text = name;
+                                info.LastUserID = ID;
+                                info.LastUserName = name;
+                                if (info == this.weixinClientInfo)
+                                {
+                                    this.Lab_LastUser.Text = name;
+                                }
                             });
                         }
                     }, this.weixinClientInfo, null, "   加载中，请稍候...");
@@ -588,8 +603,9 @@ namespace MineTec.CommunicationModule.Controls
             if ((this.weixinClientInfo != null) && !string.IsNullOrEmpty(this.appid))
             {
                 string comment = this.ATxb_Comment.Text;
+                string AppID = this.appid;
                 Task.DoAsyncTask(delegate (object obj) {
-                    if (this.WeiXinInfoManager.SetComment(this.weixinClientInfo.OpenID, comment, this.appid))
+                    if (this.WeiXinInfoManager.SetComment((obj as WeiXinClientInFo).OpenID, comment, AppID))
                     {
                         (obj as WeiXinClientInFo).Comment = comment;
                     }
@@ -602,8 +618,9 @@ namespace MineTec.CommunicationModule.Controls
             if ((this.weixinClientInfo != null) && !string.IsNullOrEmpty(this.appid))
             {
                 string remark = this.ATxb_Remark.Text;
+                string AppID = this.appid;
                 Task.DoAsyncTask(delegate (object obj) {
-                    if (this.WeiXinInfoManager.SetRemark(this.weixinClientInfo.OpenID, remark, this.appid))
+                    if (this.WeiXinInfoManager.SetRemark((obj as WeiXinClientInFo).OpenID, remark, AppID))
                     {
                         (obj as WeiXinClientInFo).Remark = remark;
                     }
@@ -624,8 +641,9 @@ namespace MineTec.CommunicationModule.Controls
                 string phone = this.ATxb_Phone.Text;
                 if ((!string.IsNullOrEmpty(phone) && this.CheckPhone(phone)) || (string.IsNullOrEmpty(phone) && (phone != this.weixinClientInfo.Phone)))
                 {
+                    string AppID = this.appid;
                     Task.DoAsyncTask(delegate (object obj) {
-                        string result = this.WeiXinInfoManager.SetPhone(this.weixinClientInfo.OpenID, phone, this.appid);
+                        string result = this.WeiXinInfoManager.SetPhone((obj as WeiXinClientInFo).OpenID, phone, AppID);
                         if (string.IsNullOrEmpty(result))
                         {
                             (obj as WeiXinClientInFo).Phone = phone;
@@ -672,13 +690,30 @@ namespace MineTec.CommunicationModule.Controls
             if ((this.weixinClientInfo != null) && !string.IsNullOrEmpty(this.appid))
             {
                 string WeixinID = this.ATxb_WeixinID.Text;
+                string AppID = this.appid;
                 Task.DoAsyncTask(delegate (object obj) {
-                    if (this.WeiXinInfoManager.SetWeixinID(this.weixinClientInfo.OpenID, WeixinID, this.appid))
+                    if (this.WeiXinInfoManager.SetWeixinID((obj as WeiXinClientInFo).OpenID, WeixinID, AppID))
                     {
                         (obj as WeiXinClientInFo).WeiXinCode = WeixinID;
                     }
                 }, this.weixinClientInfo, null, "   加载中，请稍候...");
             }
+        }
+
+        private void ClearSessionTags()
+        {
+            for (int i = this.FPan_SessionTags.Controls.Count - 1; i >= 0; i--)
+            {
+                Control tag = this.FPan_SessionTags.Controls[i];
+                Font font = tag.Font;
+                this.tooltip.SetToolTip(tag, null);
+                tag.Dispose();
+                if (font != this.FPan_SessionTags.Font)
+                {
+                    font.Dispose();
+                }
+            }
+            this.FPan_SessionTags.Controls.Clear();
         }
 
         private void Chb_IsAttention_CheckedChanged(object sender, EventArgs e)
