@@ -66,11 +66,15 @@ namespace MineTec.CommunicationModule
             {
                 CompanyModel.SessionModel.SessionConfig setting = ConversationSettingManager.GetSetting();
                 setting.GuestSpeak = true;
-                ConversationSettingManager.SetSessionConfig(setting);
+                if (!ConversationSettingManager.SetSessionConfig(setting))
+                {
+                    throw new InvalidOperationException("设置会话配置失败");
+                }
                 DZMessageBox.Show(this, "您已成功开启 [仅显示说话访客]。如需关闭，请在会话设置中进行设置。", "", System.Windows.Forms.MessageBoxButtons.OK);
             }
             catch
             {
+                DZMessageBox.Show(this, "开启 [仅显示说话访客] 失败，请稍后重试。", "", System.Windows.Forms.MessageBoxButtons.OK);
             }
             this.Close();
         }
