@@ -303,6 +303,10 @@ namespace MineTec.CommunicationModule
                     Cmb_Tags.DataSource = _tagList;
                     Cmb_Tags.HintText = "访客标签";
                     Cmb_AppList.DisplayMember = "Name";
+                    if (_appList == null)
+                    {
+                        _appList = new List<WeiXinMPConfigInFo>();
+                    }
                     if (_appList != null && _appList.Count != 0 && _appList[0].Name != "公众号")
                     {
                         _appList.Insert(0, new WeiXinMPConfigInFo() { Name = "公众号", WeiXinMPStatus = WeiXinMPStatusConfigOption.Default });
@@ -389,7 +393,8 @@ namespace MineTec.CommunicationModule
         private void ClearFilter()
         {
             Cmb_ClientType.Text = "访客类型";
-            Cmb_TimeType.Text = "首次关注时间";
+            Cmb_ClientState.Text = "访客状态";
+            Cmb_TimeType.Text = "最近来访时间";
             Cmb_Time.Text = "所有时间";
             Cmb_Age.Text = "访客年龄";
             Cmb_Gender.Text = "访客性别";
@@ -1090,11 +1095,11 @@ namespace MineTec.CommunicationModule
             }
             else if (Cmb_ClientSource.Text == "按来源名称查询" && !string.IsNullOrEmpty(Txb_QRCodeTitle.Text.Trim()))
             {                
-                sb.Append(string.Format("访客来源 : 二维码名称包含\"{0}\"", Txb_QRCodeTitle.Text.Trim()));
+                sb.Append(string.Format("访客来源 : 二维码名称包含\"{0}\"", Txb_QRCodeTitle.Text.Trim())).Append(" | ");
             }
             if (Txb_Location.TextS.Trim() != string.Empty && Txb_Location.TextS != Txb_Location.Hint)
             {
-                sb.Append("地理位置: ").Append(Txb_Location.TextS);
+                sb.Append("地理位置: ").Append(Txb_Location.TextS).Append(" | ");
             }
             if (Cmb_AppList.Text != "公众号")
             {
