@@ -75,9 +75,10 @@ namespace MineTec.CommunicationModule
                 if (!string.IsNullOrEmpty(weixinInfo.ClientTagID))
                 {
                     List<GuestTagGroupInFo> lstTagGroup = ConversationSettingManager.GetSessionTagGroupList();
-                    // Starts from the known session tags whose ID occurs in the client's
-                    // ClientTagID string.
-                    List<GuestTagInFo> lstTags = ConversationSettingManager.GetSessionTagList().FindAll(n => weixinInfo.ClientTagID.Contains(n.ID));
+                    // Starts from the known session tags whose ID is one of the comma-separated
+                    // IDs in the client's ClientTagID string.
+                    string[] clientTagIDs = weixinInfo.ClientTagID.Split(',');
+                    List<GuestTagInFo> lstTags = ConversationSettingManager.GetSessionTagList().FindAll(n => Array.IndexOf(clientTagIDs, n.ID) >= 0);
                     foreach (GuestTagInFo item in sessionTags)
                     {
                         GuestTagGroupInFo itemgroup = lstTagGroup.Find(n => n.ID == item.GroupID);
@@ -101,7 +102,7 @@ namespace MineTec.CommunicationModule
                     int sameCount = 0;
                     foreach (GuestTagInFo item in lstTags)
                     {
-                        if (weixinInfo.ClientTagID.Contains(item.ID))
+                        if (Array.IndexOf(clientTagIDs, item.ID) >= 0)
                         {
                             sameCount += 1;
                         }
