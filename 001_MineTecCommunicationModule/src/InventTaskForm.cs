@@ -136,6 +136,10 @@ namespace MineTec.CommunicationModule
         /// </summary>
         private void GetPageView()
         {
+            for (int i = Fpan_List.Controls.Count - 1; i >= 0; i--)
+            {
+                Fpan_List.Controls[i].Dispose();
+            }
             Fpan_List.Controls.Clear();
 
             PagingResult pageModel = ConversationCenter.Instance.GetInventTask(_cruttenPage,
@@ -236,13 +240,15 @@ namespace MineTec.CommunicationModule
         void Card_CardSelected(object sender, EventArgs e)
         {
             AutoInviteGuestTaskInFo task = (sender as InventTaskCard).Tag as AutoInviteGuestTaskInFo;
-            InventClientForm f = new InventClientForm(task, DateTime.MinValue);
-            if (f.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+            using (InventClientForm f = new InventClientForm(task, DateTime.MinValue))
             {
-                string result = ConversationCenter.Instance.UpdateInventTask(f.Task);
-                if (!String.IsNullOrEmpty(result))
+                if (f.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    DZMessageBox.Show(result, "修改预约邀请失败", MessageBoxButtons.OK, false);
+                    string result = ConversationCenter.Instance.UpdateInventTask(f.Task);
+                    if (!String.IsNullOrEmpty(result))
+                    {
+                        DZMessageBox.Show(result, "修改预约邀请失败", MessageBoxButtons.OK, false);
+                    }
                 }
             }
         }
@@ -262,7 +268,12 @@ namespace MineTec.CommunicationModule
                         return;
                     }
                     task.CallTime = DateTime.Now;
-                    ConversationCenter.Instance.UpdateInventTask(task);
+                    string updateResult = ConversationCenter.Instance.UpdateInventTask(task);
+                    if (!String.IsNullOrEmpty(updateResult))
+                    {
+                        DZMessageBox.Show(updateResult, "修改预约邀请失败", MessageBoxButtons.OK, false);
+                        return;
+                    }
                     card.SetSendEnable(false);
                     break;
                 case TaskAction.Delete:
