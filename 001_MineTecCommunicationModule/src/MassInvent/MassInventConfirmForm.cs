@@ -92,9 +92,19 @@ namespace MineTec.CommunicationModule.MassInvent
             Enabled = false;
             action.BeginInvoke(appList, t =>
             {
+                Exception error = null;
+                try { action.EndInvoke(t); }
+                catch (Exception ex) { error = ex; }
+                if (IsDisposed || !IsHandleCreated) { return; }
                 InvokeOnMainThread(() =>
                 {
                     Enabled = true;
+                    if (error != null)
+                    {
+                        DZMessageBox.Show("任务创建失败", "提示", MessageBoxButtons.OK, false);
+                        Btn_Cancel_Click(null, null);
+                        return;
+                    }
                     DialogResult = DialogResult.OK;
                     Btn_Cancel_Click(null, null);
                 });
