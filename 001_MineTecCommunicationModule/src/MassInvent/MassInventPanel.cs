@@ -112,9 +112,9 @@ namespace MineTec.CommunicationModule.MassInvent
             // The extra filters start collapsed; Btn_MoreFilter_Click toggles them, using the link
             // text as the state.
             Fpan_More.Visible = false;
-            // The catch is empty, so a failure in init or in the account lookup leaves the panel
-            // open with whatever was set before the exception. A failure in init also skips
-            // setting AppID and CanSendFile.
+            // A failure in init or in the account lookup is reported to the user, and the panel
+            // stays open with whatever was set before the exception. A failure in init also skips
+            // setting AppID.
             try
             {
                 init();
@@ -124,7 +124,10 @@ namespace MineTec.CommunicationModule.MassInvent
                 MsgEditer.CanSendFile = false;
             }
             catch (Exception ex)
-            { }
+            {
+                MsgEditer.CanSendFile = false;
+                DZMessageBox.Show("加载失败: " + ex.Message, "提示", MessageBoxButtons.OK);
+            }
         }
 
         #region 粉丝选择
@@ -429,11 +432,17 @@ namespace MineTec.CommunicationModule.MassInvent
 
                 if (title.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
+                    string oldTitle = filter.Title;
                     filter.Title = title.GetTitle();
                     // TickTime differs by operation: renames send 1, new favourites 0 and
                     // deletions -1.
                     filter.TickTime = 1;
-                    _filterManager.SetSearchFilter(filter);
+                    if (_filterManager.SetSearchFilter(filter) == null)
+                    {
+                        filter.Title = oldTitle;
+                        DZMessageBox.Show("保存失败", "提示", MessageBoxButtons.OK);
+                        return;
+                    }
                     // The index is captured before rebinding, because rebinding resets the
                     // selection, and it is restored afterwards.
                     int selectedIndex = Cmb_Favorite.SelectedIndex;
@@ -1448,6 +1457,10 @@ namespace MineTec.CommunicationModule.MassInvent
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                _replyForm.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
