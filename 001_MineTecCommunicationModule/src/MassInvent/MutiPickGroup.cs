@@ -87,7 +87,7 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             Pan_Content.SuspendLayout();
             if (isClear)
-                Pan_Content.Controls.Clear();
+                clearContent();
             foreach (var item in list)
             {
                 var pickItem = new MutiPickItem(item, _dipplayProp,_colorProp);
@@ -99,13 +99,25 @@ namespace MineTec.CommunicationModule.MassInvent
                 Pan_Content.Controls.Add(pickItem);
                 setHeight();
             }
+            setHeight();
             Pan_Content.ResumeLayout();
         } 
 
         public void ClearItems()
         {
-            // Unlike closing a tag, this neither recomputes the height nor raises ItemChanged.
+            // Unlike closing a tag, this raises no ItemChanged.
+            clearContent();
+            setHeight();
+        }
+
+        private void clearContent()
+        {
+            var removed = new List<Control>();
+            foreach (Control c in Pan_Content.Controls)
+                removed.Add(c);
             Pan_Content.Controls.Clear();
+            foreach (var c in removed)
+                c.Dispose();
         }
 
         private void Btn_Close_Click(object sender, EventArgs e)
@@ -113,7 +125,9 @@ namespace MineTec.CommunicationModule.MassInvent
             System.Windows.Forms.Control control = sender as Control;
             // The sender is Btn_Close, whose parent is the tag's border panel, whose parent is the
             // MutiPickItem itself, so this relies on that nesting.
-            this.Pan_Content.Controls.Remove(control.Parent.Parent);
+            Control tag = control.Parent.Parent;
+            this.Pan_Content.Controls.Remove(tag);
+            this.BeginInvoke(new Action(tag.Dispose));
             setHeight();
             ItemChanged?.Invoke(this, null);
         }
@@ -133,7 +147,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 l += 1;
             this.Height = 34 + l * 26;
             Pan_Border.Visible = this.Height > 31;
-            this.Btn_Empty.Visible = !Pan_Border.Visible;
+            this.Btn_Empty.Visible = this.Height <= 31;
             if (Btn_Empty.Visible)
                 this.Height = 31;
         }
@@ -173,7 +187,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 Type type = obj.Model.GetType();
                 if (!string.IsNullOrEmpty(_dipplayProp))
                 {
-                    string item_prop = type.GetProperty(_dipplayProp).GetValue(obj.Model, null).ToString();
+                    string item_prop = type.GetProperty(_dipplayProp).GetValue(obj.Model, null)?.ToString();
                     id += item_prop + ",";
                 }
 
