@@ -24,13 +24,13 @@ namespace MineTec.CommunicationModule.MassInvent
             if (!string.IsNullOrEmpty(displayProp))
             {
                 var ele = type.GetProperty(displayProp);
-                this.Lab_Text.Text = ele.GetValue(model, null).ToString();
+                this.Lab_Text.Text = ele.GetValue(model, null)?.ToString();
             }
             if (!string.IsNullOrEmpty(colorProp))
             {
                 // An empty colour value falls back to the fixed default; a non-empty value must be
                 // an HTML colour such as #RRGGBB or a named colour.
-                string color = type.GetProperty(colorProp).GetValue(model, null).ToString();
+                string color = type.GetProperty(colorProp).GetValue(model, null)?.ToString();
                 if (!string.IsNullOrEmpty(color))
                     this.Lab_Tag.BackColor = ColorTranslator.FromHtml(color);
                 else
