@@ -162,6 +162,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
         private void clearSelect() {
             this.selectedModel = null;
+            this.SelectQRInfo = null;
             foreach (var item in pan_Code.Controls)
             {
                 CodeCard card = item as CodeCard;
@@ -182,6 +183,7 @@ namespace MineTec.CommunicationModule.MassInvent
             Tab_Main.TabPages.Clear();
             ListCode.Clear();
             this.Pan_Group.Controls.Clear();
+            foreach (Control old in pan_Code.Controls.Cast<Control>().ToList()) old.Dispose();
             pan_Code.Controls.Clear();
             TabPage page = new TabPage();
             page.Text = _isFansCode ? "粉丝海报" : "二维码";
@@ -289,6 +291,7 @@ namespace MineTec.CommunicationModule.MassInvent
                             {
                                 var templateList = new List<QrcodeTemplateInFo>();
                                 templateList.ToEntity(presult.Content);
+                                foreach (Control old in pan_Code.Controls.Cast<Control>().ToList()) old.Dispose();
                                 pan_Code.Controls.Clear();
                                 foreach (QrcodeTemplateInFo InFo in templateList)
                                 {
@@ -303,6 +306,7 @@ namespace MineTec.CommunicationModule.MassInvent
                             else {
                                 List<QrcodeInFo> QInfoList = new List<QrcodeInFo>();
                                 QInfoList.ToEntity(presult.Content);
+                                foreach (Control old in pan_Code.Controls.Cast<Control>().ToList()) old.Dispose();
                                 pan_Code.Controls.Clear();
                                 foreach (QrcodeInFo QInfo in QInfoList)
                                 {
@@ -389,6 +393,8 @@ namespace MineTec.CommunicationModule.MassInvent
         }
         private void Btn_OK_Click(object sender, EventArgs e)
         {
+            if (SelectQRInfo == null)
+                return;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
