@@ -144,9 +144,26 @@ namespace MineTec.CommunicationModule
             Enabled = false;
             createTaskDelegate.BeginInvoke(masterApps, asyncResult =>
             {
+                Exception error = null;
+                try
+                {
+                    createTaskDelegate.EndInvoke(asyncResult);
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                    _allowClose = true;
+                }
+                if (error == null && (_task == null || string.IsNullOrEmpty(_task.ID))) return;
                 InvokeOnMainThread(() =>
                 {
                     Enabled = true;
+                    if (error != null)
+                    {
+                        DZMessageBox.Show("任务创建失败", "提示", MessageBoxButtons.OK, false);
+                        Btn_Cancel_Click(null, null);
+                        return;
+                    }
                     DialogResult = DialogResult.OK;
                     Btn_Cancel_Click(null, null);
                 });
