@@ -654,7 +654,7 @@ namespace MineTec.CommunicationModule
             this.Cmb_State.Text = "访客类型";
             this.Cmb_Time.Text = "全部";
             this.Cmb_Age.Text = "访客年龄";
-            this.Cmb_Gender.Text = "访客性别";
+            this.Cmb_Gender.Text = "性别";
             this.Cmb_Count.Text = "全部";
             this.Txb_Location.TextS = string.Empty;
             this.Dtp_StartTime.Value = DateTime.Today;
@@ -1127,9 +1127,9 @@ namespace MineTec.CommunicationModule
                 case (FilterTimeOption.Custom):
                     this.Cmb_Time.Text = "自定义";
                     this.Dtp_StartTime.Enabled = true;
-                    this.Dtp_StartTime.Value = param.StartTime;
+                    this.Dtp_StartTime.Value = param.StartTime < this.Dtp_StartTime.MinDate ? this.Dtp_StartTime.MinDate : param.StartTime;
                     this.Dtp_EndTime.Enabled = true;
-                    this.Dtp_EndTime.Value = param.EndTime;
+                    this.Dtp_EndTime.Value = param.EndTime < this.Dtp_EndTime.MinDate ? this.Dtp_EndTime.MinDate : param.EndTime;
                     break;
                 case (FilterTimeOption.Today):
                     this.Cmb_Time.Text = "今天";
