@@ -279,6 +279,7 @@ namespace MineTec.CommunicationModule
                 else
                 {
                     f.ShowDialog(this);
+                    f.Dispose();
                 }
                 _pagingParam.PageIndex = 1;
                 BeginSearch();
@@ -376,6 +377,7 @@ namespace MineTec.CommunicationModule
                 _pagingParam.PageIndex = 1;
                 BeginSearch();
             }
+            f.Dispose();
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -398,20 +400,34 @@ namespace MineTec.CommunicationModule
         {
             Action<PagingParam> searchAction = (p) =>
             {
-                var presult = _massMessageManager.GetMassMessageTasks(p);
-                var tasks = new List<CustomMassTaskInFo>();
-                tasks.ToDecode(presult.Content);
-
-                this.Invoke(new MethodInvoker(() =>
+                try
                 {
-                    Dgv_Tasks.DataSource = tasks;
-                    Lab_Waiting.Hide();
-                    Dgv_Tasks.Show();
-                    Dgv_Tasks.SelectionChanged += DGV_Tasks_SelectionChanged;
-                    splitContainer1.Panel2Collapsed = false;
-                    this.UpdatePageState(presult.PageTotal, presult.TotalCount);
-                    DGV_Tasks_SelectionChanged(null, null);
-                }));
+                    var presult = _massMessageManager.GetMassMessageTasks(p);
+                    var tasks = new List<CustomMassTaskInFo>();
+                    tasks.ToDecode(presult.Content);
+
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        Dgv_Tasks.DataSource = tasks;
+                        Lab_Waiting.Hide();
+                        Dgv_Tasks.Show();
+                        Dgv_Tasks.SelectionChanged -= DGV_Tasks_SelectionChanged;
+                        Dgv_Tasks.SelectionChanged += DGV_Tasks_SelectionChanged;
+                        splitContainer1.Panel2Collapsed = false;
+                        this.UpdatePageState(presult.PageTotal, presult.TotalCount);
+                        DGV_Tasks_SelectionChanged(null, null);
+                    }));
+                }
+                catch
+                {
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        Lab_Waiting.Hide();
+                        Dgv_Tasks.Show();
+                        Dgv_Tasks.SelectionChanged -= DGV_Tasks_SelectionChanged;
+                        Dgv_Tasks.SelectionChanged += DGV_Tasks_SelectionChanged;
+                    }));
+                }
             };
 
             _pagingParam.Content = Sbx_Keyword.Keyword;
@@ -419,6 +435,10 @@ namespace MineTec.CommunicationModule
             this.MoveToCenter(Lab_Waiting);
             Dgv_Tasks.Hide();
             this.Dgv_Tasks.SelectionChanged -= DGV_Tasks_SelectionChanged;
+            if (!this.IsHandleCreated)
+            {
+                this.CreateHandle();
+            }
             searchAction.BeginInvoke(_pagingParam, null, null);
         }
         private void UpdatePageState(int totalPage, int totalCount)
