@@ -184,10 +184,12 @@ namespace MineTec.CommunicationModule.Material
                 string path = ShellBllGlobal.GetWeiXinMaterialPath(_appID) + param.MediaID + param.MediaFormat;
                 if (System.IO.File.Exists(path))
                 {
-                    Image bmp = Image.FromFile(path);
-                    // The image is redrawn at exactly width by height, so subclasses can paint it
-                    // at fixed spots without scaling.
-                    _articleImage = new Bitmap(bmp, width, height);
+                    using (Image bmp = Image.FromFile(path))
+                    {
+                        // The image is redrawn at exactly width by height, so subclasses can paint it
+                        // at fixed spots without scaling.
+                        _articleImage = new Bitmap(bmp, width, height);
+                    }
                     this.Refresh();
                 }
                 else
@@ -200,8 +202,10 @@ namespace MineTec.CommunicationModule.Material
                         _model.ThumbUrl.DownloadFile(path, HttpHelper.ProgressBarType.NoProgressBar);
                         Task.RunOnControlThread(this, () =>
                             {
-                                Image bmp = Image.FromFile(path);
-                                _articleImage = new Bitmap(bmp, width, height);
+                                using (Image bmp = Image.FromFile(path))
+                                {
+                                    _articleImage = new Bitmap(bmp, width, height);
+                                }
                                 this.Refresh();
                             });
                     }, null, "   加载中，请稍候...");
@@ -216,9 +220,15 @@ namespace MineTec.CommunicationModule.Material
                 _model.ThumbUrl.DownloadFile(path, HttpHelper.ProgressBarType.NoProgressBar);
                 if (System.IO.File.Exists(path) && path.GetFileLength() > 0)
                 {
-                    Image bmp = Image.FromFile(path);
-                    _articleImage = new Bitmap(bmp, width, height);
+                    using (Image bmp = Image.FromFile(path))
+                    {
+                        _articleImage = new Bitmap(bmp, width, height);
+                    }
                     this.Refresh();
+                }
+                if (System.IO.File.Exists(path))
+                {
+                    System.IO.File.Delete(path);
                 }
             }
         }
@@ -249,10 +259,13 @@ namespace MineTec.CommunicationModule.Material
             {
                 // Four one-pixel lines. The right and bottom ones sit at Width - 1 and Height - 1
                 // so they fall inside the client area.
-                e.Graphics.DrawLine(new Pen(borderColor,1), 0, 0, ClientRectangle.Width, 0);
-                e.Graphics.DrawLine(new Pen(borderColor,1), 0, 0, 0, ClientRectangle.Height);
-                e.Graphics.DrawLine(new Pen(borderColor,1), ClientRectangle.Width - 1, 0, ClientRectangle.Width - 1, ClientRectangle.Height);
-                e.Graphics.DrawLine(new Pen(borderColor,1), 0, ClientRectangle.Height-1, ClientRectangle.Width, ClientRectangle.Height-1);
+                using (Pen pen = new Pen(borderColor, 1))
+                {
+                    e.Graphics.DrawLine(pen, 0, 0, ClientRectangle.Width, 0);
+                    e.Graphics.DrawLine(pen, 0, 0, 0, ClientRectangle.Height);
+                    e.Graphics.DrawLine(pen, ClientRectangle.Width - 1, 0, ClientRectangle.Width - 1, ClientRectangle.Height);
+                    e.Graphics.DrawLine(pen, 0, ClientRectangle.Height-1, ClientRectangle.Width, ClientRectangle.Height-1);
+                }
             }
         }
         
