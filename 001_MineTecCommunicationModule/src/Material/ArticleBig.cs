@@ -35,6 +35,16 @@ namespace MineTec.CommunicationModule.Material
             getArticleImage(IMAGE_WIDTH, IMAGE_HEIGHT);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                smallFont.Dispose();
+                normalFont.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -59,11 +69,12 @@ namespace MineTec.CommunicationModule.Material
                 // mask that starts at y 113.
                 RectangleF rect = new RectangleF(10, 113, 183, 35);
                 e.Graphics.DrawString(_model.Title, normalFont, sb, rect, sf);
+                sf.Dispose();
             }
             if (ArticleBase.IsSplitting == true && this.IsSelected)
             {
                 e.Graphics.DrawImage(Properties.Resources.index_background, Width - 23, 5);
-                e.Graphics.DrawString(this.Index.ToString(), normalFont, new SolidBrush(Color.White), Width - 23 + 5, 7);
+                e.Graphics.DrawString(this.Index.ToString(), normalFont, Brushes.White, Width - 23 + 5, 7);
             }
             else
             {
