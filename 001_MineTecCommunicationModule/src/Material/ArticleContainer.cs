@@ -141,8 +141,9 @@ namespace MineTec.CommunicationModule.Material
             }
 
             // The first card is 157 high and each further row is 46 high plus a 1 pixel top
-            // margin. For example, three articles give 157 + 2 * 47 = 251.
-            this.Height = 157 + (Content.Articles.Count - 1) * 47;
+            // margin, and the border adds 1 pixel above and below. For example, three articles
+            // give 157 + 2 * 47 + 2 = 253.
+            this.Height = 157 + (Content.Articles.Count - 1) * 47 + 2;
         }
 
         /// <summary>
