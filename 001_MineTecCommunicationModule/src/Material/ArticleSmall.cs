@@ -31,6 +31,16 @@ namespace MineTec.CommunicationModule.Material
             getArticleImage(IMAGE_WIDTH, IMAGE_HEIGHT);
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                smallFont.Dispose();
+                normalFont.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -43,6 +53,7 @@ namespace MineTec.CommunicationModule.Material
                 sf.Trimming = StringTrimming.EllipsisCharacter;
                 RectangleF rect = new RectangleF(5, 5, 158, 35);
                 e.Graphics.DrawString(_model.Title, normalFont, sb, rect, sf);
+                sf.Dispose();
             }
             if (_articleImage != null)
             {
@@ -59,7 +70,7 @@ namespace MineTec.CommunicationModule.Material
                 if (this.IsSelected == true)
                 {
                     e.Graphics.DrawImage(Properties.Resources.index_background, Width - 23, 5);
-                    e.Graphics.DrawString(this.Index.ToString(), normalFont, new SolidBrush(Color.White), Width - 23 + 5, 7);
+                    e.Graphics.DrawString(this.Index.ToString(), normalFont, Brushes.White, Width - 23 + 5, 7);
                 }
                 else
                 {
