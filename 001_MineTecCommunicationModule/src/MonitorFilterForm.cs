@@ -146,7 +146,7 @@ namespace MineTec.CommunicationModule
 
         private void Num_MinSessionCount_ValueChanged(object sender, EventArgs e)
         {
-            if (Num_MinSessionCount.Value > Num_MaxSessionCount.Value)
+            if (Num_MaxSessionCount.Value != 0 && Num_MinSessionCount.Value > Num_MaxSessionCount.Value)
             {
                 Num_MinSessionCount.Value = Num_MaxSessionCount.Value;
             }
@@ -513,7 +513,8 @@ namespace MineTec.CommunicationModule
                     Cmb_SessionStatus.Items.Add("正在接待");
                     Cmb_SessionStatus.Items.Add("访客关闭");
                     Cmb_SessionStatus.Items.Add("客服关闭");
-                    Cmb_SessionStatus.Items.Add("客服关闭");
+                    Cmb_SessionStatus.Items.Add("自动关闭");
+                    Cmb_SessionStatus.Items.Add("退回对话");
                     Cmb_SessionStatus.Items.Add("转接对话");
                     Cmb_SessionStatus.Text = "会话状态";
 
