@@ -100,7 +100,8 @@ namespace MineTec.CommunicationModule.MultiInvent
             {
                 Pan_List.Visible = true;
                 Pan_Right.Visible = true;
-                _canNotInventView.Visible = false;
+                if (_canNotInventView != null)
+                    _canNotInventView.Visible = false;
             }
         }
 
@@ -130,11 +131,9 @@ namespace MineTec.CommunicationModule.MultiInvent
                 }
                 _clientInfos.Sort((x, y) =>
                     {
-                        if (x.Province == "需要强制邀请")
-                            return 1;
-                        if (x.Province == y.Province)
-                            return 0;
-                        return -1;
+                        bool xForced = x.Province == "需要强制邀请";
+                        bool yForced = y.Province == "需要强制邀请";
+                        return xForced.CompareTo(yForced);
                     });
                 ShellBLL.Task.RunOnControlThread(this, delegate
                 {
@@ -210,6 +209,7 @@ namespace MineTec.CommunicationModule.MultiInvent
                 else if (!UserManager.Instance.IsMyFriend(clientInfo.LastUserID))
                 {
                     stateStr = "无法邀请好友列表之外的所属客服访客";
+                    return false;
                 }
             }
             
