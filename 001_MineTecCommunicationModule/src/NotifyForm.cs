@@ -97,14 +97,28 @@ namespace MineTec.CommunicationModule
             Type = type;
             _conversation = conversation;
             this.Load += new EventHandler(NotifyForm_Load);
+            this.FormClosed += new FormClosedEventHandler(NotifyForm_FormClosed);
         }
 
 
 
 
         #region 初始化
+        private void NotifyForm_FormClosed(Object sender, FormClosedEventArgs e)
+        {
+            if (this.AutoCloseTimer != null)
+            {
+                this.AutoCloseTimer.Stop();
+                this.AutoCloseTimer.Dispose();
+            }
+        }
+
         private void NotifyForm_Load(Object sender, EventArgs e)
         {
+            if (this.AutoCloseTimer != null)
+            {
+                return;
+            }
             // None, NewToWaiting and NewToDoing start the auto-refuse timer, and the two
             // new-session types relabel Yes and No as direct and temporary handling. None,
             // Transfer, NewMsg and SystemMsg collapse to a single 300-pixel confirm button. The
