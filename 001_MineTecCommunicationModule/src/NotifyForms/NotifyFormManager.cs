@@ -126,9 +126,10 @@ namespace MineTec.CommunicationModule.NotifyForms
         private static int getCurrentHeight()
         {
             int result = 10;
+            var y = Screen.PrimaryScreen.WorkingArea.Height;
             for (int i = 0; i < _notifyForms.Count; i++)
             {
-                result += _notifyForms[i].Height + 2;
+                result = Math.Max(result, y - _notifyForms[i].Top + 2);
             }
             return result;
         }
