@@ -356,7 +356,7 @@ namespace MineTec.CommunicationModule
             { // WM_MOUSEWHEEL, find the control at screen position m.LParam
                 try
                 {
-                    Point p = new Point(msg.LParam.ToInt32() & 65535, msg.LParam.ToInt32() >> 16); //低16位是横坐标，高16位是竖坐标
+                    Point p = new Point(unchecked((short)(msg.LParam.ToInt32() & 65535)), msg.LParam.ToInt32() >> 16); //低16位是横坐标，高16位是竖坐标
                     Point point = this.Pan_POtherContact.PointToClient(p);
                     if ((point.X >= 0) && (point.Y >= 0) && (point.X <= this.Pan_POtherContact.Width - 10) && (point.Y <= this.Pan_POtherContact.Height))
                     {
