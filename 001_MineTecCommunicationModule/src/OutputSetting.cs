@@ -51,8 +51,8 @@ namespace MineTec.CommunicationModule
             string Param_OpenID = this.Txb_Param_OpenID.Text.Trim();
             string preivewStr = string.Empty;
             // A "?" follows the link only when a link is given. Each later name is joined with "&"
-            // unless the text still ends in "?". For example, link "x", phone "p", empty AppID and
-            // OpenID "o" gives "x?p=(phone)&o=(openID)".
+            // unless the text is still empty or ends in "?". For example, link "x", phone "p",
+            // empty AppID and OpenID "o" gives "x?p=(phone)&o=(openID)".
             if (!string.IsNullOrEmpty(Link))
             {
                 preivewStr += Link + "?";
@@ -65,7 +65,7 @@ namespace MineTec.CommunicationModule
             }
             if (!string.IsNullOrEmpty(Param_AppID))
             {
-                if (preivewStr.EndsWith("?"))
+                if (preivewStr.EndsWith("?") || preivewStr.Length == 0)
                 {
                     preivewStr = preivewStr + Param_AppID + "=(appID)";
                 }
@@ -76,7 +76,7 @@ namespace MineTec.CommunicationModule
             }
             if (!string.IsNullOrEmpty(Param_OpenID))
             {
-                if (preivewStr.EndsWith("?"))
+                if (preivewStr.EndsWith("?") || preivewStr.Length == 0)
                 {
                     preivewStr = preivewStr + Param_OpenID + "=(openID)";
                 }
