@@ -172,7 +172,7 @@ namespace MineTec.CommunicationModule
 
                 var url = _playerForm.MediaPlayer.URL;
                 var fileInfo = new FileInfo(url);
-                string newFileName = fileInfo.DirectoryName + "1" + "_" + fileInfo.Name;
+                string newFileName = Path.Combine(fileInfo.DirectoryName, "1" + "_" + fileInfo.Name);
                 var fmpUtil = new FFmpegUtil();
                 fmpUtil.SetMediaInFo(url);
                 fmpUtil.ToEncode(" -vf \"transpose=1\" ", newFileName);
@@ -195,14 +195,17 @@ namespace MineTec.CommunicationModule
                     PlayStopped(null, new PlayStoppedEventArgs() { PlayKey = _playerForm._playKey });
                 }
             }
-            _playerForm._playKey = playkey;
             if (IsVideo)
             {
-                if (playkey == _playerForm._playKey)
+                if (!(_playerForm.Visible && _playerForm.Pan.Controls.Contains(_playerForm._lab_waiting)) || playkey == _playerForm._playKey)
+                {
+                    _playerForm._playKey = playkey;
                     _playerForm.PlayVideo(url);
+                }
             }
             else
             {
+                _playerForm._playKey = playkey;
                 _playerForm.PlayAudio(url);
             }
         }
