@@ -404,7 +404,7 @@ namespace MineTec.CommunicationModule.RealTimeData
                 {
                     // getDgvToTable takes rows in the order the grid currently displays them,
                     // including any sort the user applied.
-                    DataTable dtResult = getDgvToTable(DGV_Data);
+                    DataTable dtResult = (DataTable)this.Invoke(new Func<DataTable>(() => getDgvToTable(DGV_Data)));
                     ExcelUtil excelUtil = new ExcelUtil(exportPath);
                     excelUtil.ImportExcel(dtResult, new List<string>() { "ID", "AppID" });
                     excelUtil.Save();
@@ -412,6 +412,15 @@ namespace MineTec.CommunicationModule.RealTimeData
 
             }).BeginInvoke(null, r =>
             {
+                Exception exportError = null;
+                try
+                {
+                    ((Action<object>)((System.Runtime.Remoting.Messaging.AsyncResult)r).AsyncDelegate).EndInvoke(r);
+                }
+                catch (Exception ex)
+                {
+                    exportError = ex;
+                }
                 // The completion callback also runs on a pool thread, so all button and
                 // message-box work is sent back through Invoke on Btn_Export.
                 this.Btn_Export.Invoke(new MethodInvoker(() =>
@@ -421,6 +430,11 @@ namespace MineTec.CommunicationModule.RealTimeData
                         // A cancelled export resets the flag so the next export is not skipped,
                         // and no open prompt is shown.
                         _cancelExportPending = false;
+                    }
+                    else if (exportError != null)
+                    {
+                        MyException.Record(exportError);
+                        DZMessageBox.Show("导出失败：" + exportError.Message, "提示", MessageBoxButtons.OK);
                     }
                     else if (DZMessageBox.Show("导出完成，是否要打开文件？", "提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
@@ -678,6 +692,7 @@ namespace MineTec.CommunicationModule.RealTimeData
                         (_originalUserDatas.Count*40),
                         this.Web_Trend.Height - 40
                     };
+                    Web_Trend.Document.InvokeScript("SetSize", new object[] { JsonConvert.SerializeObject(size) });
                     // The bar chart page receives a header row plus one row per agent whose name
                     // matches the keyword.
                     Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGrahpUI() });
@@ -1158,7 +1173,11 @@ namespace MineTec.CommunicationModule.RealTimeData
                     // range counts in the summary cards but in no bucket.
                     for (int i = 0; i < 24; i++)
                     {
-                        List<AppSessionStatisticsRecord> items = this._originalChannelDatas.FindAll(n => n.Hour == i);
+                        List<AppSessionStatisticsRecord> items;
+                        lock (_channelDataLockFlag)
+                        {
+                            items = this._originalChannelDatas.FindAll(n => n.Hour == i);
+                        }
                         int newSubscribeUserCount = 0;
                         int unsubscribeCustomerCount = 0;
                         int realVisitCount = 0;
@@ -1203,28 +1222,31 @@ namespace MineTec.CommunicationModule.RealTimeData
                     values.Add(labels);
                     // Sorts the stored list itself by EndReceptionCount descending, so bars run
                     // from the busiest agent down; List.Sort gives equal counts no fixed order.
-                    _originalUserDatas.Sort((x, y) =>
+                    lock (_userDataLockFlag)
                     {
-                        return x.EndReceptionCount > y.EndReceptionCount ? -1 : x.EndReceptionCount < y.EndReceptionCount ? 1 : 0;
-                    });
-
-                    foreach (var item in _originalUserDatas)
-                    {
-                        var itemData = new UserDataItem(item);
-                        // Agents are filtered by name with the current keyword, the same way as
-                        // the grid.
-                        if (itemData.Name.Contains(Searcher.Keyword))
+                        _originalUserDatas.Sort((x, y) =>
                         {
-                            List<object> itemValue = new List<object>()
+                            return x.EndReceptionCount > y.EndReceptionCount ? -1 : x.EndReceptionCount < y.EndReceptionCount ? 1 : 0;
+                        });
+
+                        foreach (var item in _originalUserDatas)
+                        {
+                            var itemData = new UserDataItem(item);
+                            // Agents are filtered by name with the current keyword, the same way as
+                            // the grid.
+                            if (itemData.Name.Contains(Searcher.Keyword))
                             {
-                                itemData.Name,
-                                itemData.EndReceptionCount,
-                                itemData.EfficaciousCount,
-                                itemData.PhoneCount,
-                                itemData.InviteCount,
-                                itemData.MissCount
-                            };
-                            values.Add(itemValue);
+                                List<object> itemValue = new List<object>()
+                                {
+                                    itemData.Name,
+                                    itemData.EndReceptionCount,
+                                    itemData.EfficaciousCount,
+                                    itemData.PhoneCount,
+                                    itemData.InviteCount,
+                                    itemData.MissCount
+                                };
+                                values.Add(itemValue);
+                            }
                         }
                     }
                     // The result looks like [["客服名称","总会话数",...],["name",12,8,3,1,0]], with one
@@ -1251,14 +1273,17 @@ namespace MineTec.CommunicationModule.RealTimeData
                     result.Add("今日来访人数", 0);
                     result.Add("今日总访问人数", 0);
                     result.Add("今日转换人数", 0);
-                    for (int i = 0; i < _originalChannelDatas.Count; i++)
+                    lock (_channelDataLockFlag)
                     {
-                        var itemData = new ChannelDataItem(_originalChannelDatas[i]);
-                        result["今日关注人数"] += itemData.TodaySubscribeCount;
-                        result["今日取关人数"] += itemData.TodayUnSubscribeCount;
-                        result["今日来访人数"] += itemData.TodayVisitCount;
-                        result["今日总访问人数"] += itemData.TodayTotalVisitCount;
-                        result["今日转换人数"] += itemData.TodayValidCount;
+                        for (int i = 0; i < _originalChannelDatas.Count; i++)
+                        {
+                            var itemData = new ChannelDataItem(_originalChannelDatas[i]);
+                            result["今日关注人数"] += itemData.TodaySubscribeCount;
+                            result["今日取关人数"] += itemData.TodayUnSubscribeCount;
+                            result["今日来访人数"] += itemData.TodayVisitCount;
+                            result["今日总访问人数"] += itemData.TodayTotalVisitCount;
+                            result["今日转换人数"] += itemData.TodayValidCount;
+                        }
                     }
                     break;
                 case 1:
@@ -1267,14 +1292,17 @@ namespace MineTec.CommunicationModule.RealTimeData
                     result.Add("今日留电话数", 0);
                     result.Add("今日主动邀请数", 0);
                     result.Add("今日错失会话数", 0);
-                    for (int i = 0; i < _originalUserDatas.Count; i++)
+                    lock (_userDataLockFlag)
                     {
-                        var itemData = new UserDataItem(_originalUserDatas[i]);
-                        result["今日总会话数"] += itemData.EndReceptionCount;
-                        result["今日有效会话数"] += itemData.EfficaciousCount;
-                        result["今日留电话数"] += itemData.PhoneCount;
-                        result["今日主动邀请数"] += itemData.InviteCount;
-                        result["今日错失会话数"] += itemData.MissCount;
+                        for (int i = 0; i < _originalUserDatas.Count; i++)
+                        {
+                            var itemData = new UserDataItem(_originalUserDatas[i]);
+                            result["今日总会话数"] += itemData.EndReceptionCount;
+                            result["今日有效会话数"] += itemData.EfficaciousCount;
+                            result["今日留电话数"] += itemData.PhoneCount;
+                            result["今日主动邀请数"] += itemData.InviteCount;
+                            result["今日错失会话数"] += itemData.MissCount;
+                        }
                     }
                     break;
             }
