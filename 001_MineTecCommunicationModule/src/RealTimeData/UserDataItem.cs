@@ -67,15 +67,22 @@ namespace MineTec.CommunicationModule.RealTimeData
 
             // Each average is a total time divided by its count: TotalResponseTime 900 over
             // TotalResponseCount 3 gives 300. The zero checks prevent division by zero; when a
-            // count is zero, its average keeps the value it already had, which is 0 for a new
-            // item.
+            // count is zero, its average is set to 0.
             if (originalData.TotalResponseCount != 0)
             {
                 this.AverageRespondTime = (long)(originalData.TotalResponseTime / originalData.TotalResponseCount);
             }
+            else
+            {
+                this.AverageRespondTime = 0;
+            }
             if (originalData.FirstResponseCount != 0)
             {
                 this.AverageFirstRespondTime = (long)(originalData.FirstResponseTime / originalData.FirstResponseCount);
+            }
+            else
+            {
+                this.AverageFirstRespondTime = 0;
             }
         }
     }
