@@ -97,7 +97,7 @@ namespace MineTec.CommunicationModule
         private List<GuestTagInFo> margeTag(List<GuestTagInFo> sessionTags)
         {
             // ClientTagID holds comma-separated tag IDs, and a known tag counts as already on the
-            // profile when its ID is contained in that string.
+            // profile when its ID is one of them.
             var weixinInfo =
                 WeiXinInfoManager.CreateInstance()
                     .GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, false);
@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule
                 {
                     var sessionGroup = ConversationSettingManager.GetSessionTagGroupList();
                     var allClientTags = ConversationSettingManager.GetSessionTagList();
-                    var weixinTags = allClientTags.FindAll(n => weixinInfo.ClientTagID.Contains(n.ID));
+                    var weixinTags = allClientTags.FindAll(n => weixinInfo.ClientTagID.Split(',').Contains(n.ID));
                     foreach (var item in sessionTags)
                     {
                         // A group marked IsOnly allows one tag per visitor, so a pick there
@@ -132,7 +132,7 @@ namespace MineTec.CommunicationModule
                     int sameTags = 0;
                     foreach (var item3 in weixinTags)
                     {
-                        if (weixinInfo.ClientTagID.Contains(item3.ID))
+                        if (weixinInfo.ClientTagID.Split(',').Contains(item3.ID))
                         {
                             sameTags++;
                         }
