@@ -36,7 +36,10 @@ namespace MineTec.CommunicationModule
                 btn_Save.Click += new EventHandler(Btn_Save_Click);
                 Btn_Cancel.Click += new EventHandler(Btn_Cancel_Click);
 
-                this.Tos_Group.Renderer = new DrawOverflowButtonRenderer(Image.FromFile("1.png"), Image.FromFile("2.png"));
+                Image overflowImage1 = Image.FromFile("1.png");
+                Image overflowImage2 = Image.FromFile("2.png");
+                this.Tos_Group.Renderer = new DrawOverflowButtonRenderer(overflowImage1, overflowImage2);
+                this.Disposed += (s, ev) => { overflowImage1.Dispose(); overflowImage2.Dispose(); };
                 this.Tos_Group.BackColor = Color.Transparent;
                 this.Tos_Group.CanOverflow = true;
                 this.Tos_Group.AutoSize = false;
@@ -286,6 +289,7 @@ namespace MineTec.CommunicationModule
                         }
                     }
                     ShortcutReplyGrouopList.Remove(SelectedGroup);
+                    (Tos_Group.Items[0] as ToolStripMenuItem).PerformClick();
                 }
             }
             catch(Exception ex)
