@@ -302,14 +302,74 @@ namespace MineTec.CommunicationModule.ReplyForms
             StreamReader streamReaderObj=new StreamReader(fileStreamObj,encode);
             string strLine="";
             string[] aryLine=null;
-            while((strLine=streamReaderObj.ReadLine())!=null)
-            {
-                aryLine=strLine.Split(',');
-                reslist.Add(aryLine);
-            }
+            reslist.AddRange(splitCsv(streamReaderObj.ReadToEnd()));
             streamReaderObj.Close();
             fileStreamObj.Close();
             return reslist.ToArray();
+        }
+
+        /// <summary>
+        /// 按csv规则拆分文本
+        /// </summary>
+        private List<string[]> splitCsv(string text)
+        {
+            List<string[]> rows=new List<string[]>();
+            List<string> fields=new List<string>();
+            StringBuilder sb=new StringBuilder();
+            bool inQuotes=false;
+            for(int i=0;i<text.Length;i++)
+            {
+                char c=text[i];
+                if(inQuotes)
+                {
+                    if(c=='"')
+                    {
+                        if(i+1<text.Length&&text[i+1]=='"')
+                        {
+                            sb.Append('"');
+                            i++;
+                        }
+                        else
+                        {
+                            inQuotes=false;
+                        }
+                    }
+                    else
+                    {
+                        sb.Append(c);
+                    }
+                }
+                else if(c=='"')
+                {
+                    inQuotes=true;
+                }
+                else if(c==',')
+                {
+                    fields.Add(sb.ToString());
+                    sb.Clear();
+                }
+                else if(c=='\r'||c=='\n')
+                {
+                    if(c=='\r'&&i+1<text.Length&&text[i+1]=='\n')
+                    {
+                        i++;
+                    }
+                    fields.Add(sb.ToString());
+                    sb.Clear();
+                    rows.Add(fields.ToArray());
+                    fields=new List<string>();
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            if(sb.Length>0||fields.Count>0)
+            {
+                fields.Add(sb.ToString());
+                rows.Add(fields.ToArray());
+            }
+            return rows;
         }
 
         //窗口初始化事件
@@ -370,7 +430,10 @@ namespace MineTec.CommunicationModule.ReplyForms
         private void loadReply(ShortcutReplyGroupInFo group)
         {
             fpan_Reply.SuspendLayout();
-            this.fpan_Reply.Controls.Clear();
+            while(this.fpan_Reply.Controls.Count>0)
+            {
+                this.fpan_Reply.Controls[0].Dispose();
+            }
             group.ShortcutReplyList.Sort((x,y) => { return x.ShowIndex<=y.ShowIndex ? x.ShowIndex>=y.ShowIndex ? 0 : -1 : 1; });
             foreach(ShortcutReplyInFo reply in group.ShortcutReplyList)
             {
@@ -599,7 +662,7 @@ namespace MineTec.CommunicationModule.ReplyForms
                 if(editForm.ShowDialog(this)==DialogResult.OK)
                 {
                     var newGroup=editForm.group;
-                    newGroup.TickTime=1;
+                    newGroup.TickTime=this._editGroups.Exists(n => n.ID==newGroup.ID&&n.TickTime==0)?0:1;
                     this._editGroups.RemoveAll(n => n.ID==newGroup.ID);
                     this._editGroups.Add(newGroup);
 
@@ -633,6 +696,7 @@ namespace MineTec.CommunicationModule.ReplyForms
                         this.fpan_Group.Controls.Remove(_selectGroup);
 
                         this._selectGroup=null;
+                        this.fpan_Reply.Controls.Clear();
                     }
                 }
                 else
@@ -660,13 +724,23 @@ namespace MineTec.CommunicationModule.ReplyForms
         {
             var ctrl=(sender as Control).Parent.Parent;
             var rei=ctrl as ReplyEditItem;
+            if(rei==null)
+            {
+                var checkedReplys=this.getCheckedReplys();
+                if(checkedReplys.Count==0)
+                {
+                    Minetec.BaseUI.BaseForm.DZMessageBox.Show("您需要先选择一个条目才能进行编辑","",MessageBoxButtons.OK,false);
+                    return;
+                }
+                rei=checkedReplys[0];
+            }
 
             var editForm=new ShortcutReplyCreatForm(rei.ReplyInfo,this._editReplys,_isPublic);
             if(editForm.ShowDialog(this)==DialogResult.OK)
             {
                 var reply=editForm.model;
 
-                reply.TickTime=1;
+                reply.TickTime=this._editReplys.Exists(n => n.ID==reply.ID&&n.TickTime==0)?0:1;
                 if(!this._editReplys.Exists(n => n.ID==reply.ID))
                 {
                     this._editReplys.Add(reply);
@@ -689,6 +763,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             foreach(var reply in needRemove)
             {
                 reply.ReplyInfo.TickTime=-1;
+                (this._selectGroup.Tag as ShortcutReplyGroupInFo).ShortcutReplyList.Remove(reply.ReplyInfo);
                 this._editReplys.Add(reply.ReplyInfo);
                 this.fpan_Reply.Controls.Remove(reply);
             }
