@@ -59,6 +59,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             _tooltip.SetToolTip(Lab_Title, replyInfo.Title);
             _tooltip.SetToolTip(Lab_Content, replyInfo.Content);
             _tooltip.SetToolTip(Btn_Edit, "修改");
+            this.Disposed += (s, e) => _tooltip.Dispose();
         }
 
         public void UpdataModel(ShortcutReplyInFo replyInfo)
