@@ -99,7 +99,10 @@ namespace MineTec.CommunicationModule.ReplyForms
 
         private void ReplyItem_Paint(object sender, PaintEventArgs e)
         {
-            e.Graphics.DrawString(ReplyInfo.Title, textFont, new SolidBrush(ColorTranslator.FromHtml("#666666")), 30, 7);
+            using (Brush textBrush = new SolidBrush(ColorTranslator.FromHtml("#666666")))
+            {
+                e.Graphics.DrawString(ReplyInfo.Title, textFont, textBrush, 30, 7);
+            }
             if (_isMouseOver)
             {
                 drawBtn(e.Graphics);
