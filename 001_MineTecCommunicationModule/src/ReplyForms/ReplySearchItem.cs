@@ -49,7 +49,7 @@ namespace MineTec.CommunicationModule.ReplyForms
             var start = 0;
             var index = Txb_Content.Text.IndexOf(searchStr, start);
 
-            while (index > 0)
+            while (index >= 0 && searchStr.Length > 0)
             {
                 Txb_Content.Select(index, searchStr.Length);
                 Txb_Content.SelectionColor = ColorTranslator.FromHtml("#00a8ff");
