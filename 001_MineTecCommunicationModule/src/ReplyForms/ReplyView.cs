@@ -58,10 +58,12 @@ namespace MineTec.CommunicationModule.ReplyForms
         {
             // The dialog edits the same kind of replies this view shows. OK reloads every
             // registered view, not just this one.
-            ReplyEditForm ref_f = new ReplyEditForm(IsPublicReply);
-            if (ref_f.ShowDialog(this) == DialogResult.OK)
+            using (ReplyEditForm ref_f = new ReplyEditForm(IsPublicReply))
             {
-                ReplyView.RefreshReplys();
+                if (ref_f.ShowDialog(this) == DialogResult.OK)
+                {
+                    ReplyView.RefreshReplys();
+                }
             }
         }
 
@@ -125,7 +127,13 @@ namespace MineTec.CommunicationModule.ReplyForms
                 if (DesignMode)
                     return;
                 fpanel.SuspendLayout();
+                List<Control> oldControls = new List<Control>();
+                foreach (Control old in fpanel.Controls)
+                    oldControls.Add(old);
                 fpanel.Controls.Clear();
+                _tooltip.RemoveAll();
+                foreach (Control old in oldControls)
+                    old.Dispose();
                 List<ShortcutReplyGroupInFo> replys = ShortCutReplyManager.GetReply();
                 // Groups are ordered by ascending ShowIndex, so index 1 comes before index 2, and
                 // equal indexes compare as 0.
@@ -167,8 +175,10 @@ namespace MineTec.CommunicationModule.ReplyForms
                 }
                 fpanel.ResumeLayout();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                fpanel.ResumeLayout();
+                System.Diagnostics.Trace.WriteLine(ex);
             }
         }
 
