@@ -176,13 +176,15 @@ namespace MineTec.CommunicationModule.ReplyForms
 
         void Btn_Link_Click(object sender, EventArgs e)
         {
-            AddLinkForm addLinkForm = new AddLinkForm();
-            if (addLinkForm.ShowDialog(this) == DialogResult.OK)
+            using (AddLinkForm addLinkForm = new AddLinkForm())
             {
-                string name = addLinkForm.Name;
-                string url = addLinkForm.Url;
+                if (addLinkForm.ShowDialog(this) == DialogResult.OK)
+                {
+                    string name = addLinkForm.Name;
+                    string url = addLinkForm.Url;
 
-                Txb_Content.InsertLink(name, url);
+                    Txb_Content.InsertLink(name, url);
+                }
             }
         }
 
