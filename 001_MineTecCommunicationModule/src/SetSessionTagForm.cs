@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule
 
                     DZList.Add(dzLab_Item);
 
-                    if (currentTagList.Contains(tag.ID))
+                    if (currentTagList.Split(',').Contains(tag.ID))
                     {
                         dzLab_Item.IsSelected = true;
                         SelectedTagCardList.Add(dzLab_Item);
@@ -189,6 +189,7 @@ namespace MineTec.CommunicationModule
                     {
                         SelectedTagCardList[i].IsSelected = false;
                         SelectedTagCardList.Remove(SelectedTagCardList[i]);
+                        i--;
                     }
                 }
             }
@@ -239,13 +240,13 @@ namespace MineTec.CommunicationModule
             {
                 GuestTagInFo tag = i.Tag as GuestTagInFo;
                 SelectedTagList.Add(tag);
-                if(currentTagList.Contains(tag.ID))
+                if(currentTagList.Split(',').Contains(tag.ID))
                 {
                     num++;
                 }
             }
 
-            if (currentTagList.Split(new char[] { ',' }).Length == num && SelectedTagCardList.Count == num)
+            if (currentTagList.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length == num && SelectedTagCardList.Count == num)
             {
                 DialogResult = DialogResult.Cancel;
             }
