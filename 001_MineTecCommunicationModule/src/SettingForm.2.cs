@@ -66,15 +66,19 @@ namespace MineTec.CommunicationModule{
 			Graphics g=e.Graphics;
 
 			Boolean isSelected=(e.State&TreeNodeStates.Selected)==TreeNodeStates.Selected;
-			g.FillRectangle(isSelected
+			using(Brush backBrush=isSelected
 			? new SolidBrush(ColorTranslator.FromHtml("#388DEF"))
-			: new SolidBrush(treeView.BackColor),e.Bounds);
+			: new SolidBrush(treeView.BackColor)) {
+				g.FillRectangle(backBrush,e.Bounds);
+			}
 
 			SizeF size=g.MeasureString(e.Node.Text,treeView.Font);
-			g.DrawString(e.Node.Text,treeView.Font,isSelected
+			using(Brush textBrush=isSelected
 			? new SolidBrush(Color.White)
-			: new SolidBrush(e.Node.ForeColor)
-			,e.Bounds.X,e.Bounds.Y+(e.Bounds.Height-size.Height)/2);
+			: new SolidBrush(e.Node.ForeColor)) {
+				g.DrawString(e.Node.Text,treeView.Font,textBrush
+				,e.Bounds.X,e.Bounds.Y+(e.Bounds.Height-size.Height)/2);
+			}
 
 		}
 
@@ -118,7 +122,9 @@ namespace MineTec.CommunicationModule{
 			if((e.State&DrawItemState.Selected)==DrawItemState.Selected) {
 				foreColor=Color.White;
 			}
-			g.DrawString(name,listBox.Font,new SolidBrush(foreColor),5,e.Bounds.Y+(e.Bounds.Height-size.Height)/2);
+			using(SolidBrush textBrush=new SolidBrush(foreColor)) {
+				g.DrawString(name,listBox.Font,textBrush,5,e.Bounds.Y+(e.Bounds.Height-size.Height)/2);
+			}
 		}
 
 		private void Lbx_WeiXinUnselected_DrawItem(Object sender, DrawItemEventArgs e) {
@@ -507,6 +513,7 @@ namespace MineTec.CommunicationModule{
 			}
 			FileStream fileStream=new FileStream(fileName,FileMode.Create,FileAccess.Write);
 			StreamWriter writer=new StreamWriter(fileStream,Encoding.UTF8);
+			try {
 			String writeLine="";
 
 			//添加一行标题
@@ -536,8 +543,10 @@ namespace MineTec.CommunicationModule{
 					writer.WriteLine(writeLine);
 				}
 			}
-			writer.Close();
-			fileStream.Close();
+			} finally {
+				writer.Close();
+				fileStream.Close();
+			}
 			if(MessageBox.Show("鱼塘标签导出成功")==DialogResult.OK) {
 				System.Diagnostics.Process.Start("explorer.exe","\""+fileName+"\"");
 			}
