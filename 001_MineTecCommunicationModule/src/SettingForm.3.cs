@@ -46,12 +46,56 @@ namespace MineTec.CommunicationModule
             string[] aryLine = null;
             while ((strLine = sr.ReadLine()) != null)
             {
-                aryLine = strLine.Split(new char[] { ',' });
+                aryLine = splitCSVLine(strLine);
                 csvList.Add(aryLine);
             }
             sr.Close();
             fs.Close();
             return csvList.ToArray(); ;
+        }
+        private string[] splitCSVLine(string line)
+        {
+            List<string> fields = new List<string>();
+            StringBuilder sb = new StringBuilder();
+            bool inQuotes = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                char c = line[i];
+                if (inQuotes)
+                {
+                    if (c == '"')
+                    {
+                        if (i + 1 < line.Length && line[i + 1] == '"')
+                        {
+                            sb.Append('"');
+                            i++;
+                        }
+                        else
+                        {
+                            inQuotes = false;
+                        }
+                    }
+                    else
+                    {
+                        sb.Append(c);
+                    }
+                }
+                else if (c == '"')
+                {
+                    inQuotes = true;
+                }
+                else if (c == ',')
+                {
+                    fields.Add(sb.ToString());
+                    sb.Length = 0;
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            fields.Add(sb.ToString());
+            return fields.ToArray();
         }
         private Encoding GetFileEncodeType(string filename)
         {
@@ -224,13 +268,16 @@ namespace MineTec.CommunicationModule
                         Cmb_AllotMode.Text = "不自动分配";
                         break;
                     case SessionAllotModeOption.AverageAllot:
-                        Cmb_AllotMode.Text = "平均分配";
+                        Cmb_AllotMode.Text = "按当前接待量平均分配";
                         break;
                     case SessionAllotModeOption.PollingAllot:
-                        Cmb_AllotMode.Text = "轮休分配";
+                        Cmb_AllotMode.Text = "轮询分配";
                         break;
                     case SessionAllotModeOption.PrionrityAllot:
-                        Cmb_AllotMode.Text = "优先分配";
+                        Cmb_AllotMode.Text = "按等级分配";
+                        break;
+                    case SessionAllotModeOption.DayAverageAllot:
+                        Cmb_AllotMode.Text = "按当日分配量平均分配";
                         break;
                 }
                 
@@ -320,7 +367,7 @@ namespace MineTec.CommunicationModule
                 }
                 if (sessionConfig.AllotMode == SessionAllotModeOption.NotAutoAllot)
                 {
-                    if (this.Btn_EnableAdvancedRules.Text == "启用分配规则")
+                    if (this.Btn_EnableAdvancedRules.Text == "停用分配规则")
                     {
                         Btn_EnableAdvancedRules_Click(this.Btn_EnableAdvancedRules, null);
                     }
