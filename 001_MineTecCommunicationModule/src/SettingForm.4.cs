@@ -46,6 +46,7 @@ namespace MineTec.CommunicationModule
                 {
                     foreach (SessionAllotModeInFo allotMode in sessionAllotList)
                     {
+                        nodeToFind = null;
                         FindNode(root, allotMode.ID);
 
                         var node = nodeToFind;
@@ -323,7 +324,7 @@ namespace MineTec.CommunicationModule
                 this.Btn_ToggleBackSession.Text = "启用自动退回";
             }
             else
-            if (Num_NoResponseMessages.Value > 0 && Num_NoResponseMinutes.Value > 0)
+            if (Num_NoResponseMinutes.Value > 0)
             {
                 this.Btn_ToggleBackSession.Text = "关闭自动退回";
             }
@@ -639,6 +640,10 @@ namespace MineTec.CommunicationModule
                 targetAllotMode.TickTime = 0L;
                 sessionAllotList.Add(targetAllotMode);
             }
+            else if (targetAllotMode.TickTime == -1)
+            {
+                targetAllotMode.TickTime = 1;
+            }
 
             targetAllotMode.Address = string.Empty;
 
@@ -705,7 +710,7 @@ namespace MineTec.CommunicationModule
             Lbx_WeiXinUnselected.Items.Clear();
 
             //如果没有上级规则,那么只显示当前规则
-            if (parentAllotMode == null)
+            if (parentAllotMode == null || string.IsNullOrEmpty(parentAllotMode.WeiXinAppID) || parentAllotMode.WeiXinAppID.ToLower() == "all")
             {
                 SetSelectedApps(apps);
             }
