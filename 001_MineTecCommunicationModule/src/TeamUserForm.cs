@@ -154,7 +154,7 @@ namespace MineTec.CommunicationModule
 				UserCard.CanRemove = true;
 			}
 			string text = (_conversation.ConversationState == ConversationState.Waitting) ? clientInfo.TeamUserIDList : _conversation.UserIDList;
-			if (text.Contains(ShellBllGlobal.User.UserID))
+			if (Array.IndexOf(text.Split(','), ShellBllGlobal.User.UserID) >= 0)
 			{
 				Btn_Quit.Visible = true;
 			}
@@ -226,14 +226,15 @@ namespace MineTec.CommunicationModule
 					}
 				}
 			}
+			userSelectForm.Dispose();
 		}
 
 		private void Btn_Remove_Click(object sender, EventArgs e)
 		{
 			UserCard userCard = (sender as Control).Parent as UserCard;
 			Fpan.Controls.Remove(userCard);
-			userIDs = userIDs.Replace(userCard.UserID + ",", "").Replace(userCard.UserID, "");
-			userNames = userNames.Replace(userCard.UserName + ",", "");
+			userIDs = string.Join(",", Array.FindAll(userIDs.Split(','), (string id) => id != userCard.UserID));
+			userNames = string.Join(",", Array.FindAll(userNames.Split(','), (string name) => name != userCard.UserName));
 		}
 
 		protected override void Dispose(bool disposing)
