@@ -40,6 +40,7 @@ namespace MineTec.CommunicationModule
 
         private void TempDataViewForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
@@ -95,6 +96,7 @@ namespace MineTec.CommunicationModule
                     _appDatas.Add(unit);
                 }
             }
+            if (_currentViewType == 0) setUI();
             if (_currentViewType == 2) updateUI(_channelDatas);
         }
 
@@ -166,6 +168,7 @@ namespace MineTec.CommunicationModule
                     // 线程并不安全
                 }
             }
+            if (asDataSource != null) Task.RunOnControlThread(this, () => asDataSource.ResetBindings());
         }
 
         #endregion
