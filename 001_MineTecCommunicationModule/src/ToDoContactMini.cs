@@ -50,7 +50,7 @@ namespace MineTec.CommunicationModule
             {
                 try
                 {
-                    Point pt = new Point(msg.LParam.ToInt32() & 0xffff, msg.LParam.ToInt32() >> 16);
+                    Point pt = new Point(unchecked((short)(msg.LParam.ToInt32() & 0xffff)), msg.LParam.ToInt32() >> 16);
  
                     if (WaittingGroup.IsInScrollZone(pt))
                     {
@@ -81,8 +81,6 @@ namespace MineTec.CommunicationModule
             InitializeComponent();
             WaittingGroup.SetCount(0);
             LeaveMessageGroup.SetCount(0);
-            WaittingGroup.Card_Click += new EventHandler<MouseEventArgs>(Cclist_Card_Click);
-            LeaveMessageGroup.Card_Click += new EventHandler<MouseEventArgs>(Cclist_Card_Click);
             WaittingGroup.SizeChanged+=new EventHandler(WaittingGroup_SizeChanged);
             WaittingGroup.Left = 0;
             WaittingGroup.Width = this.Width;
