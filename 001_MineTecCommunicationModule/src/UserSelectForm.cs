@@ -139,6 +139,14 @@ namespace MineTec.CommunicationModule
 
         private void ToPageView(int page, string key)
         {
+            for (int i = this.Fpan_List.Controls.Count - 1; i >= 0; i--)
+            {
+                Control ctl = this.Fpan_List.Controls[i];
+                if (!this.SelectedUsers.Contains(ctl as TransferCard))
+                {
+                    ctl.Dispose();
+                }
+            }
             this.Fpan_List.Controls.Clear();
             List<UserInFo> list;
             if (!string.IsNullOrEmpty(key))
@@ -183,7 +191,7 @@ namespace MineTec.CommunicationModule
             for (int i = 0; i < list.Count; i++)
             {
                 UserInFo item = list[i];
-                if (_isDisplaySelected ||(!_isDisplaySelected && !_selectedID.Contains(item.UserID)))
+                if (_isDisplaySelected ||(!_isDisplaySelected && !IsPreselected(item.UserID)))
                 {
                     string department = string.Empty;
                     string post = string.Empty;
@@ -252,7 +260,7 @@ namespace MineTec.CommunicationModule
                     }
                 }
             }
-            int count = _isDisplaySelected ? ShellBllGlobal.UserFriendList.Count : ShellBllGlobal.UserFriendList.FindAll(n => !_selectedID.Contains(n.UserID)).Count;
+            int count = _isDisplaySelected ? ShellBllGlobal.UserFriendList.Count : ShellBllGlobal.UserFriendList.FindAll(n => !IsPreselected(n.UserID)).Count;
             this.Lab_Count.Text = string.Format("已选择{0}人，共{1}人", SelectedUsers.Count, count);
 
 
@@ -282,8 +290,12 @@ namespace MineTec.CommunicationModule
                     this.SelectedUsers.RemoveAll(n => n.UserID == card.UserID);
                 }
             }
-            int count = _isDisplaySelected ? ShellBllGlobal.UserFriendList.Count : ShellBllGlobal.UserFriendList.FindAll(n => !_selectedID.Contains(n.UserID)).Count;
+            int count = _isDisplaySelected ? ShellBllGlobal.UserFriendList.Count : ShellBllGlobal.UserFriendList.FindAll(n => !IsPreselected(n.UserID)).Count;
             this.Lab_Count.Text = string.Format("已选择{0}人，共{1}人", SelectedUsers.Count, count);
+        }
+        private bool IsPreselected(string userID)
+        {
+            return Array.IndexOf(_selectedID.Split(','), userID) >= 0;
         }
         private void Btn_Cancel_Click(object sender, EventArgs e)
         {
