@@ -156,6 +156,12 @@ namespace MineTec.CommunicationModule
         /// </summary>
         void Btn_Play_Click(object sender, EventArgs e)
         {
+            if (Btn_Play.Text == "停止")
+            {
+                PlayerForm.Stop(this.Handle.ToString());
+                Btn_Play.Text = "播放";
+                return;
+            }
             Btn_Play.Text = "停止";
             if (Model == null)
                 /// 播放
