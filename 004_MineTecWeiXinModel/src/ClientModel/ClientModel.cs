@@ -233,7 +233,7 @@ namespace MineTec.WeiXinModel.ClientModel
         public WeiXinClientOpenIDItemStruc()
         {
             openid = string.Empty;
-            lang = "zh-CN";
+            lang = "zh_CN";
         }
 
         /// <summary>
