@@ -144,8 +144,8 @@ namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
         public SendMassVideoMessageByOpenID()
         {
             touser = new List<string>();
-            video = new SendMassVideoMessage();
-            msgtype = MsgTypeOption.video;
+            mpvideo = new SendMassVideoMessage();
+            msgtype = MsgTypeOption.mpvideo;
         }
         /// <summary>
         /// OpenID列表
@@ -154,7 +154,7 @@ namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
         public List<string> touser { get; set; }
 
         [FieldAttribute(Name = "mpvideo", Order = 2)]
-        public SendMassVideoMessage video { get; set; }
+        public SendMassVideoMessage mpvideo { get; set; }
 
         /// <summary>
         /// 消息类型
@@ -171,7 +171,7 @@ namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
         {
             touser = string.Empty;
             towxname = string.Empty;
-            video = new SendMassMediaMessage();
+            mpvideo = new SendMassMediaMessage();
             msgtype = MsgTypeOption.mpvideo;
         }
 
@@ -181,8 +181,8 @@ namespace MineTec.WeiXinModel.MessageModel.MassMessageModel
         [FieldAttribute(Name = "towxname", Order = 2)]
         public string towxname { get; set; }
 
-        [FieldAttribute(Name = "video", Order = 3)]
-        public SendMassMediaMessage video { get; set; }
+        [FieldAttribute(Name = "mpvideo", Order = 3)]
+        public SendMassMediaMessage mpvideo { get; set; }
 
         /// <summary>
         /// 消息类型
