@@ -16,7 +16,7 @@ namespace MineTec.WeiXinModel.MessageModel.ReceiveMessageModel
         public ReceiveCardPayOrderEventMessage()
             : base()
         {
-            Event = EventTypeOption.card_sku_remind;
+            Event = EventTypeOption.card_pay_order;
             OrderId = string.Empty;
             Status = string.Empty;
             CreateOrderTime = DateTime.Now;
