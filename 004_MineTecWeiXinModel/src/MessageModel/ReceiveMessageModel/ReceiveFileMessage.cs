@@ -12,7 +12,7 @@ namespace MineTec.WeiXinModel.MessageModel.ReceiveMessageModel
         /// </summary>
         public ReceiveFileMessage()
         {
-            MsgType = MsgTypeOption.link;
+            MsgType = MsgTypeOption.file;
             Title = string.Empty;
             Description = string.Empty;
             FileKey = string.Empty;
