@@ -39,5 +39,14 @@ namespace MineTec.WeiXinModel.MessageModel.SendMessageModel
         /// </summary>
         [Field(Name = "卡卷签名", Order = 2)]
         public string crad_ext { get; set; }
+
+        /// <summary>
+        /// 卡卷签名
+        /// </summary>
+        public string card_ext
+        {
+            get { return crad_ext; }
+            set { crad_ext = value; }
+        }
     }
 }
