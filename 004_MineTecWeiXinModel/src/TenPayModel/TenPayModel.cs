@@ -37,7 +37,7 @@ namespace MineTec.WeiXinModel.TenPayModel {
         /// 红包金额发送或低于最低限额
         /// </summary>
         PARAM_ERROR,
-        SECOND_OVER_LIMITED = SIGN_ERROR,
+        SECOND_OVER_LIMITED,
     }
     public enum TenPayReturnCodeOption {
         SUCCESS,
