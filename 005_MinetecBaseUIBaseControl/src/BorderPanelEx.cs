@@ -121,20 +121,25 @@ namespace Minetec.BaseUI.BaseControl
             // class has painted.
             if (BackgroundColor != Color.Transparent)
             {
-                e.Graphics.FillRectangle(new SolidBrush(BackgroundColor), ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(BackgroundColor))
+                    e.Graphics.FillRectangle(brush, ClientRectangle);
             }
 
 
             if (BorderThickness.Top > 0)
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Top), 0, 0, ClientRectangle.Width, 0);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Top))
+                    e.Graphics.DrawLine(pen, 0, 0, ClientRectangle.Width, 0);
             // The left line is drawn at x = Left - 1, so a thickness of 1 lands on x = 0. The
             // right and bottom lines sit on the last column and row, Width - 1 and Height - 1.
             if (BorderThickness.Left > 0)
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Left), BorderThickness.Left - 1, 0, BorderThickness.Left - 1, ClientRectangle.Height);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Left))
+                    e.Graphics.DrawLine(pen, BorderThickness.Left - 1, 0, BorderThickness.Left - 1, ClientRectangle.Height);
             if (BorderThickness.Right > 0)
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Right), ClientRectangle.Width - 1, 0, ClientRectangle.Width - 1, ClientRectangle.Height);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Right))
+                    e.Graphics.DrawLine(pen, ClientRectangle.Width - 1, 0, ClientRectangle.Width - 1, ClientRectangle.Height);
             if (BorderThickness.Bottom > 0)
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Bottom), 0, ClientRectangle.Height - 1, ClientRectangle.Width, ClientRectangle.Height - 1);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Bottom))
+                    e.Graphics.DrawLine(pen, 0, ClientRectangle.Height - 1, ClientRectangle.Width, ClientRectangle.Height - 1);
         }
 
         protected override CreateParams CreateParams
