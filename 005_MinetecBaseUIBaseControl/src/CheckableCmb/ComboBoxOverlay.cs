@@ -145,9 +145,8 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
                     if (c is Label)
                     {
                         int idx = FlowPanel.Controls.IndexOf(c) + 1;
-                        // A heading at or past the second-to-last position is hidden without
-                        // looking further.
-                        if (idx < FlowPanel.Controls.Count - 1)
+                        // A heading in the last position is hidden without looking further.
+                        if (idx < FlowPanel.Controls.Count)
                         {
                             Control c2 = GetNextVisibleControl(idx);
                             if (c2 == null)
@@ -361,6 +360,8 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
         /// </summary>
         public void Clear()
         {
+            for (int i = this.FlowPanel.Controls.Count - 1; i >= 0; i--)
+                this.FlowPanel.Controls[i].Dispose();
             this.FlowPanel.Controls.Clear();
         }
 
