@@ -92,7 +92,7 @@ namespace Minetec.BaseUI.BaseControl
         /// </summary>
         void Cmb_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            Lab.Text = Cmb.SelectedItem.ToString();
+            Lab.Text = Cmb.GetItemText(Cmb.SelectedItem);
             this.SelectValue = Cmb.SelectedValue.ToString();
             Cmb.Visible = false;
             Lab.Visible = true;
