@@ -258,14 +258,15 @@ namespace Minetec.BaseUI.BaseControl
         /// <summary>
         /// Always switches back to the label. It compares against the trimmed box text but stores
         /// the untrimmed text. For example, saved "ab" with typed "ab " counts as unchanged and
-        /// returns early, while typed " ab c" is saved as typed. Only a change turns the label
-        /// black, removes the filter and raises AutoSaved with null arguments.
+        /// returns early, while typed " ab c" is saved as typed. The filter is always removed; only
+        /// a change turns the label black and raises AutoSaved with null arguments.
         /// </summary>
         private void AutoSave()
         {
             Lab.Visible = true;
             Txb.Visible = false;
-            if (this.Text == Txb.Text.Trim())
+            System.Windows.Forms.Application.RemoveMessageFilter(this);
+            if ((this.Text ?? string.Empty) == Txb.Text.Trim())
             {
                 return;
             }
