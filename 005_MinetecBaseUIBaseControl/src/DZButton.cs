@@ -193,6 +193,8 @@ namespace Minetec.BaseUI.BaseControl
         /// </summary>
         protected override void OnClick(EventArgs e)
         {
+            if (!_enabled)
+                return;
             base.OnClick(e);
             DZControlManager.SaveOperation(this);
         }
