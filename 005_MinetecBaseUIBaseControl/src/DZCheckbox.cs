@@ -39,7 +39,9 @@ namespace Minetec.BaseUI.BaseControl
                 }
                 else
                 {
-                    Pic_Check.Image = isCheck ? Properties.Resources.Checked : Properties.Resources.UnCheck;
+                    Pic_Check.Image = isCheck
+                        ? (IsCircle ? Properties.Resources.Checked_Circle : Properties.Resources.Checked)
+                        : (IsCircle ? Properties.Resources.UnCheck_Circle : Properties.Resources.UnCheck);
                 }
             }
         }
