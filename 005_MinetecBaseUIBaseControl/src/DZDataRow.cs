@@ -95,11 +95,11 @@ namespace Minetec.BaseUI.BaseControl
                 {
                     CellTemplate cell = _cellList[i];
 
-                    // Integer division happens before the multiply. With a 400 px clip width and 3
+                    // Integer division happens before the multiply. With a 400 px client width and 3
                     // shares, one share is 133 px and a cell with RelWidth 2 gets 266 px; the
                     // leftover pixels stay blank at the right end. A cell with RelWidth 0 gets no
                     // width unless the equal split applies.
-                    int currentCellWidth = e.ClipRectangle.Width / totalCellNum * (isEqualSplit ? 1 : cell.RelWidth);
+                    int currentCellWidth = this.ClientRectangle.Width / totalCellNum * (isEqualSplit ? 1 : cell.RelWidth);
 
                     // The measured text size drives both the overflow test and the centring
                     // arithmetic below.
@@ -123,8 +123,8 @@ namespace Minetec.BaseUI.BaseControl
                             // of text put the text 60 px from the cell's left edge.
                             rectangle = new RectangleF(curWidthSum + (currentCellWidth - txtSize.Width) / 2, (this.Height - txtSize.Height) / 2, currentCellWidth, txtSize.Height);
                         }
-                        SolidBrush foreColor = new SolidBrush(cell.ForeColor);
-                        e.Graphics.DrawString(cell.Text, cell.Font, foreColor, rectangle);//开始绘制文字
+                        using (SolidBrush foreColor = new SolidBrush(cell.ForeColor))
+                            e.Graphics.DrawString(cell.Text, cell.Font, foreColor, rectangle);//开始绘制文字
                     }
                     else//若图片不为空
                     {
@@ -236,8 +236,9 @@ namespace Minetec.BaseUI.BaseControl
                         }
                         // Shared by the text-on-image branch and the side-by-side branch, using
                         // whichever rectangle was chosen.
-                        SolidBrush foreColor = new SolidBrush(cell.ForeColor);
-                        e.Graphics.DrawString(cell.Text, cell.Font, foreColor, rectangle);//开始绘制文字
+                        using (SolidBrush foreColor = new SolidBrush(cell.ForeColor))
+                            e.Graphics.DrawString(cell.Text, cell.Font, foreColor, rectangle);//开始绘制文字
+                        bmImg.Dispose();
                     }
                     // The next cell starts where this one ended, so cells never overlap.
                     curWidthSum += currentCellWidth;//移动下一次绘制区域
