@@ -314,19 +314,21 @@ namespace Minetec.BaseUI.BaseControl
             }
 
             /// <summary>
-            /// The hover flags are only stored here; the hover background shows on the next repaint
-            /// of the child.
+            /// The hover flags are stored here and the child is repainted so the hover background
+            /// shows at once.
             /// </summary>
             protected override void OnMouseEnter(EventArgs e)
             {
                 base.OnMouseEnter(e);
                 IsMouseHover = true;
+                Invalidate();
             }
 
             protected override void OnMouseLeave(EventArgs e)
             {
                 base.OnMouseLeave(e);
                 IsMouseHover = false;
+                Invalidate();
             }
 
             /// <summary>
@@ -483,6 +485,7 @@ namespace Minetec.BaseUI.BaseControl
                 ic.Dock = DockStyle.Top;
                 GroupList.Controls.Add(ic);
                 GroupList.Controls.SetChildIndex(ic, Index + ItemsCount + 1);
+                ic.Height = IsCollapsed ? 0 : ic.Height;
                 ItemsCount++;
                 return ic;
             }
@@ -598,36 +601,36 @@ namespace Minetec.BaseUI.BaseControl
                 //绘制背景
                 if (IsSelected)
                 {
-                    g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#388DEF")), e.ClipRectangle);
+                    using (var brush = new SolidBrush(ColorTranslator.FromHtml("#388DEF"))) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 else if (IsMouseHover)
                 {
-                    g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#E9EBFD")), e.ClipRectangle);
+                    using (var brush = new SolidBrush(ColorTranslator.FromHtml("#E9EBFD"))) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(this.BackColor), e.ClipRectangle);
+                    using (var brush = new SolidBrush(this.BackColor)) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 //绘制文字
                 var textsize = g.MeasureString(Text, Font);
                 if (IsSelected)
                 {
-                    g.DrawString(Text, new Font(Font.FontFamily, 10), new SolidBrush(Color.White), padding, (Height - textsize.Height) / 2);
+                    using (var font = new Font(Font.FontFamily, 10)) using (var brush = new SolidBrush(Color.White)) { g.DrawString(Text, font, brush, padding, (Height - textsize.Height) / 2); }
                 }
                 else
                 {
-                    g.DrawString(Text, new Font(Font.FontFamily, 10), new SolidBrush(ColorTranslator.FromHtml("#333")), padding, (Height - textsize.Height) / 2);
+                    using (var font = new Font(Font.FontFamily, 10)) using (var brush = new SolidBrush(ColorTranslator.FromHtml("#333"))) { g.DrawString(Text, font, brush, padding, (Height - textsize.Height) / 2); }
                 }
                 //绘制副标题
                 if (!string.IsNullOrEmpty(Subtitle))
                 {
                     if (IsSelected)
                     {
-                        g.DrawString(Subtitle, new Font(Font.FontFamily, 8), new SolidBrush(Color.White), padding + textsize.Width + 5, (Height - textsize.Height) / 2 + 2);
+                        using (var font = new Font(Font.FontFamily, 8)) using (var brush = new SolidBrush(Color.White)) { g.DrawString(Subtitle, font, brush, padding + textsize.Width + 5, (Height - textsize.Height) / 2 + 2); }
                     }
                     else
                     {
-                        g.DrawString(Subtitle, new Font(Font.FontFamily, 8), new SolidBrush(ColorTranslator.FromHtml("#388DEF")), padding + textsize.Width + 5, (Height - textsize.Height) / 2 + 2);
+                        using (var font = new Font(Font.FontFamily, 8)) using (var brush = new SolidBrush(ColorTranslator.FromHtml("#388DEF"))) { g.DrawString(Subtitle, font, brush, padding + textsize.Width + 5, (Height - textsize.Height) / 2 + 2); }
                     }
                 }
                 //绘制折叠小图
@@ -642,7 +645,7 @@ namespace Minetec.BaseUI.BaseControl
 
             /// <summary>
             /// The item heights are set from the state before the flip: a collapsed group restores
-            /// its items to 28 and an expanded one shrinks them to 0. Hidden items stay in
+            /// its items to ItemHeight and an expanded one shrinks them to 0. Hidden items stay in
             /// Controls, so all index-based logic still counts them. base.OnClick then selects the
             /// header.
             /// </summary>
@@ -655,7 +658,7 @@ namespace Minetec.BaseUI.BaseControl
                     {
                         break;
                     }
-                    GroupList.Controls[tempIndex].Height = IsCollapsed ? 28 : 0;
+                    GroupList.Controls[tempIndex].Height = IsCollapsed ? GroupList.ItemHeight : 0;
                 }
                 IsCollapsed = !IsCollapsed;
                 base.OnClick(e);
@@ -802,15 +805,15 @@ namespace Minetec.BaseUI.BaseControl
                 //绘制背景
                 if (IsSelected)
                 {
-                    g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#388DEF")), e.ClipRectangle);
+                    using (var brush = new SolidBrush(ColorTranslator.FromHtml("#388DEF"))) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 else if (IsMouseHover)
                 {
-                    g.FillRectangle(new SolidBrush(ColorTranslator.FromHtml("#E9EBFD")), e.ClipRectangle);
+                    using (var brush = new SolidBrush(ColorTranslator.FromHtml("#E9EBFD"))) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 else
                 {
-                    g.FillRectangle(new SolidBrush(this.BackColor), e.ClipRectangle);
+                    using (var brush = new SolidBrush(this.BackColor)) { g.FillRectangle(brush, e.ClipRectangle); }
                 }
                 //绘制小图标
                 if (Image != null)
@@ -822,11 +825,11 @@ namespace Minetec.BaseUI.BaseControl
                 var textsize = g.MeasureString(Text, Font);
                 if (IsSelected == true)
                 {
-                    g.DrawString(Text, new Font(Font.FontFamily, 8), new SolidBrush(Color.White), padding, (Height - textsize.Height) / 2 + 1);
+                    using (var font = new Font(Font.FontFamily, 8)) using (var brush = new SolidBrush(Color.White)) { g.DrawString(Text, font, brush, padding, (Height - textsize.Height) / 2 + 1); }
                 }
                 else
                 {
-                    g.DrawString(Text, new Font(Font.FontFamily, 8), new SolidBrush(ColorTranslator.FromHtml("#888")), padding, (Height - textsize.Height) / 2 + 1);
+                    using (var font = new Font(Font.FontFamily, 8)) using (var brush = new SolidBrush(ColorTranslator.FromHtml("#888"))) { g.DrawString(Text, font, brush, padding, (Height - textsize.Height) / 2 + 1); }
                 }
             }
         }
