@@ -15,9 +15,8 @@ namespace Minetec.BaseUI.BaseControl
         private bool isRight;//是否右对齐
         private Color borderColor;//边框颜色
         /// <summary>
-        /// The last width seen by the resize handler. It starts at 0, so the first width change
-        /// with IsRight set moves Left by the full width; for example, going to 80 px shifts the
-        /// label 80 px left.
+        /// The last width seen by the resize handler. It starts at the initial width and follows
+        /// every width change, so with IsRight set Left moves only by the actual width difference.
         /// </summary>
         private int oldLengh;//当前长度
 
@@ -38,6 +37,7 @@ namespace Minetec.BaseUI.BaseControl
             Font = new Font("微软雅黑", 9);
             this.SizeChanged += new EventHandler(DZLable_SizeChanged);
             Paint += new PaintEventHandler(DZLable_Paint);
+            oldLengh = this.Width;
         }
 
         private void DZLable_Paint(object sender, PaintEventArgs e)
@@ -59,8 +59,8 @@ namespace Minetec.BaseUI.BaseControl
                 // For example, going from 80 to 100 px wide lowers Left by 20, so the right edge
                 // stays where it was.
                 this.Left += oldLengh - this.Width;
-                oldLengh = this.Width;
             }
+            oldLengh = this.Width;
         }
     }
 }
