@@ -53,6 +53,8 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
 
         Image _img = null;
 
+        bool _ownsImg = false;
+
         object _dataItem;
 
         public object DataItem { get { return _dataItem; } }
@@ -78,7 +80,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                 _selected = value;
                 if (_selected)
                 {
-                    this.BackColor = ColorTranslator.FromHtml("#00a8ff");
+                    this.BackColor = SelectedBackColor;
                     this.ForeColor = Color.White;
 
                     if (SelectedChanged != null)
@@ -174,6 +176,12 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
             if (!string.IsNullOrEmpty(imgProp))
             {
                 object img = t.GetProperty(imgProp).GetValue(_dataItem, null);
+                if (_ownsImg && _img != null && (img is string || img is Image))
+                {
+                    _img.Dispose();
+                    _img = null;
+                }
+                _ownsImg = _ownsImg && !(img is string || img is Image);
                 // A string is first tried as a file path and otherwise decoded as Base64; an Image
                 // value is used directly, and any other type keeps the old image.
                 if (img is string)
@@ -186,6 +194,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                     {
                         _img = changeStringToImage(img as string);
                     }
+                    _ownsImg = true;
                 }
                 else if (img is Image)
                 {
@@ -246,11 +255,13 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                 // high, (int)13 / 2 gives a top of 6.
                 int top1 = (int)(Height - size.Height) / 2;
 
-                StringFormat f = new StringFormat();
-                f.Alignment = StringAlignment.Near;
-                f.LineAlignment = StringAlignment.Near;
-                f.Trimming = StringTrimming.EllipsisCharacter;
-                e.Graphics.DrawString(_displayText, Font, b, left, top1, f);
+                using (StringFormat f = new StringFormat())
+                {
+                    f.Alignment = StringAlignment.Near;
+                    f.LineAlignment = StringAlignment.Near;
+                    f.Trimming = StringTrimming.EllipsisCharacter;
+                    e.Graphics.DrawString(_displayText, Font, b, left, top1, f);
+                }
             }
 
         }
