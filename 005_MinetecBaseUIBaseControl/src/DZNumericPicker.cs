@@ -86,10 +86,10 @@ namespace Minetec.BaseUI.BaseControl
 
         private void Lab_Value_AutoSaved(object sender, EventArgs e)
         {
-            // Text that is not a whole number parses to -1; when that is below MinValue the
-            // previous _value is put back instead of clamping.
-            int value = this.GetValue();
-            if (value < MinValue)
+            // Text that is not a whole number, or a value below MinValue, puts back the
+            // previous _value instead of clamping.
+            int value;
+            if (!int.TryParse(this.Lab_Value.Text, out value) || value < MinValue)
             {
                 this.Value = _value;
             }
@@ -105,8 +105,10 @@ namespace Minetec.BaseUI.BaseControl
             {
                 Value = value;
             }
-            // Arrow state is judged from the parsed value, not the clamped one: text "50" with
+            // Arrow state is judged from the stored value after clamping: text "50" with
             // MaxValue 10 sets Value to 10 and disables the up arrow.
+            value = _value;
+            Image oldUp = Btn_Up.Image, oldDown = Btn_Down.Image;
             if (value >= MaxValue)
             {
                 Btn_Up.Enabled = false;
@@ -129,6 +131,8 @@ namespace Minetec.BaseUI.BaseControl
                 Btn_Down.Enabled = true;
                 Btn_Down.Image = FillIcon(Resources.down_arrow, _foregroundColor);
             }
+            if (oldUp != null) oldUp.Dispose();
+            if (oldDown != null) oldDown.Dispose();
             // Raised on every pass, even when the value is unchanged or was restored.
             RaiseValueChanged();
         }
@@ -184,6 +188,7 @@ namespace Minetec.BaseUI.BaseControl
             using (MemoryStream ms = new MemoryStream())
             {
                 bmp.Save(ms, ImageFormat.Png);
+                icon.Dispose();
                 Bitmap outputImage = (Bitmap)Image.FromStream(ms);
                 for (int x = 0; x < outputImage.Width; x++)
                 {
