@@ -60,7 +60,12 @@ namespace Minetec.BaseUI.BaseControl
             // The number box takes the measured width of the page number plus 4 pixels. The total
             // label, the jump link and the control's own width follow from left to right, so the
             // bar grows or shrinks with the digit count.
-            SizeF numsize = this.CreateGraphics().MeasureString(pageNum.ToString(), new Font("微软雅黑", 9F));
+            SizeF numsize;
+            using (Graphics g = this.CreateGraphics())
+            using (Font font = new Font("微软雅黑", 9F))
+            {
+                numsize = g.MeasureString(pageNum.ToString(), font);
+            }
             int numlength = (int)numsize.Width;
             Txb_PageNum.Width = numlength + 4;
             Txb_PageNum.Text = pageNum.ToString();
