@@ -33,6 +33,7 @@ namespace Minetec.BaseUI.BaseControl
 
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
             // Width - 1 and Height - 1 keep the right and bottom strokes inside the client area,
             // whose last pixel is one short of Width and Height.
             DrawRoundRect(e.Graphics, Pens.Black, 0, 0, Width - 1, Height - 1, 10);
