@@ -40,6 +40,7 @@ namespace Minetec.BaseUI.BaseControl
 
                     }
                     this.Region = new System.Drawing.Region(gp);
+                    gp.Dispose();
                 }
             }
         }
@@ -75,6 +76,8 @@ namespace Minetec.BaseUI.BaseControl
                     System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
                     path.AddPolygon(pps);
                     this.Region = new System.Drawing.Region(path);
+                    path.Dispose();
+                    gp.Dispose();
                 }
             }
         }
