@@ -38,6 +38,10 @@ namespace Minetec.BaseUI.BaseControl
         {
             set
             {
+                if (value == content)
+                {
+                    return;
+                }
                 if (content != null)
                 {
                     content.SizeChanged -= Content_SizeChanged;
@@ -56,6 +60,7 @@ namespace Minetec.BaseUI.BaseControl
                     }
                     catch
                     {
+                        throw;
                     }
                 }
             }
@@ -79,7 +84,7 @@ namespace Minetec.BaseUI.BaseControl
             {
                 try
                 {
-                    Point pos = new Point(msg.LParam.ToInt32() & 0xFFFF, msg.LParam.ToInt32() >> 16);
+                    Point pos = new Point((short)(msg.LParam.ToInt32() & 0xFFFF), msg.LParam.ToInt32() >> 16);
                     Point ctlPos = this.PointToClient(pos);
                     if (ctlPos.X >= 0 && ctlPos.Y >= 0 && ctlPos.X <= this.Width-10 && ctlPos.Y <= this.Height)
                     {
@@ -310,7 +315,10 @@ namespace Minetec.BaseUI.BaseControl
             {
                 // Any colour other than Transparent fills the whole client area first, so the
                 // borders drawn after it lie on top.
-                e.Graphics.FillRectangle(new SolidBrush(BackgroundColor), this.ClientRectangle);
+                using (SolidBrush brush = new SolidBrush(BackgroundColor))
+                {
+                    e.Graphics.FillRectangle(brush, this.ClientRectangle);
+                }
             }
 
             // 绘制边框
@@ -318,19 +326,31 @@ namespace Minetec.BaseUI.BaseControl
             {
                 // Each side is one line of that side's width along its edge. The right and bottom
                 // lines use Width - 1 and Height - 1 so they stay inside the client area.
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Top), 0, 0, this.ClientRectangle.Width, 0);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Top))
+                {
+                    e.Graphics.DrawLine(pen, 0, 0, this.ClientRectangle.Width, 0);
+                }
             }
             if (this.BorderThickness.Left > 0)
             {
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Left), 0, 0, 0, this.ClientRectangle.Height);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Left))
+                {
+                    e.Graphics.DrawLine(pen, 0, 0, 0, this.ClientRectangle.Height);
+                }
             }
             if (this.BorderThickness.Right > 0)
             {
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Right), this.ClientRectangle.Width - 1, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Right))
+                {
+                    e.Graphics.DrawLine(pen, this.ClientRectangle.Width - 1, 0, this.ClientRectangle.Width - 1, this.ClientRectangle.Height);
+                }
             }
             if (this.BorderThickness.Bottom > 0)
             {
-                e.Graphics.DrawLine(new Pen(BorderColor, BorderThickness.Bottom), 0, this.ClientRectangle.Height - 1, this.ClientRectangle.Width, this.ClientRectangle.Height - 1);
+                using (Pen pen = new Pen(BorderColor, BorderThickness.Bottom))
+                {
+                    e.Graphics.DrawLine(pen, 0, this.ClientRectangle.Height - 1, this.ClientRectangle.Width, this.ClientRectangle.Height - 1);
+                }
             }
         }
 
@@ -340,6 +360,10 @@ namespace Minetec.BaseUI.BaseControl
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
