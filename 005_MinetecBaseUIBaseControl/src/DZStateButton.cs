@@ -101,6 +101,10 @@ namespace Minetec.BaseUI.BaseControl
                     cm.Items.Insert(3, new ToolStripSeparator());
 
 
+                    if (UserAwayTimer != null)
+                    {
+                        UserAwayTimer.Dispose();
+                    }
                     UserAwayTimer = new Timer();
                     UserAwayTimer.Tick += new EventHandler(UserAwayTimer_Tick);
                     UserAwayTimer.Interval = 1000;
@@ -140,7 +144,7 @@ namespace Minetec.BaseUI.BaseControl
             {
                 return 0;
             }
-            return Environment.TickCount - (Int64)vLastInputInfo.dwTime;
+            return unchecked((UInt32)Environment.TickCount - vLastInputInfo.dwTime);
             
             
 
@@ -204,6 +208,13 @@ namespace Minetec.BaseUI.BaseControl
             if (min > 0)
             {
                 _autoAwayMin = min;
+                if (isNeedExit && UserAwayTimer == null)
+                {
+                    UserAwayTimer = new Timer();
+                    UserAwayTimer.Tick += new EventHandler(UserAwayTimer_Tick);
+                    UserAwayTimer.Interval = 1000;
+                    UserAwayTimer.Start();
+                }
             }
             else
             {
@@ -212,6 +223,7 @@ namespace Minetec.BaseUI.BaseControl
                 {
                     UserAwayTimer.Stop();
                     UserAwayTimer.Dispose();
+                    UserAwayTimer = null;
                 }
             }
         }
@@ -274,19 +286,22 @@ namespace Minetec.BaseUI.BaseControl
                 if (State != newState)
                 {
                     State = newState;
-                    StateChanged(this, null);
+                    if (StateChanged != null)
+                    {
+                        StateChanged(this, null);
+                    }
                 }
 
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
         }
 
         public void ChangeState(int stateNum)
         {
-            menu_Click(cm.Items[stateNum], null);
+            menu_Click(cm.Items[isNeedExit && stateNum >= 3 ? stateNum + 1 : stateNum], null);
         }
 
         #region 控件效果实现
@@ -316,18 +331,32 @@ namespace Minetec.BaseUI.BaseControl
 
             SizeF strSize = g.MeasureString(Text, Font);
             
-            g.FillRectangle(new SolidBrush(BackColor), pevent.ClipRectangle);
+            using (SolidBrush backBrush = new SolidBrush(BackColor))
+            {
+                g.FillRectangle(backBrush, pevent.ClipRectangle);
+            }
             if (IsMouseHover)
             {
-                g.DrawRectangle(new Pen(new SolidBrush(Color.LightGray),1), new Rectangle(pevent.ClipRectangle.X, pevent.ClipRectangle.Y, pevent.ClipRectangle.Width-1, pevent.ClipRectangle.Height-1));
+                using (SolidBrush borderBrush = new SolidBrush(Color.LightGray))
+                using (Pen borderPen = new Pen(borderBrush, 1))
+                {
+                    g.DrawRectangle(borderPen, new Rectangle(pevent.ClipRectangle.X, pevent.ClipRectangle.Y, pevent.ClipRectangle.Width-1, pevent.ClipRectangle.Height-1));
+                }
             }
 
             int startX = 5;
             g.DrawImage(BackgroundImage, startX, (Height - BackgroundImage.Height) / 2);
             startX = startX + BackgroundImage.Width + 2;
-            g.DrawString(Text, Font, new SolidBrush(ForeColor), startX, (Height - strSize.Height) / 2);
+            using (SolidBrush textBrush = new SolidBrush(ForeColor))
+            {
+                g.DrawString(Text, Font, textBrush, startX, (Height - strSize.Height) / 2);
+            }
 
-            g.DrawImage(Utility.SetForegroundColor(Resources.down_arrow, ForeColor), Width - Resources.down_arrow.Width-5, (Height - Resources.down_arrow.Height) / 2);
+            using (Image arrow = Resources.down_arrow)
+            using (Image coloredArrow = Utility.SetForegroundColor(arrow, ForeColor))
+            {
+                g.DrawImage(coloredArrow, Width - arrow.Width-5, (Height - arrow.Height) / 2);
+            }
         }
 
         #endregion
