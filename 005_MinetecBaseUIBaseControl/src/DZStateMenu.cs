@@ -68,7 +68,7 @@ namespace Minetec.BaseUI.BaseControl
             }
             catch (Exception)
             {
-                return;
+                throw;
             }
         }
     }
