@@ -65,7 +65,7 @@ namespace Minetec.BaseUI.BaseControl
             {
                 try
                 {
-                    if (WindowFromPoint(new Point(msg.LParam.ToInt32() & 0xffff, msg.LParam.ToInt32() >> 16)) == this.Handle)
+                    if (WindowFromPoint(new Point(unchecked((short)(msg.LParam.ToInt32() & 0xffff)), msg.LParam.ToInt32() >> 16)) == this.Handle)
                     {
                         SendMessage(this.Parent.Handle, msg.Msg, msg.WParam, msg.LParam);
                         return true;
@@ -92,6 +92,15 @@ namespace Minetec.BaseUI.BaseControl
             // Removing before adding keeps this instance from being in the filter list twice.
             Application.RemoveMessageFilter(this);
             Application.AddMessageFilter(this);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Application.RemoveMessageFilter(this);
+            }
+            base.Dispose(disposing);
         }
 
         /// <summary>
@@ -166,9 +175,13 @@ namespace Minetec.BaseUI.BaseControl
                 // Collapsed top-level rows get a darker band; expanded top-level rows fall through
                 // to the lighter row colour.
                 bkgdColor = ColorTranslator.FromHtml("#EBEBEB");
-                e.Graphics.FillRectangle(new SolidBrush(bkgdColor), e.Bounds);
-                e.Graphics.DrawLine(new Pen(new SolidBrush(ColorTranslator.FromHtml("#E2E2E2"))), 0, 0, e.Bounds.Width, 0);
-                e.Graphics.DrawLine(new Pen(new SolidBrush(ColorTranslator.FromHtml("#E2E2E2"))), 0, e.Bounds.Height - 1, e.Bounds.Width, e.Bounds.Height - 1);
+                using (SolidBrush bkgdBrush = new SolidBrush(bkgdColor))
+                using (Pen linePen = new Pen(ColorTranslator.FromHtml("#E2E2E2")))
+                {
+                    e.Graphics.FillRectangle(bkgdBrush, e.Bounds);
+                    e.Graphics.DrawLine(linePen, 0, e.Bounds.Top, e.Bounds.Width, e.Bounds.Top);
+                    e.Graphics.DrawLine(linePen, 0, e.Bounds.Bottom - 1, e.Bounds.Width, e.Bounds.Bottom - 1);
+                }
             }
             else
             {
@@ -176,12 +189,18 @@ namespace Minetec.BaseUI.BaseControl
                 if ((e.State == TreeNodeStates.Hot || e.Node.IsSelected) && e.Node.Level != 0)
                 {
                     bkgdColor = Color.White;
-                    e.Graphics.FillRectangle(new SolidBrush(bkgdColor), e.Bounds);
+                    using (SolidBrush bkgdBrush = new SolidBrush(bkgdColor))
+                    {
+                        e.Graphics.FillRectangle(bkgdBrush, e.Bounds);
+                    }
                 }
                 else
                 {
                     bkgdColor = ColorTranslator.FromHtml("#F7F7F7");
-                    e.Graphics.FillRectangle(new SolidBrush(bkgdColor), e.Bounds);
+                    using (SolidBrush bkgdBrush = new SolidBrush(bkgdColor))
+                    {
+                        e.Graphics.FillRectangle(bkgdBrush, e.Bounds);
+                    }
                 }
             }
 
@@ -243,8 +262,11 @@ namespace Minetec.BaseUI.BaseControl
                     //item
                     if (e.Node.Level == 2)
                     {
-                        e.Graphics.DrawString(GetItemTypeString(), font, new SolidBrush(blueTextColor),
-                            e.Node.Bounds.Left - 22, e.Node.Bounds.Top + 3);
+                        using (Brush typeBrush = new SolidBrush(blueTextColor))
+                        {
+                            e.Graphics.DrawString(GetItemTypeString(), font, typeBrush,
+                                e.Node.Bounds.Left - 22, e.Node.Bounds.Top + 3);
+                        }
 
                         e.Graphics.DrawString(e.Node.Text, font, textBrush, e.Node.Bounds.Left + 30,
                             e.Node.Bounds.Top + 3);
