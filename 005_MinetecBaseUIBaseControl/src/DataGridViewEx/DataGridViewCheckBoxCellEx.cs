@@ -1,6 +1,6 @@
 /*
- * A checkbox cell that exposes its value as a bool, toggles it on every left click, and gives
- * typed access to its owning Ex column and grid.
+ * A checkbox cell that exposes its value as a bool, toggles it on every left click unless it is
+ * read-only, and gives typed access to its owning Ex column and grid.
  */
 using System;
 using System.Windows.Forms;
@@ -14,9 +14,9 @@ namespace Minetec.BaseUI.BaseControl.DataGridViewEx
     public class DataGridViewCheckBoxCellEx : DataGridViewCheckBoxCell
     {
         /// <summary>
-        /// Value goes through Convert.ToBoolean, so a null value reads as false.
+        /// Value goes through Convert.ToBoolean, so a null or DBNull value reads as false.
         /// </summary>
-        public bool Checked { get { return Convert.ToBoolean(Value); } set { Value = value; } }
+        public bool Checked { get { return Value != DBNull.Value && Convert.ToBoolean(Value); } set { Value = value; } }
 
         /// <summary>
         /// 无论单元格是否为编辑或选中状态，左键按一下就切换选择状态
@@ -28,7 +28,7 @@ namespace Minetec.BaseUI.BaseControl.DataGridViewEx
 
             // Toggling before the base handler makes one click change the value whether or not the
             // cell is being edited.
-            Checked = !Checked;
+            if (!ReadOnly) Checked = !Checked;
 
             base.OnMouseClick(e);
         }
