@@ -41,6 +41,7 @@ namespace Minetec.BaseUI.BaseControl.ImageViewer
                     image = null;
                 }
                 image = value;
+                currentPage = 0;
                 if (bmp != null)
                 {
                     bmp.Dispose();
