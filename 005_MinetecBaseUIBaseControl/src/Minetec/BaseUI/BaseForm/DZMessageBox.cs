@@ -90,14 +90,18 @@ namespace Minetec.BaseUI.BaseForm
             DZMessageBox form = new DZMessageBox(content, title, btnType);
             form.StartPosition = FormStartPosition.CenterScreen;
             form.TopMost = isTopMost;
-            return form.ShowDialog();
+            DialogResult result = form.ShowDialog();
+            form.Dispose();
+            return result;
         }
 
         public static DialogResult Show(IWin32Window owner, string content, string title = "", MessageBoxButtons btnType = MessageBoxButtons.OK)
         {
             DZMessageBox form = new DZMessageBox(content, title, btnType);
             form.StartPosition = FormStartPosition.CenterScreen;
-            return form.ShowDialog(owner);
+            DialogResult result = form.ShowDialog(owner);
+            form.Dispose();
+            return result;
         }
     }
 }
