@@ -13,6 +13,7 @@ namespace Minetec.BaseUI.BaseControl
         private TextBox textBox;
         private int maxLength;
         private string displayName;
+        private Color normalForeColor;
         private static readonly string StatusMessageFormat = "*还可以输入{0}个字符。";
 
         public bool LimitInput { get; set; }
@@ -31,6 +32,7 @@ namespace Minetec.BaseUI.BaseControl
             this.textBox = textBox;
             this.maxLength = maxLength;
             this.displayName = displayName;
+            this.normalForeColor = ForeColor;
             this.textBox.TextChanged += new EventHandler(TextBox_TextChanged);
 
             TextBox_TextChanged(null, null);
@@ -42,6 +44,7 @@ namespace Minetec.BaseUI.BaseControl
             if (remaining > 0)
             {
                 Text = string.Format(StatusMessageFormat, remaining);
+                ForeColor = normalForeColor;
             }
             else if (remaining == 0)
             {
