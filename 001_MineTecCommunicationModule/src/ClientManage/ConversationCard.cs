@@ -12,6 +12,7 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.WeiXinModel.MessageModel;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -213,9 +214,8 @@ namespace MineTec.CommunicationModule.ClientManage
             int i = 0;
             foreach (var item in list)
             {
-                // A tag is shown when its ID appears anywhere within the tagIDs string; no
-                // splitting is done.
-                if (tagIDs.Contains(item.ID))
+                // A tag is shown when its ID is one of the comma-separated entries in tagIDs.
+                if (tagIDs.Split(',').Contains(item.ID))
                 {
                     DZSuperLable label = new DZSuperLable()
                     {
