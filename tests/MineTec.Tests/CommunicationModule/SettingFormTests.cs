@@ -192,7 +192,7 @@ namespace MineTec.Tests.CommunicationModule
         public void TagImport_SkipsTheHeaderThatExportWrites()
         {
             string csv = Path.Combine(Path.GetTempPath(), "settings-tags.csv");
-            File.WriteAllText(csv, "分组,标签,颜色,\r\n来源,转介绍,#2ECC71,\r\n", Encoding.UTF8);
+            File.WriteAllText(csv, "分组,标签,颜色,\r\n来源,转介绍,#2ECC71,\r\n来源,\"老客,回头\",#3498DB,\r\n", Encoding.UTF8);
             using (SettingForm form = new SettingForm())
             {
                 form.Show();
@@ -204,6 +204,8 @@ namespace MineTec.Tests.CommunicationModule
                 }
                 var groups = Field<DZGroupList>(form, "Pan_TagList").Groups;
                 Assert.NotNull(groups.Find(g => g.Text == "来源").Items.Find(i => i.Text == "转介绍"));
+                // a title with a comma, which export writes quoted, is one field
+                Assert.NotNull(groups.Find(g => g.Text == "来源").Items.Find(i => i.Text == "老客,回头"));
                 Assert.Null(groups.Find(g => g.Text == "分组"));
             }
         }
