@@ -163,5 +163,31 @@ namespace MineTec.Tests.Jobs
                 ShellBllGlobal.User.IsAdmin = wasAdmin;
             }
         }
+
+        [Fact]
+        public void AVisitorOfAnAgentOutsideTheFriendListIsNotBatchInvited()
+        {
+            Follower("o_read_other", "他人访客");
+            Sim("POST", "close?appId=wxapp1&openId=o_read_other");
+            // U9 is in no one's friend list: an administrator invites the visitors of his friends only.
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_read_other", "wxapp1", "U9", "客服九");
+            bool wasAdmin = ShellBllGlobal.User.IsAdmin;
+            ShellBllGlobal.User.IsAdmin = true;
+            try
+            {
+                using (MultiInventForm form = new MultiInventForm(new Dictionary<string, string> { { "o_read_other", "wxapp1" } }))
+                {
+                    form.Show();
+                    List<WeiXinClientInFo> listed = Field<List<WeiXinClientInFo>>(form, "_clientInfos");
+                    Pump(() => listed.Count > 0);
+                    Assert.Equal("无法邀请好友列表之外的所属客服访客", listed.Single().Province);
+                    Assert.False(listed.Single().SubscribeBroadcast);
+                }
+            }
+            finally
+            {
+                ShellBllGlobal.User.IsAdmin = wasAdmin;
+            }
+        }
     }
 }
