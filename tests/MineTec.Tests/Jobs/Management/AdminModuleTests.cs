@@ -197,6 +197,25 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void CreateTaskFilterOpensAFavouriteWhoseCustomTimeBeganDaysAgo()
+        {
+            string title = "Old" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            new SearchFilterManager().SetSearchFilter(new FilterConfigInFo
+            {
+                FilterConfigType = FilterConfigTypeOption.CustomMass, BelongUserID = ShellBllGlobal.User.UserID, CreateUserID = ShellBllGlobal.User.UserID, Title = title,
+                Content = new GuestFileterParam { AppID = "wxapp1", FilterTime = FilterTimeOption.Custom, StartTime = DateTime.Today.AddDays(-5), EndTime = DateTime.Today.AddDays(-4) }.ToEncode()
+            });
+            using (MassSendingFilterForm filter = new MassSendingFilterForm())
+            {
+                filter.Show();
+                Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx favourites = Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(filter, "Cmb_Favorite");
+                favourites.SelectedIndex = ((List<FilterConfigInFo>)favourites.DataSource).FindIndex(f => f.Title == title);
+                Assert.Equal("自定义", Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(filter, "Cmb_Time").Text);
+                Assert.Contains("来访时间: ", Field<Label>(filter, "Lab_SelectedFilter").Text);
+            }
+        }
+
+        [Fact]
         public void FavouriteSavedWithNoAgentPickedReachesWhomTheSameConditionsSetByHandReach()
         {
             MassSendingForm form;
