@@ -442,6 +442,7 @@ namespace MineTec.CommunicationModule.Controls
 
         public void Kill()
         {
+            PlayerForm.PlayStopped -= PlayerForm_PlayStopped;
             RTxb_ChatInput.Kill();
             foreach (Control item in ButtonsPanel.Controls)
             {
