@@ -153,6 +153,20 @@ namespace MineTec.Tests.Jobs.Replying
                 {
                     Assert.Equal(ImageFormat.Jpeg, fetched.RawFormat);
                 }
+
+                // A link whose name has capitals goes out with them.
+                using (Answer<AddLinkForm>(form =>
+                {
+                    Field<DZTextBox>(form, "Txb_Name").Text = "About Us";
+                    Field<DZTextBox>(form, "Txb_Url").Text = "example.com/help";
+                    Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+                    return true;
+                }))
+                {
+                    Call(editor, "Btn_Link_Click", null, EventArgs.Empty);
+                }
+                Call(panel, "Btn_SendMsg_Click", null, EventArgs.Empty);
+                Assert.Equal("<a href='http://example.com/help'>About Us</a>", (string)Outbox("o_jobsB_text", 4).Last["Content"]);
             }
         }
 
