@@ -261,6 +261,30 @@ namespace MineTec.Tests.Jobs.Conversations
         }
 
         [Fact]
+        public void An_unpinned_contact_older_than_the_rest_goes_below_the_pinned_ones()
+        {
+            Form();
+            Visit("o_ja_unpin_old", "先来的");
+            var older = WaitCard(Group(0), "o_ja_unpin_old").Conversation;
+            Visit("o_ja_unpin_new", "后来的");
+            var newer = WaitCard(Group(0), "o_ja_unpin_new").Conversation;
+            using (var host = new System.Windows.Forms.Form())
+            {
+                var list = new ContactCardList { GroupType = ConversationState.Doing };
+                host.Controls.Add(list);
+                host.Show();
+                var pinned = list.AddContact(newer);
+                var card = list.AddContact(older);
+                pinned.IsTop = true;
+                card.IsTop = true;
+                card.IsTop = false;
+                Assert.Equal(new[] { "o_ja_unpin_new", "o_ja_unpin_old" }, list.CList.Select(c => c.Conversation.ClientID).ToArray());
+                Assert.Same(card, Field<FlowLayoutPanel>(list, "Pan_ContactCards").Controls[1]);
+                list.RemoveAll();
+            }
+        }
+
+        [Fact]
         public void A_recent_contact_whose_last_message_is_an_image_reads_as_a_picture()
         {
             var form = Form();
