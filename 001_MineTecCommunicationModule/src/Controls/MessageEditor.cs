@@ -1251,7 +1251,7 @@ namespace MineTec.CommunicationModule.Controls
         void ClearAllMedia()
         {
             List<Control> list;
-            foreach (var item in RTxb_ChatInput.Controls)
+            foreach (var item in new System.Collections.ArrayList(RTxb_ChatInput.Controls))
             {
                 if (item is PictureBox)
                 {
