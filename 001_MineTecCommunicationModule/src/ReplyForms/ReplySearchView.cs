@@ -105,7 +105,8 @@ namespace MineTec.CommunicationModule.ReplyForms
                 // Matches come from every group, shared or personal, in the manager's order. The
                 // match uses case-sensitive ordinal Contains, so an empty search string matches
                 // every reply.
-                retList.AddRange(group.ShortcutReplyList.FindAll(n => n.Title.Contains(searchStr) || n.Content.Contains(searchStr)));
+                if (group.ShortcutReplyList != null)
+                    retList.AddRange(group.ShortcutReplyList.FindAll(n => n.Title.Contains(searchStr) || n.Content.Contains(searchStr)));
             }
             return retList;
         }
