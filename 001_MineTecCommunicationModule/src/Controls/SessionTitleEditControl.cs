@@ -213,7 +213,9 @@ namespace MineTec.CommunicationModule.Controls
                 return;
             SessionTitleInFo title = new SessionTitleInFo();
             title.TitleType = _titleType;
-            title.OrderIndex = dataSource.Count;
+            // One past the last row's OrderIndex (rows are kept in order), so stored indexes that
+            // start at 1 get no duplicate.
+            title.OrderIndex = dataSource.Count == 0 ? 0 : dataSource[dataSource.Count - 1].Item.OrderIndex + 1;
             ListBoxItem item = new ListBoxItem(title);
             item.Changed = true;
             dataSource.Add(item);
