@@ -87,6 +87,37 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void TheInvitationListShowsATaskBookedByAnAgentWhoHasLeft()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_inv12", "预约访客三");
+            var task = new AutoInviteGuestTaskInFo { AppID = "wxapp1", GuestID = "o_inv12", GuestName = "预约访客三", UserID = "U2", UserName = "agent1",
+                CallTime = DateTime.Today.AddDays(1).AddHours(12), Remark = "离职同事的预约", MsgType = CompanyMsgTypeOption.Text, Content = "您好",
+                Status = AutoInviteGuestStatusOption.Wait, CreateUserID = "U_left", CreateTime = DateTime.Now };
+            Assert.Equal("", ConversationCenter.Instance.CreatInventTask(task));
+            try
+            {
+                using (Form host = new Form { Width = 1000, Height = 700 })
+                {
+                    InventTaskView view = new InventTaskView();
+                    host.Controls.Add(view);
+                    host.Show();
+                    // the agent widens the period to tomorrow and refreshes
+                    Field<DateTimePicker>(view, "Dtp_EndTime").Value = DateTime.Today.AddDays(2);
+                    Press(Field<Control>(view, "Btn_Refresh"));
+                    var card = Field<FlowLayoutPanel>(view, "Fpan_List").Controls.OfType<InventTaskCard>().Single(c => c.Model.Remark == "离职同事的预约");
+                    Press(Field<Control>(card, "Lab_Remark"));
+                    Assert.Equal("预约访客三", Field<Label>(view, "Lab_Inventer").Text);
+                    Assert.Equal("-", Field<Label>(view, "Lab_InventUser").Text);
+                }
+            }
+            finally
+            {
+                CompanyServer.Store.InviteTasks.RemoveAll(t => t.Remark == "离职同事的预约");
+            }
+        }
+
+        [Fact]
         public void APresetBookingShowsItsContentWhenEdited()
         {
             Assert.Equal("1", StandIn.SignIn());
