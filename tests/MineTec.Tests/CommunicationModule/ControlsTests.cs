@@ -146,6 +146,22 @@ namespace MineTec.Tests.CommunicationModule
         }
 
         [Fact]
+        public void SessionTypeEditControl_PutsANewTypeAfterTheStoredOnes()
+        {
+            using (Form host = new Form())
+            {
+                SessionTypeEditControl editor = new SessionTypeEditControl();
+                host.Controls.Add(editor);
+                host.Show();
+                // the stand-in's stored types, numbered from 1
+                editor.Initialize(new List<SessionTypeConfig> { new SessionTypeConfig { ID = 1, Title = "有效会话", OrderIndex = 1, TickTime = 5 }, new SessionTypeConfig { ID = 2, Title = "留下电话", OrderIndex = 2, TickTime = 5 } });
+                Click(editor.Controls.Find("Btn_Add", true).Single());
+                editor.Controls.Find("Txb_SessionTypeName", true).Single().Text = "VIP";
+                Assert.Equal(3, editor.GetChangedItems().Single().OrderIndex);
+            }
+        }
+
+        [Fact]
         public void TemplateEditView_KeepsTheFilledValuesAndGivesTheEdits()
         {
             TemplateMessageParam model = new TemplateMessageParam
