@@ -40,7 +40,7 @@ namespace MineTec.CommunicationModule
             {
                 try
                 {
-                    Point pos = new Point(msg.LParam.ToInt32() & 0xffff, msg.LParam.ToInt32() >> 16);
+                    Point pos = new Point(unchecked((short)(msg.LParam.ToInt32() & 0xffff)), msg.LParam.ToInt32() >> 16);
                     if (HistoryContactCardList[0].IsInScrollZone(pos))
                     {
                         SendMessage(HistoryContactCardList[0].GetScrollHandel(), msg.Msg, msg.WParam, msg.LParam);
