@@ -479,6 +479,23 @@ namespace MineTec.Tests.Jobs.Replying
             }
         }
 
+        [Fact]
+        public void ReplyEditForm_ImportKeepsAQuotedReplyWithACommaWhole()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "jobsB-quoted.csv");
+            File.WriteAllText(csv, "分组,标题,内容,\r\n早班,问候,\"您好,请问有什么可以帮您？\",\r\n", Encoding.UTF8);
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                using (ChooseFile(csv))
+                {
+                    Call(edit, "Btn_Input_Click", null, EventArgs.Empty);
+                }
+                Control group = Descendants(edit).Single(c => c.Tag is ShortcutReplyGroupInFo && c.Text == "早班");
+                Assert.Equal("您好,请问有什么可以帮您？", ((ShortcutReplyGroupInFo)group.Tag).ShortcutReplyList.Single().Content);
+            }
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
