@@ -496,6 +496,27 @@ namespace MineTec.Tests.Jobs.Replying
             }
         }
 
+        [Fact]
+        public void ReplyEditForm_DeletedReplyStaysGoneWhenItsGroupIsShownAgain()
+        {
+            string first = Guid.NewGuid().ToString("N"), second = Guid.NewGuid().ToString("N");
+            new ShortCutReplyManager().UpdateReplyGroup(new List<ShortcutReplyGroupInFo> {
+                new ShortcutReplyGroupInFo { ID = first, Title = "回看", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo> {
+                    new ShortcutReplyInFo { ID = "r" + first, GroupID = first, Title = "删", Content = "删" } } },
+                new ShortcutReplyGroupInFo { ID = second, Title = "别组", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo>() } });
+            using (ReplyEditForm edit = new ReplyEditForm(false))
+            {
+                edit.Show();
+                Func<string, Control> group = id => Descendants(edit).Single(c => c.Tag is ShortcutReplyGroupInFo && ((ShortcutReplyGroupInFo)c.Tag).ID == id);
+                Call(edit, "Rgi_Click", group(first), EventArgs.Empty);
+                Descendants(edit).OfType<ReplyEditItem>().Single(r => r.ReplyInfo.ID == "r" + first).IsCheck = true;
+                Call(edit, "Btn_Del_Click", null, EventArgs.Empty);
+                Call(edit, "Rgi_Click", group(second), EventArgs.Empty);
+                Call(edit, "Rgi_Click", group(first), EventArgs.Empty);
+                Assert.Empty(Descendants(edit).OfType<ReplyEditItem>());
+            }
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
