@@ -107,10 +107,12 @@ namespace Minetec.BaseUI.BaseControl
                 image = (Image)Image.Clone();
             }
 
-            g.FillRectangle(new SolidBrush(BackColor), ClientRectangle);
+            using (SolidBrush brush = new SolidBrush(BackColor))
+                g.FillRectangle(brush, ClientRectangle);
             if (image != null)
             {
                 g.DrawImage(image, (Width - image.Width) / 2, (Height - image.Height) / 2);
+                image.Dispose();
             }
         }
     }
