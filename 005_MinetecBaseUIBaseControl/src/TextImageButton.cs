@@ -79,19 +79,23 @@ namespace Minetec.BaseUI.BaseControl
             }
 
             Graphics g = pevent.Graphics;
-            g.FillRectangle(new SolidBrush(bkgdColor), pevent.ClipRectangle);
+            using (SolidBrush brush = new SolidBrush(bkgdColor))
+                g.FillRectangle(brush, pevent.ClipRectangle);
 
             Size size = g.MeasureString(Text, Font).ToSize();
 
             int x = (Width / 2) - (Image.Width + size.Width) / 2;
 
-            g.DrawImage(Utility.SetForegroundColor(Image, textColor), x, (Height / 2) - Image.Height / 2);
-            g.DrawString(Text, Font, new SolidBrush(textColor), x + Image.Width, (Height / 2) - size.Height / 2);
+            using (Image image = Utility.SetForegroundColor(Image, textColor))
+                g.DrawImage(image, x, (Height / 2) - Image.Height / 2);
+            using (SolidBrush brush = new SolidBrush(textColor))
+                g.DrawString(Text, Font, brush, x + Image.Width, (Height / 2) - size.Height / 2);
 
             if (IsSelected)
             {
-                // 2-pixel line along the bottom of the painted area.
-                g.DrawLine(new Pen(textColor, 2f), 0, pevent.ClipRectangle.Height - 1, pevent.ClipRectangle.Width, pevent.ClipRectangle.Height - 1);
+                // 2-pixel line along the bottom of the button.
+                using (Pen pen = new Pen(textColor, 2f))
+                    g.DrawLine(pen, 0, ClientRectangle.Height - 1, ClientRectangle.Width, ClientRectangle.Height - 1);
             }
         }
 
