@@ -238,5 +238,21 @@ namespace MineTec.Tests.CommunicationModule
             }
             Assert.Single(dialogs);
         }
+
+        [Fact]
+        public void SessionTime_TypedBelowTheLeast_KeepsTheValueAndItsDownArrow()
+        {
+            using (SettingForm form = new SettingForm())
+            {
+                form.Show();
+                DZNumericPicker away = Field<DZNumericPicker>(form, "Num_ClientAwayEx"); // 3 to 10
+                away.Value = 5;
+                DZAutoSaveTxb box = Field<DZAutoSaveTxb>(away, "Lab_Value");
+                Field<TextBox>(box, "Txb").Text = "1";
+                box.GetType().GetMethod("AutoSave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, null);
+                Assert.Equal(5, away.Value);
+                Assert.True(Field<Button>(away, "Btn_Down").Enabled);
+            }
+        }
     }
 }
