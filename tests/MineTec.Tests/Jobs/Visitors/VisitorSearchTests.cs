@@ -70,5 +70,24 @@ namespace MineTec.Tests.Jobs.Visitors
                 Assert.DoesNotContain("o_li", found);
             }
         }
+
+        [Fact]
+        public void HisContactFilterFormsTagSearchKeepsTheHeadingOfTheLastGroup()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()))
+            {
+                form.Show();
+                CheckableComboBoxEx tags = Field<CheckableComboBoxEx>(form, "Cmb_Tags");
+                Pump(() => tags.DataSource != null);
+                tags.ExpandOverlay();
+                ComboBoxOverlay overlay = Field<ComboBoxOverlay>(tags, "_overlay");
+                Call(overlay, "Sbx_Keyword_Search", null, new global::MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs("老客户"));
+                // the last group, 来源, holds only 老客户, the last row
+                Label heading = Field<FlowLayoutPanel>(overlay, "FlowPanel").Controls.OfType<Label>().Single(l => l.Text == "来源");
+                Assert.True(heading.Visible);
+                overlay.Hide();
+            }
+        }
     }
 }
