@@ -638,12 +638,14 @@ namespace MineTec.CommunicationModule.Controls
                 string lastWord = getDisplayText(_conversation.LastWord, _textFontSmall, Width - 108 - userFlag);
                 if (lastWord.StartsWith("[草稿]"))
                 {
-                    e.Graphics.DrawString("[草稿]", _textFontSmall, new SolidBrush(Color.Red), 52 + userFlag, 29);
-                    e.Graphics.DrawString(lastWord.Replace("[草稿]", ""), _textFontSmall, new SolidBrush(_textColorLight), 52 + userFlag + 33, 30);
+                    e.Graphics.DrawString("[草稿]", _textFontSmall, Brushes.Red, 52 + userFlag, 29);
+                    using (SolidBrush brush = new SolidBrush(_textColorLight))
+                        e.Graphics.DrawString(lastWord.Replace("[草稿]", ""), _textFontSmall, brush, 52 + userFlag + 33, 30);
                 }
                 else
                 {
-                    e.Graphics.DrawString(lastWord, _textFontSmall, new SolidBrush(_textColorLight), 52 + userFlag, 29);
+                    using (SolidBrush brush = new SolidBrush(_textColorLight))
+                        e.Graphics.DrawString(lastWord, _textFontSmall, brush, 52 + userFlag, 29);
                 }
             }
         }
