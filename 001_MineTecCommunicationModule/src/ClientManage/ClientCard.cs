@@ -248,6 +248,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 // StringTrimming.Character cuts text that does not fit.
                 RectangleF rectF = new RectangleF(_nameLeft, 0, _nameWidth, this.Height);
                 g.DrawString(_guestInfo.Name, commonFont, brush, rectF, format);
+                format.Dispose();
             }
 
             using (SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#333333")))
@@ -262,6 +263,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 // 8; the account UserName goes under it at y 28 in grey.
                 string appName = WeiXinInfoManager.CreateInstance().GetAppNameById(_guestInfo.AppID);
                 g.DrawString(appName, commonFont, brush, rectF, format);
+                format.Dispose();
             }
 
             using (SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#999999")))
@@ -273,6 +275,7 @@ namespace MineTec.CommunicationModule.ClientManage
 
                 RectangleF rectF = new RectangleF(_appLeft, 28, _appWidth, 20);
                 g.DrawString(_guestInfo.UserName, commonFont, brush, rectF, format);
+                format.Dispose();
             }
 
             using (SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#333333")))
@@ -323,6 +326,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 // balanced around the middle of the card.
                 RectangleF rectF = new RectangleF(_contactLeft, 0, 140, this.Height);
                 g.DrawString(contactString, commonFont, brush, rectF, format);
+                format.Dispose();
             }
         }
         /// <summary>
