@@ -607,9 +607,10 @@ namespace MineTec.CommunicationModule
                     if (lastMsg != null && lastMsg.MsgActionType == MsgActionTypeOption.ReceiveMessage)
                     {
                         using (SolidBrush brush = new SolidBrush(Color.FromArgb(0, 168, 255)))
+                        using (StringFormat format = new StringFormat()
+                                        { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap })
                         {
-                            e.Graphics.DrawString(e.Value.ToString(), this.DGV.DefaultCellStyle.Font, brush, e.CellBounds, new StringFormat()
-                                        { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Center, FormatFlags = StringFormatFlags.NoWrap });
+                            e.Graphics.DrawString(e.Value.ToString(), this.DGV.DefaultCellStyle.Font, brush, e.CellBounds, format);
                         }
 
                         e.Handled = true;
