@@ -590,6 +590,22 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void ReasonForm_CountTurnsBackFromRedWhenTheReasonIsShortenedBelowTheLimit()
+        {
+            using (ReasonForm form = new ReasonForm(2))
+            {
+                form.Show();
+                Label count = Field<Label>(form, "LabReasonCount");
+                DZTextBox reason = Field<DZTextBox>(form, "Txb_Reason");
+                reason.TextS = new string('a', 100);
+                Assert.Equal(Color.Red.ToArgb(), count.ForeColor.ToArgb());
+                reason.TextS = new string('a', 90);
+                Assert.Equal("*还可以输入10个字符。", count.Text);
+                Assert.Equal(ColorTranslator.FromHtml("#00a8ff").ToArgb(), count.ForeColor.ToArgb());
+            }
+        }
+
+        [Fact]
         public void Teamwork_InvitesTheColleaguePickedInUserSelectForm()
         {
             Conversation conversation = AcceptedConversation("o_jobsB_team");
