@@ -327,6 +327,35 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void CrmHistoryTagAddsToTheClientNoTagWhoseIDHisTagsOnlyContain()
+        {
+            // 回访客户's ID holds 高意向's (T1), which the client never had
+            CompanyServer.Store.Data.Tags.Add(new GuestTagInFo { ID = "T13", GroupID = "G2", Title = "回访客户", TagColor = "#2ECC71", Status = true, OrderIndex = 2 });
+            ConversationSettingManager.ClearAllSetting();
+            try
+            {
+                VisitorSays("o_tag59", "回访访客", "你好");
+                CompanyServer.Store.FindFollower("wxapp1", "o_tag59").Info.ClientTagID = "T13";
+                string older = CompanyServer.Store.OpenSession("wxapp1", "o_tag59").ID;
+                Jobs.Visitors.VisitorJobs.Sim("POST", "close?appId=wxapp1&openId=o_tag59");
+                // the history session → 标签 → 老客户 → OK
+                using (HistoryTagForm tag = new HistoryTagForm(HistoryManager.GetWeiXinSessionByID("wxapp1", older, "o_tag59")))
+                {
+                    tag.Show();
+                    var tags = Field<FlowLayoutPanel>(Field<TagSelectView>(tag, "tagSelectView1"), "fpanel").Controls.OfType<DZSuperLable>();
+                    Jobs.Visitors.VisitorJobs.Press(tags.Single(n => n.Text == "老客户"));
+                    Call(tag, "Btn_OK_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(new[] { "T13", "T3" }, CompanyServer.Store.FindFollower("wxapp1", "o_tag59").Info.ClientTagID.Split(',').OrderBy(t => t).ToArray());
+            }
+            finally
+            {
+                CompanyServer.Store.Data.Tags.RemoveAll(t => t.ID == "T13");
+                ConversationSettingManager.ClearAllSetting();
+            }
+        }
+
+        [Fact]
         public void CrmShowsTheFirstClientsOwnDetailsOnFirstLoad()
         {
             VisitorSays("o_first27", "首位客户", "你好");
