@@ -41,6 +41,29 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void HisContactFilterFormsClearLeavesNoVisitorStateInTheSearch()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_clr59", "清空访客");
+            CompanyServer.Store.FindFollower("wxapp1", "o_clr59").Info.SubscribeStatus = true;
+            CompanyServer.Store.FindFollower("wxapp1", "o_clr59").Info.Sex = "女";
+            WeiXinInfoManager.CreateInstance().SetWeixinLastUser("o_clr59", "wxapp1", "U2", "agent1");
+            using (HisContactFilterForm form = new HisContactFilterForm(new GuestFileterParam()))
+            {
+                form.Show();
+                Pump(() => Field<Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx>(form, "Cmb_Favorite").DataSource != null);
+                // 访客状态 → 取消关注, then 清空, 访客性别 → 女 and search
+                Field<Control>(form, "Cmb_ClientState").Text = "取消关注";
+                Click(form, "Btn_Clear_Click");
+                Field<Control>(form, "Cmb_Gender").Text = "女";
+                Click(form, "Btn_Search_Click");
+                int total;
+                List<string> found = ConversationCenter.Instance.GetHistoryContact(form.Filter, 1, out total).Select(c => c.ClientID).ToList();
+                Assert.Contains("o_clr59", found);
+            }
+        }
+
+        [Fact]
         public void HisContactFilterFormSavesATagFilterAndItsSearchFindsTheTaggedVisitor()
         {
             Assert.Equal("1", StandIn.SignIn());
