@@ -223,7 +223,8 @@ namespace MineTec.CommunicationModule
         {
             if (string.IsNullOrEmpty(Cmb_FilterList.SearchKeyword))
             {
-                Cmb_FilterList.Text = "    48小时内留言访客";
+                Cmb_FilterList.Text = "    留言访客";
+                Cmb_FilterList_SelectedItemChanged(sender, null);
                 return;
             }
             PageNum_HisContact = 1;
