@@ -163,6 +163,31 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void AutomaticMessagesOfTheChosenDayStayFilteredWhenTheAccountIsPicked()
+        {
+            int today = DateTime.Now.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)DateTime.Now.DayOfWeek, tomorrow = today % 7 + 1;
+            AutoMassTaskInfo chosen = new AutoMassTaskInfo { ID = Guid.NewGuid().ToString("N"), AppID = "wxapp1", SendWeek = tomorrow.ToString(), MessageContent = "chosen" };
+            AutoMassTaskInfo other = new AutoMassTaskInfo { ID = Guid.NewGuid().ToString("N"), AppID = "wxapp1", SendWeek = today.ToString(), MessageContent = "other" };
+            new MassMessageManager().AddAutoMassMessage(chosen);
+            new MassMessageManager().AddAutoMassMessage(other);
+            new MassMessageManager().GetAutoMassMessage(true);
+            MassSendingForm form;
+            using (Host(out form))
+            {
+                Call(form, "Btn_AutoMass_Click", null, EventArgs.Empty);
+                AutoMassInventPanel panel = Field<AutoMassInventPanel>(form, "_autoMassInventPanel");
+                Call(panel, "Btn_Setting_Click", null, EventArgs.Empty);
+                // In the settings view: tomorrow's day in the week combo, then the account in the account combo.
+                Field<ComboBoxEx>(panel, "Cmb_WeekDay").SelectedItem = new[] { "每周一", "每周二", "每周三", "每周四", "每周五", "每周六", "每周日" }[tomorrow - 1];
+                ComboBoxEx apps = Field<ComboBoxEx>(panel, "Cmb_App");
+                apps.SelectedItem = apps.Items.Cast<MineTec.CompanyModel.ParamModel.WeiXinMPConfigInFo>().Single(a => a.AppID == "wxapp1");
+                List<string> shown = Field<FlowLayoutPanel>(panel, "Fpan").Controls.OfType<AutoMassInventCard>().Select(c => c.Model.ID).ToList();
+                Assert.Contains(chosen.ID, shown);
+                Assert.DoesNotContain(other.ID, shown);
+            }
+        }
+
+        [Fact]
         public void AutomaticMessageWithAFaceKeepsItsCodeWhenOnlyItsDaysAreEdited()
         {
             AutoMassTaskInfo task = new AutoMassTaskInfo { AppID = "wxapp1", SendWeek = "1,2", MessageContent = "/::)hello" };
