@@ -117,6 +117,24 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
+        [Fact]
+        public void CrmUnknownGenderFindsOnlyTheVisitorsWithNeither()
+        {
+            VisitorSays("o_sex60a", "Sex60a", "你好");
+            VisitorSays("o_sex60b", "Sex60b", "你好");
+            CompanyServer.Store.FindFollower("wxapp1", "o_sex60a").Info.Sex = "男";
+            ClientManageFormNew form;
+            using (Host(out form))
+            {
+                Pump(() => Field<bool>(form, "isFirstLoaded"));
+                Field<Minetec.BaseUI.BaseControl.SelectBox.SelectBox>(form, "SB_Sex").SelectText("未知");
+                Field<MineTec.BaseUI.BaseControl.SearchBox>(form, "Searcher").Keyword = "Sex60";
+                Call(form, "Btn_Search_Click", null, EventArgs.Empty);
+                Control.ControlCollection cards = Field<FlowLayoutPanel>(form, "Pan_Content").Controls;
+                Pump(() => ((ClientCard)cards[0]).Model != null && ((ClientCard)cards[0]).Model.ID == "o_sex60b" && !cards[1].Visible);
+            }
+        }
+
         [DllImport("libX11.so.6")]
         static extern IntPtr XOpenDisplay(IntPtr name);
 
