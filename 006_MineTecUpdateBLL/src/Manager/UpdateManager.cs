@@ -67,6 +67,7 @@ namespace MineTec.UpdateBLL.Manager
 
         private static UpdateManager _instance;
         private string _manifestHash;
+        private readonly object _stateLock = new object();
 
         /// <summary>
         /// 服务端返回的清单哈希值是否与本地最近的升级清单哈希值相同
@@ -174,6 +175,7 @@ namespace MineTec.UpdateBLL.Manager
             ShellBLL.Task.DoAsyncTask(() =>
             {
                 waitHandle.WaitAll();
+                if (State == UpdateState.Error) { return; }
                 State = UpdateState.Applying;
                 RaiseStateChanged("所有文件已下载完成，开始替换文件。");
 
@@ -531,7 +533,7 @@ namespace MineTec.UpdateBLL.Manager
 
         private void DownloadAction(object p)
         {
-            if (State == UpdateState.Error) { return; }
+            if (State == UpdateState.Error) { ((WorkItemParameter)p).WaitHandle.SetOne(); return; }
 
             WorkItemParameter parameter = p as WorkItemParameter;
             UpdateFileInfo ufi = parameter.UpdateFileInfo;
@@ -581,16 +583,22 @@ namespace MineTec.UpdateBLL.Manager
         {
             WriteLog(message);
 
-            if (State == UpdateState.Error) { return; }
+            lock (_stateLock)
+            {
+                if (State == UpdateState.Error) { return; }
 
-            State = UpdateState.Error;
+                State = UpdateState.Error;
+            }
             RaiseStateChanged(message);
         }
 
         private bool DownloadFile(string url, string filename, UpdateFileInfo ufi)
         {
-            if (State == UpdateState.Error) { return false; }
-            State = UpdateState.Downloading;
+            lock (_stateLock)
+            {
+                if (State == UpdateState.Error) { return false; }
+                State = UpdateState.Downloading;
+            }
 
             string directoryName = Path.GetDirectoryName(filename);
             if (!Directory.Exists(directoryName))
@@ -682,6 +690,7 @@ namespace MineTec.UpdateBLL.Manager
                 int elapsed = (Environment.TickCount - ui.StartTicks) / 1000;
                 if (elapsed == 0) elapsed = 1;
                 int speed = (int)(e.BytesReceived / elapsed);
+                if (speed <= 0) speed = 1;
                 int remaining = (int)((e.TotalBytesToReceive - e.BytesReceived) / speed);
                 e.TimeRemaining = TimeSpan.FromSeconds(remaining);
 
