@@ -21,6 +21,7 @@ namespace MineTec.HomeInfoBLL.Manage
 		private List<UserSessionStatisticsRecord> AllUserList = new List<UserSessionStatisticsRecord>();
 		private UserDataModel _modelTotal = new UserDataModel();
 		private UserDataChangeEventargs _yesterdayData;
+		private DateTime _yesterdayDataDate;
 
 		object lockflag = new object();
 		private HomeInfoManager()
@@ -155,8 +156,9 @@ namespace MineTec.HomeInfoBLL.Manage
 
 		public UserDataChangeEventargs GetYesterdayData()
 		{
-			if (_yesterdayData == null)
+			if (_yesterdayData == null || _yesterdayDataDate != DateTime.Today)
 			{
+				DateTime requestDay = DateTime.Today;
 				UserSessionStatisticsFilterParam param = new UserSessionStatisticsFilterParam();
 				param.StartDay = int.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
 				param.EndDay = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
@@ -195,7 +197,8 @@ namespace MineTec.HomeInfoBLL.Manage
 							userRecord.Score = userRecord.ContactCount + userRecord.ValidCount + userRecord.PhoneCount - userRecord.MissedCount;
 
 							userRecord.UserID = item.UserID;
-							userRecord.UserName = ShellBllGlobal.AllUserList.Find(m => m.UserID == item.UserID).UserName;
+							var user = ShellBllGlobal.AllUserList.Find(m => m.UserID == item.UserID);
+							userRecord.UserName = user != null ? user.UserName : "未知客服";
 							totalList.Add(userRecord);
 
 							if (item.UserID == ShellBllGlobal.User.UserID)
@@ -219,6 +222,7 @@ namespace MineTec.HomeInfoBLL.Manage
 					int count = totalList.Count > 3 ? 3 : totalList.Count;
 					fourList = totalList.GetRange(0, count);
 					_yesterdayData = new UserDataChangeEventargs() { MyRecord = myRecord, Top3List = fourList, TotalRecord = totalRecord };
+					_yesterdayDataDate = requestDay;
 				}
 			}
 			return _yesterdayData;
