@@ -40,6 +40,7 @@ namespace MineTec.CommunicationBLL.Manage
         }
 
         public List<BroadcastMessageInFo> BroadcastList = new List<BroadcastMessageInFo>();
+        private readonly object _listLock = new object();
 
         public bool Broadcast(BroadcastMessageInFo info)
         {
@@ -57,12 +58,15 @@ namespace MineTec.CommunicationBLL.Manage
             Task.DoAsyncTask(() =>
             {
                 var addedList = new List<BroadcastMessageInFo>();
-                foreach (var item in list)
+                lock (_listLock)
                 {
-                    if (!BroadcastList.Exists(n => n.ID == item.ID))
+                    foreach (var item in list)
                     {
-                        BroadcastList.Add(item);
-                        addedList.Add(item);
+                        if (!BroadcastList.Exists(n => n.ID == item.ID))
+                        {
+                            BroadcastList.Add(item);
+                            addedList.Add(item);
+                        }
                     }
                 }
                 if (BroadcastEvent != null)
@@ -74,7 +78,10 @@ namespace MineTec.CommunicationBLL.Manage
 
         public List<BroadcastMessageInFo> GetBroadcastHistory(string appid)
         {
-            return BroadcastList.FindAll(n => n.AppID == appid);
+            lock (_listLock)
+            {
+                return BroadcastList.FindAll(n => n.AppID == appid);
+            }
 
         }
     }
