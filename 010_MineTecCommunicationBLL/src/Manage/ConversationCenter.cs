@@ -90,12 +90,12 @@ namespace MineTec.CommunicationBLL.Manage
             dealLeaveMessageContact(e.CompanyPackeModel.RecentContactList);
 
             //防止列表第一次是null的情况
-            if (LeaveMessageContacts.Count == 0 && isNeedLoadLeaveMessageContactsAgain)
+            if (LeaveMessageContacts != null && LeaveMessageContacts.Count == 0 && isNeedLoadLeaveMessageContactsAgain)
             {
                 isNeedLoadLeaveMessageContactsAgain = false;
-                System.Threading.Thread.Sleep(120000);
                 Task.DoAsyncTask(() =>
                 {
+                    System.Threading.Thread.Sleep(120000);
                     List<RecentContactInfo> recentContactList = requestLeaveMessageContact();
                     dealLeaveMessageContact(recentContactList);
                 }, null, "   加载中，请稍候...");
@@ -411,6 +411,11 @@ namespace MineTec.CommunicationBLL.Manage
 
         private void dealConversationForRecentContact(List<CompanySessionParam> companysessions)
         {
+            if (RecentContacts == null)
+            {
+                return;
+            }
+
             ConversationEventArg conversationEventArg = new ConversationEventArg();
             foreach (CompanySessionParam companySession in companysessions)
             {
@@ -456,6 +461,11 @@ namespace MineTec.CommunicationBLL.Manage
 
         private Conversation dealConversationForLeaveMessageContact(CompanySessionParam companySession)
         {
+            if (LeaveMessageContacts == null)
+            {
+                return null;
+            }
+
             ConversationEventArg conversationEventArg = new ConversationEventArg();
 
             Conversation tempConversation = LeaveMessageContacts.Find(n => n.ClientID == companySession.ClientID);
