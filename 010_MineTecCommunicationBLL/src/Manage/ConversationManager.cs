@@ -1473,6 +1473,10 @@ namespace MineTec.CommunicationBLL.Manage
             {
 
                 UploadMediaReturn umReturn = UploadMedia(mediaPath, contactinfo.AppID);
+                if (string.IsNullOrEmpty(umReturn.FilePath))
+                {
+                    return "媒体文件上传失败";
+                }
                 return SendMsgToServer(umReturn.FilePath, contactinfo, type);
             }
         }
@@ -1811,9 +1815,14 @@ namespace MineTec.CommunicationBLL.Manage
                         string domaincode = GetDomainCode(contactinfo);
 
                         LockManage.LockFlagEnter(contactinfo);
-                        for (int i = 0; i < contactinfo.UnLoadImgList.Count; i++)
+                        List<string> keys;
+                        lock (lockflag)
                         {
-                            string key = contactinfo.UnLoadImgList[i];
+                            keys = new List<string>(contactinfo.UnLoadImgList);
+                        }
+                        for (int i = 0; i < keys.Count; i++)
+                        {
+                            string key = keys[i];
                             string domain = TokenManager.GetWeiXinWebAPIDomain(domaincode);
                             if (!string.IsNullOrEmpty(domain))
                             {
@@ -1831,10 +1840,11 @@ namespace MineTec.CommunicationBLL.Manage
 
                                     if (File.Exists(localfilename))
                                     {
-                                        Bitmap bt = (Bitmap)Bitmap.FromFile(localfilename);
-                                        string temp = localfilename.Replace(gmfp.MediaFormat, ".tempjpg");
-                                        bt.Save(temp, ImageFormat.Jpeg);
-                                        bt.Dispose();
+                                        string temp = Path.ChangeExtension(localfilename, ".tempjpg");
+                                        using (Bitmap bt = (Bitmap)Bitmap.FromFile(localfilename))
+                                        {
+                                            bt.Save(temp, ImageFormat.Jpeg);
+                                        }
                                         File.Delete(localfilename);
                                         File.Move(temp, localfilename);
 
@@ -1867,7 +1877,10 @@ namespace MineTec.CommunicationBLL.Manage
                             }
 
                         }
-                        contactinfo.UnLoadImgList.Clear();
+                        lock (lockflag)
+                        {
+                            contactinfo.UnLoadImgList.RemoveRange(0, keys.Count);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -2002,7 +2015,7 @@ namespace MineTec.CommunicationBLL.Manage
                             };
                         }
 
-                        if (FileDownloadedEvent != null)
+                        if (FileDownloadedEvent != null && msgfde != null)
                         {
                             FileDownloadedEvent(this, msgfde);
                         }
@@ -2255,7 +2268,7 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 GetMediaFileParam gmfp = key.ToDecode<GetMediaFileParam>();
                 string httpurl = FileHelper.UrlCombine(domain, "/API/FileDataAPI/DownloadMediaFIle?Key=" + key.Replace("#ActionMediaUrl#", ""));
-                string localFile = ShellBllGlobal.GetWeiXinClientDataPath(appid, openid);
+                string localFile = string.IsNullOrEmpty(openid) ? ShellBllGlobal.GetWeiXinMaterialPath(appid) : ShellBllGlobal.GetWeiXinClientDataPath(appid, openid);
                 localFile = FileHelper.PathCombine(localFile, @"\" + gmfp.MediaID + gmfp.MediaFormat);
                 HttpDownloadUtil hdl = new HttpDownloadUtil(httpurl, localFile);
                 hdl.Token = TokenManager.GetWeiXinToken(appid, domaincode);
@@ -2295,6 +2308,14 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RequestResultParam result = new RequestResultParam();
                 result.ToEntity(httpresult.ResultString.ToDecode());
+                if (result.ResultCodeRefer != RequestResultCodeRefer.操作成功)
+                {
+                    ServerError.RecordServerError(result);
+                }
+            }
+            else
+            {
+                ServerError.RecordServerError(httpresult);
             }
         }
 
