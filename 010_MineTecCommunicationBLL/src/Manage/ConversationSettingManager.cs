@@ -28,9 +28,10 @@ namespace MineTec.CommunicationBLL.Manage
         {
             SessionConfig = null;
             SessionTitleList = null;
-            SessionTagList = null;
-            GuestTagGroupList = null;
+            SessionTagList = new List<GuestTagInFo>();
+            GuestTagGroupList = new List<GuestTagGroupInFo>();
             SessionTypeList = null;
+            OrderInventTemplateList = null;
         }
         /// <summary>
         /// 加载所有的会话设置
@@ -239,7 +240,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns></returns>
         public static List<AutoInviteTemplateInfo> GetOrderInventTemplate()
         {
-            if (OrderInventTemplateList == null)
+            if (OrderInventTemplateList == null || OrderInventTemplateList.Count == 0)
             {
                 List<AutoInviteTemplateInfo> OrderInventTemplateList = new List<AutoInviteTemplateInfo>();   // filled here, published below once whole
 
@@ -272,7 +273,10 @@ namespace MineTec.CommunicationBLL.Manage
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
-                    SessionTitleList.Clear();
+                    if (SessionTitleList != null)
+                    {
+                        SessionTitleList.Clear();
+                    }
                     return true;
                 }
                 else
@@ -396,7 +400,7 @@ namespace MineTec.CommunicationBLL.Manage
         public static bool SetSessionConfig(SessionConfig sessionConfig)
         {
             //验证　设置　是否一致　如果意见则不去联网执行以节省时间及系统运行成本
-            if (sessionConfig.UserAwayMinute == SessionConfig.UserAwayMinute
+            if (SessionConfig != null && sessionConfig.UserAwayMinute == SessionConfig.UserAwayMinute
                 && sessionConfig.ClientAwayMinute == SessionConfig.ClientAwayMinute
                 && sessionConfig.SessionExpiresTime == SessionConfig.SessionExpiresTime
                 && sessionConfig.AllotMode == SessionConfig.AllotMode
@@ -434,6 +438,10 @@ namespace MineTec.CommunicationBLL.Manage
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
+                    if (SessionConfig == null)
+                    {
+                        return true;
+                    }
                     SessionConfig.SessionExpiresTime = sessionConfig.SessionExpiresTime;
                     SessionConfig.ClientAwayMinute = sessionConfig.ClientAwayMinute;
                     SessionConfig.UserAwayMinute = sessionConfig.UserAwayMinute;
@@ -636,7 +644,10 @@ namespace MineTec.CommunicationBLL.Manage
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
-                    SessionTypeList.Clear();
+                    if (SessionTypeList != null)
+                    {
+                        SessionTypeList.Clear();
+                    }
                     return true;
                 }
                 else
@@ -672,7 +683,10 @@ namespace MineTec.CommunicationBLL.Manage
                 resultParam.ToEntity(reValue.ResultString.ToDecode());
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
-                    SessionTypeList.Clear();
+                    if (SessionTypeList != null)
+                    {
+                        SessionTypeList.Clear();
+                    }
                     return true;
                 }
                 else
