@@ -52,7 +52,7 @@ namespace MineTec.CommunicationBLL.Manage
                                      }
                                      else
                                      {
-                                         return -1;
+                                         return y.MsgActionType.Equals(MsgActionTypeOption.ResponseMessage) ? -1 : 0;
                                      }
                                  }
                                  else
@@ -295,6 +295,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         break;
                                 }
                                 this.lastMsgType = WeiXinMessage.ActionType;
+                                this.lastMsgTime = WeiXinMessage.MessageTime;
                                 break;
                             case (MsgActionTypeOption.ResponseMessage):
                                 WeiXinHistoryMessageInFo SendWeiXinMessage = new WeiXinHistoryMessageInFo();
@@ -467,6 +468,7 @@ namespace MineTec.CommunicationBLL.Manage
                                         }
                                         lastMsgType = KefuSendMsg.ActionType;
                                         lastMsgTime = KefuSendMsg.MessageTime;
+                                        lastUserID = KefuSendMsg.UserID;
                                     }
                                 }
                                 else
@@ -564,6 +566,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     
                                     lastMsgType = KefuSendInnerMsg.ActionType;
                                     lastMsgTime = KefuSendInnerMsg.MessageTime;
+                                    lastUserID = KefuSendInnerMsg.UserID;
                                 }
                                 break;
                         }
