@@ -466,6 +466,9 @@ namespace MineTec.CommunicationBLL.Manage
                                             {
                                                 messageContentHtml = GetReceiveMessageHtml(SessionInfo.AppID, SessionInfo.ClientID, message, true, true);
                                             }
+
+                                            string imageErrorPath = System.AppDomain.CurrentDomain.BaseDirectory + "img\\error.png";
+                                            body.Append("<div class=\"" + dialogPartClass + "\"><p class=\"" + sendMsgTitle + "\">[内部消息] " + WebUtility.HtmlEncode(inFo.UserName) + " &nbsp;" + inFo.MessageTime.ToString("HH:mm:ss") + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + imageErrorPath + "\"/>" + messageContentHtml + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + inFo.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                         }
                                         else
                                         {
