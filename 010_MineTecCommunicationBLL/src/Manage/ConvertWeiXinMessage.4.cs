@@ -97,7 +97,8 @@ namespace MineTec.CommunicationBLL.Manage
                         viewModel.MsgType = param.MsgType;
                         viewModel.Status = true;
                         viewModel.UserID = item.UserID;
-                        viewModel.UserName = ShellBllGlobal.AllUserList.Find(n => n.UserID == item.UserID).UserName;
+                        var sendUser = ShellBllGlobal.AllUserList.Find(n => n.UserID == item.UserID);
+                        viewModel.UserName = sendUser == null ? string.Empty : sendUser.UserName;
                         viewModel.MessageTime = item.CreateTime;
                         viewModel.AppID = item.AppID;
                         viewModel.ResultCode = "BroadcastHost";
