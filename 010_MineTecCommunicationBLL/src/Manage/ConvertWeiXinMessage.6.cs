@@ -564,7 +564,7 @@ namespace MineTec.CommunicationBLL.Manage
                             model.ToEntity<MiniprogramPageTemplateModel>(Message.Content);
 
                             string imgPath = MediaMsgManager.GetLocalFile(AppID, ClientID, model.ThumbUrl);
-                            string thumbTitle = model.Title;
+                            string thumbTitle = WebUtility.HtmlEncode(model.Title);
 
                             if (!string.IsNullOrEmpty(imgPath))
                             {
