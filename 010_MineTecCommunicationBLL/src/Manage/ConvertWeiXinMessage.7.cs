@@ -322,7 +322,7 @@ namespace MineTec.CommunicationBLL.Manage
                 return "";
             }
             string prefixhref = new System.Uri(AppDomain.CurrentDomain.BaseDirectory + "img/Face/1.gif").ToString().Replace("1.gif", "");
-            Regex R = new Regex(("<IMG border = 0 src =\"" + prefixhref + "[0-9]{1,2}.gif\" height=24>").Replace("(", @"\(").Replace(")", @"\)"));
+            Regex R = new Regex(("<IMG border = 0 src =\"" + prefixhref + "[0-9]{1,3}.gif\" height=24>").Replace("(", @"\(").Replace(")", @"\)"));
             MatchCollection Matches = R.Matches(txt);
             if (Matches.Count > 0)
             {
