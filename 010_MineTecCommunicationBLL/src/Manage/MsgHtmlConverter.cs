@@ -216,7 +216,7 @@ namespace MineTec.CommunicationBLL.Manage
                                  "</div>";
             }
 
-            externalHtml += "</div><div style='clear:both;'></div>";
+            externalHtml += "<div style='clear:both;'></div>";
             return externalHtml;
         }
 
