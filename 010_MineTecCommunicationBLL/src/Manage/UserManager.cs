@@ -336,8 +336,9 @@ namespace MineTec.CommunicationBLL.Manage
         public bool IsMyFriend(string userID)
         {
             string s = GetFriendsIDStr();
-            // Tests whether the ID occurs anywhere in the joined string.
-            return s.Contains(userID);
+            // Tests whether the ID occurs as a whole comma-delimited entry in the joined string;
+            // an empty ID (a visitor that no agent has served) counts, as it always did.
+            return userID == string.Empty || ("," + s).Contains("," + userID + ",");
         }
     }
 }
