@@ -903,6 +903,10 @@ namespace MineTec.CommunicationBLL.Manage
         {
             UploadMediaReturn Model = this.UploadMedia(mediaPath, appid);
             string message = Model.FilePath;
+            if (string.IsNullOrEmpty(message))
+            {
+                return "上传媒体文件失败";
+            }
             return this.SendMsgToServer(message, appid, openid, isforce, userid, username, type, showNameAndPhoto);
         }
         /// <summary>
@@ -1041,7 +1045,14 @@ namespace MineTec.CommunicationBLL.Manage
             HttpUploadUtil uploadUtil = new HttpUploadUtil(TokenManager.GetWeiXinWebAPIDomain(domaincode) + "/API/FileDataAPI/UploadMediaMessage", mediaPath);
             uploadUtil.Token = token;
             uploadUtil.Upload();
-            Model.ToDecode(uploadUtil.ResultParam.Result, CodingTypeOption.Json);
+            if (uploadUtil.Status == HttpRequestStatusOption.Ok && uploadUtil.ResultParam != null)
+            {
+                Model.ToDecode(uploadUtil.ResultParam.Result, CodingTypeOption.Json);
+            }
+            else
+            {
+                MyLog.Record("上传媒体文件失败:", uploadUtil.Message);
+            }
             return Model;
         }
         /// <summary>
@@ -1054,6 +1065,10 @@ namespace MineTec.CommunicationBLL.Manage
             if (!AppInventLeftDic.ContainsKey(appID))
             {
                 int ire = requestInvetnLeft(appID);
+                if (ire == 0)
+                {
+                    return ire;
+                }
                 AppInventLeftDic.Add(appID, ire);
             }
             return AppInventLeftDic[appID];
