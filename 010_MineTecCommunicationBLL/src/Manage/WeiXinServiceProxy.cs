@@ -122,7 +122,7 @@ namespace MineTec.CommunicationBLL.Manage
             #region WebAPI域名
 
             // 默认域名
-            if (string.IsNullOrEmpty(domainCode))
+            if (string.IsNullOrEmpty(domainCode) && !string.IsNullOrEmpty(appID))
             {
                 // The domain is resolved first, and the caller's ref variable then carries the
                 // looked-up value on to URL and token lookup.
