@@ -1115,7 +1115,7 @@ namespace MineTec.CommunicationBLL.Model
                                     if (SendMessageCount > 0)
                                     {
                                         reason = "客服[" + UserName + "]已邀请此访客,请等待回复。";
-                                        return true;
+                                        return false;
                                     }
                                     else
                                     {
@@ -1172,7 +1172,10 @@ namespace MineTec.CommunicationBLL.Model
                 reason = "只能对正在接待的访客发起协作";
             }
 
-            reason = "您无法对此访客发起协作";
+            if (string.IsNullOrEmpty(reason))
+            {
+                reason = "您无法对此访客发起协作";
+            }
             return false;
         }
 
