@@ -44,7 +44,7 @@ namespace MineTec.ShellBLL
                     {
                         _fishTips.Add(temp);
                     }
-
+                    sr.Close();
                 }
             }
 
