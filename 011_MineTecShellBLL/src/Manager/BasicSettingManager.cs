@@ -195,6 +195,10 @@ namespace MineTec.ShellBLL.Manager
         /// <returns></returns>
         public static bool SetBasicConfigForTime(CompanyConfig companyConfig)
         {
+            if (GetBasicSetting() == null)
+            {
+                return false;
+            }
             companyConfig.AuthorizeLoginType = CompanyConfig.AuthorizeLoginType;
             companyConfig.IPList = CompanyConfig.IPList;
             companyConfig.OutLinkInfos = CompanyConfig.OutLinkInfos;
@@ -207,6 +211,10 @@ namespace MineTec.ShellBLL.Manager
         /// <returns></returns>
         public static bool SetBasicConfigForSafe(CompanyConfig companyConfig)
         {
+            if (GetBasicSetting() == null)
+            {
+                return false;
+            }
             companyConfig.OutExpiresTime = CompanyConfig.OutExpiresTime;
             companyConfig.OutLinkInfos = CompanyConfig.OutLinkInfos;
             return SetBasicConfig(companyConfig);
@@ -218,6 +226,10 @@ namespace MineTec.ShellBLL.Manager
         /// <returns></returns>
         public static bool SetBasicConfigForOutLink(CompanyConfig companyConfig)
         {
+            if (GetBasicSetting() == null)
+            {
+                return false;
+            }
 
             companyConfig.OutExpiresTime = CompanyConfig.OutExpiresTime;
             companyConfig.AuthorizeLoginType = CompanyConfig.AuthorizeLoginType;
@@ -279,7 +291,7 @@ namespace MineTec.ShellBLL.Manager
         /// <returns></returns>
         public static bool SetMacConfig(List<MacMapping> maclist)
         {
-            if (CheckMacList(maclist, MacList))
+            if (MacList != null && CheckMacList(maclist, MacList))
             {
                 return true;
             }
