@@ -37,7 +37,7 @@ namespace MineTec.ShellBLL.Manager
 			PagingResult pagingResult = new PagingResult();
 			try
 			{
-				string requestUriString = FileHelper.UrlCombine(ShellBllGlobal.WebDomin, "/API/UserDataAPI/SetPassword");
+				string requestUriString = FileHelper.UrlCombine(ShellBllGlobal.WebDomin, "/API/UserDataAPI/GetUserLogRecord");
 				string content = new RequestParamModel
 				{
 					Token = ShellBllGlobal.GetAccessToken(),
