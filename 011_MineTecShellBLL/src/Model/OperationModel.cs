@@ -69,10 +69,17 @@ namespace MineTec.ShellBLL.Model
             try
             {
                 OperationModel model = new OperationModel(operationID);
-                _operationModel.Add(model);
+                lock (_operationModel)
+                {
+                    _operationModel.Add(model);
+                }
                 Task.DoAsyncTask(new TaskInvoker(() =>
                 {
                     saveFile(model);
+                    lock (_operationModel)
+                    {
+                        _operationModel.Remove(model);
+                    }
                 }));
             }
             catch (Exception ex)
