@@ -69,7 +69,7 @@ namespace WeldeRio.Utility
             {
                 long srcSet = Convert.ToInt64(CompetenceSet);
                 long dstSet = Convert.ToInt64(Competence);
-                Competence = (T)(object)(srcSet | dstSet);
+                Competence = typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), srcSet | dstSet) : (T)Convert.ChangeType(srcSet | dstSet, typeof(T));
             }
             catch (Exception ex)
             {
@@ -93,7 +93,7 @@ namespace WeldeRio.Utility
             {
                 long srcSet = Convert.ToInt64(CompetenceSet);
                 long dstSet = Convert.ToInt64(Competence);
-                Competence = (T)(object)(srcSet & ~dstSet);
+                Competence = typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), srcSet & ~dstSet) : (T)Convert.ChangeType(srcSet & ~dstSet, typeof(T));
             }
             catch (Exception ex)
             {
