@@ -56,6 +56,7 @@ namespace WeldeRio.Utility
                     HttpRuntime.Cache.Remove(Key);
                     RemoveInitTime(Key);
                     RemoveReleaseTime(Key);
+                    IsSuccess = true;
 
                 }
             }
@@ -126,6 +127,11 @@ namespace WeldeRio.Utility
                     RemoveInitTime(Key);
                     string CacheTypeName = CacheModel.GetType().Name;
 
+                }
+                else if (reason == CacheItemRemovedReason.Underused)
+                {
+                    RemoveInitTime(Key);
+                    RemoveReleaseTime(Key);
                 }
 
             }
@@ -198,6 +204,7 @@ namespace WeldeRio.Utility
             DateTime ReturnDateTime = DateTime.MinValue;
             try
             {
+                LockManage.LockFlagEnter(CacheInitTime);
                 if (CacheInitTime.ContainsKey(Key))
                 {
                     ReturnDateTime = CacheInitTime[Key];
@@ -207,6 +214,10 @@ namespace WeldeRio.Utility
             {
 
                 MyException.Record(e);
+            }
+            finally
+            {
+                LockManage.LockFlagExit(CacheInitTime);
             }
 
             return ReturnDateTime;
