@@ -74,6 +74,7 @@ namespace WeldeRio.Utility
                     {
                         tempParamList.Add(Param);
                     }
+                    ReturnFlag = true;
 
                 }
                 catch (System.Exception e)
@@ -112,6 +113,7 @@ namespace WeldeRio.Utility
                             tempParamList.Add(tempParam);
                         }
                     }
+                    ReturnFlag = true;
                 }
                 catch (System.Exception e)
                 {
