@@ -16,7 +16,7 @@ namespace WeldeRio.Utility
             bool _return = false;
             try
             {
-                System.Text.RegularExpressions.Regex objRegex = new System.Text.RegularExpressions.Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                System.Text.RegularExpressions.Regex objRegex = new System.Text.RegularExpressions.Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
                 _return = objRegex.IsMatch(EMail);
             }
             catch {; }
@@ -52,7 +52,7 @@ namespace WeldeRio.Utility
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    Regex r = new Regex(@"^[+-]?\d*$");
+                    Regex r = new Regex(@"^[+-]?\d+$");
                     Match m = r.Match(value);
                     _return = m.Success;
                 }
@@ -76,7 +76,7 @@ namespace WeldeRio.Utility
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    Regex r = new Regex(@"^[+-]?\d*[.]?\d*$");
+                    Regex r = new Regex(@"^[+-]?(\d+[.]?\d*|[.]\d+)$");
                     Match m = r.Match(value);
                     _return = m.Success;
                 }
@@ -139,7 +139,7 @@ namespace WeldeRio.Utility
             try
             {
                 //1开头，第二位数在 3，4，5，6，7，8，9 之间 后面9位数字
-                _return = System.Text.RegularExpressions.Regex.IsMatch(Phone, @"^[1]+[3,4,5,6,7,8,9]+\d{9}");
+                _return = System.Text.RegularExpressions.Regex.IsMatch(Phone, @"^1[3-9]\d{9}$");
             }
             catch (Exception ex)
             {
