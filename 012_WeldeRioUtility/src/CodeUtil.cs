@@ -111,7 +111,7 @@ namespace WeldeRio.Utility
         /// <returns></returns>
         public static string MakeNoncestr()
         {
-            return SecretKeyCoding.MD5.Encrypt(NextCryptoInt(1000).ToString(), "GBK");
+            return SecretKeyCoding.MD5.Encrypt(GetRandomStr(32), "GBK");
         }
 
         private static int NextCryptoInt(int maxValue)
