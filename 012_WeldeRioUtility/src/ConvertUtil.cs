@@ -115,6 +115,7 @@ namespace WeldeRio.Utility
 				System.Globalization.CultureInfo enUs = new System.Globalization.CultureInfo("zh-CN", false);
 				System.Globalization.NumberFormatInfo df = enUs.NumberFormat;
 				df.CurrencyDecimalDigits = DecimalDigits;
+				df.NumberDecimalDigits = DecimalDigits;
 				string clip = Convert.ToDouble("0").ToString("C", df);
 				if (NumberValue.Substring(0, 1) == clip.Substring(0, 1))
 				{
@@ -157,7 +158,7 @@ namespace WeldeRio.Utility
 					rtn = rtn.Substring(startPos);
 				}
 				int endPos = rtn.LastIndexOfAny(new char[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' });
-				rtn = rtn.Substring(0, endPos + 2);
+				rtn = endPos >= 0 ? rtn.Substring(0, endPos + 2) : "0元";
 				rtn = rtn.Replace(".", "");
 				rtn = rtn.Replace("0", "零");
 				rtn = rtn.Replace("1", "壹");
@@ -203,7 +204,7 @@ namespace WeldeRio.Utility
 					char[] c = ".".ToCharArray();
 					string[] s = str3.Split(c);
 					number = s[0].ToString();    //分离出整数部分
-					point = s[1].ToString();     //分离出小数部分(人民币的角分)
+					point = s[1].ToString().PadRight(2, '0');     //分离出小数部分(人民币的角分)
 				}
 				else
 				{
@@ -455,6 +456,10 @@ namespace WeldeRio.Utility
 		/// <returns>获得第一个汉字拼音首字母，如果不是汉字，将原值返回</returns>
 		private static char CharToPinYin(char chinese, bool Caps)
 		{
+			if (char.IsWhiteSpace(chinese))
+			{
+				return chinese;
+			}
 			chinese = Convert.ToChar(chinese.ToString().Trim());
 			if (!string.IsNullOrEmpty(chinese.ToString()))
 			{
@@ -505,13 +510,13 @@ namespace WeldeRio.Utility
 							return 'Q';
 						if (In(0xC8BB, 0xC8F5, asciicode))
 							return 'R';
-						if (In(0xC8F6, 0xCBF0, asciicode))
+						if (In(0xC8F6, 0xCBF9, asciicode))
 							return 'S';
 						if (In(0xCBFA, 0xCDD9, asciicode))
 							return 'T';
 						if (In(0xCDDA, 0xCEF3, asciicode))
 							return 'W';
-						if (In(0xCEF4, 0xD188, asciicode))
+						if (In(0xCEF4, 0xD1B8, asciicode))
 							return 'X';
 						if (In(0xD1B9, 0xD4D0, asciicode))
 							return 'Y';
@@ -554,13 +559,13 @@ namespace WeldeRio.Utility
 							return 'q';
 						if (In(0xC8BB, 0xC8F5, asciicode))
 							return 'r';
-						if (In(0xC8F6, 0xCBF0, asciicode))
+						if (In(0xC8F6, 0xCBF9, asciicode))
 							return 's';
 						if (In(0xCBFA, 0xCDD9, asciicode))
 							return 't';
 						if (In(0xCDDA, 0xCEF3, asciicode))
 							return 'w';
-						if (In(0xCEF4, 0xD188, asciicode))
+						if (In(0xCEF4, 0xD1B8, asciicode))
 							return 'x';
 						if (In(0xD1B9, 0xD4D0, asciicode))
 							return 'y';
@@ -682,6 +687,7 @@ namespace WeldeRio.Utility
 					g.SmoothingMode = SmoothingMode.HighQuality;//平滑处理
 					g.Clear(Color.Transparent);
 					g.DrawImage(Img, new Rectangle(0, 0, iTrueWidth, iTrueHeight), new Rectangle(x, y, w, h), GraphicsUnit.Pixel);
+					Img.Dispose();
 				}
 				catch (Exception ex)
 				{
@@ -742,10 +748,12 @@ namespace WeldeRio.Utility
 				
 			
 
-				Graphics g = Graphics.FromImage(ImgStream);
-				g.InterpolationMode = InterpolationMode.Default;//插值算法的质量
-				g.Clear(Color.Transparent);
-				g.DrawImage(ImgBitmap, new Rectangle(0, 0, iTrueWidth, iTrueHeight), new Rectangle(x, y, w, h), GraphicsUnit.Pixel);
+				using (Graphics g = Graphics.FromImage(ImgStream))
+				{
+					g.InterpolationMode = InterpolationMode.Default;//插值算法的质量
+					g.Clear(Color.Transparent);
+					g.DrawImage(ImgBitmap, new Rectangle(0, 0, iTrueWidth, iTrueHeight), new Rectangle(x, y, w, h), GraphicsUnit.Pixel);
+				}
 			}
 			catch (Exception ex)
 			{
@@ -814,7 +822,9 @@ namespace WeldeRio.Utility
 							{
 								newPercent = 0.1;
 							}
-							ToThumb(ConvertUtil.FilePathToBitmap(ImagePath), newPercent).Save(ImagePath);
+							System.Drawing.Bitmap srcBitmap = ConvertUtil.FilePathToBitmap(ImagePath);
+							ToThumb(srcBitmap, newPercent).Save(ImagePath, srcBitmap.RawFormat);
+							rz = true;
 						}
 					}
 					catch (Exception ex)
@@ -843,9 +853,11 @@ namespace WeldeRio.Utility
 			MemoryStream MStream = new MemoryStream();
 			if (File.Exists(ImgFilePath))
 			{
+				Image Img = null;
+				Image LogoImg = null;
 				try
 				{
-					Image Img = Image.FromFile(ImgFilePath);
+					Img = Image.FromFile(ImgFilePath);
 
 					WeldeRio.Utility.Util.ImageWatermarkUtil watermarkUtil = new WeldeRio.Utility.Util.ImageWatermarkUtil();
 					watermarkUtil.Text = Text;
@@ -853,7 +865,8 @@ namespace WeldeRio.Utility
 					{
 						if (File.Exists(LogoImgFilePath))
 						{
-							watermarkUtil.Logo = Image.FromFile(LogoImgFilePath);
+							LogoImg = Image.FromFile(LogoImgFilePath);
+							watermarkUtil.Logo = LogoImg;
 						}
 					}
 
@@ -862,6 +875,11 @@ namespace WeldeRio.Utility
 				catch (Exception ex)
 				{
 					MyException.Record(ex);
+				}
+				finally
+				{
+					if (Img != null) Img.Dispose();
+					if (LogoImg != null) LogoImg.Dispose();
 				}
 			}
 			return MStream;
@@ -919,7 +937,7 @@ namespace WeldeRio.Utility
 					using (MemoryStream ms = new MemoryStream())
 					{
 						Bitmap.Save(ms, ImgType); //把BitMap保存到ms中
-						byRZValue = ms.GetBuffer();
+						byRZValue = ms.ToArray();
 					}
 				}
 				catch (Exception ex)
@@ -972,7 +990,9 @@ namespace WeldeRio.Utility
 					{
 						if (stream.Length > 0)
 						{
-							ImgBitmap = new System.Drawing.Bitmap(stream);
+							MemoryStream ms = new MemoryStream();//位图依赖该内存流，不能关闭
+							stream.CopyTo(ms);
+							ImgBitmap = new System.Drawing.Bitmap(ms);
 						}
 					}
 				}
@@ -1054,10 +1074,11 @@ namespace WeldeRio.Utility
 					using (StreamReader reader = new StreamReader(Value))
 					{
 						String OutputString = reader.ReadLine();
-						while (!String.IsNullOrEmpty(OutputString))
+						while (OutputString != null)
 						{
 							sb.Append(OutputString);
 							OutputString = reader.ReadLine();
+							if (OutputString != null) sb.AppendLine();
 						}
 					}
 				}
@@ -1141,7 +1162,7 @@ namespace WeldeRio.Utility
 		public static Encoding GetStringEncoding(string Value)
 		{
 			byte[] s = ConvertUtil.StringToByte(Value);
-			if (s[0] >= 0xEF)
+			if (s.Length > 1 && s[0] >= 0xEF)
 			{
 				if (s[0] == 0xEF && s[1] == 0xBB)
 				{
