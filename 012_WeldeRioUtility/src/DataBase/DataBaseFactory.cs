@@ -101,12 +101,9 @@ namespace WeldeRio.Utility.DataBase
                 LockManage.LockFlagEnter(LockAutoHandlerTask);
                 if (!AutoHandlerTaskStatus)
                 {
-                    if (AutoHandlerTaskThread == null || !AutoHandlerTaskThread.IsAlive)
-                    {
-                        AutoHandlerTaskThread = new Thread(new ThreadStart(DbAutoHandlerTask));
-                        AutoHandlerTaskThread.IsBackground = true;
-                        AutoHandlerTaskThread.Name = "DbAutoHandlerTask";
-                    }
+                    AutoHandlerTaskThread = new Thread(new ThreadStart(DbAutoHandlerTask));
+                    AutoHandlerTaskThread.IsBackground = true;
+                    AutoHandlerTaskThread.Name = "DbAutoHandlerTask";
                     if (!AutoHandlerTaskThread.IsAlive)
                     {
                         AutoHandlerTaskStatus = true;
@@ -200,7 +197,7 @@ namespace WeldeRio.Utility.DataBase
         /// </summary>
         private static void DbAutoHandlerTask()
         {
-            while (AutoHandlerTaskStatus)
+            while (AutoHandlerTaskStatus && Thread.CurrentThread == AutoHandlerTaskThread)
             {
                 RunTaskStatus = true;
                 try
