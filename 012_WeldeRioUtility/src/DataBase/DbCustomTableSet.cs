@@ -183,7 +183,7 @@ namespace WeldeRio.Utility.DataBase
                         }
                         nResult = DataBase.AddQuerySQLList(TableName, SQLExecuteNonQuery);
                         //记录写入操作日志
-                        RecordOperationLog(DataOperationType.Create, Row, string.Empty);
+                        RecordOperationLog(DataOperationType.Update, Row, string.Empty);
                     }
                 }
             }
@@ -203,7 +203,7 @@ namespace WeldeRio.Utility.DataBase
                     StringBuilder CommandText = new StringBuilder();
                     CommandText.Append("UPDATE ");
                     CommandText.Append(TableName);
-                    if (!SetValue.Trim().ToLower().StartsWith("set")) { SetValue = " SET " + SetValue.Trim(); }
+                    SetValue = SetValue.Trim().ToLower().StartsWith("set ") ? " " + SetValue.Trim() : " SET " + SetValue.Trim();
                     CommandText.Append(SetValue);
                     Where = SetWhere(Where, true);
                     CommandText.Append(Where);
@@ -215,7 +215,7 @@ namespace WeldeRio.Utility.DataBase
                     if (Parameters == null)
                     {
                         //记录写入操作日志
-                        RecordOperationLog(DataOperationType.Create, null, CommandText.ToString());
+                        RecordOperationLog(DataOperationType.Update, null, CommandText.ToString());
                     }
                 }
             }
@@ -270,7 +270,7 @@ namespace WeldeRio.Utility.DataBase
                         if (DbParameters != null) { SQLExecuteNonQuery.Parameters = DbParameters.ToArray(); }
                         bResult = DataBase.AddQuerySQLList(TableName, SQLExecuteNonQuery);
                         //记录写入操作日志
-                        RecordOperationLog(DataOperationType.Create, Row, string.Empty);
+                        RecordOperationLog(DataOperationType.Delete, Row, string.Empty);
                     }
                 }
             }
@@ -301,7 +301,7 @@ namespace WeldeRio.Utility.DataBase
                     if (Parameters != null) { SQLExecuteNonQuery.Parameters = Parameters; }
                     nResult = DataBase.AddQuerySQLList(TableName, SQLExecuteNonQuery);
                     //记录写入操作日志
-                    RecordOperationLog(DataOperationType.Create, null, CommandText.ToString());
+                    RecordOperationLog(DataOperationType.Delete, null, CommandText.ToString());
                 }
             }
             catch (Exception e)
