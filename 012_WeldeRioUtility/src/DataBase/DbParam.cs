@@ -103,7 +103,6 @@ namespace WeldeRio.Utility.DataBase
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         public override void ResetDbType()
         {
-            this.Value = null;
             this.DbType = DbType.String;
         }
     }
