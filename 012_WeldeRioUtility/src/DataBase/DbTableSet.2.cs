@@ -421,7 +421,9 @@ namespace WeldeRio.Utility.DataBase
             string nResult = string.Empty;
             try
             {
-                nResult = MakeNewKey<T>(SuperiorKey).ToString();
+                long nKey = MakeNewKey<T>(SuperiorKey);
+                if (nKey == -1) { return string.Empty; }
+                nResult = nKey.ToString();
                 nResult = ConvertUtil.CoveringPositionStart(nResult, PositionValue, Length);
             }
             catch (Exception e) { MyException.Record(e); }
