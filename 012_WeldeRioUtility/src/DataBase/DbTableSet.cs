@@ -217,11 +217,14 @@ namespace WeldeRio.Utility.DataBase
                 {
                     if (TableStatus)
                     {
+                        _TempValue = true;
                         foreach (T Item in ItemList)
                         {
-                            Add(Item);
+                            if (!Add(Item))
+                            {
+                                _TempValue = false;
+                            }
                         }
-                        _TempValue = true;
                     }
                 }
             }
@@ -318,7 +321,7 @@ namespace WeldeRio.Utility.DataBase
                             SetValue = " SET " + SetValue.Trim();
                         }
 
-                        SQL.Append(SetValue);
+                        SQL.Append(" " + SetValue.Trim());
                         Where = SetWhere(Where);
                         SQL.Append(Where);
                         SQLExecuteNonQueryModel SQLModel = new SQLExecuteNonQueryModel();
@@ -782,7 +785,7 @@ namespace WeldeRio.Utility.DataBase
         /// <returns></returns>
         protected string SetWhere(string Where)
         {
-            if (!string.IsNullOrEmpty(Where.Trim()))
+            if (!string.IsNullOrWhiteSpace(Where))
             {
                 if (!Where.ToUpper().TrimStart().StartsWith("ORDER BY") && !Where.ToUpper().TrimStart().StartsWith("GROUP BY") && !Where.ToUpper().TrimStart().StartsWith("WHERE"))
                 {
@@ -874,9 +877,9 @@ namespace WeldeRio.Utility.DataBase
         {
             get
             {
+                Get();
                 if (CacheTableData != null && CacheTableData.Count > Index)
                 {
-                    Get();
                     return CacheTableData[Index];
                 }
                 return default(T);
