@@ -1474,9 +1474,17 @@ namespace WeldeRio.Utility.DataBase
                     if (AutoHandlerON)
                     {
                         int TaskCount = 0;
-                        foreach (KeyValuePair<string, List<SQLExecuteNonQueryModel>> TableList in QuerySQLList)
+                        try
                         {
-                            TaskCount = TaskCount + TableList.Value.Count;
+                            LockManage.LockFlagEnter(LockQuerySQLList);
+                            foreach (KeyValuePair<string, List<SQLExecuteNonQueryModel>> TableList in QuerySQLList)
+                            {
+                                TaskCount = TaskCount + TableList.Value.Count;
+                            }
+                        }
+                        finally
+                        {
+                            LockManage.LockFlagExit(LockQuerySQLList);
                         }
                         if (TaskCount > 0)
                         {
@@ -1698,6 +1706,7 @@ namespace WeldeRio.Utility.DataBase
                     {
                         Triggers = new TableOperationLogModel[this.CacheTableOperationLogList.Count];
                         this.CacheTableOperationLogList.CopyTo(Triggers);
+                        this.CacheTableOperationLogList.Clear();
                     }
                     if (Triggers != null)
                     {
@@ -1848,13 +1857,17 @@ namespace WeldeRio.Utility.DataBase
                     {
                         if (x.TickTime.Equals(y.TickTime))
                         {
-                            return 0;
+                            if (x.QueryType.Equals(y.QueryType))
+                            {
+                                return 0;
+                            }
+                            return x.QueryType >= y.QueryType ? -1 : 1;
                         }
                         if (x.TickTime >= y.TickTime)
                         {
-                            return -1;
+                            return 1;
                         }
-                        return 1;
+                        return -1;
                     });
                 }
             }
