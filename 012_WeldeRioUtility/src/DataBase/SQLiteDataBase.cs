@@ -113,7 +113,7 @@ namespace WeldeRio.Utility.DataBase
                     if (Conn == null)
                     {
                         string cs = MakeDBConnectionString();
-                        if (!string.IsNullOrEmpty(DataBaseName))
+                        if (string.IsNullOrEmpty(DataBaseName))
                         {
                             DataBaseName = Path.GetFileNameWithoutExtension(DataBasePath);
                         }
@@ -205,7 +205,7 @@ namespace WeldeRio.Utility.DataBase
                     if (ReadConn == null)
                     {
                         string cs = MakeDBConnectionString();
-                        if (!string.IsNullOrEmpty(DataBaseName))
+                        if (string.IsNullOrEmpty(DataBaseName))
                         {
                             DataBaseName = Path.GetFileNameWithoutExtension(DataBasePath);
                         }
@@ -290,7 +290,7 @@ namespace WeldeRio.Utility.DataBase
                     if (NonQueryConn == null)
                     {
                         string cs = MakeDBConnectionString();
-                        if (!string.IsNullOrEmpty(DataBaseName))
+                        if (string.IsNullOrEmpty(DataBaseName))
                         {
                             DataBaseName = Path.GetFileNameWithoutExtension(DataBasePath);
                         }
@@ -539,10 +539,14 @@ namespace WeldeRio.Utility.DataBase
                         TempField.PrimaryKey = Row["PK"].ToString() == "0" ? false : true;
                         if(TableIndex != null && TableIndex.Rows.Count > 0)
                         {
-                            DataRow[] IndexRowList = TableIndex.Select("SQL LIKE '%" + TempField.Name + "%'");
-                            if(IndexRowList != null && IndexRowList.Length > 0)
+                            DataRow[] IndexRowList = TableIndex.Select("SQL IS NOT NULL");
+                            foreach (DataRow IndexRow in IndexRowList)
                             {
-                                TempField.IsIndex = true;
+                                DataTable IndexInfo = SysExecuteReader("SELECT name FROM pragma_index_info(@IndexName)", new SQLiteParameter("@IndexName", IndexRow["Name"].ToString()));
+                                if (IndexInfo != null && IndexInfo.Select("Name = '" + TempField.Name.Replace("'", "''") + "'").Length > 0)
+                                {
+                                    TempField.IsIndex = true;
+                                }
                             }
                         }
                         if (!Result.ContainsKey(TempField.Name))
@@ -1252,7 +1256,8 @@ namespace WeldeRio.Utility.DataBase
                         PropertyInfo[] TempProperty = GetCacheEntityPropertyInFo(typeof(T));
                         if (TempProperty != null)
                         {
-                            SQLiteConnection TempConn = new SQLiteConnection(MakeDBConnectionString());
+                            using (SQLiteConnection TempConn = new SQLiteConnection(MakeDBConnectionString()))
+                            {
                             TempConn.Open();
                             if (TempConn.State == ConnectionState.Open)
                             {
@@ -1283,6 +1288,7 @@ namespace WeldeRio.Utility.DataBase
                                         ResultEntityList.Add(TempEntity);
                                     }
                                 }
+                            }
                             }
                         }
                     }
@@ -1376,7 +1382,8 @@ namespace WeldeRio.Utility.DataBase
                 {
                     try
                     {
-                        SQLiteConnection TempConn = new SQLiteConnection(MakeDBConnectionString());
+                        using (SQLiteConnection TempConn = new SQLiteConnection(MakeDBConnectionString()))
+                        {
                         TempConn.Open();
                         if (TempConn.State == ConnectionState.Open)
                         {
@@ -1393,6 +1400,7 @@ namespace WeldeRio.Utility.DataBase
                             {
                                 Adapter.Fill(ResultTable);
                             }
+                        }
                         }
                     }
                     catch (SQLiteException ex)
