@@ -68,7 +68,7 @@ namespace WeldeRio.Utility.FileUtil
             {
                 MyException.Record(err);
                 this.Dispose();
-                return null;
+                throw;
             }
         }
         /// <summary>
