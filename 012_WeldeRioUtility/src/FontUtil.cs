@@ -46,6 +46,7 @@ namespace WeldeRio.Utility
                 for (int i = 0; i < fontFamilyName.Length; i++)
                 {
                     fontFamilyName[i] = fontFamilies[i].Name;
+                    fontFamilies[i].Dispose();
                 }
                 if (Array.IndexOf(fontFamilyName, "微软雅黑") != -1)
                 {
