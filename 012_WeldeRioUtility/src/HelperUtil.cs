@@ -126,6 +126,7 @@ namespace WeldeRio.Utility
             try
             {
                 p.Start();//启动程序
+                p.BeginErrorReadLine();
                 //向cmd窗口写入命令
                 p.StandardInput.WriteLine(commandText);
                 // Sending exit after the command makes cmd end, which closes its output stream;
