@@ -2,6 +2,7 @@ using WeldeRio.Utility.Model;
 using WeldeRio.Utility.Util;
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Web;
 
 namespace WeldeRio.Utility
@@ -22,7 +23,11 @@ namespace WeldeRio.Utility
                             string DomainUrl = HttpHelper.GetDomain(Http.Url);
                             if (string.IsNullOrEmpty(DomainUrl) == false)
                             {
-                                Http.Url = Http.Url.Replace(DomainUrl, UtilityGlobal.Param.ProxyIP);
+                                int DomainIndex = Http.Url.IndexOf(DomainUrl, StringComparison.Ordinal);
+                                if (DomainIndex >= 0)
+                                {
+                                    Http.Url = Http.Url.Remove(DomainIndex, DomainUrl.Length).Insert(DomainIndex, UtilityGlobal.Param.ProxyIP);
+                                }
                                 Http.AddHeader(UtilityGlobal.Param.ProxyTargetHost, DomainUrl);
                             }
                         }
@@ -120,11 +125,11 @@ namespace WeldeRio.Utility
                     {
                         LockManage.LockFlagEnter(All);
                         HttpRequestCodeReferOption Action = HttpRequestCodeReferOption.RequestError;
-                        if (ExMsg.Message.Contains("无法解析此远程名称"))
+                        if (ExMsg.Message.Contains("无法解析此远程名称") || (ExMsg is WebException && ((WebException)ExMsg).Status == WebExceptionStatus.NameResolutionFailure))
                         {
                             Action = HttpRequestCodeReferOption.DomainError;
                         }
-                        if (ExMsg.Message.Contains("无法连接到远程服务器"))
+                        if (ExMsg.Message.Contains("无法连接到远程服务器") || (ExMsg is WebException && ((WebException)ExMsg).Status == WebExceptionStatus.ConnectFailure))
                         {
                             Action = HttpRequestCodeReferOption.NotLink;
                         }
@@ -163,6 +168,7 @@ namespace WeldeRio.Utility
             List<RequestLoserParam> All = GetCacheRequestLoser();
             try
             {
+                LockManage.LockFlagEnter(All);
                 string DomainUrl = HttpHelper.GetDomain(Url);
                 if (string.IsNullOrEmpty(DomainUrl) == false)
                 {
@@ -172,6 +178,10 @@ namespace WeldeRio.Utility
             catch (Exception ex)
             {
                 MyException.Record(ex);
+            }
+            finally
+            {
+                LockManage.LockFlagExit(All);
             }
             return MyRequest;
         }
