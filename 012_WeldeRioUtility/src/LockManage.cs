@@ -34,7 +34,7 @@ namespace WeldeRio.Utility
                     GetLockObject = HttpRuntime.Cache[CacheKey];
                     if (GetLockObject == null)
                     {
-                        HttpRuntime.Cache.Add(CacheKey, new object(), null, System.Web.Caching.Cache.NoAbsoluteExpiration, System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.High, null);
+                        HttpRuntime.Cache.Add(CacheKey, new object(), null, System.Web.Caching.Cache.NoAbsoluteExpiration, System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.NotRemovable, null);
                         GetLockObject = HttpRuntime.Cache[CacheKey];
                     }
                 }
