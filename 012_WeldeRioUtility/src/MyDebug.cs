@@ -130,6 +130,7 @@ namespace WeldeRio.Utility
                 {
                     CacheSetDebugList.Add(DebugName);
                 }
+                Bol = true;
             }
             catch (Exception ex) { MyException.Record(ex); }
             finally { LockManage.LockFlagExit(LockCacheDebugContainerList); }
@@ -151,6 +152,7 @@ namespace WeldeRio.Utility
                 {
                     CacheSetDebugList.Remove(DebugName);
                 }
+                Bol = true;
             }
             catch (Exception ex) { MyException.Record(ex); }
             finally { LockManage.LockFlagExit(LockCacheDebugContainerList); }
@@ -168,6 +170,7 @@ namespace WeldeRio.Utility
             {
                 LockManage.LockFlagEnter(LockCacheDebugContainerList);
                 CacheSetDebugList = new List<string>();
+                Bol = true;
             }
             catch (Exception ex) { MyException.Record(ex); }
             finally { LockManage.LockFlagExit(LockCacheDebugContainerList); }
@@ -180,10 +183,11 @@ namespace WeldeRio.Utility
         /// <returns></returns>
         public static List<string> GetDebugList()
         {
-            string[] List = new string[CacheSetDebugList.Count];
+            string[] List = new string[0];
             try
             {
                 LockManage.LockFlagEnter(LockCacheDebugContainerList);
+                List = new string[CacheSetDebugList.Count];
                 if (CacheSetDebugList.Count > 0)
                 {
                     CacheSetDebugList.CopyTo(List);
@@ -220,12 +224,14 @@ namespace WeldeRio.Utility
                     { DebugCode = CodeUtil.MakeBillno(DebugCodeHead); }
                     if (!CacheDebugContainerList.ContainsKey(DebugCode))
                     {
-                        System.Threading.Thread.CurrentThread.Name = DebugCode; 
+                        if (System.Threading.Thread.CurrentThread.Name != DebugCode)
+                        { System.Threading.Thread.CurrentThread.Name = DebugCode; }
                         DebugItemContainerModel Model = new DebugItemContainerModel();
                         Model.DebugCode = DebugCode;//调试编号
                         Model.DebugName = DebugName;//调试名称
                         CacheDebugContainerList.Add(DebugCode, Model);
                         RecordDebug(MethodInFo, Content);
+                        Bol = true;
                     }
                 }
             }
@@ -287,7 +293,7 @@ namespace WeldeRio.Utility
             bool Bol = false;
             if (!string.IsNullOrEmpty(System.Threading.Thread.CurrentThread.Name))
             {
-                DebugCount++;
+                System.Threading.Interlocked.Increment(ref DebugCount);
                 #region 调试记录在线程中运行
                 string DebugCode = System.Threading.Thread.CurrentThread.Name;
                 string Xml = string.Empty;
