@@ -58,7 +58,7 @@ namespace WeldeRio.Utility
                     { if (ex.StackTrace != null) { Model.StackTrace = ex.StackTrace.ToString().Trim(); } }
 
                     if (string.IsNullOrEmpty(Model.Content))
-                    { if (ex.Data != null) { Model.Content = ex.Data.ToString().Trim(); } }
+                    { if (ex.Data != null) { Model.Content = DataToString(ex.Data).Trim(); } }
 
                     if (string.IsNullOrEmpty(Model.Message))
                     { if (ex.Message != null) { Model.Message = ex.Message.Trim(); } }
@@ -162,6 +162,17 @@ namespace WeldeRio.Utility
             else if (ex != null && ex.Message != null)
             { Model.Content = ex.Message.ToString(); }
             Record(ex, Model);
+        }
+
+        /// <summary>
+        /// 异常附加数据转为文本
+        /// </summary>
+        private static string DataToString(System.Collections.IDictionary data)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (System.Collections.DictionaryEntry entry in data)
+            { sb.Append(entry.Key + "=" + entry.Value + ";"); }
+            return sb.ToString();
         }
 
         #region 实现异常记录方法
