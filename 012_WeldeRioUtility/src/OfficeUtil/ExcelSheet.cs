@@ -159,6 +159,7 @@ namespace WeldeRio.Utility.OfficeUtil
                 if (Rows != null && Rows.Count > 0)
                 {
                     int rowIndex = 0;
+                    bool byCellIndex = false;
                     if (SheetColumns != null && SheetColumns.Count > 0)
                     {
                         foreach (var param in SheetColumns)
@@ -169,6 +170,7 @@ namespace WeldeRio.Utility.OfficeUtil
                     else
                     {
                         rowIndex = 1;
+                        byCellIndex = true;
                         InitHeader();
                         if (SheetColumns != null && SheetColumns.Count > 0)
                         {
@@ -184,7 +186,7 @@ namespace WeldeRio.Utility.OfficeUtil
                         DataRow newRow = result.NewRow();
                         for (int i = 0; i < result.Columns.Count; i++)
                         {
-                            newRow[i] = Rows[rowIndex][i];
+                            newRow[i] = Rows[rowIndex][byCellIndex ? SheetColumns[i].Index : i];
                         }
                         result.Rows.Add(newRow);
                     }
