@@ -164,6 +164,7 @@ namespace WeldeRio.Utility.OfficeUtil
         {
             get
             {
+                ExcelSheet tsheet = null;
                 if (!string.IsNullOrEmpty(SheetName) && Sheets != null && Sheets.Count > 0)
                 {
                     foreach (var item in Sheets)
@@ -171,11 +172,12 @@ namespace WeldeRio.Utility.OfficeUtil
                         if (item.SheetName.Equals(SheetName))
                         {
                             CurrentSheet = item;
+                            tsheet = item;
                             break;
                         }
                     }
                 }
-                return CurrentSheet;
+                return tsheet;
             }
             set { CurrentSheet = value; }
         }
@@ -241,11 +243,13 @@ namespace WeldeRio.Utility.OfficeUtil
             {
                 if (!string.IsNullOrEmpty(CurrentFilePath))
                 {
-                    FileStream fs = new FileStream(CurrentFilePath, FileMode.Create);
-                    Write(fs);
-                    fs.Close();
+                    using (FileStream fs = new FileStream(CurrentFilePath, FileMode.Create))
+                    {
+                        Write(fs);
+                        fs.Close();
+                    }
+                    tresult = true;
                 }
-                tresult = true;
             }
             catch (Exception ex)
             {
