@@ -650,6 +650,11 @@ namespace WeldeRio.Utility
                     //请求接口
                     url = "https://" + url + param.ToString();
                     HttpRequestResultParam Parame = HttpHelper.Get(url);
+                    if (Parame.Status)
+                    {
+                        RequestResultBase Reply = ConvertEntity.JsonExtend.ToEntity<RequestResultBase>(Parame.ResultString);
+                        result = Reply != null && Reply.code == 0;
+                    }
                 }
                 catch (Exception ex)
                 {
