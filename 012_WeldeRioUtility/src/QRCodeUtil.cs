@@ -34,13 +34,13 @@ namespace WeldeRio.Utility
                 //所以我这里进行了判断
                 //根据生成字符内容设置自动编号
                 int qrcodeVersion = 4;
-                if (Param.Code.Length > 60)
+                if (ConvertUtil.GetStringEncoding(Param.Code).GetByteCount(Param.Code) > 60)
                 {
                     qrcodeVersion = 0;
                 }
 
                 System.Text.Encoding encoding = ConvertUtil.GetStringEncoding(Param.Code);
-                bitmap = new ThoughtWorks.QRCode.Codec.QRCodeEncoder {
+                System.Drawing.Bitmap encoded = new ThoughtWorks.QRCode.Codec.QRCodeEncoder {
                     QRCodeEncodeMode = encodingMode,
                     QRCodeScale = Param.Scale,
                     QRCodeVersion = qrcodeVersion,
@@ -48,22 +48,28 @@ namespace WeldeRio.Utility
                     QRCodeBackgroundColor=Param.BackgroundColor,
                     QRCodeForegroundColor=Param.ForegroundColor
                     }.Encode(Param.Code, encoding);
+                bitmap.Dispose();
+                bitmap = encoded;
 
                 System.Drawing.Bitmap bitmapNew = new System.Drawing.Bitmap(bitmap.Width + 5, bitmap.Height + 5);
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmapNew))
                 {
                     //背景色设置
-                    g.FillRectangle(new System.Drawing.SolidBrush(Param.BackgroundColor), g.ClipBounds);
+                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(Param.BackgroundColor))
+                    {
+                        g.FillRectangle(brush, g.ClipBounds);
+                    }
                     //拷贝编辑后的图像
                     g.DrawImage(bitmap, 3, 3);
                 }
-                bitmap = new System.Drawing.Bitmap(bitmapNew);
+                bitmap.Dispose();
+                bitmap = bitmapNew;
                 
                 //获取是否有Logo
                 if (Param.Logo != null)
                 {
                     //设置LOGO
-                    System.Drawing.Bitmap barImg = new System.Drawing.Bitmap(Param.Logo, bitmap.Width / 4, bitmap.Height / 4);
+                    using (System.Drawing.Bitmap barImg = new System.Drawing.Bitmap(Param.Logo, bitmap.Width / 4, bitmap.Height / 4))
                     using (System.Drawing.Graphics g =
                         System.Drawing.Graphics.FromImage(bitmap))
                     {
@@ -76,13 +82,18 @@ namespace WeldeRio.Utility
                         int scale = Param.Scale / 2;
                         int nScale = scale / 2;
                         int nScale2 = scale / 2;
-                        g.DrawRectangle(new System.Drawing.Pen(new System.Drawing.SolidBrush(Param.LogoColor),scale), new System.Drawing.Rectangle(x - nScale, y - nScale2, barImg.Width + scale, barImg.Height + scale));
+                        using (System.Drawing.Pen pen = new System.Drawing.Pen(Param.LogoColor, scale))
+                        {
+                            g.DrawRectangle(pen, new System.Drawing.Rectangle(x - nScale, y - nScale2, barImg.Width + scale, barImg.Height + scale));
+                        }
                     }
                 }
             }
             catch (Exception ex)
             {
                 MyException.Record(ex);
+                bitmap.Dispose();
+                bitmap = null;
             }
             return bitmap;
         }
@@ -96,7 +107,7 @@ namespace WeldeRio.Utility
         /// <returns></returns>
         public static System.Drawing.Bitmap MakeQRCode(string Code, int QRCodeScale = 4, System.Drawing.Bitmap LogoImg = null)
         {
-            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(1,1);
+            System.Drawing.Bitmap bitmap = null;
             try
             {
                 bitmap = MakeQRCode(new QrcodeParam { 
@@ -161,7 +172,10 @@ namespace WeldeRio.Utility
                         fs.Read(buffer, 0, buffer.Length);
                     }
                     //把数值转化为图片格式   
-                    result = GetQRCodeValue(ConvertUtil.BytesToBitmap(buffer));
+                    using (System.Drawing.Bitmap fileBitmap = ConvertUtil.BytesToBitmap(buffer))
+                    {
+                        result = GetQRCodeValue(fileBitmap);
+                    }
                 }
             }
             catch (Exception ex)
@@ -184,7 +198,7 @@ namespace WeldeRio.Utility
             bool result = false;
             try
             {
-                System.Drawing.Bitmap bitmap = MakeQRCode(Code, QRCodeScale, LogoImg);
+                using (System.Drawing.Bitmap bitmap = MakeQRCode(Code, QRCodeScale, LogoImg))
                 if (bitmap != null)
                 {
                     FileHelper.CreateFolder(SaveFilePath);
@@ -227,7 +241,7 @@ namespace WeldeRio.Utility
             bool result = false;
             try
             {
-                System.Drawing.Bitmap bitmap = MakeQRCode(Param);
+                using (System.Drawing.Bitmap bitmap = MakeQRCode(Param))
                 if (bitmap != null)
                 {
                     FileHelper.CreateFolder(SaveFilePath);
