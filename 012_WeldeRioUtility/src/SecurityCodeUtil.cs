@@ -23,7 +23,7 @@ namespace WeldeRio.Utility
             string SecurityCode = MakeSecurityCode(SecurityCodeLength);
             if (!string.IsNullOrEmpty(SecurityCode))
             {
-                return MakeSecurityCodeImage(SecurityCode);
+                return MakeSecurityCodeImage(SecurityCode, SecurityCodeLine, SecurityCodeNoise);
             }
             return null;
         }
@@ -62,7 +62,8 @@ namespace WeldeRio.Utility
                     {
                         int x = rand.Next(bitmap.Width);
                         int y = rand.Next(bitmap.Height);
-                        gfx.DrawPie(new System.Drawing.Pen(System.Drawing.Color.LightGray, 0), x, y, 6, 6, 1, 1);
+                        using (System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.LightGray, 0))
+                            gfx.DrawPie(p, x, y, 6, 6, 1, 1);
                     }
                     //输出不同字体和颜色的验证码字符
                     for (int i = 0; i < SecurityCode.Length; i++)
@@ -79,9 +80,12 @@ namespace WeldeRio.Utility
                             ypos = 2;
                         }
                         gfx.DrawString(SecurityCode.Substring(i, 1), f, b, 3 + (i * 12), ypos);
+                        f.Dispose();
+                        b.Dispose();
                     }
                     //画图片的边框线
-                    gfx.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Red, 0), 0, 0, bitmap.Width - 1, bitmap.Height - 1);
+                    using (System.Drawing.Pen borderPen = new System.Drawing.Pen(System.Drawing.Color.Red, 0))
+                        gfx.DrawRectangle(borderPen, 0, 0, bitmap.Width - 1, bitmap.Height - 1);
                 }
             }
             catch (Exception ex){ MyException.Record(ex); }
@@ -143,10 +147,10 @@ namespace WeldeRio.Utility
                     SecurityCodeLength = Math.Abs(SecurityCodeLength);
                 }
 
-                SecurityCode = NextRandom().ToString();
+                SecurityCode = (NextRandom() % 10).ToString();
                 while (SecurityCode.Length < SecurityCodeLength)
                 {
-                    SecurityCode += NextRandom().ToString();
+                    SecurityCode += (NextRandom() % 10).ToString();
                 }
                 if (SecurityCode.Length > SecurityCodeLength)
                 {
@@ -206,7 +210,8 @@ namespace WeldeRio.Utility
                         {
                             X1 = Rand.Next(bmp.Width); X2 = Rand.Next(bmp.Width);
                             Y1 = Rand.Next(bmp.Height); Y2 = Rand.Next(bmp.Height);
-                            g.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Silver), X1, Y1, X2, Y2);
+                            using (System.Drawing.Pen linePen = new System.Drawing.Pen(System.Drawing.Color.Silver))
+                                g.DrawLine(linePen, X1, Y1, X2, Y2);
                         }
                     }
 
@@ -220,6 +225,8 @@ namespace WeldeRio.Utility
                         1.2f, true);
 
                     g.DrawString(SecurityCode, Font, lgbr, 2, 2);
+                    Font.Dispose();
+                    lgbr.Dispose();
 
                     if (SecurityCodeNoise)
                     {
@@ -232,8 +239,8 @@ namespace WeldeRio.Utility
                         }
                     }
                     //画图片边框
-                    g.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Silver),
-                        0, 0, bmp.Width - 1, bmp.Height - 1);
+                    using (System.Drawing.Pen borderPen = new System.Drawing.Pen(System.Drawing.Color.Silver))
+                        g.DrawRectangle(borderPen, 0, 0, bmp.Width - 1, bmp.Height - 1);
                 }
                 catch (Exception ex) { MyException.Record(ex); }
                 finally { g.Dispose(); }
