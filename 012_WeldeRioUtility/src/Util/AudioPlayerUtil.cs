@@ -251,7 +251,7 @@ namespace WeldeRio.Utility.Util
                     if (IsSlowly)
                         SetSpeed(800);
                     else
-                        SetSpeed(1200);
+                        SetSpeed(1000);
                     switch ((byte)AudioSource)
                     {
                         case (byte)AudioSourceOption.Stereo:
@@ -281,27 +281,27 @@ namespace WeldeRio.Utility.Util
             bool IsSucess = false;
             try
             {
+                SetValume(Valume);
+                if (IsSlowly)
+                    SetSpeed(800);
+                else
+                    SetSpeed(1000);
+                switch ((byte)AudioSource)
+                {
+                    case (byte)AudioSourceOption.Stereo:
+                        SetAudioSource(AudioSourceOption.Stereo);
+                        break;
+                    case (byte)AudioSourceOption.Left:
+                        SetAudioSource(AudioSourceOption.Left);
+                        break;
+                    case (byte)AudioSourceOption.Right:
+                        SetAudioSource(AudioSourceOption.Right);
+                        break;
+                }
                 int res = mciSendString("play NOWMUSIC wait", " ", 0, 0);
                 if (res == 0)
                 {
                     IsSucess = true;
-                    SetValume(Valume);
-                    if (IsSlowly)
-                        SetSpeed(800);
-                    else
-                        SetSpeed(1200);
-                    switch ((byte)AudioSource)
-                    {
-                        case (byte)AudioSourceOption.Stereo:
-                            SetAudioSource(AudioSourceOption.Stereo);
-                            break;
-                        case (byte)AudioSourceOption.Left:
-                            SetAudioSource(AudioSourceOption.Left);
-                            break;
-                        case (byte)AudioSourceOption.Right:
-                            SetAudioSource(AudioSourceOption.Right);
-                            break;
-                    }
                 }
             }
             catch (Exception ex)
@@ -461,7 +461,7 @@ namespace WeldeRio.Utility.Util
             {
                 MyException.Record(ex);
             }
-            return true;
+            return false;
         }
         /// <summary>
         /// 获得播放器状态
@@ -484,7 +484,7 @@ namespace WeldeRio.Utility.Util
                 {
                     st = PlayStateOption.Stopped;
                 }
-                else
+                else if (durLength.StartsWith("paused", StringComparison.Ordinal) || durLength.StartsWith("暂停", StringComparison.Ordinal))
                 {
                     st = PlayStateOption.Pause;
                 }
