@@ -84,8 +84,8 @@ namespace WeldeRio.Utility.Util
             if (0.5 < scale && scale <= 0.6) return 12;
             if (0.4 < scale && scale <= 0.5) return 13;
             if (0.3 < scale && scale <= 0.4) return 14;
-            if (0.2 < scale && scale <= 0.25) return 18;
-            if (0.25 < scale && scale <= 2) return 20;
+            if (0.2 < scale && scale <= 0.25) return 20;
+            if (0.25 < scale && scale <= 2) return 18;
             if (0.15 < scale && scale <= 2) return 24;
             if (0.1 < scale && scale <= 0.15) return 32;
             return 40;
@@ -100,7 +100,9 @@ namespace WeldeRio.Utility.Util
         {
             if (image != null)
             {
-                _font = new Font(_font.FontFamily, DefaultFontSize);
+                var previousFont = _font;
+                _font = new Font(previousFont.FontFamily, DefaultFontSize);
+                previousFont.Dispose();
                 try
                 {
                     #region 验证图片
@@ -131,15 +133,19 @@ namespace WeldeRio.Utility.Util
                         var sx = stringSize.Width / image.Width;
 
                         var scale = sx;
-                        _font = new Font(_font.FontFamily, ScaleToFontSize(scale));
+                        var measuredFont = _font;
+                        _font = new Font(measuredFont.FontFamily, ScaleToFontSize(scale));
+                        measuredFont.Dispose();
                         stringSize = g.MeasureString(Text, _font);
                         PointF imgPoint = new PointF(image.Width - stringSize.Width - _marginRight, image.Height - stringSize.Height - _marginBottom);
 
-                        g.DrawString(Text, _font, new SolidBrush(_background), imgPoint);
+                        using (var backBrush = new SolidBrush(_background))
+                            g.DrawString(Text, _font, backBrush, imgPoint);
 
                         imgPoint.X = imgPoint.X - 1;
                         imgPoint.Y = imgPoint.Y - 1;
-                        g.DrawString(Text, _font, new SolidBrush(_foreground), imgPoint);
+                        using (var foreBrush = new SolidBrush(_foreground))
+                            g.DrawString(Text, _font, foreBrush, imgPoint);
 
                         if (Logo != null)
                         {
