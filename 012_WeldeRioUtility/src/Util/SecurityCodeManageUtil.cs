@@ -64,7 +64,15 @@ namespace WeldeRio.Utility.Util
                 List<CacheSecurityCodeParam> list = CacheContainerManage.GetCache<List<CacheSecurityCodeParam>>(CacheKey);
                 if(list!=null)
                 {
-                    list.Clear();
+                    LockManage.LockFlagEnter(list);
+                    try
+                    {
+                        list.Clear();
+                    }
+                    finally
+                    {
+                        LockManage.LockFlagExit(list);
+                    }
                 }
             }
             catch (Exception ex)
@@ -127,7 +135,7 @@ namespace WeldeRio.Utility.Util
                             {
                                 cacheData.Remove(cacheCurPara);
                             }
-                            else if(cacheCurPara.SecurityCode.Equals(SecurityCode.ToUpper()))
+                            else if(string.Equals(cacheCurPara.SecurityCode, SecurityCode, StringComparison.OrdinalIgnoreCase))
                             {
                                 isSucess = true;
                                 cacheData.Remove(cacheCurPara);
