@@ -21,23 +21,30 @@ namespace WeldeRio.Utility
             bool tresult = false;
             try
             {
-                mciSendString("set wave bitpersample " + ((int)Param.Sample).ToString(), "", 0, 0); //设置样本的采样大小
-                mciSendString("set wave samplespersec " + Param.SamlesPerSec.ToString(), "", 0, 0); //设置样本的采样比率
+                if (mciSendString("open new type WAVEAudio alias movie", "", 0, 0) != 0) //打开文件（通过类型和别名来打开）
+                {
+                    return false;
+                }
+                int terr = mciSendString("set movie bitspersample " + ((int)Param.Sample).ToString(), "", 0, 0); //设置样本的采样大小
+                terr |= mciSendString("set movie samplespersec " + Param.SamlesPerSec.ToString(), "", 0, 0); //设置样本的采样比率
                 if (Param.DoubleChannel)
                 {
-                    mciSendString("set wave channels 2", "", 0, 0); //设置声道个数
+                    terr |= mciSendString("set movie channels 2", "", 0, 0); //设置声道个数
                 }
                 else
                 {
-                    mciSendString("set wave channels 1", "", 0, 0); //设置声道个数
+                    terr |= mciSendString("set movie channels 1", "", 0, 0); //设置声道个数
                 }
                 string tsample = Param.Format.ToString();
                 tsample = tsample.Replace("_", " ").ToLower();
-                mciSendString("set wave format tag " + tsample, "", 0, 0);//设置样本的格式
-                mciSendString("open new type WAVEAudio alias movie", "", 0, 0); //打开文件（通过类型和别名来打开）
-                if (mciSendString("record movie", "", 0, 0) == 0)
+                terr |= mciSendString("set movie format tag " + tsample, "", 0, 0);//设置样本的格式
+                if (terr == 0 && mciSendString("record movie", "", 0, 0) == 0)
                 {
                     tresult = true;
+                }
+                else
+                {
+                    mciSendString("close movie", "", 0, 0);
                 }
             }
             catch (Exception tex)
