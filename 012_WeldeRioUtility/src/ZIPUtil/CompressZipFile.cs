@@ -83,7 +83,7 @@ namespace WeldeRio.Utility.ZIPUtil
             {
                 ZipFilePath = System.IO.Path.ChangeExtension(ZipFilePath, ".zip");
             }
-            string RootDirectory = ZipFilePath.Substring(0, ZipFilePath.LastIndexOf(@"\"));
+            string RootDirectory = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(ZipFilePath));
             if (!Directory.Exists(RootDirectory))
             {
                 Directory.CreateDirectory(RootDirectory);
@@ -111,7 +111,7 @@ namespace WeldeRio.Utility.ZIPUtil
                 try
                 {
                     FileInfo finfos = new FileInfo(FilePath);
-                    FileStream fipsstream = new FileStream(FilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    FileStream fipsstream = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                     byte[] bytecontent = new byte[fipsstream.Length];
                     fipsstream.Read(bytecontent, 0, bytecontent.Length);
                     ZipEntry zipentry = new ZipEntry(finfos.Name);
