@@ -104,9 +104,14 @@ namespace WeldeRio.Utility
             byte[] tresult = null;
             try
             {
-                tresult = new byte[MSContent.Length];
-                MSContent.Read(tresult, 0, tresult.Length);
-                tresult = Decompress(tresult);
+                MemoryStream RS = new MemoryStream();
+                byte[] bytes = new byte[1024];
+                int Num = 0;
+                while ((Num = MSContent.Read(bytes, 0, bytes.Length)) > 0)
+                {
+                    RS.Write(bytes, 0, Num);
+                }
+                tresult = Decompress(RS.ToArray());
             }
             catch (Exception ex)
             {
