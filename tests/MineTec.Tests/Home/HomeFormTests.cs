@@ -229,5 +229,34 @@ namespace MineTec.Tests.Home
             Jobs.Management.ManagementTests.Pump(() => Find<Label>(form, "Lab_LeaveMessageAll").Text == center.LeaveMessageContacts.Count.ToString());
             Assert.DoesNotContain(center.LeaveMessageContacts, c => c.ClientID == "o_unseen");
         }
+
+        [Fact]
+        public void YesterdaysRankingKeepsAColleagueWhomTheUserListLacks()
+        {
+            var manager = HomeInfoManager.CreateInstance();
+            var cache = typeof(HomeInfoManager).GetField("_yesterdayData", Private);
+            // agent3 (U4) served a follower yesterday, but this client's user list no longer holds him
+            var session = new CompanySessionParam
+            {
+                ID = "S-o_yesterday", AppID = "wxapp1", ClientID = "o_yesterday", SessionStatus = SessionStatusOption.UserCloseSession, UserID = "U4",
+                StartTime = DateTime.Today.AddDays(-1).AddHours(10), IsFirst = true, SendMessageCount = 1, ReceiveMessageCount = 1, MessageList = new List<TickMessageParam>()
+            };
+            var colleague = ShellBllGlobal.AllUserList.Find(u => u.UserID == "U4");
+            lock (CompanyServer.Store.Lock) CompanyServer.Store.Sessions.Add(session);
+            ShellBllGlobal.AllUserList.Remove(colleague);
+            cache.SetValue(manager, null);
+            try
+            {
+                var first = manager.GetYesterdayData().Top3List[0];
+                Assert.Equal("U4", first.UserID);
+                Assert.Equal("未知客服", first.UserName);
+            }
+            finally
+            {
+                ShellBllGlobal.AllUserList.Add(colleague);
+                lock (CompanyServer.Store.Lock) CompanyServer.Store.Sessions.Remove(session);
+                cache.SetValue(manager, null);
+            }
+        }
     }
 }
