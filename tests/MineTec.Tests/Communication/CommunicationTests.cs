@@ -236,5 +236,26 @@ namespace MineTec.Tests.Communication
 
             Assert.Equal(2, HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_cache", true).MessageList.Count);
         }
+
+        [Fact]
+        public void AWaitingSessionIsAddedBeforeTheLeaveMessageListHasLoaded()
+        {
+            ConversationCenter center = ConversationCenter.Instance;
+            center.Initialize();
+            center.GetAllRecentContact();
+            // CommunicationForm starts the feed and loads the leave-message list at once: a pack can come first.
+            List<Conversation> leaveMessages = center.LeaveMessageContacts;
+            center.LeaveMessageContacts = null;
+            try
+            {
+                RaiseCompanyPack(Session("o_early", SessionStatusOption.NewClient, ""));
+                Assert.Equal(ConversationState.Waitting, center.Conversations.Find(c => c.ClientID == "o_early").ConversationState);
+            }
+            finally
+            {
+                center.LeaveMessageContacts = leaveMessages;
+                RaiseCompanyPack(Session("o_early", SessionStatusOption.UserCloseSession, "U2"));
+            }
+        }
     }
 }
