@@ -2239,6 +2239,10 @@ namespace MineTec.CommunicationBLL.Model
             else
             {
                 UploadMediaReturn uploadResult = this.UploadMedia(mediaPath, this.AppID);
+                if (string.IsNullOrEmpty(uploadResult.FilePath) && string.IsNullOrEmpty(uploadResult.Content))
+                {
+                    return "上传媒体文件失败";
+                }
                 if (type == MsgTypeOption.video)
                 {
                     return SendMsgToServer(uploadResult.Content, type, isTeamwork, showNameAndPhoto);
@@ -2251,6 +2255,10 @@ namespace MineTec.CommunicationBLL.Model
         public string SendFile(string filePath, bool showNameAndPhoto = false)
         {
             UploadMediaReturn uploadResult = this.UploadMedia(filePath, this.AppID);
+            if (string.IsNullOrEmpty(uploadResult.Key))
+            {
+                return "上传媒体文件失败";
+            }
             
             string downloadURL = FileHelper.UrlCombine(TokenManager.GetWeiXinWebAPIDomain(CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeixinDomainCode(AppID)),"/API/FileDataAPI/GetMediaFile?Key="+ uploadResult.Key).Replace("#ActionMediaUrl#", "");
 
