@@ -752,5 +752,17 @@ namespace MineTec.Tests.Jobs.Replying
                 }
             }
         }
+
+        [Fact]
+        public void Conversation_ReportsAnImageThatFailsToUploadAndSendsNothing()
+        {
+            Conversation conversation = AcceptedConversation("o_jobs34_gone");
+            int sent = ((JArray)Sim("sim/outbox?appId=wxapp1&openId=o_jobs34_gone")).Count;
+            string gone = Png("jobs34-gone.jpg");
+            File.Delete(gone);
+
+            Assert.NotEqual("", conversation.SendMedia(gone, MsgTypeOption.image));
+            Assert.Equal(sent, ((JArray)Sim("sim/outbox?appId=wxapp1&openId=o_jobs34_gone")).Count);
+        }
     }
 }
