@@ -735,7 +735,7 @@ namespace MineTec.CommunicationBLL.Manage
 
                 string url = FileHelper.UrlCombine(weiXinWebAPIDomain, @"/API/FileDataAPI/DownloadMediaFIle?Key=" + key.Replace(@"#ActionMediaUrl#", @""));
                 string path = string.Empty;
-                string folder = ShellBllGlobal.GetWeiXinClientDataPath(appid, openid);
+                string folder = string.IsNullOrEmpty(openid) ? ShellBllGlobal.GetWeiXinMaterialPath(appid) : ShellBllGlobal.GetWeiXinClientDataPath(appid, openid);
                 path = FileHelper.PathCombine(folder, @"\" + paramModel.MediaID + paramModel.MediaFormat);
                 if (!isInFolder(folder, path))
                 {
