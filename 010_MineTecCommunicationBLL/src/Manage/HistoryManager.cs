@@ -526,7 +526,7 @@ namespace MineTec.CommunicationBLL.Manage
                             ce.path = localpath;
                             ce.ExtandName = "wav";
                         }
-                        if (FileDownloadedEvent != null)
+                        if (FileDownloadedEvent != null && ce != null)
                         {
                             FileDownloadedEvent(this, ce);
                         }
