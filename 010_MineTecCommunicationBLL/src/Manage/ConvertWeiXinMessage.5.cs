@@ -497,7 +497,7 @@ namespace MineTec.CommunicationBLL.Manage
                             msgContent.ToEntity<MiniprogramPageTemplateModel>(Message.Content);
 
                             string imgUrl = MediaMsgManager.GetLocalFile(AppID, ClientID, msgContent.ThumbUrl);
-                            string title = msgContent.Title;
+                            string title = WebUtility.HtmlEncode(msgContent.Title);
                             if (!string.IsNullOrEmpty(imgUrl))
                             {
                                 var msgTexts = "";
