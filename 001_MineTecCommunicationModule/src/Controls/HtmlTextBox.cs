@@ -447,7 +447,7 @@ namespace MineTec.CommunicationModule.Controls
         }
 
         /// <summary>
-        /// Matches emoticon images whose src is img\Face\ plus one or two digits and .gif under the
+        /// Matches emoticon images whose src is img\Face\ plus one to three digits and .gif under the
         /// application base directory, as a URI. Parentheses in the base path are escaped so they
         /// match literally. %20 in the tag becomes a space to match the unescaped form Uri.ToString
         /// gives the pattern.
@@ -462,7 +462,7 @@ namespace MineTec.CommunicationModule.Controls
                 foreach (HtmlElement item in wb.Document.Images)
                 {
                     string imgTag = item.OuterHtml;
-                    Regex re = new Regex((new Uri(AppDomain.CurrentDomain.BaseDirectory + "img\\Face\\[0-9]{1,2}.gif").ToString()).Replace("(", @"\(").Replace(")", @"\)"));
+                    Regex re = new Regex((new Uri(AppDomain.CurrentDomain.BaseDirectory + "img\\Face\\[0-9]{1,3}.gif").ToString()).Replace("(", @"\(").Replace(")", @"\)"));
 
                     MatchCollection mc = re.Matches(imgTag.Replace("%20"," "));
                     if (mc.Count > 0)
