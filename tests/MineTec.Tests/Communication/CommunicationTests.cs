@@ -257,5 +257,26 @@ namespace MineTec.Tests.Communication
                 RaiseCompanyPack(Session("o_early", SessionStatusOption.UserCloseSession, "U2"));
             }
         }
+
+        [Fact]
+        public void AReplyAfterAColleaguesInTheSamePollIsTitledWithItsOwnAgent()
+        {
+            DateTime start = DateTime.Now.AddMinutes(-2);
+            CompanySessionParam first = Session("o_pair", SessionStatusOption.UserReception, "U2");
+            first.MessageList.Add(Tick(MsgActionTypeOption.SendMessage, Text("p1", ActionTypeOption.SendMessage, "我先看看", start)));
+            Conversation conversation = new Conversation(first);
+
+            // 客服二 answers, then 客服一 again: both come in the next poll.
+            WeiXinHistoryMessageInFo colleague = Text("p2", ActionTypeOption.SendMessage, "我来补充", start.AddSeconds(2));
+            colleague.UserID = "U3";
+            colleague.UserName = "客服二";
+            CompanySessionParam next = Session("o_pair", SessionStatusOption.UserReception, "U2");
+            next.MessageList.Add(Tick(MsgActionTypeOption.SendMessage, colleague));
+            next.MessageList.Add(Tick(MsgActionTypeOption.SendMessage, Text("p3", ActionTypeOption.SendMessage, "好的谢谢", start.AddSeconds(4))));
+            conversation.Update(next);
+
+            string html = conversation.Content;
+            AssertInOrder(html.Substring(html.IndexOf("我来补充", StringComparison.Ordinal)), "客服一", "好的谢谢");
+        }
     }
 }
