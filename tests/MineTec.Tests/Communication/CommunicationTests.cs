@@ -278,5 +278,24 @@ namespace MineTec.Tests.Communication
             string html = conversation.Content;
             AssertInOrder(html.Substring(html.IndexOf("我来补充", StringComparison.Ordinal)), "客服一", "好的谢谢");
         }
+
+        [Fact]
+        public void HistoryShowsAnInternalMessageThatFailedToSend()
+        {
+            DateTime start = DateTime.Now.AddHours(-1);
+            WeiXinHistoryMessageInFo asked = Text("n1", ActionTypeOption.ReceiveMessage, "能开发票吗", start);
+            WeiXinHistoryMessageInFo note = Text("n2", ActionTypeOption.UserMessage, "这位访客要开发票", start.AddMinutes(1));
+            note.UserID = "U2";
+            note.UserName = "客服一";
+            note.Status = false;
+            WeiXinHistorySessionInFo session = new WeiXinHistorySessionInFo
+            {
+                AppID = "wxapp1", SessionID = "S-H1", ClientID = "o_note", ClientName = "访客丙", UserID = "U2", UserName = "客服一",
+                StartTime = start, EndTime = start.AddMinutes(5),
+                MessageList = new List<WeiXinHistoryMessageInFo> { asked, note }
+            };
+
+            AssertInOrder(HistoryManager.CreateInstance().GetSessionHtml(session), "能开发票吗", "这位访客要开发票");
+        }
     }
 }
