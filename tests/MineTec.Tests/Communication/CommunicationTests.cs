@@ -297,5 +297,18 @@ namespace MineTec.Tests.Communication
 
             AssertInOrder(HistoryManager.CreateInstance().GetSessionHtml(session), "能开发票吗", "这位访客要开发票");
         }
+
+        [Fact]
+        public void ABroadcastOfADeletedAgentStillShows()
+        {
+            BroadcastMessageInFo broadcast = new BroadcastMessageInFo
+            {
+                ID = "B-gone", AppID = "wxapp1", UserID = "U-gone", SendStatus = SendBroadcastStatusOption.Ok, SendType = SendBroadcastTypeOption.All,
+                SendCount = 3, CreateTime = DateTime.Now,
+                MessageContent = new MineTec.WeiXinModel.ParamModel.WeiXinMessageParam { MsgType = MsgTypeOption.text, MessageContent = "今晚八点上新" }.ToEncode(CodingTypeOption.Json)
+            };
+
+            Assert.Contains("今晚八点上新", MsgHtmlConverter.WeiXinHtml.ConvertBorcadcastView(new List<BroadcastMessageInFo> { broadcast }));
+        }
     }
 }
