@@ -764,5 +764,17 @@ namespace MineTec.Tests.Jobs.Replying
             Assert.NotEqual("", conversation.SendMedia(gone, MsgTypeOption.image));
             Assert.Equal(sent, ((JArray)Sim("sim/outbox?appId=wxapp1&openId=o_jobs34_gone")).Count);
         }
+
+        [Fact]
+        public void ShortcutReplyCreatForm_KeepsFace100OfAnEditedReplyAsItsCode()
+        {
+            ShortcutReplyInFo reply = new ShortcutReplyInFo { ID = Guid.NewGuid().ToString("N"), Title = "道别", Content = "再见/:oY", Hotkey = "" };
+            using (ShortcutReplyCreatForm form = new ShortcutReplyCreatForm(reply, new List<ShortcutReplyInFo>(), false))
+            {
+                form.Show();
+                Call(form, "Btn_OK_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("再见/:oY", reply.Content);
+        }
     }
 }
