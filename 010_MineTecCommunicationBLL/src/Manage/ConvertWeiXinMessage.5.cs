@@ -53,7 +53,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     msgContent = "<label class=\"receTipIcon\">·</label>" + (ReplaceWXSymbol(Message.Content)) + DivClearStyle;
                                 }
                             }
-                            var matches = Regex.Matches(msgContent, @"(\<a.+\>)?([^\<\>]+[1]+[3,4,5,6,7,8,9]+\d{9}[^\<\>]+)(\</a\>)?");
+                            var matches = Regex.Matches(msgContent, @"(\<a.+\>)?([^\<\>]+[1]+[3-9]+\d{9}[^\<\>]+)(\</a\>)?");
 
                             foreach (Match m in matches)
                             {
@@ -62,7 +62,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 if (ms.Count == 0)
                                 {
                                     //获取文本中的手机号码并高亮
-                                    var at = Regex.Matches(m.Value, @"[1]+[3,4,5,6,7,8,9]+\d{9}");
+                                    var at = Regex.Matches(m.Value, @"[1]+[3-9]+\d{9}");
                                     foreach (Match atm in at)
                                     {
                                         string replaceTo = "<label style=font-size:16px;color:#00a8ff>" + atm.Value + "</label>";
@@ -80,10 +80,10 @@ namespace MineTec.CommunicationBLL.Manage
                                     //a链接文本的长度
                                     int aLinkLength = ms[0].Groups[1].Length;
                                     //a链接里面是否有电话号码(验证文本不是链接)
-                                    Regex.Matches(aLink, @"[1]+[3,4,5,6,7,8,9]+\d{9}");
+                                    Regex.Matches(aLink, @"[1]+[3-9]+\d{9}");
 
                                     //替换掉a里面的号码
-                                    var aval = Regex.Replace(aLink, @"[1]+[3,4,5,6,7,8,9]+\d{9}", x => "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>");
+                                    var aval = Regex.Replace(aLink, @"[1]+[3-9]+\d{9}", x => "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>");
                                     //截取掉a(插到开始到a之间的内容)
                                     string inser = urlLink.Substring(0, aLinkIndex);
                                     //截取掉a(截取a之后的内容)
