@@ -74,12 +74,12 @@ namespace MineTec.CommunicationBLL.Manage
                                 string client_down_right_path = AppDomain.CurrentDomain.BaseDirectory + @"img\client_down_right.png";
                                 msgStr = "<div class=\"msg_receive\"><img src=\"" + client_up_right_path + "\" class=\"msg_receive_top_right\"/><img src=\"" + client_down_left_path + "\" class=\"msg_receive_bottom_left\"/><img src=\"" + client_down_right_path + "\" class=\"msg_receive_bottom_right\"/>" + msgStr + "</div><div style='clear:both;'></div>";
                             }
-                            foreach (Match m in Regex.Matches(msgStr, @"(\<a.+\>)?([^\<\>]+[1]+[3,4,5,6,7,8,9]+\d{9}[^\<\>]+)(\</a\>)?"))
+                            foreach (Match m in Regex.Matches(msgStr, @"(\<a.+\>)?([^\<\>]+[1]+[3-9]+\d{9}[^\<\>]+)(\</a\>)?"))
                             {
                                 var matches = Regex.Matches(m.Value, @"\<a.+\>(.+\d.+)\</a\>");
                                 if (matches.Count == 0)
                                 {
-                                    foreach (Match sm in Regex.Matches(m.Value, @"[1]+[3,4,5,6,7,8,9]+\d{9}"))
+                                    foreach (Match sm in Regex.Matches(m.Value, @"[1]+[3-9]+\d{9}"))
                                         msgStr = msgStr.Replace(sm.Value, "<label style=font-size:16px;color:#00a8ff>" + sm.Value + "</label>");
                                     continue;
                                 }
@@ -89,8 +89,8 @@ namespace MineTec.CommunicationBLL.Manage
                                 var startIndex = matches[0].Groups[1].Index;
                                 var matchCount = matches[0].Groups[1].Length;
 
-                                Regex.Matches(linkStr, @"[1]+[3,4,5,6,7,8,9]+\d{9}");
-                                string replaceValue = Regex.Replace(linkStr, @"[1]+[3,4,5,6,7,8,9]+\d{9}", x =>
+                                Regex.Matches(linkStr, @"[1]+[3-9]+\d{9}");
+                                string replaceValue = Regex.Replace(linkStr, @"[1]+[3-9]+\d{9}", x =>
                                                      {
                                                          return "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>";
                                                      });
