@@ -707,7 +707,7 @@ namespace WeldeRio.Utility.DataBase
         /// </summary>
         protected string SetWhere(string Where, bool DbWhere = true)
         {
-            if (!string.IsNullOrEmpty(Where.Trim()))
+            if (!string.IsNullOrWhiteSpace(Where))
             {
                 if (DbWhere)
                 {
