@@ -316,7 +316,7 @@ namespace WeldeRio.Utility.DataBase
                         StringBuilder SQL = new StringBuilder();
                         SQL.Append("UPDATE ");
                         SQL.Append(TableName);
-                        if (!SetValue.Trim().ToLower().StartsWith("set"))
+                        if (!SetValue.Trim().ToLower().StartsWith("set "))
                         {
                             SetValue = " SET " + SetValue.Trim();
                         }
