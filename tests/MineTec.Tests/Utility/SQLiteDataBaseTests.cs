@@ -58,5 +58,26 @@ namespace MineTec.Tests.Utility
                 Assert.Equal(3, row.Count);
             }
         }
+
+        [Fact]
+        public void KeepsAChangeMadeRightAfterAddingARow()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "012db" + Guid.NewGuid().ToString("N"), "Test.db");
+            using (var db = new NoteDbContext(path))
+            {
+                Assert.True(db.DbStatus, db.DbMessage);
+                NoteRecord note = new NoteRecord { NoteID = "n2", Content = "draft", Count = 1 };
+                db.Notes.Add(note);
+                note.Content = "final";
+                db.Notes.Update(note);
+                db.Notes.SaveChanges();
+            }
+            using (var db = new NoteDbContext(path))
+            {
+                NoteRecord row = db.Notes.Find(x => x.NoteID == "n2");
+                Assert.NotNull(row);
+                Assert.Equal("final", row.Content);
+            }
+        }
     }
 }
