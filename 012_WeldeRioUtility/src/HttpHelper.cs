@@ -496,7 +496,11 @@ namespace WeldeRio.Utility
                                 string DomainUrl = HttpHelper.GetDomain(Url);
                                 if (string.IsNullOrEmpty(DomainUrl) == false)
                                 {
-                                    Url = Url.Replace(DomainUrl, UtilityGlobal.Param.ProxyIP);
+                                    int DomainIndex = Url.IndexOf(DomainUrl, StringComparison.Ordinal);
+                                    if (DomainIndex >= 0)
+                                    {
+                                        Url = Url.Remove(DomainIndex, DomainUrl.Length).Insert(DomainIndex, UtilityGlobal.Param.ProxyIP);
+                                    }
                                     _Http.Headers.Add(UtilityGlobal.Param.ProxyTargetHost, DomainUrl);
                                 }
                             }
@@ -570,7 +574,11 @@ namespace WeldeRio.Utility
                             string DomainUrl = HttpHelper.GetDomain(Url);
                             if (string.IsNullOrEmpty(DomainUrl) == false)
                             {
-                                Url = Url.Replace(DomainUrl, UtilityGlobal.Param.ProxyIP);
+                                int DomainIndex = Url.IndexOf(DomainUrl, StringComparison.Ordinal);
+                                if (DomainIndex >= 0)
+                                {
+                                    Url = Url.Remove(DomainIndex, DomainUrl.Length).Insert(DomainIndex, UtilityGlobal.Param.ProxyIP);
+                                }
                                 _Http.Headers.Add(UtilityGlobal.Param.ProxyTargetHost, DomainUrl);
                             }
                         }
@@ -644,7 +652,11 @@ namespace WeldeRio.Utility
                                 string DomainUrl = HttpHelper.GetDomain(Url);
                                 if (string.IsNullOrEmpty(DomainUrl) == false)
                                 {
-                                    Url = Url.Replace(DomainUrl, UtilityGlobal.Param.ProxyIP);
+                                    int DomainIndex = Url.IndexOf(DomainUrl, StringComparison.Ordinal);
+                                    if (DomainIndex >= 0)
+                                    {
+                                        Url = Url.Remove(DomainIndex, DomainUrl.Length).Insert(DomainIndex, UtilityGlobal.Param.ProxyIP);
+                                    }
                                     _Http.Headers.Add(UtilityGlobal.Param.ProxyTargetHost, DomainUrl);
                                 }
                             }
