@@ -36,12 +36,13 @@ namespace WeldeRio.Utility.OfficeUtil
             {
                 if (!string.IsNullOrEmpty(Workbook.CurrentFilePath))
                 {
-                    FileStream filestream = new FileStream(Workbook.CurrentFilePath, FileMode.Create);
-                    this.Workbook.Write(filestream);
-                    filestream.Close();
-
+                    using (FileStream filestream = new FileStream(Workbook.CurrentFilePath, FileMode.Create))
+                    {
+                        this.Workbook.Write(filestream);
+                        filestream.Close();
+                    }
+                    result = true;
                 }
-                result = true;
             }
             catch (Exception err)
             {
