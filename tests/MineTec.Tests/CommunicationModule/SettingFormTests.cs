@@ -254,5 +254,20 @@ namespace MineTec.Tests.CommunicationModule
                 Assert.True(Field<Button>(away, "Btn_Down").Enabled);
             }
         }
+
+        [Fact]
+        public void TemplateAddedElsewhere_ShowsWhenTheSettingsOpenAgain()
+        {
+            Edit(() =>
+            {
+                OpenOrderInventTab().Dispose();
+                // another administrator adds a template meanwhile
+                CompanyServer.Store.Data.InviteTemplates.Add(new AutoInviteTemplateInfo { ID = "I9", TempIndex = 2, Title = "新品通知", InviteTime = 24, MsgType = CompanyMsgTypeOption.Text, Content = "新品到了" });
+                using (SettingForm form = OpenOrderInventTab())
+                {
+                    Assert.Contains(Field<Minetec.BaseUI.BaseControl.DZListBox.DZListBox>(form, "DZLB").DataSource, n => ((AutoInviteTemplateInfo)n).Title == "新品通知");
+                }
+            });
+        }
     }
 }
