@@ -138,5 +138,19 @@ namespace MineTec.Tests.Jobs.Visitors
             }
             Assert.Equal("", ConversationCenter.Instance.DelInventTask(stored));
         }
+
+        [Fact]
+        public void AnImageInvitationWhoseUploadFailsIsReportedAndNothingReachesTheVisitor()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Follower("o_inv13", "图片邀请访客");
+            Sim("POST", "close?appId=wxapp1&openId=o_inv13");
+            // the picture was removed from its folder before the invitation went out
+            string gone = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "inv13-gone.jpg");
+            System.IO.File.Delete(gone);
+            string result = WeiXinInfoManager.CreateInstance().SendMedia(gone, "wxapp1", "o_inv13", true, "U2", "agent1", MsgTypeOption.image, false);
+            Assert.NotEqual("", result);
+            Assert.Equal("[]", Sim("GET", "outbox?appId=wxapp1&openId=o_inv13").Trim());
+        }
     }
 }
