@@ -776,5 +776,16 @@ namespace MineTec.Tests.Jobs.Replying
             }
             Assert.Equal("再见/:oY", reply.Content);
         }
+
+        [Fact]
+        public void AFileWhoseUploadFailsIsReportedAndNothingReachesTheFollower()
+        {
+            Conversation conversation = AcceptedConversation("o_jobsD_gone");
+            // the file was removed from its folder before it was sent
+            string gone = Path.Combine(Path.GetTempPath(), "jobsD-gone.pdf");
+            File.Delete(gone);
+            Assert.NotEqual("", conversation.SendFile(gone));
+            Assert.Empty(Outbox("o_jobsD_gone", 0));
+        }
     }
 }
