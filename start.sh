@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 PORT=8080
-APP=001_MineTecCommunicationModule/bin/Debug/MineTec.CommunicationModule.exe
+APP=MineTec.CommunicationModule/bin/Debug/MineTec.CommunicationModule.exe
 SERVER=stubs/CompanyServer/bin/Debug/CompanyServer.exe
 if [ ! -f "$APP" ] || [ ! -f "$SERVER" ]; then
   dotnet build MineTec.sln
