@@ -46,7 +46,7 @@ namespace MineTec.ShellBLL
                 {
                     content.Add("Token", token);
                 }
-                cresult = HttpHelper.Post(rpath, (Dictionary<string, string>)postContent);
+                cresult = HttpHelper.Post(rpath, content);
             }
             else
             {
