@@ -53,10 +53,10 @@ namespace MineTec.ShellBLL
                 {
                     if (string.IsNullOrEmpty(DomainCode))
                     {
-                        CacheWeiXinToken wchachtoken = CacheWeiXinTokenList.Find(x => x.AppID == AppID);
-                        if (wchachtoken != null)
+                        CacheWeiXinToken cachedToken = CacheWeiXinTokenList.Find(x => x.AppID == AppID);
+                        if (cachedToken != null)
                         {
-                            DomainCode = wchachtoken.DomainCode;
+                            DomainCode = cachedToken.DomainCode;
                         }
                     }
                     //微信平台服务
@@ -142,7 +142,7 @@ namespace MineTec.ShellBLL
         }
         private static List<CacheWeiXinToken> CacheWeiXinTokenList = new List<CacheWeiXinToken>();
 
-        private static Dictionary<string, string> CahceWeiXinDomainList = new Dictionary<string, string>();
+        private static Dictionary<string, string> CacheWeiXinDomainList = new Dictionary<string, string>();
         /// <summary>
         /// 获取微信平台域名
         /// </summary>
@@ -155,9 +155,9 @@ namespace MineTec.ShellBLL
             {
                 try
                 {
-                    LockManage.LockFlagEnter(CahceWeiXinDomainList);
+                    LockManage.LockFlagEnter(CacheWeiXinDomainList);
 
-                    if (!CahceWeiXinDomainList.ContainsKey(code))
+                    if (!CacheWeiXinDomainList.ContainsKey(code))
                     {
                         //获取微信平台域名
                         var request = new RequestParamModel()
@@ -177,7 +177,7 @@ namespace MineTec.ShellBLL
                             {
                                 DomainModel domain = new DomainModel();
                                 domain.ToDecode(SecretKeyCoding.AES.Decrypt(requestResult.Result));
-                                CahceWeiXinDomainList.Add(code, domain.DomainUrl);
+                                CacheWeiXinDomainList.Add(code, domain.DomainUrl);
                             }
                             else
                             {
@@ -186,7 +186,7 @@ namespace MineTec.ShellBLL
                         }
                     }
 
-                    result = CahceWeiXinDomainList[code];
+                    result = CacheWeiXinDomainList[code];
                 }
                 catch (Exception ex)
                 {
@@ -194,7 +194,7 @@ namespace MineTec.ShellBLL
                 }
                 finally
                 {
-                    LockManage.LockFlagExit(CahceWeiXinDomainList);
+                    LockManage.LockFlagExit(CacheWeiXinDomainList);
                 }
             }
             return result;
