@@ -35,8 +35,8 @@ namespace MineTec.ShellBLL
                 if (File.Exists(path))
                 {
                     //读取指定路径的txt文件
-                    Encoding endcode = GetFileEncodeType(path);
-                    StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), endcode);
+                    Encoding encoding = GetFileEncodeType(path);
+                    StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read), encoding);
 
                     string temp = string.Empty;
                     _fishTips = new List<string>();

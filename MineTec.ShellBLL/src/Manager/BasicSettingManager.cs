@@ -53,14 +53,14 @@ namespace MineTec.ShellBLL.Manager
             if (CompanyConfig == null)
             {
                 string token = ShellBllGlobal.GetAccessToken();
-                string conent = new RequestParamModel()
+                string content = new RequestParamModel()
                 {
                     Action = ActionOption.Default,
                     Content = "",
                     Token = token,
                 }.ToEncode(CodingTypeOption.Rc4);
 
-                HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/GetCompanyConfig", conent);
+                HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/GetCompanyConfig", content);
                 if (result.Status)
                 {
                     RequestResultParam returnResult = new RequestResultParam();
@@ -94,13 +94,13 @@ namespace MineTec.ShellBLL.Manager
             if (MacList == null)
             {
                 string token = ShellBllGlobal.GetAccessToken();
-                string conent = new RequestParamModel()
+                string content = new RequestParamModel()
                 {
                     Action = ActionOption.Default,
                     Content = "",
                     Token = token
                 }.ToEncode(CodingTypeOption.Rc4);
-                HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/GetMac", conent);
+                HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/GetMac", content);
                 if (result.Status)
                 {
                     RequestResultParam returnResult = new RequestResultParam();
@@ -158,14 +158,14 @@ namespace MineTec.ShellBLL.Manager
         public static bool SetSessionTitle(List<MineTec.CompanyModel.SessionModel.SessionTitleInFo> sessionTitleList)
         {
             string token = ShellBllGlobal.GetAccessToken();
-            string conent = new RequestParamModel()
+            string content = new RequestParamModel()
             {
                 Action = ActionOption.Default,
                 Content = sessionTitleList.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
 
-            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/SessionConfigDataAPI/SetSessionTitle", conent);
+            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/SessionConfigDataAPI/SetSessionTitle", content);
             if (result.Status)
             {
                 RequestResultParam returnResult = new RequestResultParam();
@@ -253,14 +253,14 @@ namespace MineTec.ShellBLL.Manager
                 return true;
             }
             string token = ShellBllGlobal.GetAccessToken();
-            string conent = new RequestParamModel()
+            string content = new RequestParamModel()
             {
                 Action = ActionOption.Default,
                 Content = companyConfig.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
 
-            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/SetCompanyConfig", conent);
+            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/SetCompanyConfig", content);
             if (result.Status)
             {
                 RequestResultParam returnResult = new RequestResultParam();
@@ -296,14 +296,14 @@ namespace MineTec.ShellBLL.Manager
                 return true;
             }
             string token = ShellBllGlobal.GetAccessToken();
-            string conent = new RequestParamModel()
+            string content = new RequestParamModel()
             {
                 Action = ActionOption.Default,
                 Content = maclist.ToEncode(),
                 Token = token
             }.ToEncode(CodingTypeOption.Rc4);
 
-            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/SetMac", conent);
+            HttpRequestResultParam result = HttpHelper.Post(ShellBllGlobal.WebDomin + "/API/CompanyDataAPI/SetMac", content);
             if (result.Status)
             {
                 RequestResultParam returnResult = new RequestResultParam();
