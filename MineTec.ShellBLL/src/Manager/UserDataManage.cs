@@ -18,7 +18,7 @@ namespace MineTec.ShellBLL.Manager
 				{
 					Token = ShellBllGlobal.GetAccessToken(),
 					Content = global::WeldeRio.Utility.SecretKeyCoding.AES.Encrypt(Password)
-				}.ToEncode(0);
+				}.ToEncode(CodingTypeOption.UrlCoding);
 				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
 				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
@@ -41,12 +41,12 @@ namespace MineTec.ShellBLL.Manager
 				string content = new RequestParamModel
 				{
 					Token = ShellBllGlobal.GetAccessToken(),
-					Content = PagParam.ToEncode(0)
-				}.ToEncode(0);
+					Content = PagParam.ToEncode(CodingTypeOption.UrlCoding)
+				}.ToEncode(CodingTypeOption.UrlCoding);
 				HttpRequestResultParam requestResultParam = HttpHelper.Post(requestUriString, content, 0);
 				if (requestResultParam.Status && requestResultParam.ResultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
-					pagingResult.ToDecode(requestResultParam.ResultParam.Result, 0);
+					pagingResult.ToDecode(requestResultParam.ResultParam.Result, CodingTypeOption.UrlCoding);
 				}
 			}
 			catch (Exception e)
