@@ -37,7 +37,7 @@ namespace MineTec.ShellBLL
 
         private static List<UserInFo> userFirendList;
         private static List<DepartmentInFo> _departmentList;
-        private static List<DutyInFo> _postionList;
+        private static List<DutyInFo> _positionList;
         private static List<UserInFo> _allUserList;
         private static bool IsFirstDataLoaded = false;
         /// <summary>
@@ -129,11 +129,11 @@ namespace MineTec.ShellBLL
         {
             get
             {
-                if (_postionList == null)
+                if (_positionList == null)
                 {
-                    _postionList =LoadPostions();
+                    _positionList =LoadPositions();
                 }
-                return _postionList;
+                return _positionList;
             }
         }
 
@@ -335,7 +335,7 @@ namespace MineTec.ShellBLL
             bool isExcepetion = false;
             if (response.Status)
             {
-                switch ((RequestResultCodeRefer)response.ResultParam.ResultCodeRefer)
+                switch (response.ResultParam.ResultCodeRefer)
                 {
                     case RequestResultCodeRefer.Ok:
                         if(!IsConnected)
@@ -460,7 +460,7 @@ namespace MineTec.ShellBLL
             bool isExcepetion = false;
             if (response.Status)
             {
-                switch ((RequestResultCodeRefer)response.ResultParam.ResultCodeRefer)
+                switch (response.ResultParam.ResultCodeRefer)
                 {
                     case RequestResultCodeRefer.Ok:
                         if (!IsConnected)
@@ -914,7 +914,7 @@ namespace MineTec.ShellBLL
         /// <summary>
         /// 加载职务数据
         /// </summary>
-        static List<DutyInFo> LoadPostions()
+        static List<DutyInFo> LoadPositions()
         {
             var requestUrl = WebDomin + "/API/DutyDataAPI/Get";
             var requestParam = CodingExtend.ToEncode(new RequestParamModel
@@ -1158,8 +1158,8 @@ namespace MineTec.ShellBLL
                     string filePath = System.IO.Path.Combine(GetLocalExLogPath(), string.Format("MyEx_{0}_{1}.config", DateTime.Now.ToString("yyMMdd"), i.ToString()));
                     if (System.IO.File.Exists(filePath))
                     {
-                        string content1 = FileHelper.ReadFile(filePath);
-                        myExceptions += content1;
+                        string logContent = FileHelper.ReadFile(filePath);
+                        myExceptions += logContent;
                     }
                 }
                 string myLogs = string.Empty;
@@ -1168,8 +1168,8 @@ namespace MineTec.ShellBLL
                     string filePath = System.IO.Path.Combine(GetLocalLogPath(), string.Format("MyLog_{0}_{1}.config", DateTime.Now.ToString("yyMMdd"), i.ToString()));
                     if (System.IO.File.Exists(filePath))
                     {
-                        string content1 = FileHelper.ReadFile(filePath);
-                        myLogs += content1;
+                        string logContent = FileHelper.ReadFile(filePath);
+                        myLogs += logContent;
                     }
                 }
                 string exceptionContent = CodingExtend.ToEncode(myExceptions + "\r\n MyLog \r\n" + myLogs);
@@ -1216,7 +1216,7 @@ namespace MineTec.ShellBLL
         /// </summary>
         public static string LoadUserPhoto(string userid)
         {
-            if(userPhotoDic.Exists(n=>n== userid))
+            if(loadedUserPhotoIds.Exists(n=>n== userid))
             {
                 return System.IO.Path.Combine(GetUserPhotoPath(), userid + ".png");
             }
@@ -1250,7 +1250,7 @@ namespace MineTec.ShellBLL
                             /// 保存外部文件
                             bitmap.Save(clientFilePath, System.Drawing.Imaging.ImageFormat.Png);
                         }
-                        userPhotoDic.Add(userid);
+                        loadedUserPhotoIds.Add(userid);
                         return clientFilePath;
                     }
                 }
@@ -1690,7 +1690,7 @@ namespace MineTec.ShellBLL
         #endregion
 
         #region 相应Server请求
-        private static List<string> userPhotoDic = new List<string>();
+        private static List<string> loadedUserPhotoIds = new List<string>();
 
         /// <summary>
         /// 处理服务端通知
@@ -1792,7 +1792,7 @@ namespace MineTec.ShellBLL
                     break;
 
                 case "DutyInFo":
-                    _postionList = null;
+                    _positionList = null;
                     break;
                 case "DepartmentInFo":
                     _departmentList = null;
