@@ -103,10 +103,10 @@ namespace MineTec.ShellBLL.Manager
         List<string> getToClearDirs()
         {
             List<string> dirList = new List<string>();
-            string path = FileHelper.PathCombine(ShellBllGlobal.GetMinetecDataPath(), "\\" + ShellBllGlobal.CompanyInfo.ID + "\\WeiXinData\\");
-            string path2 = ShellBllGlobal.GetMinetecDataPath() + "ClientPhoto\\";
-            dirList.Add(path);
-            dirList.Add(path2);
+            string weiXinDataPath = FileHelper.PathCombine(ShellBllGlobal.GetMinetecDataPath(), "\\" + ShellBllGlobal.CompanyInfo.ID + "\\WeiXinData\\");
+            string clientPhotoPath = ShellBllGlobal.GetMinetecDataPath() + "ClientPhoto\\";
+            dirList.Add(weiXinDataPath);
+            dirList.Add(clientPhotoPath);
             return dirList;
         }
     }
