@@ -824,9 +824,9 @@ namespace MineTec.ShellBLL.Manager
                     }
                     else
                     {//不是文件夹则创建文件
-                        string s_file_name = file.Substring(file.LastIndexOf("\\") + 1);
+                        string fileName = file.Substring(file.LastIndexOf("\\") + 1);
 
-                        string destinationfile = desfolderdir + "\\" + s_file_name;
+                        string destinationfile = desfolderdir + "\\" + fileName;
                         //创建子文件
                         if (!Directory.Exists(desfolderdir))
                         {
@@ -837,9 +837,9 @@ namespace MineTec.ShellBLL.Manager
                     }
                 }//end foreach 
             }
-            catch (Exception err1)
+            catch (Exception err)
             {
-                MyException.Record(err1);
+                MyException.Record(err);
             }
 
         }
@@ -1031,10 +1031,10 @@ namespace MineTec.ShellBLL.Manager
             try
             {
                 VersionConfigInFo vLocal = new VersionConfigInFo();
-                string vLocalDataDirectory = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
-                if (File.Exists(vLocalDataDirectory))
+                string versionFilePath = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
+                if (File.Exists(versionFilePath))
                 {
-                    string vText = FileHelper.ReadFile(vLocalDataDirectory);
+                    string vText = FileHelper.ReadFile(versionFilePath);
                     XmlExtend.ToEntity<VersionConfigInFo>(vLocal, vText);
                 }
 
@@ -1044,9 +1044,9 @@ namespace MineTec.ShellBLL.Manager
                 {
                     vServer.ToDecode<VersionConfigInFo>(res.ResultString);
 
-                    int liVesion = int.Parse(vLocal.Version.Replace(".", ""));
-                    int siVesion = int.Parse(vServer.Version.Replace(".", ""));
-                    if (siVesion > liVesion)
+                    int localVersion = int.Parse(vLocal.Version.Replace(".", ""));
+                    int serverVersion = int.Parse(vServer.Version.Replace(".", ""));
+                    if (serverVersion > localVersion)
                     {
                         return vServer;
                     }
@@ -1080,10 +1080,10 @@ namespace MineTec.ShellBLL.Manager
         {
             string ret = string.Empty;
             VersionConfigInFo vLocal = new VersionConfigInFo();
-            string vLocalDataDirectory = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
-            if (File.Exists(vLocalDataDirectory))
+            string versionFilePath = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
+            if (File.Exists(versionFilePath))
             {
-                string vText = FileHelper.ReadFile(vLocalDataDirectory);
+                string vText = FileHelper.ReadFile(versionFilePath);
                 XmlExtend.ToEntity<VersionConfigInFo>(vLocal, vText);
                 ret = vLocal.Version;
             }
@@ -1098,9 +1098,9 @@ namespace MineTec.ShellBLL.Manager
         {
             VersionConfigInFo vLocal = new VersionConfigInFo();
             vLocal.Version = version;
-            string vLocalDataDirectory = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
+            string versionFilePath = AppDomain.CurrentDomain.BaseDirectory + "Versaion.dat";
             string vXml = vLocal.ToXmlString<VersionConfigInFo>();
-            FileHelper.SaveFile(vLocalDataDirectory, vXml);
+            FileHelper.SaveFile(versionFilePath, vXml);
         }
         #endregion
         #endregion
