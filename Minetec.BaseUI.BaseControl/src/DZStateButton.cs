@@ -19,12 +19,12 @@ namespace Minetec.BaseUI.BaseControl
         private ContextMenuStrip cm = new ContextMenuStrip();
         private Timer UserAwayTimer;
         
-        private Image img1 = Resources.ico_Free;
-        private Image img2 = Resources.ico_Away;
-        private Image img3 = Resources.ico_Busy;
-        private Image img4 = Resources.ico_ChangeUser;
-        private Image img5 = Resources.ico_Logout;
-        private Image img6 = Resources.ico_Exit;
+        private Image freeImage = Resources.ico_Free;
+        private Image awayImage = Resources.ico_Away;
+        private Image busyImage = Resources.ico_Busy;
+        private Image changeUserImage = Resources.ico_ChangeUser;
+        private Image logoutImage = Resources.ico_Logout;
+        private Image exitImage = Resources.ico_Exit;
 
 
         private bool isNeedExit = false;
@@ -47,9 +47,9 @@ namespace Minetec.BaseUI.BaseControl
                 if (!isNeedExit)
                 {
                     cm.Items.Clear();
-                    cm.Items.Add("在线", img1, menu_Click);
-                    cm.Items.Add("离开", img2, menu_Click);
-                    cm.Items.Add("忙碌", img3, menu_Click);
+                    cm.Items.Add("在线", freeImage, menu_Click);
+                    cm.Items.Add("离开", awayImage, menu_Click);
+                    cm.Items.Add("忙碌", busyImage, menu_Click);
                     cm.Items[0].Size = new Size(12, 12);
                     cm.Items[1].Size = new Size(12, 12);
                     cm.Items[2].Size = new Size(12, 12);
@@ -67,12 +67,12 @@ namespace Minetec.BaseUI.BaseControl
                 else
                 {
                     cm.Items.Clear();
-                    cm.Items.Add("在线", img1, menu_Click);
-                    cm.Items.Add("离开", img2, menu_Click);
-                    cm.Items.Add("忙碌", img3, menu_Click);
-                    cm.Items.Add("切换用户", img4, menu_Click);
-                    cm.Items.Add("注销", img5, menu_Click);
-                    cm.Items.Add("退出", img6, menu_Click);
+                    cm.Items.Add("在线", freeImage, menu_Click);
+                    cm.Items.Add("离开", awayImage, menu_Click);
+                    cm.Items.Add("忙碌", busyImage, menu_Click);
+                    cm.Items.Add("切换用户", changeUserImage, menu_Click);
+                    cm.Items.Add("注销", logoutImage, menu_Click);
+                    cm.Items.Add("退出", exitImage, menu_Click);
                     cm.Items[0].Size = new Size(12, 12);
                     cm.Items[1].Size = new Size(12, 12);
                     cm.Items[2].Size = new Size(12, 12);
@@ -154,16 +154,16 @@ namespace Minetec.BaseUI.BaseControl
         {
             Int64 tick = GetLastInputTime();
 
-            TimeSpan p = new TimeSpan(tick * 10000);
+            TimeSpan idleTime = new TimeSpan(tick * 10000);
 
             //如果离开时间超过设置时间
-            if (p.TotalMinutes > _autoAwayMin) 
+            if (idleTime.TotalMinutes > _autoAwayMin) 
             {
                 if (State == 0)
                 {
                     isAutoAway = true;
-                    ToolStripItem sender2 = cm.Items[1];
-                    menu_Click(sender2, null);
+                    ToolStripItem awayItem = cm.Items[1];
+                    menu_Click(awayItem, null);
                 }
             }
             //离开时间未超过设置时间
@@ -171,8 +171,8 @@ namespace Minetec.BaseUI.BaseControl
             {
                 if (isAutoAway)
                 {
-                    ToolStripItem sender3 = cm.Items[0];
-                    menu_Click(sender3, null);
+                    ToolStripItem onlineItem = cm.Items[0];
+                    menu_Click(onlineItem, null);
                     isAutoAway = false;
                 }
             }
@@ -193,10 +193,10 @@ namespace Minetec.BaseUI.BaseControl
             SetStyle(ControlStyles.Selectable, false);
             
             Click += new EventHandler(DZStateButton_Click);
-            BackgroundImage = img1;
+            BackgroundImage = freeImage;
             BackgroundImageLayout = ImageLayout.Stretch;
-            Height = img1.Height;
-            Width = img1.Width;
+            Height = freeImage.Height;
+            Width = freeImage.Width;
             this.BackgroundImageLayout = ImageLayout.None;
 
             

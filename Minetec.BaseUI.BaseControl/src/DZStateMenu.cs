@@ -11,24 +11,24 @@ namespace Minetec.BaseUI.BaseControl
     /// </summary>
     public class DZStateMenu : ContextMenuStrip
     {
-        private Image img1 = Resources.ico_Free;
-        private Image img2 = Resources.ico_Away;
-        private Image img3 = Resources.ico_Busy;
-        private Image img4 = Resources.ico_ChangeUser;
-        private Image img5 = Resources.ico_Logout;
-        private Image img6 = Resources.ico_Exit;
+        private Image freeImage = Resources.ico_Free;
+        private Image awayImage = Resources.ico_Away;
+        private Image busyImage = Resources.ico_Busy;
+        private Image changeUserImage = Resources.ico_ChangeUser;
+        private Image logoutImage = Resources.ico_Logout;
+        private Image exitImage = Resources.ico_Exit;
 
         public EventHandler MenuitemClick;
 
         public DZStateMenu()
         {
             this.Items.Clear();
-            this.Items.Add("在线", img1, menu_Click);
-            this.Items.Add("离开", img2, menu_Click);
-            this.Items.Add("忙碌", img3, menu_Click);
-            this.Items.Add("切换用户", img4, menu_Click);
-            this.Items.Add("注销", img5, menu_Click);
-            this.Items.Add("退出", img6, menu_Click);
+            this.Items.Add("在线", freeImage, menu_Click);
+            this.Items.Add("离开", awayImage, menu_Click);
+            this.Items.Add("忙碌", busyImage, menu_Click);
+            this.Items.Add("切换用户", changeUserImage, menu_Click);
+            this.Items.Add("注销", logoutImage, menu_Click);
+            this.Items.Add("退出", exitImage, menu_Click);
             this.Items[0].Size = new Size(12, 12);
             this.Items[1].Size = new Size(12, 12);
             this.Items[2].Size = new Size(12, 12);
