@@ -39,22 +39,22 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
             InitializeComponent();
         }
 
-        private string _disPlayMember = string.Empty;
+        private string _displayMember = string.Empty;
 
         /// <summary>
         /// 指定要筛选集合成员名称
         /// </summary>
         public string DisplayMember
         {
-            get => _disPlayMember;
+            get => _displayMember;
             set
             {
-                _disPlayMember = value;
+                _displayMember = value;
                 // Re-renders every existing item so a new member name takes effect at once; items
                 // added later pick it up in Add.
                 foreach (var item in this.Fpan_Content.Controls)
                 {
-                    (item as DZListBoxItem).setDisplayValue(_disPlayMember, _imgMember);
+                    (item as DZListBoxItem).setDisplayValue(_displayMember, _imgMember);
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                 _imgMember = value;
                 foreach (var item in this.Fpan_Content.Controls)
                 {
-                    (item as DZListBoxItem).setDisplayValue(_disPlayMember, _imgMember);
+                    (item as DZListBoxItem).setDisplayValue(_displayMember, _imgMember);
                 }
 
             }
@@ -90,7 +90,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
         public DZListBoxItem Add(object item, int index = -1)
         {
             var control = new DZListBoxItem(item);
-            control.setDisplayValue(_disPlayMember, _imgMember);
+            control.setDisplayValue(_displayMember, _imgMember);
             control.Height = 30;
             control.Margin = new System.Windows.Forms.Padding(0, 0, 0, 0);
             control.Width = this.Width;
@@ -102,7 +102,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
             // last.
             if (index > -1)
                 this.Fpan_Content.Controls.SetChildIndex(control, index);
-            rsetHeight();
+            ResetHeight();
             return control;
         }
 
@@ -119,7 +119,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
         /// <summary>
         /// 调整高度
         /// </summary>
-        private void rsetHeight() {
+        private void ResetHeight() {
             this.SuspendLayout();
             // Height grows by 33 pixels per item, so with 4 items the control becomes 132 pixels
             // high.
@@ -211,7 +211,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                 // just the first.
                 if ((item as DZListBoxItem).DataItem.Equals(dataItem))
                 {
-                    (item as DZListBoxItem).setDisplayValue(_disPlayMember, _imgMember);
+                    (item as DZListBoxItem).setDisplayValue(_displayMember, _imgMember);
                 
                 }
 
@@ -239,7 +239,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
             {
                 this.Fpan_Content.Controls.Remove(remove);
             }
-            rsetHeight();
+            ResetHeight();
         }
 
         /// <summary>
@@ -249,8 +249,8 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
         {
             // Removes whatever GetSelectItem returns; no other item is selected afterwards.
             var item = GetSelectItem();
-            this.Fpan_Content.Controls.Remove(item as System.Windows.Forms.Control);
-            rsetHeight();
+            this.Fpan_Content.Controls.Remove(item);
+            ResetHeight();
 
         }
 
@@ -259,12 +259,12 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
         /// </summary>
         private List<object> collectData()
         {
-            List<object> item = new List<object>();
+            List<object> dataItems = new List<object>();
             for (int i = 0; i < this.Fpan_Content.Controls.Count; i++)
             {
-                item.Add((this.Fpan_Content.Controls[i] as DZListBoxItem).DataItem);
+                dataItems.Add((this.Fpan_Content.Controls[i] as DZListBoxItem).DataItem);
             }
-            return item;
+            return dataItems;
         }
 
 

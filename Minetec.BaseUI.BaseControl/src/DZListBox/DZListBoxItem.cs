@@ -253,14 +253,14 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
                 var size = e.Graphics.MeasureString(this._displayText, Font);
                 // Text is centred from its measured height: for a 30-pixel row and text 17 pixels
                 // high, (int)13 / 2 gives a top of 6.
-                int top1 = (int)(Height - size.Height) / 2;
+                int textTop = (int)(Height - size.Height) / 2;
 
                 using (StringFormat f = new StringFormat())
                 {
                     f.Alignment = StringAlignment.Near;
                     f.LineAlignment = StringAlignment.Near;
                     f.Trimming = StringTrimming.EllipsisCharacter;
-                    e.Graphics.DrawString(_displayText, Font, b, left, top1, f);
+                    e.Graphics.DrawString(_displayText, Font, b, left, textTop, f);
                 }
             }
 
