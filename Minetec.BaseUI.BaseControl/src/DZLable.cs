@@ -18,7 +18,7 @@ namespace Minetec.BaseUI.BaseControl
         /// The last width seen by the resize handler. It starts at the initial width and follows
         /// every width change, so with IsRight set Left moves only by the actual width difference.
         /// </summary>
-        private int oldLengh;//当前长度
+        private int oldWidth;//当前长度
 
         public bool IsRight
         {
@@ -37,7 +37,7 @@ namespace Minetec.BaseUI.BaseControl
             Font = new Font("微软雅黑", 9);
             this.SizeChanged += new EventHandler(DZLable_SizeChanged);
             Paint += new PaintEventHandler(DZLable_Paint);
-            oldLengh = this.Width;
+            oldWidth = this.Width;
         }
 
         private void DZLable_Paint(object sender, PaintEventArgs e)
@@ -54,13 +54,13 @@ namespace Minetec.BaseUI.BaseControl
         private void DZLable_SizeChanged(object sender, EventArgs e)
         {
             //右对齐，保证右边不变
-            if (isRight && this.Width != oldLengh)
+            if (isRight && this.Width != oldWidth)
             {
                 // For example, going from 80 to 100 px wide lowers Left by 20, so the right edge
                 // stays where it was.
-                this.Left += oldLengh - this.Width;
+                this.Left += oldWidth - this.Width;
             }
-            oldLengh = this.Width;
+            oldWidth = this.Width;
         }
     }
 }
