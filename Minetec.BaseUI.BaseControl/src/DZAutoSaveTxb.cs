@@ -170,7 +170,7 @@ namespace Minetec.BaseUI.BaseControl
             Form f = this.FindForm();
             if (f != null)
             {
-                f.Deactivate += PartenForm_Deactivate;
+                f.Deactivate += ParentForm_Deactivate;
             }
 
             Lab.MouseHover += Lab_MouseEnter;
@@ -207,7 +207,7 @@ namespace Minetec.BaseUI.BaseControl
         }
         
 
-        private void PartenForm_Deactivate(object sender, EventArgs e)
+        private void ParentForm_Deactivate(object sender, EventArgs e)
         {
             
         }
