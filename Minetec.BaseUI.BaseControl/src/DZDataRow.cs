@@ -141,12 +141,12 @@ namespace Minetec.BaseUI.BaseControl
                             // 400 = 800 > 400 and is cleared. This runs on every paint and costs
                             // width² SetPixel calls.
                             int r = width / 2;
-                            for (int i2 = 0; i2 < width; i2++)
+                            for (int y = 0; y < width; y++)
                             {
-                                for (int j2 = 0; j2 < width; j2++)
+                                for (int x = 0; x < width; x++)
                                 {
-                                    if ((j2 - r) * (j2 - r) + (i2 - r) * (i2 - r) > r * r)
-                                        bmImg.SetPixel(j2, i2, Color.FromArgb(0, 255, 255, 255));
+                                    if ((x - r) * (x - r) + (y - r) * (y - r) > r * r)
+                                        bmImg.SetPixel(x, y, Color.FromArgb(0, 255, 255, 255));
                                 }
                             }
 
