@@ -264,7 +264,6 @@ namespace Minetec.BaseUI.BaseControl
         /// </summary>
         private void DZScroller_MouseWheel(object sender, MouseEventArgs e)
         {
-            var val = e.Delta;
             this.CScrollBar.Value = Math.Abs(Pan_Content.AutoScrollPosition.Y);
             Application.DoEvents();
         }
