@@ -148,10 +148,10 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
             {
                 if (!string.IsNullOrEmpty(GroupMember))
                 {
-                    string g = Operations.GetText(o, GroupMember);
-                    if (g != group && g.Length > 0)
-                        _overlay.AddGroup(g);
-                    group = g;
+                    string itemGroup = Operations.GetText(o, GroupMember);
+                    if (itemGroup != group && itemGroup.Length > 0)
+                        _overlay.AddGroup(itemGroup);
+                    group = itemGroup;
                 }
                 _overlay.AddItem(o);
             }

@@ -87,13 +87,13 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
                 {
                     foreach (object item in value)
                     {
-                        string s = CheckableComboBoxEx.Operations.GetText(item, DisplayMember);
+                        string itemText = CheckableComboBoxEx.Operations.GetText(item, DisplayMember);
                         foreach (Control c in this.FlowPanel.Controls)
                         {
                             if (c is ComboBoxItemContainer)
                             {
                                 ComboBoxItemContainer cc = c as ComboBoxItemContainer;
-                                if (CheckableComboBoxEx.Operations.GetText(cc.Item, DisplayMember) == s)
+                                if (CheckableComboBoxEx.Operations.GetText(cc.Item, DisplayMember) == itemText)
                                     cc.IsChecked = true;
                             }
                         }
@@ -129,10 +129,10 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
                 {
                     if (c is ComboBoxItemContainer)
                     {
-                        string s = ComboBoxEx.Operations.GetText((c as ComboBoxItemContainer).Item, DisplayMember);
+                        string itemText = ComboBoxEx.Operations.GetText((c as ComboBoxItemContainer).Item, DisplayMember);
                         // String.Contains is ordinal and case-sensitive: with keyword "ap",
                         // "apple" stays visible and "Apple" is hidden.
-                        c.Visible = s.Contains(e.Keyword);
+                        c.Visible = itemText.Contains(e.Keyword);
                     }
                 }
             }
@@ -144,20 +144,20 @@ namespace Minetec.BaseUI.BaseControl.CheckableCmb
                 {
                     if (c is Label)
                     {
-                        int idx = FlowPanel.Controls.IndexOf(c) + 1;
+                        int nextIndex = FlowPanel.Controls.IndexOf(c) + 1;
                         // A heading in the last position is hidden without looking further.
-                        if (idx < FlowPanel.Controls.Count)
+                        if (nextIndex < FlowPanel.Controls.Count)
                         {
-                            Control c2 = GetNextVisibleControl(idx);
-                            if (c2 == null)
+                            Control nextControl = GetNextVisibleControl(nextIndex);
+                            if (nextControl == null)
                             {
                                 c.Visible = false;
                             }
-                            else if (c2 is Label)
+                            else if (nextControl is Label)
                             {
                                 c.Visible = false;
                             }
-                            else if (c2 is ComboBoxItemContainer)
+                            else if (nextControl is ComboBoxItemContainer)
                             {
                                 c.Visible = true;
                             }
