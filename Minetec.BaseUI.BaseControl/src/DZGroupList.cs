@@ -406,12 +406,12 @@ namespace Minetec.BaseUI.BaseControl
                     var i = Index + 1;
                     while (i < GroupList.Controls.Count)
                     {
-                        var temp = GroupList.Controls[i++];
-                        if (!(temp is ListItemControl))
+                        var control = GroupList.Controls[i++];
+                        if (!(control is ListItemControl))
                         {
                             break;
                         }
-                        list.Add(temp as ListItemControl);
+                        list.Add(control as ListItemControl);
                     }
                     return list;
                 }
@@ -634,13 +634,13 @@ namespace Minetec.BaseUI.BaseControl
                     }
                 }
                 //绘制折叠小图
-                int padding2 = 0;
-                padding2 = -5;
+                int arrowOffset = 0;
+                arrowOffset = -5;
                 var img = IsCollapsed ? Resources.left_arrow : Resources.down_arrow;
                 // The arrow sits 15 px from the right edge (padding 10 plus 5). For example, a 200
                 // px header and a 12 px arrow give x = 200 - 12 - 10 - 5 = 173. It points left
                 // when collapsed and down when expanded.
-                g.DrawImage(img, Width - img.Width - padding + padding2, (Height - img.Height) / 2);//右侧居中
+                g.DrawImage(img, Width - img.Width - padding + arrowOffset, (Height - img.Height) / 2);//右侧居中
             }
 
             /// <summary>
