@@ -85,10 +85,10 @@ namespace MineTec.ShellBLL
             // Only the direct subkey names of HKEY_CLASSES_ROOT are compared, using case-sensitive
             // exact equality. The key is closed on both the found and the not-found path.
             RegistryKey key = Registry.ClassesRoot;
-            string[] sub = key.GetSubKeyNames();
-            foreach (string vr in sub)
+            string[] subKeyNames = key.GetSubKeyNames();
+            foreach (string subKeyName in subKeyNames)
             {
-                if (vr == item)
+                if (subKeyName == item)
                 {
                     key.Close();
                     return true;
@@ -106,8 +106,8 @@ namespace MineTec.ShellBLL
         {
             // GetProcessesByName expects the name without the ".exe" extension. Any matching
             // process makes the result true.
-            Process[] temp = Process.GetProcessesByName(name);
-            if (temp == null || temp.Length == 0)
+            Process[] processes = Process.GetProcessesByName(name);
+            if (processes == null || processes.Length == 0)
             {
                 return false;
             }
