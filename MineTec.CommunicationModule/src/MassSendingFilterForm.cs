@@ -1171,9 +1171,9 @@ namespace MineTec.CommunicationModule
 
             this.Txb_Location.TextS = param.Address;
             var userList = new List<object>();
-            var array1 = param.UserID.Split(new char[] { ',' });
+            var userIds = param.UserID.Split(new char[] { ',' });
             
-            foreach (string userId in array1)
+            foreach (string userId in userIds)
             {
                 UserInFo userInfo = ShellBllGlobal.AllUserList.Find(delegate (UserInFo x) { return x.UserID == userId; });
                 if (userInfo != null)
@@ -1193,8 +1193,8 @@ namespace MineTec.CommunicationModule
             this.Cmb_Users.CheckedItems = userList.ToArray();
 
             var tagList = new List<object>();
-            var array2 = param.TagID.Split(new char[] { ',' });
-            foreach (string tagId in array2)
+            var tagIds = param.TagID.Split(new char[] { ',' });
+            foreach (string tagId in tagIds)
             {
                 if (tagId == "NoTag")
                 {
@@ -1219,9 +1219,9 @@ namespace MineTec.CommunicationModule
             this.Cmb_Tags.CheckedItems = tagList.ToArray();
 
             var appList = new List<object>();
-            var array3 = param.AppID.Split(new char[] { ',' });
+            var appIds = param.AppID.Split(new char[] { ',' });
 
-            foreach (string appId in array3)
+            foreach (string appId in appIds)
             {
                 WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(delegate (WeiXinMPConfigInFo x) { return x.AppID == appId && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin; });
                 if (app != null)
