@@ -130,9 +130,9 @@ namespace MineTec.CommunicationModule
                     }
                     //判断是否原有标签没有发生改变，有变更才进行保存
                     int sameTags = 0;
-                    foreach (var item3 in weixinTags)
+                    foreach (var tag in weixinTags)
                     {
-                        if (weixinInfo.ClientTagID.Split(',').Contains(item3.ID))
+                        if (weixinInfo.ClientTagID.Split(',').Contains(tag.ID))
                         {
                             sameTags++;
                         }
