@@ -36,10 +36,10 @@ namespace MineTec.CommunicationModule
                 btn_Save.Click += new EventHandler(Btn_Save_Click);
                 Btn_Cancel.Click += new EventHandler(Btn_Cancel_Click);
 
-                Image overflowImage1 = Image.FromFile("1.png");
-                Image overflowImage2 = Image.FromFile("2.png");
-                this.Tos_Group.Renderer = new DrawOverflowButtonRenderer(overflowImage1, overflowImage2);
-                this.Disposed += (s, ev) => { overflowImage1.Dispose(); overflowImage2.Dispose(); };
+                Image normalImage = Image.FromFile("1.png");
+                Image expandImage = Image.FromFile("2.png");
+                this.Tos_Group.Renderer = new DrawOverflowButtonRenderer(normalImage, expandImage);
+                this.Disposed += (s, ev) => { normalImage.Dispose(); expandImage.Dispose(); };
                 this.Tos_Group.BackColor = Color.Transparent;
                 this.Tos_Group.CanOverflow = true;
                 this.Tos_Group.AutoSize = false;
@@ -79,16 +79,16 @@ namespace MineTec.CommunicationModule
                 Dag_Reply.AllowUserToAddRows = false;
                 Dag_Reply.ReadOnly = true;
                 Dag_Reply.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-                DataGridViewTextBoxColumn dgvC1 = new DataGridViewTextBoxColumn();
-                dgvC1.HeaderText = "类别"; dgvC1.Width = 100; dgvC1.SortMode = DataGridViewColumnSortMode.NotSortable; dgvC1.Resizable = DataGridViewTriState.False;
-                DataGridViewTextBoxColumn dgvC2 = new DataGridViewTextBoxColumn();
-                dgvC2.HeaderText = "标题"; dgvC2.Width = 100; dgvC2.SortMode = DataGridViewColumnSortMode.NotSortable; dgvC2.Resizable = DataGridViewTriState.False;
-                DataGridViewTextBoxColumn dgvC3 = new DataGridViewTextBoxColumn(); dgvC3.HeaderText = "内容"; dgvC3.Width = 246; dgvC3.Resizable = DataGridViewTriState.False; dgvC3.SortMode = DataGridViewColumnSortMode.NotSortable;
-                DataGridViewTextBoxColumn dgvC4 = new DataGridViewTextBoxColumn(); dgvC4.HeaderText = "快捷键"; dgvC4.Width = 150; dgvC4.Resizable = DataGridViewTriState.False; dgvC4.SortMode = DataGridViewColumnSortMode.NotSortable;
-                Dag_Reply.Columns.Add(dgvC1);
-                Dag_Reply.Columns.Add(dgvC2);
-                Dag_Reply.Columns.Add(dgvC3);
-                Dag_Reply.Columns.Add(dgvC4);
+                DataGridViewTextBoxColumn categoryColumn = new DataGridViewTextBoxColumn();
+                categoryColumn.HeaderText = "类别"; categoryColumn.Width = 100; categoryColumn.SortMode = DataGridViewColumnSortMode.NotSortable; categoryColumn.Resizable = DataGridViewTriState.False;
+                DataGridViewTextBoxColumn titleColumn = new DataGridViewTextBoxColumn();
+                titleColumn.HeaderText = "标题"; titleColumn.Width = 100; titleColumn.SortMode = DataGridViewColumnSortMode.NotSortable; titleColumn.Resizable = DataGridViewTriState.False;
+                DataGridViewTextBoxColumn contentColumn = new DataGridViewTextBoxColumn(); contentColumn.HeaderText = "内容"; contentColumn.Width = 246; contentColumn.Resizable = DataGridViewTriState.False; contentColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                DataGridViewTextBoxColumn shortcutColumn = new DataGridViewTextBoxColumn(); shortcutColumn.HeaderText = "快捷键"; shortcutColumn.Width = 150; shortcutColumn.Resizable = DataGridViewTriState.False; shortcutColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
+                Dag_Reply.Columns.Add(categoryColumn);
+                Dag_Reply.Columns.Add(titleColumn);
+                Dag_Reply.Columns.Add(contentColumn);
+                Dag_Reply.Columns.Add(shortcutColumn);
             }
             catch(Exception ex)
             {
