@@ -420,14 +420,14 @@ namespace MineTec.CommunicationModule
                 {
                     string provinceName = provinceNode.Attributes["name"].InnerText;
                     var province = new Province { Name = provinceName };
-                    TreeNode node1 = new TreeNode(provinceName);
-                    Tv_Cities.Nodes.Add(node1);
+                    TreeNode provinceTreeNode = new TreeNode(provinceName);
+                    Tv_Cities.Nodes.Add(provinceTreeNode);
                     foreach (XmlNode cityNode in provinceNode.ChildNodes)
                     {
                         string cityName = cityNode.InnerText;
                         province.Cities.Add(new City { Name = cityName });
-                        TreeNode node2 = new TreeNode(cityName);
-                        node1.Nodes.Add(node2);
+                        TreeNode cityTreeNode = new TreeNode(cityName);
+                        provinceTreeNode.Nodes.Add(cityTreeNode);
                     }
                     CitiesList.Add(province);
                 } 
