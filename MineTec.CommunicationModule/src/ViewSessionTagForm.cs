@@ -59,25 +59,25 @@ namespace MineTec.CommunicationModule
             });
             foreach (GuestTagGroupInFo tagGroup in TagGroupList)
             {
-                DZSuperLable band1 = new DZSuperLable();//添加组lbl
-                band1.BackColor = ColorTranslator.FromHtml("#f1f1f1");
-                band1.Text = tagGroup.Title;
-                band1.Font = new Font("微软雅黑", 9f);
-                band1.ForeColor = ColorTranslator.FromHtml("#0036ff");
-                band1.Height = 24;
-                band1.Width = dzScroller.Width;
-                band1.Margin = new Padding(0, 2, 0, 0);
-                band1.Padding = new Padding(0, 6, 0, 0);
-                band1.IsOnlyDisplay = true;
-                band1.Tag = tagGroup;
+                DZSuperLable groupLabel = new DZSuperLable();//添加组lbl
+                groupLabel.BackColor = ColorTranslator.FromHtml("#f1f1f1");
+                groupLabel.Text = tagGroup.Title;
+                groupLabel.Font = new Font("微软雅黑", 9f);
+                groupLabel.ForeColor = ColorTranslator.FromHtml("#0036ff");
+                groupLabel.Height = 24;
+                groupLabel.Width = dzScroller.Width;
+                groupLabel.Margin = new Padding(0, 2, 0, 0);
+                groupLabel.Padding = new Padding(0, 6, 0, 0);
+                groupLabel.IsOnlyDisplay = true;
+                groupLabel.Tag = tagGroup;
                 if (tagGroup.IsOnly)
                 {
-                    band1.TextMore = "(单选)";
-                    band1.FontMore = new Font("微软雅黑", 9f);
-                    band1.ForeColroMore = ColorTranslator.FromHtml("#379853");
+                    groupLabel.TextMore = "(单选)";
+                    groupLabel.FontMore = new Font("微软雅黑", 9f);
+                    groupLabel.ForeColroMore = ColorTranslator.FromHtml("#379853");
                 }
 
-                fpanel.Controls.Add(band1); // 添加组标签
+                fpanel.Controls.Add(groupLabel); // 添加组标签
 
                 List<GuestTagInFo> tags = TagList.FindAll(n => n.GroupID == tagGroup.ID);
                 tags.Sort(delegate (GuestTagInFo x, GuestTagInFo y)
@@ -110,7 +110,7 @@ namespace MineTec.CommunicationModule
                     fpanel.Controls.Add(c);
                     tagLst.Add(c);
                 }
-                tagDic.Add(band1, tagLst);
+                tagDic.Add(groupLabel, tagLst);
             }
 
             Lab_Count.Text = string.Format("已标注{0}个标签", TagList.Count.ToString());
