@@ -42,9 +42,9 @@ namespace MineTec.CommunicationModule
         {
             if (!isHtmlInit)
             {
-                object[] obj = new object[] { _model.ID, _model.Title, _model.PrimaryIndustry, ConvertHtml(), 
+                object[] scriptArgs = new object[] { _model.ID, _model.Title, _model.PrimaryIndustry, ConvertHtml(), 
                     _model.Example.Replace("\n", "<br>"), _model.Format, _model.CreateTime.ToString("yyyy年MM月dd日") };
-                Web_Template.Document.InvokeScript("setTemplate", obj);
+                Web_Template.Document.InvokeScript("setTemplate", scriptArgs);
             }
             isHtmlInit = true;
         }
