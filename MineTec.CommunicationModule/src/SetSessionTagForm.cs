@@ -223,18 +223,18 @@ namespace MineTec.CommunicationModule
 
         int CountQ()
         {
-            int num = 0;
+            int quotient = 0;
             foreach (var i in SelectedTagCardList)
             {
                 GuestTagInFo tag = i.Tag as GuestTagInFo;
-                num +=tag.Quotient;
+                quotient +=tag.Quotient;
             }
-            return num;
+            return quotient;
         }
 
         void Btn_OK_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int sameTags = 0;
             SelectedTagList.Clear();
             foreach (var i in SelectedTagCardList)
             {
@@ -242,11 +242,11 @@ namespace MineTec.CommunicationModule
                 SelectedTagList.Add(tag);
                 if(currentTagList.Split(',').Contains(tag.ID))
                 {
-                    num++;
+                    sameTags++;
                 }
             }
 
-            if (currentTagList.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length == num && SelectedTagCardList.Count == num)
+            if (currentTagList.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length == sameTags && SelectedTagCardList.Count == sameTags)
             {
                 DialogResult = DialogResult.Cancel;
             }
