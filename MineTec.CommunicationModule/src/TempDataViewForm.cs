@@ -86,9 +86,9 @@ namespace MineTec.CommunicationModule
             {
                 if (_appDatas.Exists(n => n.ID == dataUnit.PID))
                 {
-                    var a = _appDatas.Find(n => n.ID == dataUnit.PID);
-                    a.DayData += dataUnit.DayData;
-                    a.DayNewData += dataUnit.DayNewData;
+                    var appData = _appDatas.Find(n => n.ID == dataUnit.PID);
+                    appData.DayData += dataUnit.DayData;
+                    appData.DayNewData += dataUnit.DayNewData;
                 }
                 else
                 {
@@ -125,9 +125,9 @@ namespace MineTec.CommunicationModule
                     continue;
                 if (_userDatas.Exists(n => n.ID == statisticsRecord.UserID))
                 {
-                    var a = _userDatas.Find(n => n.ID == statisticsRecord.UserID);
-                    a.DayData = statisticsRecord.TotalGuestCount + statisticsRecord.TotalFirstCount;
-                    a.DayNewData = statisticsRecord.TotalFirstCount;
+                    var userData = _userDatas.Find(n => n.ID == statisticsRecord.UserID);
+                    userData.DayData = statisticsRecord.TotalGuestCount + statisticsRecord.TotalFirstCount;
+                    userData.DayNewData = statisticsRecord.TotalFirstCount;
                 }
                 else
                 {
