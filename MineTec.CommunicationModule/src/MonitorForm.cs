@@ -1390,12 +1390,12 @@ namespace MineTec.CommunicationModule
                 string path = AppDomain.CurrentDomain.BaseDirectory + "img\\stop.png";
                 bool isFromMonStatucIco = e.key.StartsWith("blank");
 
-                object[] objects2 = { e.key, path, e.key + "Text", true };
+                object[] scriptArgs = { e.key, path, e.key + "Text", true };
 
                 Task.RunOnControlThread(this, new MethodInvoker(delegate()
                 {
                     PlayerForm.Play(e.path, e.key + ".voice", false);
-                    this.Web_Content.Document.InvokeScript("setTimeFun", objects2);
+                    this.Web_Content.Document.InvokeScript("setTimeFun", scriptArgs);
                 }));
             }
 
@@ -1434,13 +1434,13 @@ namespace MineTec.CommunicationModule
             //语音结束后，停止目前的消息播放状态
             if (this.PlayingMediaKey.EndsWith(".voice"))
             {
-                string path3 = AppDomain.CurrentDomain.BaseDirectory + "img\\play.png";
+                string path = AppDomain.CurrentDomain.BaseDirectory + "img\\play.png";
 
-                object[] objects3 = { this.PlayingMediaKey.Replace(".voice", ""),
-                                        path3, this.PlayingMediaKey.Replace(".voice", "")+"Text", false };
+                object[] scriptArgs = { this.PlayingMediaKey.Replace(".voice", ""),
+                                        path, this.PlayingMediaKey.Replace(".voice", "")+"Text", false };
                 Task.RunOnControlThread(this, new MethodInvoker(delegate()
                 {
-                    bool success = (bool)this.Web_Content.Document.InvokeScript("setTimeFun", objects3);
+                    bool success = (bool)this.Web_Content.Document.InvokeScript("setTimeFun", scriptArgs);
                     if (success)
                     {
                         PlayingMediaKey = string.Empty;
@@ -1622,12 +1622,12 @@ namespace MineTec.CommunicationModule
             }
             if (key.EndsWith(".voice"))
             {
-                string path3 = AppDomain.CurrentDomain.BaseDirectory + "img\\play.png";
+                string path = AppDomain.CurrentDomain.BaseDirectory + "img\\play.png";
 
-                object[] tempobjects = { this.PlayingMediaKey.Replace(".voice", ""), path3, this.PlayingMediaKey.Replace(".voice", "") + "Text", false };
+                object[] scriptArgs = { this.PlayingMediaKey.Replace(".voice", ""), path, this.PlayingMediaKey.Replace(".voice", "") + "Text", false };
                 Task.RunOnControlThread(this, new MethodInvoker(delegate()
                 {
-                    this.Web_Content.Document.InvokeScript("setTimeFun", tempobjects);
+                    this.Web_Content.Document.InvokeScript("setTimeFun", scriptArgs);
                 }));
 
 
