@@ -143,12 +143,12 @@ namespace MineTec.CommunicationModule
         {
             if (Txt_Reason.Text == string.Empty)
             {
-                DialogResult DR1 = DZMessageBox.Show("请选择或输入转接原因", "提示", MessageBoxButtons.OK, false);
+                DZMessageBox.Show("请选择或输入转接原因", "提示", MessageBoxButtons.OK, false);
                 return;
             }
             if (Txt_Reason.Text.Length > 100)
             {
-                DialogResult DR1 = DZMessageBox.Show("转接原因不允许超过100个字符", "提示", MessageBoxButtons.OK, false);
+                DZMessageBox.Show("转接原因不允许超过100个字符", "提示", MessageBoxButtons.OK, false);
                 return;
             }
 
