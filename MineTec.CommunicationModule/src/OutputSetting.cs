@@ -132,8 +132,7 @@ namespace MineTec.CommunicationModule
                 ms.Write(bt, 0, bt.Length);
                 // The stream is not closed here, because Image.FromStream needs its stream to stay
                 // open for the life of the returned image.
-                System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
-                return img;
+                return System.Drawing.Image.FromStream(ms);
             }
             catch (Exception)
             {
