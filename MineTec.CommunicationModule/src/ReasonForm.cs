@@ -69,7 +69,7 @@ namespace MineTec.CommunicationModule
             this.Cmb_Reason.PopupWidth = (uint)this.Cmb_Reason.Width;
 
             // Binding waits for Load, by which time _flag has already been stored.
-            this.Load += new EventHandler(StateChangeForm_Load);
+            this.Load += new EventHandler(ReasonForm_Load);
 
             this.Btn_OK.Click += new EventHandler(Btn_OK_Click);
 
@@ -201,7 +201,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void StateChangeForm_Load(object sender, EventArgs e)
+        private void ReasonForm_Load(object sender, EventArgs e)
         {
             System.Collections.Generic.List<SessionTitleInFo> list = new System.Collections.Generic.List<SessionTitleInFo>();
 
