@@ -24,7 +24,7 @@ namespace MineTec.CommunicationModule
         {
             this.currentTagList = currentTagList;
             InitializeComponent();
-            this.Load += SetSessionTagForm_Load;
+            this.Load += ViewSessionTagForm_Load;
             Btn_OK.Click += Btn_OK_Click;
             searchBox.Search += SearchBox_Search;
             this.BackColor = ColorTranslator.FromHtml("#3e3e40");
@@ -37,7 +37,7 @@ namespace MineTec.CommunicationModule
             this.Pan_back.BackColor = ColorTranslator.FromHtml("#f1f1f1");
             this.fpanel.BackColor = ColorTranslator.FromHtml("#f1f1f1");
         }
-        private void SetSessionTagForm_Load(object sender, EventArgs e)
+        private void ViewSessionTagForm_Load(object sender, EventArgs e)
         {
             GetViewTagData();
             fpanel.SuspendLayout();
