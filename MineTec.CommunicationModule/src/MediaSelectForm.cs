@@ -1420,8 +1420,8 @@ namespace MineTec.CommunicationModule
         private void Lb_Click(object sender, EventArgs e)
         {
             var lb = sender as DZSuperLable;
-            var id = (((sender as DZSuperLable)).Tag as WeiXinMaterialGroupInFo);
-            if (id.ID == 0) this.groupID = string.Empty; else this.groupID = id.ID.ToString();
+            var group = lb.Tag as WeiXinMaterialGroupInFo;
+            if (group.ID == 0) this.groupID = string.Empty; else this.groupID = group.ID.ToString();
             if (Tab_Main.SelectedTab.Text == "图文")
             {
                 if (this.SelectGroup != null) this.SelectGroup.IsSelected = false;
