@@ -1,5 +1,5 @@
 /*
- * An example of the update check of 006 (MineTec.UpdateBLL), doing its caller's part and no more: it asks the main
+ * An example of the update check of MineTec.UpdateBLL, doing its caller's part and no more: it asks the main
  * service (App.config's MineTecMainDomain) for the update manifest and lists the files of the given program folder
  * that need an update. Applying an update needs the updater program, which is not in the repository.
  * Usage: mono MineTec.UpdateCheck.exe <program folder>
