@@ -189,26 +189,26 @@ namespace WeldeRio.Utility
 			{
 				//数量金额大写转换函数
 				//传入参数是decimal型数字，返回是大写的中文金额
-				string str1 = "零壹贰叁肆伍陆柒捌玖";            //0-9所对应的汉字 
-				string str2 = "0123456789";    //0-9所对应的数字字符
-				string str3 = NumberValue.ToString();           //将数字转换为字符串
-				int loca = str3.IndexOf(".");  //取小数点在字符串中的位置
+				string chineseDigits = "零壹贰叁肆伍陆柒捌玖";            //0-9所对应的汉字 
+				string digitChars = "0123456789";    //0-9所对应的数字字符
+				string numberText = NumberValue.ToString();           //将数字转换为字符串
+				int loca = numberText.IndexOf(".");  //取小数点在字符串中的位置
 				string number = null;
-				string chinese = null;
+				string pointDigit = null;
 				string point = null;
-				string str4 = null;
-				string str5 = null;   //X位对应的汉字数字
-				string str6 = null;   //字符串中对应数字
+				string digitChar = null;
+				string numberDigit = null;   //字符串中对应数字
+				string chineseDigit = null;   //X位对应的汉字数字
 				if (loca != -1)
 				{           //如果小数点存在
 					char[] c = ".".ToCharArray();
-					string[] s = str3.Split(c);
+					string[] s = numberText.Split(c);
 					number = s[0].ToString();    //分离出整数部分
 					point = s[1].ToString().PadRight(2, '0');     //分离出小数部分(人民币的角分)
 				}
 				else
 				{
-					number = str3;
+					number = numberText;
 					point = "00";
 				}
 				if (number.Length > 16)
@@ -219,44 +219,44 @@ namespace WeldeRio.Utility
 				{
 					for (int i = 1; i <= number.Length; i++)
 					{         //大写金额的整数部分的转换
-						str5 = number.Substring(i - 1, 1);
+						numberDigit = number.Substring(i - 1, 1);
 						for (int j = 0; j <= 9; j++)
 						{
-							str4 = str2.Substring(j, 1);
-							str6 = str1.Substring(j, 1);
-							if (str5 == str4)
+							digitChar = digitChars.Substring(j, 1);
+							chineseDigit = chineseDigits.Substring(j, 1);
+							if (numberDigit == digitChar)
 							{
-								switch (str4)
+								switch (digitChar)
 								{
 									case "0":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "1":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "2":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "3":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "4":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "5":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "6":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "7":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "8":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "9":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 								}
 							}
@@ -321,44 +321,44 @@ namespace WeldeRio.Utility
 
 					for (int i = 1; i <= 2; i++)
 					{ //大写小数部分转换
-						chinese = point.Substring(i - 1, 1);
+						pointDigit = point.Substring(i - 1, 1);
 						for (int j = 0; j <= 9; j++)
 						{
-							str4 = str2.Substring(j, 1);
-							str6 = str1.Substring(j, 1);
-							if (chinese == str4)
+							digitChar = digitChars.Substring(j, 1);
+							chineseDigit = chineseDigits.Substring(j, 1);
+							if (pointDigit == digitChar)
 							{
-								switch (str4)
+								switch (digitChar)
 								{
 									case "0":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "1":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "2":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "3":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "4":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "5":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "6":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "7":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "8":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 									case "9":
-										Value = Value + str6;
+										Value = Value + chineseDigit;
 										break;
 								}
 							}
