@@ -492,7 +492,7 @@ namespace WeldeRio.Utility
             try
             {
                 // Converts degrees to radians, so 180 becomes π and 90 becomes π/2.
-                return (double)d * Math.PI / 180d;
+                return d * Math.PI / 180d;
             }
             catch (Exception ex)
             {

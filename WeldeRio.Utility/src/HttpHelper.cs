@@ -417,7 +417,7 @@ namespace WeldeRio.Utility
             HttpRequestResultParam Result = new HttpRequestResultParam();
             try
             {
-                string Content = ConvertEntity.CodingExtend.ToEncode((object)Param, ConvertEntity.CodingTypeOption.UrlCoding);
+                string Content = ConvertEntity.CodingExtend.ToEncode(Param, ConvertEntity.CodingTypeOption.UrlCoding);
                 Result = Post(Url, Content, TimeOut);
             }
             catch (Exception ex)
