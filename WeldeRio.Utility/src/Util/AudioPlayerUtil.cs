@@ -66,7 +66,7 @@ namespace WeldeRio.Utility.Util
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
         private string ShortPathName = "";
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 128)]
-        private string durLength = "";
+        private string mciStatusText = "";
 
         [MarshalAs(UnmanagedType.LPTStr)]
         private string TemStr = "";
@@ -472,19 +472,19 @@ namespace WeldeRio.Utility.Util
             PlayStateOption st = PlayStateOption.Stopped;
             try
             {
-                durLength = "";
-                durLength = durLength.PadLeft(128, Convert.ToChar(" "));
-                mciSendString("status NOWMUSIC mode", durLength, durLength.Length, 0);
-                durLength = durLength.Trim();
-                if (durLength.StartsWith("playing", StringComparison.Ordinal) || durLength.StartsWith("播放", StringComparison.Ordinal))
+                mciStatusText = "";
+                mciStatusText = mciStatusText.PadLeft(128, Convert.ToChar(" "));
+                mciSendString("status NOWMUSIC mode", mciStatusText, mciStatusText.Length, 0);
+                mciStatusText = mciStatusText.Trim();
+                if (mciStatusText.StartsWith("playing", StringComparison.Ordinal) || mciStatusText.StartsWith("播放", StringComparison.Ordinal))
                 {
                     st = PlayStateOption.Playing;
                 }
-                else if (durLength.StartsWith("stopped", StringComparison.Ordinal) || durLength.StartsWith("停止", StringComparison.Ordinal))
+                else if (mciStatusText.StartsWith("stopped", StringComparison.Ordinal) || mciStatusText.StartsWith("停止", StringComparison.Ordinal))
                 {
                     st = PlayStateOption.Stopped;
                 }
-                else if (durLength.StartsWith("paused", StringComparison.Ordinal) || durLength.StartsWith("暂停", StringComparison.Ordinal))
+                else if (mciStatusText.StartsWith("paused", StringComparison.Ordinal) || mciStatusText.StartsWith("暂停", StringComparison.Ordinal))
                 {
                     st = PlayStateOption.Pause;
                 }
@@ -503,13 +503,13 @@ namespace WeldeRio.Utility.Util
         {
             try
             {
-                durLength = "";
-                durLength = durLength.PadLeft(128, Convert.ToChar(" "));
-                mciSendString("status NOWMUSIC position", durLength, durLength.Length, 0);
-                durLength = durLength.Trim();
-                if (!string.IsNullOrEmpty(durLength))
+                mciStatusText = "";
+                mciStatusText = mciStatusText.PadLeft(128, Convert.ToChar(" "));
+                mciSendString("status NOWMUSIC position", mciStatusText, mciStatusText.Length, 0);
+                mciStatusText = mciStatusText.Trim();
+                if (!string.IsNullOrEmpty(mciStatusText))
                 {
-                    return (int)Convert.ToDouble(durLength);
+                    return (int)Convert.ToDouble(mciStatusText);
                 }
             }
             catch (Exception ex)
@@ -526,13 +526,13 @@ namespace WeldeRio.Utility.Util
         {
             try
             {
-                durLength = "";
-                durLength = durLength.PadLeft(128, Convert.ToChar(" "));
-                mciSendString("status NOWMUSIC position", durLength, durLength.Length, 0);
-                durLength = durLength.Trim();
-                if (!string.IsNullOrEmpty(durLength))
+                mciStatusText = "";
+                mciStatusText = mciStatusText.PadLeft(128, Convert.ToChar(" "));
+                mciSendString("status NOWMUSIC position", mciStatusText, mciStatusText.Length, 0);
+                mciStatusText = mciStatusText.Trim();
+                if (!string.IsNullOrEmpty(mciStatusText))
                 {
-                    int t = Convert.ToInt32(durLength) / 1000;
+                    int t = Convert.ToInt32(mciStatusText) / 1000;
                     int h = t / 3600;
                     int m = (t - h * 3600) / 60;
                     int s = t - (h * 3600 + m * 60);
@@ -553,13 +553,13 @@ namespace WeldeRio.Utility.Util
         {
             try
             {
-                durLength = "";
-                durLength = durLength.PadLeft(128, Convert.ToChar(" "));
-                mciSendString("status NOWMUSIC length", durLength, durLength.Length, 0);
-                durLength = durLength.Trim();
-                if (!string.IsNullOrEmpty(durLength))
+                mciStatusText = "";
+                mciStatusText = mciStatusText.PadLeft(128, Convert.ToChar(" "));
+                mciSendString("status NOWMUSIC length", mciStatusText, mciStatusText.Length, 0);
+                mciStatusText = mciStatusText.Trim();
+                if (!string.IsNullOrEmpty(mciStatusText))
                 {
-                    return Convert.ToInt32(durLength);
+                    return Convert.ToInt32(mciStatusText);
                 }
             }
             catch (Exception ex)
@@ -575,13 +575,13 @@ namespace WeldeRio.Utility.Util
         {
             try
             {
-                durLength = "";
-                durLength = durLength.PadLeft(128, Convert.ToChar(" "));
-                mciSendString("status NOWMUSIC length", durLength, durLength.Length, 0);
-                durLength = durLength.Trim();
-                if (!string.IsNullOrEmpty(durLength))
+                mciStatusText = "";
+                mciStatusText = mciStatusText.PadLeft(128, Convert.ToChar(" "));
+                mciSendString("status NOWMUSIC length", mciStatusText, mciStatusText.Length, 0);
+                mciStatusText = mciStatusText.Trim();
+                if (!string.IsNullOrEmpty(mciStatusText))
                 {
-                    int t = Convert.ToInt32(durLength) / 1000;
+                    int t = Convert.ToInt32(mciStatusText) / 1000;
                     int h = t / 3600;
                     int m = (t - h * 3600) / 60;
                     int s = t - (h * 3600 + m * 60);
