@@ -724,7 +724,7 @@ namespace MineTec.UpdateBLL.Manager
 
         public UpdateInfo AnalyzeUpdateFiles(UpdateInfo ui)
         {
-            UpdateInfo result = ui.Clone() as UpdateInfo;
+            UpdateInfo result = ui.Clone();
             result.Files.Clear();
             result.Length = 0;
             foreach (UpdateFileInfo serverFileInfo in ui.Files)
