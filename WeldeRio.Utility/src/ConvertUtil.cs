@@ -464,9 +464,9 @@ namespace WeldeRio.Utility
 			if (!string.IsNullOrEmpty(chinese.ToString()))
 			{
 				Encoding ascii = Encoding.GetEncoding("GB2312");//默认是GB2312 
-				Encoding nitve = Encoding.Unicode; ;
-				byte[] nitveBytes = nitve.GetBytes(new char[] { chinese });
-				byte[] asciiBytes = Encoding.Convert(nitve, ascii, nitveBytes);
+				Encoding native = Encoding.Unicode; ;
+				byte[] nativeBytes = native.GetBytes(new char[] { chinese });
+				byte[] asciiBytes = Encoding.Convert(native, ascii, nativeBytes);
 				try
 				{
 					int asciicode = asciiBytes[0] << 8;

@@ -560,11 +560,11 @@ namespace WeldeRio.Utility
                     // The text to sign is 'GET', then the host and path in url without the scheme,
                     // then the query built so far. It must be built before Signature is assigned,
                     // or ToString would feed the signature into its own input.
-                    string SignPramer = "GET" + url + param.ToString();
+                    string SignText = "GET" + url + param.ToString();
                     // The digest from SecretKeyCoding.SHA1.Encrypt, keyed with
                     // QCloudUtil.SecretKey, is URL-encoded before it is stored, because the next
                     // ToString places it into the query text as is.
-                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignPramer, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
+                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignText, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
                     //请求接口
                     url = "https://" + url + param.ToString();
                     HttpRequestResultParam Parame = HttpHelper.Get(url);
@@ -610,8 +610,8 @@ namespace WeldeRio.Utility
                     param.Param.Add("mxLevel", "10");
                     //签名参数
                     string url = "cns.api.qcloud.com/v2/index.php?";
-                    string SignPramer = "GET" + url + param.ToString();
-                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignPramer, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
+                    string SignText = "GET" + url + param.ToString();
+                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignText, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
                     param.Param["recordLine"] = "1";
                     //请求接口
                     url = "https://" + url + param.ToString();
@@ -645,8 +645,8 @@ namespace WeldeRio.Utility
                     param.Param.Add("domain", Domain);
                     //签名参数
                     string url = "cns.api.qcloud.com/v2/index.php?";
-                    string SignPramer = "GET" + url + param.ToString();
-                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignPramer, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
+                    string SignText = "GET" + url + param.ToString();
+                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignText, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
                     //请求接口
                     url = "https://" + url + param.ToString();
                     HttpRequestResultParam Parame = HttpHelper.Get(url);
@@ -685,8 +685,8 @@ namespace WeldeRio.Utility
                     param.Param.Add("limit", limit.ToString());
                     //签名参数
                     string url = "cns.api.qcloud.com/v2/index.php?";
-                    string SignPramer = "GET" + url + param.ToString();
-                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignPramer, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
+                    string SignText = "GET" + url + param.ToString();
+                    param.Signature = ConvertEntity.CodingExtend.ToEncode(SecretKeyCoding.SHA1.Encrypt(SignText, QCloudUtil.SecretKey), ConvertEntity.CodingTypeOption.UrlCoding);
                     //请求接口
                     url = "https://" + url + param.ToString();
                     HttpRequestResultParam Parame = HttpHelper.Get(url);

@@ -51,10 +51,10 @@ namespace WeldeRio.Utility
                         LockManage.LockFlagEnter(concurrentObjectKey);
                         if (value != null)
                         {
-                            DateTime RequestTime1 = DateTime.Now;
+                            DateTime RequestStartTime = DateTime.Now;
                             if (Util.HttpUtil.InternetConnectedState("http://" + value))
                             {
-                                TimeSpan tsp = DateTime.Now - RequestTime1;
+                                TimeSpan tsp = DateTime.Now - RequestStartTime;
                                 if (tsp.TotalMilliseconds < RequestProxyTime || RequestProxyTime == -1)
                                 {
                                     RequestProxyTime = tsp.TotalMilliseconds;

@@ -93,7 +93,7 @@ namespace WeldeRio.Utility.DataBase
             {
                 if (Row != null && TableStatus)
                 {
-                    string srtIdentityDefine = string.Empty;//标识定义
+                    string strIdentityDefine = string.Empty;//标识定义
                     List<DbParameter> DbParameters = new List<DbParameter>();
                     try
                     {
@@ -107,7 +107,7 @@ namespace WeldeRio.Utility.DataBase
                                 //自动增长列设置
                                 if (FieldRow.Value.PrimaryKey && FieldRow.Value.DbType.Trim().ToUpper().Equals("IDENTITY"))
                                 {
-                                    srtIdentityDefine = FieldRow.Value.Name;
+                                    strIdentityDefine = FieldRow.Value.Name;
                                     continue;
                                 }//发现没有被默认值占用并且不是自动增长的主键
                                 DbParameters.Add(DataBase.ToDbValue(Row, FieldRow.Value));//匹配对应项（增）
@@ -120,10 +120,10 @@ namespace WeldeRio.Utility.DataBase
                     if (DbParameters.Count > 0)
                     {
                         DbParameter[] Parameters = DbParameters.ToArray();
-                        if (!string.IsNullOrEmpty(srtIdentityDefine))
+                        if (!string.IsNullOrEmpty(strIdentityDefine))
                         {
-                            int nRestul = DataBase.ExecuteNonQuery(TableParam.AddQuerySQL, Parameters);
-                            Row[srtIdentityDefine] = nRestul;
+                            int IdentityValue = DataBase.ExecuteNonQuery(TableParam.AddQuerySQL, Parameters);
+                            Row[strIdentityDefine] = IdentityValue;
                             DataBase.SetTableDataChangeStatus(TableName, true);
                             nResult = true;
                         }

@@ -372,17 +372,17 @@ namespace WeldeRio.Utility.DataBase
         /// </summary>
         public virtual int SaveChanges<T>() where T : class, new()
         {
-            int nRestul = -1;
+            int nResult = -1;
             try
             {
                 DbTableSet<T> DbTableSet = this.DataBase.GetDbTableSet<T>();
                 if (DbTableSet != null)
                 {
-                    nRestul = DbTableSet.SaveChanges();
+                    nResult = DbTableSet.SaveChanges();
                 }
             }
             catch (Exception e) { MyException.Record(e); }
-            return nRestul;
+            return nResult;
         }
         /// <summary>
         /// 保存集合中每个表的变化

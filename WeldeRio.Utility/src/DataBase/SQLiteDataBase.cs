@@ -1492,7 +1492,7 @@ namespace WeldeRio.Utility.DataBase
         public override int ExecuteNonQuery(List<SQLExecuteNonQueryModel> SqlList, string TableName)
         {
             int Result = 0;
-            string TmepSql = string.Empty;
+            string CurrentSql = string.Empty;
             List<SQLExecuteNonQueryModel> ErrorList = new List<SQLExecuteNonQueryModel>();
             if (DataBaseStatus)
             {
@@ -1518,7 +1518,7 @@ namespace WeldeRio.Utility.DataBase
                                             SQLiteCommand SqlCommand = new SQLiteCommand(NonQueryConn);
                                             SqlCommand.Transaction = trans;
                                             SqlCommand.CommandText = SQLItem.CommandText;
-                                            TmepSql = SQLItem.CommandText;
+                                            CurrentSql = SQLItem.CommandText;
                                             if (SQLItem.Parameters != null)
                                             {
                                                 SqlCommand.Parameters.AddRange(ToDbParam(SQLItem.Parameters));
@@ -1529,7 +1529,7 @@ namespace WeldeRio.Utility.DataBase
                                         {
                                             string Msg = "\r\nSR:SqlQueryItemSQLiteException";
                                             Msg += "\r\nDB:" + DataBasePath;
-                                            Msg += "\r\nSQL:" + TmepSql;
+                                            Msg += "\r\nSQL:" + CurrentSql;
                                             if (!SQLExceptionHandle(ex, Msg))
                                             {
                                                 Result = -1;
@@ -1549,7 +1549,7 @@ namespace WeldeRio.Utility.DataBase
                                             Result = -1;
                                             string Msg = "\r\nSR:SqlQueryItemException";
                                             Msg += "\r\nDB:" + DataBasePath;
-                                            Msg += "\r\nSQL:" + TmepSql;
+                                            Msg += "\r\nSQL:" + CurrentSql;
                                             if (ex.Message.Trim().ToLower().Contains("is locked"))
                                             {
                                                 //如果执行失败且不存在映射错误列表
@@ -1571,7 +1571,7 @@ namespace WeldeRio.Utility.DataBase
                                 {
                                     string Msg = "\r\nSR:TransactionException";
                                     Msg += "\r\nDB:" + DataBasePath;
-                                    Msg += "\r\nSQL:" + TmepSql;
+                                    Msg += "\r\nSQL:" + CurrentSql;
                                     trans.Rollback();
                                     if (ex.Message.Trim().ToLower().Contains("is locked"))
                                     {
@@ -1596,7 +1596,7 @@ namespace WeldeRio.Utility.DataBase
                 {
                     string Msg = "\r\nSR:ExecuteNonQuerySqlList";
                     Msg += "\r\nDB:" + DataBasePath;
-                    Msg += "\r\nSQL:" + TmepSql;
+                    Msg += "\r\nSQL:" + CurrentSql;
                     Msg += "\r\nCount:" + QuerySQLList.Count.ToString();
                     if (ex.Message.Trim().ToLower().Contains("is locked"))
                     {
