@@ -136,25 +136,25 @@ namespace WeldeRio.Utility
                         case ".amr":
                             using (FileStream fs = new FileStream(FilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                             {
-                                byte[] GBD = new byte[] { 12, 13, 15, 17, 19, 20, 26, 31, 5, 0, 0, 0, 0, 0, 0, 0 };
-                                int AfNum = 0;
-                                AfNum += 6;//文件头6个字节，跳过  
+                                byte[] FrameSizes = new byte[] { 12, 13, 15, 17, 19, 20, 26, 31, 5, 0, 0, 0, 0, 0, 0, 0 };
+                                int FramePosition = 0;
+                                FramePosition += 6;//文件头6个字节，跳过  
 
                                 Int64 length = fs.Length;
-                                byte[] Af0Ar = new byte[1];
+                                byte[] FrameHeader = new byte[1];
                                 int i = 0;
-                                while (AfNum < length)
+                                while (FramePosition < length)
                                 {
-                                    fs.Seek(AfNum, SeekOrigin.Begin);
-                                    if (1 != fs.Read(Af0Ar, 0, 1))
+                                    fs.Seek(FramePosition, SeekOrigin.Begin);
+                                    if (1 != fs.Read(FrameHeader, 0, 1))
                                     {
                                         tresult = length > 0 ? (length - 6) / 650 : 0;
                                         fs.Close();
                                         break;
                                     }
 
-                                    byte Af0ARNum = (byte)((Af0Ar[0] / 8) & 0x0F);//计算帧大小  
-                                    AfNum += (GBD[Af0ARNum] + 1); //计算下一针开始位置  
+                                    byte FrameType = (byte)((FrameHeader[0] / 8) & 0x0F);//计算帧大小  
+                                    FramePosition += (FrameSizes[FrameType] + 1); //计算下一针开始位置  
                                     i++;
                                 }
                                 tresult = i * 20 / 1000;
