@@ -193,7 +193,7 @@ namespace WeldeRio.Utility.Util
         /// <returns>返回是否成功打开</returns>
         public bool OpenAudio(string FileName, IntPtr Handle)
         {
-            bool IsSucess = false;
+            bool IsSuccess = false;
             try
             {
                 this.CloseAudio();
@@ -224,7 +224,7 @@ namespace WeldeRio.Utility.Util
                 mciSendString("set NOWMUSIC time format milliseconds", null, 0, 0);
                 if (res == 0)
                 {
-                    IsSucess = true;
+                    IsSuccess = true;
                     AudioName = Path.GetFileNameWithoutExtension(FileName);
                 }
             }
@@ -232,7 +232,7 @@ namespace WeldeRio.Utility.Util
             {
                 MyException.Record(ex);
             }
-            return IsSucess;
+            return IsSuccess;
         }
         /// <summary>
         /// 播放音频
@@ -240,13 +240,13 @@ namespace WeldeRio.Utility.Util
         /// <returns>返回是否成功播放</returns>
         public bool PlayAudio()
         {
-            bool IsSucess = false;
+            bool IsSuccess = false;
             try
             {
                 int res = mciSendString("play NOWMUSIC", null, 0, 0);
                 if (res == 0)
                 {
-                    IsSucess = true;
+                    IsSuccess = true;
                     SetValume(Valume);
                     if (IsSlowly)
                         SetSpeed(800);
@@ -270,7 +270,7 @@ namespace WeldeRio.Utility.Util
             {
                 MyException.Record(ex);
             }
-            return IsSucess;
+            return IsSuccess;
         }
         /// <summary>
         /// 阻断式播放
@@ -278,7 +278,7 @@ namespace WeldeRio.Utility.Util
         /// <returns></returns>
         public bool PlayAudioSync()
         {
-            bool IsSucess = false;
+            bool IsSuccess = false;
             try
             {
                 SetValume(Valume);
@@ -301,14 +301,14 @@ namespace WeldeRio.Utility.Util
                 int res = mciSendString("play NOWMUSIC wait", " ", 0, 0);
                 if (res == 0)
                 {
-                    IsSucess = true;
+                    IsSuccess = true;
                 }
             }
             catch (Exception ex)
             {
                 MyException.Record(ex);
             }
-            return IsSucess;
+            return IsSuccess;
         }
         /// <summary>
         /// 设置音量大小

@@ -119,7 +119,7 @@ namespace WeldeRio.Utility.Util
         /// <returns></returns>
         public bool CheckSecurityCode(string Key, string SecurityCode)
         {
-            bool isSucess = false;
+            bool isSuccess = false;
             if (!string.IsNullOrEmpty(Key))
             {
                 List<CacheSecurityCodeParam> cacheData = GetCacheData();
@@ -137,7 +137,7 @@ namespace WeldeRio.Utility.Util
                             }
                             else if(string.Equals(cacheCurPara.SecurityCode, SecurityCode, StringComparison.OrdinalIgnoreCase))
                             {
-                                isSucess = true;
+                                isSuccess = true;
                                 cacheData.Remove(cacheCurPara);
                             }
                         }
@@ -152,7 +152,7 @@ namespace WeldeRio.Utility.Util
                     }
                 }
             }
-            return isSucess;
+            return isSuccess;
         }
         /// <summary>
         /// 获得一个验证码（如果Key绑定的验证码存在，则返回原来的验证码，否则生成一个新的验证码）
