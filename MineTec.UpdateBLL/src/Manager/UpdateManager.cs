@@ -180,13 +180,13 @@ namespace MineTec.UpdateBLL.Manager
                 RaiseStateChanged("所有文件已下载完成，开始替换文件。");
 
                 CompletenessCheck();
-                UpdateExecutor(ui);
+                ReplaceUpdateExecutor(ui);
                 ApplyUpdate(ui);
 
             }, null, "   加载中，请稍候...");
         }
 
-        private void UpdateExecutor(UpdateInfo ui)
+        private void ReplaceUpdateExecutor(UpdateInfo ui)
         {
             foreach (UpdateFileInfo file in ui.Files)
             {
@@ -201,7 +201,7 @@ namespace MineTec.UpdateBLL.Manager
                         {
                             break;
                         }
-                        UpdateExecutor(source, destination);
+                        ReplaceUpdateExecutor(source, destination);
                         TryDelete(source);
                     }
                     catch(Exception ex)
@@ -213,7 +213,7 @@ namespace MineTec.UpdateBLL.Manager
             }
         }
 
-        private void UpdateExecutor(string source, string destination)
+        private void ReplaceUpdateExecutor(string source, string destination)
         {
             if (source.IndexOfAny(new[] { '"', '%' }) >= 0 || destination.IndexOfAny(new[] { '"', '%' }) >= 0)
             {
