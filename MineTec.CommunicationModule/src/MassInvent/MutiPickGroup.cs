@@ -18,7 +18,7 @@ namespace MineTec.CommunicationModule.MassInvent
         /// <summary>
         /// Property names read by reflection on each model; they are set only through SetBind.
         /// </summary>
-        string _dipplayProp;
+        string _displayProp;
         string _colorProp;
         string _IDProp;
         bool _isShowTag;
@@ -45,7 +45,7 @@ namespace MineTec.CommunicationModule.MassInvent
         public void SetBind(string IDProp,string displayProp,bool isShowTag,string colorProp = "")
         {
             _IDProp = IDProp;
-            _dipplayProp = displayProp;
+            _displayProp = displayProp;
             _colorProp = colorProp;
             _isShowTag = isShowTag;
         }
@@ -90,7 +90,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 clearContent();
             foreach (var item in list)
             {
-                var pickItem = new MutiPickItem(item, _dipplayProp,_colorProp);
+                var pickItem = new MutiPickItem(item, _displayProp,_colorProp);
                 pickItem.IsShowTag = _isShowTag;
                 // The group, not the tag, handles removal; the tag's own click handler does
                 // nothing.
@@ -142,10 +142,10 @@ namespace MineTec.CommunicationModule.MassInvent
             int count = Pan_Content.Controls.Count;
             // Rows are the tag count divided by three, rounded up: 7 tags give 2 plus 1, so 3 rows
             // and a height of 34 + 3 * 26 = 112.
-            int l = count / 3;
+            int rows = count / 3;
             if (count % 3 > 0)
-                l += 1;
-            this.Height = 34 + l * 26;
+                rows += 1;
+            this.Height = 34 + rows * 26;
             Pan_Border.Visible = this.Height > 31;
             this.Btn_Empty.Visible = this.Height <= 31;
             if (Btn_Empty.Visible)
@@ -158,16 +158,16 @@ namespace MineTec.CommunicationModule.MassInvent
             string id = string.Empty;
             foreach (var item in Pan_Content.Controls)
             {
-                var obj = item as MutiPickItem;
+                var pickItem = item as MutiPickItem;
                 // Every child is taken to be a MutiPickItem, and the property is looked up by name
                 // on each model's runtime type.
-                Type type = obj.Model.GetType();
+                Type type = pickItem.Model.GetType();
                 if (!string.IsNullOrEmpty(_IDProp))
                 {
-                    string item_prop = type.GetProperty(_IDProp).GetValue(obj.Model, null).ToString();
+                    string itemID = type.GetProperty(_IDProp).GetValue(pickItem.Model, null).ToString();
                     // Example: ids 5 and 8 build "5,8," and the trailing comma is cut below to
                     // give "5,8"; with no tags or no bound property the result is empty.
-                    id += item_prop + ",";
+                    id += itemID + ",";
                 }
 
             }
@@ -180,21 +180,21 @@ namespace MineTec.CommunicationModule.MassInvent
 
         public string GetDisplayResult()
         {
-            string id = string.Empty;
+            string names = string.Empty;
             foreach (var item in Pan_Content.Controls)
             {
-                var obj = item as MutiPickItem;
-                Type type = obj.Model.GetType();
-                if (!string.IsNullOrEmpty(_dipplayProp))
+                var pickItem = item as MutiPickItem;
+                Type type = pickItem.Model.GetType();
+                if (!string.IsNullOrEmpty(_displayProp))
                 {
-                    string item_prop = type.GetProperty(_dipplayProp).GetValue(obj.Model, null)?.ToString();
-                    id += item_prop + ",";
+                    string itemName = type.GetProperty(_displayProp).GetValue(pickItem.Model, null)?.ToString();
+                    names += itemName + ",";
                 }
 
             }
-            if (!string.IsNullOrEmpty(id))
+            if (!string.IsNullOrEmpty(names))
             {
-                return id.Substring(0, id.Length - 1);
+                return names.Substring(0, names.Length - 1);
             }
             return string.Empty;
         }
@@ -204,10 +204,10 @@ namespace MineTec.CommunicationModule.MassInvent
             List<object> list = new List<object>();
             foreach (var item in Pan_Content.Controls)
             {
-                var obj = item as MutiPickItem;
+                var pickItem = item as MutiPickItem;
                 // Models come back in the flow panel's child order, which is the order they were
                 // added.
-                list.Add(obj.Model);
+                list.Add(pickItem.Model);
             }
             return list;
         }

@@ -12,7 +12,7 @@ namespace MineTec.CommunicationModule.MassInvent
 {
     public partial class MutiPickItem : UserControl
     {
-        private string _dipplayProp;
+        private string _displayProp;
         private string _colorProp;
 
         public MutiPickItem(object model, string displayProp,string colorProp = "")
