@@ -28,7 +28,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
         private string _appid;
         public object selectedModel;
-        private int curttenPageCode;
+        private int currentPageCode;
         private int totalPageCode;
         private DZSuperLable SelectGroupCode;
         private bool _isFansCode;
@@ -74,7 +74,7 @@ namespace MineTec.CommunicationModule.MassInvent
             pan_Code.BackColor = System.Drawing.ColorTranslator.FromHtml("#f7f7f7");
             Tab_Main.SelectPageChanged += new EventHandler(Tab_Main_SelectPageChanged);
 
-            this.Load += new EventHandler(MediaSelectForm_Load);
+            this.Load += new EventHandler(QRCodeSelectForm_Load);
             searchBox.Search += new EventHandler<MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs>(Btn_Search_Click);
             Btn_FPage.Click += new EventHandler(Btn_FPage_Click);
             Btn_PPage.Click += new EventHandler(Btn_PPage_Click);
@@ -107,7 +107,7 @@ namespace MineTec.CommunicationModule.MassInvent
             if (_appid != newAppID)
             {
                 _appid = newAppID;
-                MediaSelectForm_Load(null, null);
+                QRCodeSelectForm_Load(null, null);
             }
         }
 
@@ -125,7 +125,7 @@ namespace MineTec.CommunicationModule.MassInvent
                 ShowCode(1);
             }
             else {
-                Lab_Count.Text = "第" + curttenPageCode.ToString() + "页, 共" + totalPageCode.ToString() + "页";
+                Lab_Count.Text = "第" + currentPageCode.ToString() + "页, 共" + totalPageCode.ToString() + "页";
             }            
             (Pan_Group.Controls[0] as DZSuperLable).IsSelected = true;
         }
@@ -173,7 +173,7 @@ namespace MineTec.CommunicationModule.MassInvent
             }
         }
 
-        private void MediaSelectForm_Load(object sender, EventArgs e)
+        private void QRCodeSelectForm_Load(object sender, EventArgs e)
         {
 
             #region 界面初始化
@@ -284,9 +284,9 @@ namespace MineTec.CommunicationModule.MassInvent
                     Task.RunOnControlThread(this,
                         new MethodInvoker(() =>
                         {
-                            curttenPageCode = pageNum;
+                            currentPageCode = pageNum;
                             totalPageCode = presult.PageTotal;
-                            Lab_Count.Text = "第" + curttenPageCode.ToString() + "页, 共" + totalPageCode.ToString() + "页";
+                            Lab_Count.Text = "第" + currentPageCode.ToString() + "页, 共" + totalPageCode.ToString() + "页";
                             if (_isFansCode)
                             {
                                 var templateList = new List<QrcodeTemplateInFo>();
@@ -426,14 +426,14 @@ namespace MineTec.CommunicationModule.MassInvent
 
         private void Btn_NPage_Click(object sender, EventArgs e)
         {
-            if (curttenPageCode < totalPageCode)
-                ShowCode(curttenPageCode + 1);
+            if (currentPageCode < totalPageCode)
+                ShowCode(currentPageCode + 1);
         }
 
         private void Btn_PPage_Click(object sender, EventArgs e)
         {
-            if (curttenPageCode > 1)
-                ShowCode(curttenPageCode - 1);
+            if (currentPageCode > 1)
+                ShowCode(currentPageCode - 1);
         }
 
         private void Btn_FPage_Click(object sender, EventArgs e)
