@@ -41,11 +41,11 @@ namespace MineTec.CommunicationModule.ClientManage
         /// <summary>
         /// Tooltips for the tag labels built by CreatTag.
         /// </summary>
-        private ToolTip tooltip = new ToolTip();
+        private ToolTip _tagTooltip = new ToolTip();
         /// <summary>
         /// Tooltips for the three external-link buttons, holding each link's configured name.
         /// </summary>
-        private ToolTip _tooltip=new ToolTip();
+        private ToolTip _linkTooltip=new ToolTip();
 
         /// <summary>
         /// A single detail popup created with the control and reused; hovering over CH only shows,
@@ -108,8 +108,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 byte[] bytes = Convert.FromBase64String(pic);
                 MemoryStream ms = new MemoryStream(bytes, 0, bytes.Length);
                 ms.Write(bytes, 0, bytes.Length);
-                Image img = Image.FromStream(ms);
-                return img;
+                return Image.FromStream(ms);
             }
             catch(Exception)
             {
@@ -138,7 +137,7 @@ namespace MineTec.CommunicationModule.ClientManage
                     // The OutLinkInfo is stored in Tag so that the shared click handler can tell
                     // which link was pressed.
                     Btn_Link1.Tag = btn1;
-                    _tooltip.SetToolTip(Btn_Link1, btn1.Name);
+                    _linkTooltip.SetToolTip(Btn_Link1, btn1.Name);
                     Btn_Link1.BackgroundImage = changeStringToImage(btn1.ImgData);
                     Btn_Link1.Visible = true;
                     // btnOffset stays 0 here, so the buttons keep their designer positions.
@@ -149,7 +148,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 if (btn2 != null)
                 {
                     Btn_Link2.Tag = btn2;
-                    _tooltip.SetToolTip(Btn_Link2, btn2.Name);
+                    _linkTooltip.SetToolTip(Btn_Link2, btn2.Name);
                     Btn_Link2.BackgroundImage = changeStringToImage(btn2.ImgData);
                     Btn_Link2.Visible = true;
                     Btn_Link2.Left += btnOffset;
@@ -159,7 +158,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 if (btn3 != null)
                 {
                     Btn_Link3.Tag = btn3;
-                    _tooltip.SetToolTip(Btn_Link3, btn3.Name);
+                    _linkTooltip.SetToolTip(Btn_Link3, btn3.Name);
                     Btn_Link3.BackgroundImage = changeStringToImage(btn3.ImgData);
                     Btn_Link3.Visible = true;
                     Btn_Link3.Left += btnOffset;
@@ -760,14 +759,14 @@ namespace MineTec.CommunicationModule.ClientManage
             }
 
             List<GuestTagGroupInFo> TagGroups = ConversationSettingManager.GetSessionTagGroupList();
-            int p = 0;
-            int k = 0;
+            int quotientSum = 0;
+            int tagCount = 0;
             foreach (var item in SessionTags)
             {
                 Control c = CreatTag(item, TagGroups);
                 FPan_Tags.Controls.Add(c);
-                p += item.Quotient;
-                k++;
+                quotientSum += item.Quotient;
+                tagCount++;
             }
         }
 
@@ -792,7 +791,7 @@ namespace MineTec.CommunicationModule.ClientManage
             label.Text = string.Format("{0}:{1}", group.Title, item.Title);
             label.IsShowBorder = true;
             label.AutoSize = true;
-            tooltip.SetToolTip(label, item.Title + ":" + item.Remark);
+            _tagTooltip.SetToolTip(label, item.Title + ":" + item.Remark);
             return label;
         }
 
