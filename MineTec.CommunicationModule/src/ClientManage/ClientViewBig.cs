@@ -182,14 +182,14 @@ namespace MineTec.CommunicationModule.ClientManage
         /// </summary>
         private void Btn_Link_Click(object sender, EventArgs e)
         {
-            DZButton tag = sender as DZButton;
-            if (tag.Tag == null)
+            DZButton button = sender as DZButton;
+            if (button.Tag == null)
             {
                 return;
             }
 
-            OutLinkInfo url = tag.Tag as OutLinkInfo;
-            if(string.IsNullOrEmpty(url.LinkFormat))
+            OutLinkInfo link = button.Tag as OutLinkInfo;
+            if(string.IsNullOrEmpty(link.LinkFormat))
                 {
                 DZMessageBox.Show("请先设置对外跳转的链接和参数");
                 return;
@@ -198,12 +198,12 @@ namespace MineTec.CommunicationModule.ClientManage
 
             // A placeholder is required to have data only when the template uses it. Phone and
             // chat ID are checked; (appID) and (openID) are not.
-            if (url.LinkFormat.Contains("(phone)")&& string.IsNullOrEmpty(_clientInfo.Phone))
+            if (link.LinkFormat.Contains("(phone)")&& string.IsNullOrEmpty(_clientInfo.Phone))
                 {
                 DZMessageBox.Show("此访客没有[电话号码]信息，无法进行外链跳转");
                 return;
             }
-            if (url.LinkFormat.Contains("(weixinID)")&& string.IsNullOrEmpty(_clientInfo.WeiXinCode))
+            if (link.LinkFormat.Contains("(weixinID)")&& string.IsNullOrEmpty(_clientInfo.WeiXinCode))
             {
                 DZMessageBox.Show("此访客没有[微信号]信息，无法进行外链跳转");
                 return;
@@ -212,7 +212,7 @@ namespace MineTec.CommunicationModule.ClientManage
             // Every occurrence of each placeholder is replaced. For example, with the template
             // "u?p=(phone)&a=(appID)", phone "12345" and app ID "A1", the result is
             // "u?p=12345&a=A1".
-            string tackUrl = url.LinkFormat.Replace("(phone)", _clientInfo.Phone)
+            string linkUrl = link.LinkFormat.Replace("(phone)", _clientInfo.Phone)
                 .Replace("(appID)", _appID)
                 .Replace("(openID)", _clientInfo.OpenID)
                 .Replace("(weixinID)", _clientInfo.WeiXinCode);
@@ -221,11 +221,11 @@ namespace MineTec.CommunicationModule.ClientManage
             // handler. Any exception is reported to the agent together with the built string.
             try
             {
-                System.Diagnostics.Process.Start(tackUrl);
+                System.Diagnostics.Process.Start(linkUrl);
             }
             catch
             {
-                DZMessageBox.Show(string.Format("您配置的链接有误，请到系统设置中确认：{0}", tackUrl));
+                DZMessageBox.Show(string.Format("您配置的链接有误，请到系统设置中确认：{0}", linkUrl));
             }
         }
 
@@ -542,7 +542,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 }
                 // Only admins may reassign the agent. This overrides whatever setEditState set for
                 // Cmb_Users.
-                Cmb_Users.Enabled = ShellBllGlobal.IsAdmin() ? true : false;
+                Cmb_Users.Enabled = ShellBllGlobal.IsAdmin();
                 setFormClient();
                 updateTag(_clientInfo.ClientTagID);
             }
