@@ -39,7 +39,7 @@ namespace MineTec.CommunicationModule.ClientManage
         /// <summary>
         /// 当前选中的会话卡片
         /// </summary>
-        ConversationCard _fouresCard = null;
+        ConversationCard _focusedCard = null;
         /// <summary>
         /// 搜索关键词
         /// </summary>
@@ -236,17 +236,17 @@ namespace MineTec.CommunicationModule.ClientManage
         {
             // Only one card is highlighted at a time: the old one is cleared before the new one
             // takes the focus.
-            if (_fouresCard != null)
+            if (_focusedCard != null)
             {
-                _fouresCard.IsFoused = false;
+                _focusedCard.IsFoused = false;
             }
             // The sender must be a ConversationCard, because the next line dereferences the result
             // of the as cast.
-            _fouresCard = sender as ConversationCard;
-            _fouresCard.IsFoused = true;
+            _focusedCard = sender as ConversationCard;
+            _focusedCard.IsFoused = true;
             Task.DoAsyncTask(new TaskInvoker(() =>
             {
-                WeiXinHistorySessionInFo modelRef = _fouresCard.Model;
+                WeiXinHistorySessionInFo modelRef = _focusedCard.Model;
                 // The card holds only summary data, so the full session with its MessageList is
                 // fetched by app, session and client ID before the HTML is built.
                 WeiXinHistorySessionInFo fullSession = HistoryManager.GetWeiXinSessionByID(modelRef.AppID, modelRef.SessionID, modelRef.ClientID, false);
@@ -472,7 +472,7 @@ namespace MineTec.CommunicationModule.ClientManage
                     }
                     // Needs a selected card, because the viewer is given the card's client ID and
                     // name.
-                    ImageViewer.ShowImage(_fouresCard.Model.ClientID, _fouresCard.Model.ClientName, e.Url, "", "");
+                    ImageViewer.ShowImage(_focusedCard.Model.ClientID, _focusedCard.Model.ClientName, e.Url, "", "");
                 }
                 catch (Exception ex)
                 {
@@ -600,7 +600,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 }));
                 // Only starts the download. Playback begins later in
                 // HistoryManager_FileDownloadedEvent when the wav file arrives.
-                HistoryManager.CreateInstance().GetVoice(_fouresCard.Model, key.Replace(".voice", ""), _fouresCard.Model.AppID);
+                HistoryManager.CreateInstance().GetVoice(_focusedCard.Model, key.Replace(".voice", ""), _focusedCard.Model.AppID);
                 // The key is set right after the request, so a second click on the same item
                 // before the download finishes already counts as a stop.
                 this.PlayingMediaKey = key;
@@ -609,8 +609,8 @@ namespace MineTec.CommunicationModule.ClientManage
             {
                 // A waiting window is shown under the same key until the mp4 download is handed to
                 // PlayerForm.Play.
-                PlayerForm.ShowVideoWaiting(key, string.Format("来自[{0}]的视频", _fouresCard.Model.ClientName));
-                HistoryManager.CreateInstance().GetVideo(_fouresCard.Model, key.Replace(".video", ""), _fouresCard.Model.AppID);
+                PlayerForm.ShowVideoWaiting(key, string.Format("来自[{0}]的视频", _focusedCard.Model.ClientName));
+                HistoryManager.CreateInstance().GetVideo(_focusedCard.Model, key.Replace(".video", ""), _focusedCard.Model.AppID);
                 this.PlayingMediaKey = key;
             }
         }
@@ -655,12 +655,12 @@ namespace MineTec.CommunicationModule.ClientManage
         void ShowQRCodeDetail(string qrCodeID, bool isPerpetual)
         {
             // The cache key combines the app ID and the QR-code ID, for example appA|42.
-            string key = _fouresCard.Model.AppID + "|" + qrCodeID;
+            string key = _focusedCard.Model.AppID + "|" + qrCodeID;
             // When an entry is found, the detail form opens at once without a service request.
             QrcodeInFo info = CacheContainerManage.GetCache<QrcodeInFo>(key);
             if (info != null)
             {
-                QRCodeDetailForm formQRCode = new QRCodeDetailForm(qrCodeID, _fouresCard.Model.AppID);
+                QRCodeDetailForm formQRCode = new QRCodeDetailForm(qrCodeID, _focusedCard.Model.AppID);
                 formQRCode.ShowDialog(this);
             }
             else
@@ -669,7 +669,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 // are shown on the UI thread as modal dialogs owned by this control.
                 Task.DoAsyncTask(new TaskInvoker(() =>
                 {
-                    RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Find", qrCodeID, _fouresCard.Model.AppID);
+                    RequestResultParam result = WeiXinServiceProxy.Instance.Post("/API/QrcodeDataAPI/Find", qrCodeID, _focusedCard.Model.AppID);
                     if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
                     {
                         info = new QrcodeInFo();
@@ -679,7 +679,7 @@ namespace MineTec.CommunicationModule.ClientManage
                         WeldeRio.Utility.CacheContainerManage.InitCache(key, info);
                         Task.RunOnControlThread(this, new MethodInvoker(() =>
                         {
-                            QRCodeDetailForm formQRCode = new QRCodeDetailForm(qrCodeID, _fouresCard.Model.AppID);
+                            QRCodeDetailForm formQRCode = new QRCodeDetailForm(qrCodeID, _focusedCard.Model.AppID);
                             formQRCode.ShowDialog(this);
                         }));
                     }
@@ -689,7 +689,7 @@ namespace MineTec.CommunicationModule.ClientManage
                         // perpetual flag from the clicked URL.
                         Task.RunOnControlThread(this, new MethodInvoker(() =>
                         {
-                            QRCodeCreatForm form = new QRCodeCreatForm(_fouresCard.Model.AppID, qrCodeID, isPerpetual);
+                            QRCodeCreatForm form = new QRCodeCreatForm(_focusedCard.Model.AppID, qrCodeID, isPerpetual);
                             form.ShowDialog(this);
                         }));
                     }
