@@ -824,7 +824,7 @@ namespace MineTec.CommunicationModule
             Application.DoEvents();
             if (_foursdCard != null)
             {
-                _foursdCard.IsFoused = false;
+                _foursdCard.IsFocused = false;
             }
             _foursdCard = null;
             MineTec.ShellBLL.Task.DoAsyncTask(() =>
@@ -918,10 +918,10 @@ namespace MineTec.CommunicationModule
             }
             if (_foursdCard != null)
             {
-                _foursdCard.IsFoused = false;
+                _foursdCard.IsFocused = false;
             }
             _foursdCard = sender as ClientCard;
-            _foursdCard.IsFoused = true;
+            _foursdCard.IsFocused = true;
             _clientInfoForm.Update(_foursdCard.Model.ID, _foursdCard.Model.AppID);
         }
 

@@ -92,7 +92,7 @@ namespace MineTec.CommunicationModule.ClientManage
         /// <summary>
         /// 是否聚焦
         /// </summary>
-        public bool IsFoused
+        public bool IsFocused
         {
             get
             {

@@ -27,7 +27,7 @@ namespace MineTec.CommunicationModule.ClientManage
         /// <summary>
         /// 已经选中
         /// </summary>
-        public bool IsFoused
+        public bool IsFocused
         {
             get
             {

@@ -238,12 +238,12 @@ namespace MineTec.CommunicationModule.ClientManage
             // takes the focus.
             if (_focusedCard != null)
             {
-                _focusedCard.IsFoused = false;
+                _focusedCard.IsFocused = false;
             }
             // The sender must be a ConversationCard, because the next line dereferences the result
             // of the as cast.
             _focusedCard = sender as ConversationCard;
-            _focusedCard.IsFoused = true;
+            _focusedCard.IsFocused = true;
             Task.DoAsyncTask(new TaskInvoker(() =>
             {
                 WeiXinHistorySessionInFo modelRef = _focusedCard.Model;
