@@ -148,7 +148,7 @@ namespace MineTec.CommunicationModule.ClientManage
             base.OnMouseDown(e);
             // Hit test for the avatar square that drawHeader paints, x from 26 to 56 and y from 10
             // to 40, both exclusive; clicks elsewhere on the card raise nothing.
-            if (e.X > _headerLeft && e.X < (_headerLeft + 30) &&
+            if (e.X > _headerLeft && e.X < (_headerLeft + _headerWidth) &&
                   e.Y > 10 && e.Y < 40)//个人头像区域
             {
                 if (HeaderClickEvent != null)
@@ -336,10 +336,10 @@ namespace MineTec.CommunicationModule.ClientManage
         private void drawTags(Graphics g)
         {
             // Lays tags out left to right from tagsLeft with 10-pixel steps between them, in at
-            // most two rows at top 6 and top 28; value receives the joined tag text for the
+            // most two rows at top 6 and top 28; tagsText receives the joined tag text for the
             // tooltip.
-            string value = string.Empty;
-            List<TagToPain> list = getTagsInfo(_guestInfo.TagID, out value);
+            string tagsText = string.Empty;
+            List<TagToPain> list = getTagsInfo(_guestInfo.TagID, out tagsText);
 
             int totalLen = getTotalLength(list);
 
@@ -368,7 +368,7 @@ namespace MineTec.CommunicationModule.ClientManage
                     {
                         //文字放不下且达到两行，显示更多
                         g.DrawImage(Resources.icon_more, left, top);
-                        _tooltip.SetToolTip(this, value);
+                        _tooltip.SetToolTip(this, tagsText);
                         break;//循环结束
                     }
                 }
@@ -422,11 +422,11 @@ namespace MineTec.CommunicationModule.ClientManage
             }
             List<GuestTagInFo> allTags = ConversationSettingManager.GetSessionTagList();
             List<GuestTagGroupInFo> tagGroups = ConversationSettingManager.GetSessionTagGroupList();
-            string[] arr = tagIDs.Split(',');
-            for (int i = 0; i < arr.Length; i++)
+            string[] ids = tagIDs.Split(',');
+            for (int i = 0; i < ids.Length; i++)
             {
-                string tagID = arr[i];
-                TagToPain painObj = new TagToPain();
+                string tagID = ids[i];
+                TagToPain paintItem = new TagToPain();
 
                 // IDs not found in the session tag list are skipped, and a repeated ID produces
                 // the tag twice.
@@ -439,15 +439,15 @@ namespace MineTec.CommunicationModule.ClientManage
                 GuestTagGroupInFo group = tagGroups.Find((n) => n.ID == tag.GroupID);
                 // The text is the group title and the tag title separated by " : ", for example
                 // "Level : VIP".
-                painObj.Text = string.Format("{0} : {1}", group.Title, tag.Title);
+                paintItem.Text = string.Format("{0} : {1}", group.Title, tag.Title);
                 // Pixel width measured with commonFont and truncated to int; drawTags uses it for
                 // layout and drawTag for the background box.
-                painObj.Width = (int)CreateGraphics().MeasureString(painObj.Text, commonFont).Width;
+                paintItem.Width = (int)CreateGraphics().MeasureString(paintItem.Text, commonFont).Width;
                 // The tag's colour is stored as an HTML colour string such as "#ff8800".
-                painObj.TagColor = ColorTranslator.FromHtml(tag.TagColor);
+                paintItem.TagColor = ColorTranslator.FromHtml(tag.TagColor);
 
-                list.Add(painObj);
-                tagsText += painObj.Text + "，";
+                list.Add(paintItem);
+                tagsText += paintItem.Text + "，";
             }
             if (!string.IsNullOrEmpty(tagsText))
             {
