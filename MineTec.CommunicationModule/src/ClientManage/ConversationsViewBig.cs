@@ -69,7 +69,7 @@ namespace MineTec.CommunicationModule.ClientManage
 
 
         //判空
-        System.Windows.Forms.Label empty_lable = new System.Windows.Forms.Label();
+        System.Windows.Forms.Label _emptyLabel = new System.Windows.Forms.Label();
 
         /// <summary>
         /// 表示当前正在播放的会话中的媒体文件唯一标识（是图片的Key）
@@ -161,7 +161,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 FPan_Cards.Controls.Clear();
                 // When the page is empty, the blank-state label covers the whole control;
                 // otherwise it is removed.
-                showEmptView(hisConversations.Count == 0);
+                showEmptyView(hisConversations.Count == 0);
                 foreach (WeiXinHistorySessionInFo session in hisConversations)
                 {
                     ConversationCard card = new ConversationCard(session);
@@ -183,24 +183,24 @@ namespace MineTec.CommunicationModule.ClientManage
         /// 是否显示空视图
         /// </summary>
         /// <param name="isShow"></param>
-        void showEmptView(bool isShow)
+        void showEmptyView(bool isShow)
         {
             if (isShow)
             {
-                empty_lable.BackColor = System.Drawing.Color.White;
-                empty_lable.Image = global::MineTec.CommunicationModule.Properties.Resources.EmptyInfo;
-                empty_lable.AutoSize = false;
+                _emptyLabel.BackColor = System.Drawing.Color.White;
+                _emptyLabel.Image = global::MineTec.CommunicationModule.Properties.Resources.EmptyInfo;
+                _emptyLabel.AutoSize = false;
                 // Docked to fill the control and brought to the front, so it hides the list,
                 // paging links and transcript together.
-                empty_lable.Dock = DockStyle.Fill;
-                this.Controls.Add(empty_lable);
-                empty_lable.BringToFront();
+                _emptyLabel.Dock = DockStyle.Fill;
+                this.Controls.Add(_emptyLabel);
+                _emptyLabel.BringToFront();
             }
             else
             {
                 // Removing a label that was never added has no effect, so this branch is harmless
                 // on the first non-empty load.
-                this.Controls.Remove(empty_lable);
+                this.Controls.Remove(_emptyLabel);
             }
         }
 
@@ -268,14 +268,13 @@ namespace MineTec.CommunicationModule.ClientManage
             // count.
             int clientMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.ReceiveMessage).Count;
             int serviceMessageCount = session.MessageList.FindAll(n => n.ActionType == ActionTypeOption.SendMessage).Count;
-            TimeSpan span1 = TimeSpan.FromMilliseconds(session.Duration);
 
             // Duration is divided by 60 and rounded with the n0 format. For example, 170 gives
             // 2.83 and is shown as 3分钟.
-            double minuts = session.Duration / 60d;
-            string str_minute = minuts.ToString("n0") + "分钟";
+            double minutes = session.Duration / 60d;
+            string minuteText = minutes.ToString("n0") + "分钟";
             Lab_Count.Text = string.Format("客服 ：{0}条    " +
-                "  访客 ：{1}条      用时 : {2}", serviceMessageCount, clientMessageCount, str_minute);
+                "  访客 ：{1}条      用时 : {2}", serviceMessageCount, clientMessageCount, minuteText);
         }
 
         /// <summary>
@@ -425,7 +424,7 @@ namespace MineTec.CommunicationModule.ClientManage
         {
             // Only a new state of 8 is handled here; every other state change leaves
             // PlayingMediaKey unchanged.
-            if (e.newState == 8)
+            if (e.newState == (int)WMPLib.WMPPlayState.wmppsMediaEnded)
             {
                 if (PlayingMediaKey.EndsWith(".voice"))
                 {
@@ -531,8 +530,8 @@ namespace MineTec.CommunicationModule.ClientManage
                 // The ".perpetual" flag sits before ".qrcode" because the URL must end in
                 // ".qrcode". For example, about:42.perpetual.qrcode gives the ID 42 and
                 // isPerpetual true.
-                string qrCoedID = e.Url.Replace("about:blank", "").Replace("about:", "").Replace(".qrcode", "").Replace(".perpetual", "");
-                ShowQRCodeDetail(qrCoedID, e.Url.Contains(".perpetual"));
+                string qrCodeID = e.Url.Replace("about:blank", "").Replace("about:", "").Replace(".qrcode", "").Replace(".perpetual", "");
+                ShowQRCodeDetail(qrCodeID, e.Url.Contains(".perpetual"));
             }
             if (e.Url.EndsWith(".location"))
             {
