@@ -111,8 +111,8 @@ namespace MineTec.CommunicationModule.ClientManage
                             // The default image depends on the SessionType of a Conversation built
                             // from this client and app ID: WebApp and SmallApp get their own
                             // pictures, and every other type gets the general one.
-                            Conversation cvs = new Conversation(clientInfo, appid);
-                            switch (cvs.SessionType)
+                            Conversation conversation = new Conversation(clientInfo, appid);
+                            switch (conversation.SessionType)
                             {
                                 case SessionTypeOption.WeiXinWebApp:
                                     headImg = new Bitmap(Resources.DefaultPhoto_WebApp, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
