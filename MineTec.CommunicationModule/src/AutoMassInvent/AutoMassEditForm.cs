@@ -93,16 +93,16 @@ namespace MineTec.CommunicationModule.AutoMassInvent
 
         private void Lab_1_Click(object sender, EventArgs e)
         {
-            Minetec.BaseUI.BaseControl.DZLable btn = sender as Minetec.BaseUI.BaseControl.DZLable;
-            if (btn.BackColor == ColorTranslator.FromHtml("#f7f7f7"))
+            Minetec.BaseUI.BaseControl.DZLable label = sender as Minetec.BaseUI.BaseControl.DZLable;
+            if (label.BackColor == ColorTranslator.FromHtml("#f7f7f7"))
             {
-                btn.BackColor = ColorTranslator.FromHtml("#00a8ff");
-                btn.ForeColor = ColorTranslator.FromHtml("#ffffff");
+                label.BackColor = ColorTranslator.FromHtml("#00a8ff");
+                label.ForeColor = ColorTranslator.FromHtml("#ffffff");
             }
             else
             {
-                btn.BackColor = ColorTranslator.FromHtml("#f7f7f7");
-                btn.ForeColor = ColorTranslator.FromHtml("#333333");
+                label.BackColor = ColorTranslator.FromHtml("#f7f7f7");
+                label.ForeColor = ColorTranslator.FromHtml("#333333");
             }
         }
         #endregion
@@ -240,14 +240,14 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     this.Msg_Content.HtmlText = htmlText;
                     break;
                 case CompanyMsgTypeOption.Image:
-                    UploadMediaReturn imaData = new UploadMediaReturn();
-                    imaData.ToDecode(Model.MessageContent, CodingTypeOption.Base64);
-                    if (imaData.FilePath.Contains("."))
+                    UploadMediaReturn imageData = new UploadMediaReturn();
+                    imageData.ToDecode(Model.MessageContent, CodingTypeOption.Base64);
+                    if (imageData.FilePath.Contains("."))
                     {
                         #region 填充图片
                         ShellBLL.Task.DoAsyncTask(() =>
                         {
-                            string imagePath = DownloadManager.GetImgByKey(Model.AppID, imaData.Key);
+                            string imagePath = DownloadManager.GetImgByKey(Model.AppID, imageData.Key);
                             ShellBLL.Task.RunOnControlThread(this, delegate
                             {
                                 this.Msg_Content.AddImgToEditor(imagePath);
@@ -258,8 +258,8 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     {
                         WeiXinMaterialInFo imageMIF = new WeiXinMaterialInFo()
                         {
-                            MediaID = imaData.FilePath,
-                            MaterialUrl = imaData.Key,
+                            MediaID = imageData.FilePath,
+                            MaterialUrl = imageData.Key,
                             MaterialType = MaterialTypeOption.image
                         };
                         Msg_Content.AddMediaToEditor(imageMIF);
@@ -346,33 +346,33 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     Model.MsgType = CompanyMsgTypeOption.Text;
                     break;
                 case MessageEditResultType.Image:
-                    string imgType = Msg_Content.EditResult.Path;
-                    if (string.IsNullOrEmpty(imgType))
+                    string imageFilePath = Msg_Content.EditResult.Path;
+                    if (string.IsNullOrEmpty(imageFilePath))
                     {
-                        imgType = Msg_Content.EditResult.Paths[0];
+                        imageFilePath = Msg_Content.EditResult.Paths[0];
                     }
-                    UploadMediaReturn imgMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(imgType, Model.AppID);
+                    UploadMediaReturn imgMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(imageFilePath, Model.AppID);
                     Model.MessageContent = imgMediaReturn.ToEncode(CodingTypeOption.Base64);
                     Model.MsgType = CompanyMsgTypeOption.Image;
                     break;
                 case MessageEditResultType.Voice:
-                    string voiceType = Msg_Content.EditResult.Path;
-                    if (string.IsNullOrEmpty(voiceType))
+                    string voiceFilePath = Msg_Content.EditResult.Path;
+                    if (string.IsNullOrEmpty(voiceFilePath))
                     {
-                        voiceType = Msg_Content.EditResult.Paths[0];
+                        voiceFilePath = Msg_Content.EditResult.Paths[0];
                     }
-                    UploadMediaReturn voiceMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(voiceType, Model.AppID);
+                    UploadMediaReturn voiceMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(voiceFilePath, Model.AppID);
                     Model.MessageContent = voiceMediaReturn.ToEncode(CodingTypeOption.Base64);
                     Model.MsgType = CompanyMsgTypeOption.Voice;
                     break;
                 case MessageEditResultType.Video:
-                    string imageTextType = Msg_Content.EditResult.Path;
-                    if (string.IsNullOrEmpty(imageTextType))
+                    string videoFilePath = Msg_Content.EditResult.Path;
+                    if (string.IsNullOrEmpty(videoFilePath))
                     {
-                        imageTextType = Msg_Content.EditResult.Paths[0];
+                        videoFilePath = Msg_Content.EditResult.Paths[0];
                     }
-                    UploadMediaReturn imageTextMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(imageTextType, Model.AppID);
-                    Model.MessageContent = imageTextMediaReturn.Content;
+                    UploadMediaReturn videoMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(videoFilePath, Model.AppID);
+                    Model.MessageContent = videoMediaReturn.Content;
                     Model.MsgType = CompanyMsgTypeOption.Video;
                     break;
                 case MessageEditResultType.Template:
@@ -380,40 +380,40 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                     Model.MsgType = CompanyMsgTypeOption.Template;
                     break;
                 case MessageEditResultType.File:
-                    string fileType = Msg_Content.EditResult.Path;
-                    if (string.IsNullOrEmpty(fileType))
+                    string filePath = Msg_Content.EditResult.Path;
+                    if (string.IsNullOrEmpty(filePath))
                     {
-                        fileType = Msg_Content.EditResult.Paths[0];
+                        filePath = Msg_Content.EditResult.Paths[0];
                     }
-                    UploadMediaReturn fileMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(fileType, Model.AppID);
+                    UploadMediaReturn fileMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(filePath, Model.AppID);
                     //组合链接地址
                     string webHost = TokenManager.GetWeiXinWebAPIDomain(WeiXinInfoManager.CreateInstance().GetWeixinDomainCode(Model.AppID));
                     string contentUrl = FileHelper.UrlCombine(webHost, "/API/FileDataAPI/GetMediaFile?Key=" + fileMediaReturn.Key);
                     contentUrl = contentUrl.Replace("#ActionMediaUrl#", "");
                     //获取文件信息
-                    string name = System.IO.Path.GetFileNameWithoutExtension(fileType);
-                    string format = System.IO.Path.GetExtension(fileType);
+                    string name = System.IO.Path.GetFileNameWithoutExtension(filePath);
+                    string format = System.IO.Path.GetExtension(filePath);
                     string title = name;
-                    long length = FileHelper.GetFileLength(fileType);
+                    long length = FileHelper.GetFileLength(filePath);
                     string sendFileContent = getSendFileContent(name, title, format, length, contentUrl);
                     //发送文件消息
                     Model.MessageContent = sendFileContent;
                     Model.MsgType = CompanyMsgTypeOption.File;
                     break;
                 case MessageEditResultType.Material:
-                    WeiXinMaterialInFo imageApiMediaReturn = Msg_Content.EditResult.MediaInfo;
-                    if (imageApiMediaReturn == null)
+                    WeiXinMaterialInFo materialInfo = Msg_Content.EditResult.MediaInfo;
+                    if (materialInfo == null)
                     {
-                        imageApiMediaReturn = Msg_Content.EditResult.MediaInfos[0];
+                        materialInfo = Msg_Content.EditResult.MediaInfos[0];
                     }
-                    switch (imageApiMediaReturn.MaterialType)
+                    switch (materialInfo.MaterialType)
                     {
                         case MaterialTypeOption.image:
                         case MaterialTypeOption.thumb:
                             UploadMediaReturn oldImageReturn = new WeiXinModel.ReturnModel.UploadMediaReturn()
                             {
-                                FilePath = imageApiMediaReturn.MediaID,
-                                Key = imageApiMediaReturn.MaterialUrl
+                                FilePath = materialInfo.MediaID,
+                                Key = materialInfo.MaterialUrl
                             };
                             Model.MessageContent = oldImageReturn.ToEncode(CodingTypeOption.Base64);
                             Model.MsgType = CompanyMsgTypeOption.Image;
@@ -421,21 +421,21 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                         case MaterialTypeOption.voice:
                             UploadMediaReturn oldVoiceReturn = new WeiXinModel.ReturnModel.UploadMediaReturn()
                             {
-                                FilePath = imageApiMediaReturn.MediaID,
-                                Content = imageApiMediaReturn.Content,
-                                Key = imageApiMediaReturn.MaterialUrl
+                                FilePath = materialInfo.MediaID,
+                                Content = materialInfo.Content,
+                                Key = materialInfo.MaterialUrl
                             };
                             Model.MessageContent = oldVoiceReturn.ToEncode(CodingTypeOption.Base64);
                             Model.MsgType = CompanyMsgTypeOption.Voice;
                             break;
                         case MaterialTypeOption.video:
                             VideoMessageTemplateModel newVideoTemplateModel = new VideoMessageTemplateModel();
-                            newVideoTemplateModel.ToEntity<VideoMessageTemplateModel>(imageApiMediaReturn.Content);
+                            newVideoTemplateModel.ToEntity<VideoMessageTemplateModel>(materialInfo.Content);
                             Model.MessageContent = newVideoTemplateModel.ToEncode(CodingTypeOption.Base64);
                             Model.MsgType = CompanyMsgTypeOption.Video;
                             break;
                         case MaterialTypeOption.news:
-                            Model.MessageContent = imageApiMediaReturn.Content;
+                            Model.MessageContent = materialInfo.Content;
                             Model.MsgType = CompanyMsgTypeOption.News;
                             break;
                         default: break;
@@ -501,8 +501,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         {
             FileMessageTemplateModel fileMessageTemplateModel = new FileMessageTemplateModel();
             //文件格式修正
-            string ft = format;
-            switch (ft.ToLower())
+            switch (format.ToLower())
             {
                 case ".pps":
                 case ".pot":
@@ -530,7 +529,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             }
             fileMessageTemplateModel.Description = description;
             fileMessageTemplateModel.FileLen = fileLength;
-            fileMessageTemplateModel.Format = ft;
+            fileMessageTemplateModel.Format = format;
             fileMessageTemplateModel.Title = fileName;
             fileMessageTemplateModel.Url = url;
             return fileMessageTemplateModel.ToJson<FileMessageTemplateModel>();
