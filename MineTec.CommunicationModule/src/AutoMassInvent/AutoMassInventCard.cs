@@ -109,7 +109,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             string minuteStr = Model.SendTimeMinute > 9 ? Model.SendTimeMinute.ToString() : string.Format("0{0}", Model.SendTimeMinute);
             Lab_Time.Text = string.Format("{0}:{1}", hourStr, minuteStr);
             // Every status other than 未开启 shows the switch as on.
-            Switcher.SwitchOn = Model.Status == AutoMassTaskStatusOption.Stop ? false : true;
+            Switcher.SwitchOn = Model.Status != AutoMassTaskStatusOption.Stop;
             Lab_Content.Text = getDisplayContent(Model.MsgType, Model.MessageContent);
             Lab_SendCount.Text = Model.SendTotalCount.ToString();
             Lab_ClientCount.Text = Model.SendCompleteCount.ToString();
