@@ -240,9 +240,9 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             var result = Minetec.BaseUI.BaseForm.DZMessageBox.Show($"是否要{Btn_StopAll.Text}自动撩粉功能？", "提示", MessageBoxButtons.YesNo, false);
             if (result == DialogResult.Yes)
             {
-                SessionConfig s = ConversationSettingManager.GetSetting();
-                s.AutoInviteOff = !s.AutoInviteOff;
-                ConversationSettingManager.SetSessionConfig(s);
+                SessionConfig config = ConversationSettingManager.GetSetting();
+                config.AutoInviteOff = !config.AutoInviteOff;
+                ConversationSettingManager.SetSessionConfig(config);
                 setStopAll();
             }
         }
@@ -257,9 +257,9 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             if (editForm.ShowDialog(this) == DialogResult.OK)
             {
                 var newModel = editForm.Model;
-                MassMessageManager massMassMessageManager = new MassMessageManager();
-                massMassMessageManager.AddAutoMassMessage(newModel);
-                loadData(massMassMessageManager.GetAutoMassMessage(true), false);
+                MassMessageManager massMessageManager = new MassMessageManager();
+                massMessageManager.AddAutoMassMessage(newModel);
+                loadData(massMessageManager.GetAutoMassMessage(true), false);
             }
         }
 
@@ -276,24 +276,24 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         private void init()
         {
             SuspendLayout();
-            List<WeiXinMPConfigInFo> acountList = new List<WeiXinMPConfigInFo>();
-            acountList.Add(new WeiXinMPConfigInFo()
+            List<WeiXinMPConfigInFo> accountList = new List<WeiXinMPConfigInFo>();
+            accountList.Add(new WeiXinMPConfigInFo()
             {
                 Name = "全部公众号",
                 AppID = "0",
             });
-            acountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
-            this.Cmb_App.DataSource = acountList;
+            accountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
+            this.Cmb_App.DataSource = accountList;
             this.Cmb_App.DisplayMember = "Name";
 
-            List<WeiXinMPConfigInFo> acountList2 = new List<WeiXinMPConfigInFo>();
-            acountList2.Add(new WeiXinMPConfigInFo()
+            List<WeiXinMPConfigInFo> resultAccountList = new List<WeiXinMPConfigInFo>();
+            resultAccountList.Add(new WeiXinMPConfigInFo()
             {
                 Name = "全部公众号",
                 AppID = "0",
             });
-            acountList2.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown));
-            this.Cmb_AppForResult.DataSource = acountList2;
+            resultAccountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown));
+            this.Cmb_AppForResult.DataSource = resultAccountList;
             this.Cmb_AppForResult.DisplayMember = "Name";
             this.Cmb_AppForResult.Text = "全部公众号";
             this.Cmb_App.Text = "全部公众号";
@@ -318,14 +318,14 @@ namespace MineTec.CommunicationModule.AutoMassInvent
         /// </summary>
         private void setStopAll()
         {
-            SessionConfig s = ConversationSettingManager.GetSetting();
-            this.Btn_StopAll.Text = s.AutoInviteOff ? "停用" : "开启";
-            this.Pan_Header.BackColor = s.AutoInviteOff ? ColorTranslator.FromHtml("#F4F4FE") : ColorTranslator.FromHtml("#F16043");
-            this.Lab_State.ForeColor = s.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
-            this.Lab_State.Text = s.AutoInviteOff ? "自动撩粉启用中....." : "自动撩粉停用中.....";
-            this.Lab1.ForeColor = s.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
-            this.Lab2.ForeColor = s.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
-            if (!s.AutoInviteOff)
+            SessionConfig config = ConversationSettingManager.GetSetting();
+            this.Btn_StopAll.Text = config.AutoInviteOff ? "停用" : "开启";
+            this.Pan_Header.BackColor = config.AutoInviteOff ? ColorTranslator.FromHtml("#F4F4FE") : ColorTranslator.FromHtml("#F16043");
+            this.Lab_State.ForeColor = config.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
+            this.Lab_State.Text = config.AutoInviteOff ? "自动撩粉启用中....." : "自动撩粉停用中.....";
+            this.Lab1.ForeColor = config.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
+            this.Lab2.ForeColor = config.AutoInviteOff ? ColorTranslator.FromHtml("#333333") : ColorTranslator.FromHtml("#ffffff");
+            if (!config.AutoInviteOff)
             {
                 Btn_Setting_Click(null, null);
                 this.Btn_Result.Enabled = false;
@@ -348,11 +348,11 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             this.AutoMassHeader.SetResultDisplay(isShowResult);
             if (isShowResult)
             {
-                // Traced: DayOfWeek Sunday is 0, so n1 is 1 and today is 7. Monday is 1, so n1 is
-                // 2 and today is 1. Saturday is 6, so n1 is 7 and today is 6.
-                var n1 = (int)DateTime.Now.DayOfWeek + 1;
+                // Traced: DayOfWeek Sunday is 0, so dayNumber is 1 and today is 7. Monday is 1, so
+                // dayNumber is 2 and today is 1. Saturday is 6, so dayNumber is 7 and today is 6.
+                var dayNumber = (int)DateTime.Now.DayOfWeek + 1;
                 //0 表示星期天，任务中星期天记为 7
-                var today = n1 == 1 ? 7 : n1 - 1;
+                var today = dayNumber == 1 ? 7 : dayNumber - 1;
                 list = list.FindAll(n => n.SendWeek.Contains(today.ToString()) && (n.Status != AutoMassTaskStatusOption.Stop));
             }
             var item = isShowResult ? Cmb_AppForResult.SelectedItem : Cmb_App.SelectedItem;
@@ -394,8 +394,8 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             AutoMassInventCard[] cards = new AutoMassInventCard[list.Count];
             for (int i = 0; i < list.Count; i++)
             {
-                var n = list[i];
-                var card = new AutoMassInventCard(n);
+                var task = list[i];
+                var card = new AutoMassInventCard(task);
                 card.Margin = new Padding(0, 0, 0, 0);
                 card.Width = this.dzScroller1.Width - 5;
                 card.Height = 40;
