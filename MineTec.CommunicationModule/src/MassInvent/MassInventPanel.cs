@@ -428,12 +428,12 @@ namespace MineTec.CommunicationModule.MassInvent
                 // Only the title and TickTime are updated; filter.Content keeps the filter as it
                 // was loaded.
                 FilterConfigInFo filter = Cmb_Favorite.SelectedItem as FilterConfigInFo;
-                var title = new FavoriteTitleForm(filter.Title);
+                var titleForm = new FavoriteTitleForm(filter.Title);
 
-                if (title.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                if (titleForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     string oldTitle = filter.Title;
-                    filter.Title = title.GetTitle();
+                    filter.Title = titleForm.GetTitle();
                     // TickTime differs by operation: renames send 1, new favourites 0 and
                     // deletions -1.
                     filter.TickTime = 1;
@@ -472,8 +472,8 @@ namespace MineTec.CommunicationModule.MassInvent
                     return;
                 }
 
-                FavoriteTitleForm title = new FavoriteTitleForm();
-                if (title.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                FavoriteTitleForm titleForm = new FavoriteTitleForm();
+                if (titleForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     // New favourites get the 计数器类型 type and are owned by the current user; init
                     // filters on exactly these two values when loading favourites.
@@ -482,7 +482,7 @@ namespace MineTec.CommunicationModule.MassInvent
                     filter.BelongUserID = ShellBllGlobal.User.UserID;
                     filter.CreateUserID = ShellBllGlobal.User.UserID;
                     filter.TickTime = 0;
-                    filter.Title = title.GetTitle();
+                    filter.Title = titleForm.GetTitle();
                     GuestFileterParam param = GetValueFromUI();
                     filter.Content = EncodeFilter(param);
                     // SetSearchFilter returns the stored filter, or null on failure. The returned
@@ -532,14 +532,14 @@ namespace MineTec.CommunicationModule.MassInvent
             userSelectForm.IsMutiSelect = true;
             if (userSelectForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
-                List<object> guestTags = new List<object>();
+                List<object> users = new List<object>();
                 // The foreach casts each selected item to UserInFo, so an item of any other type
                 // would throw InvalidCastException.
-                foreach (UserInFo g in userSelectForm.SelectedUserInfos)
+                foreach (UserInFo user in userSelectForm.SelectedUserInfos)
                 {
-                    guestTags.Add(g);
+                    users.Add(user);
                 }
-                MPG_User.AddItems(guestTags);
+                MPG_User.AddItems(users);
                 UpdateFilterText();
             }
         }
@@ -550,12 +550,12 @@ namespace MineTec.CommunicationModule.MassInvent
             AppSelectForm appSelectForm = new AppSelectForm(MPG_App.GetStrResult());
             if (appSelectForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
-                List<object> guestTags = new List<object>();
-                foreach (WeiXinMPConfigInFo g in appSelectForm.SelectedAppList)
+                List<object> apps = new List<object>();
+                foreach (WeiXinMPConfigInFo app in appSelectForm.SelectedAppList)
                 {
-                    guestTags.Add(g);
+                    apps.Add(app);
                 }
-                MPG_App.AddItems(guestTags);
+                MPG_App.AddItems(apps);
                 UpdateFilterText();
             }
         }
@@ -825,7 +825,6 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             GuestFileterParam param = new GuestFileterParam();
             param.GuestSubscribe = (int)ParseGuestSubscribe(Cmb_State.Text);
-            param.GuestSubscribe = (int)ParseGuestSubscribe(Cmb_State.Text);
             if (Cmb_Gender.Text == "男")
             {
                 param.Sex = "男";
@@ -865,17 +864,17 @@ namespace MineTec.CommunicationModule.MassInvent
             // Selected agents are joined into a comma list. For example, users A and B give
             // "A,B,", which becomes "A,B" once the trailing comma is removed. The "未指定客服" entry
             // sets ShareGuest instead of adding an ID.
-            foreach (var i in MPG_User.GetResult())
+            foreach (var item in MPG_User.GetResult())
             {
-                if (i is UserInFo)
+                if (item is UserInFo)
                 {
-                    if ((i as UserInFo).UserName == "未指定客服")
+                    if ((item as UserInFo).UserName == "未指定客服")
                     {
                         param.ShareGuest = true;
                     }
                     else
                     {
-                        string userID = (i as UserInFo).UserID;
+                        string userID = (item as UserInFo).UserID;
                         param.UserID += userID;
                         param.UserID += ",";
                     }
@@ -949,11 +948,11 @@ namespace MineTec.CommunicationModule.MassInvent
 
             // Account IDs are joined into a comma list the same way as user IDs, with the trailing
             // comma removed afterwards.
-            foreach (var i in MPG_App.GetResult())
+            foreach (var item in MPG_App.GetResult())
             {
-                if (i is WeiXinMPConfigInFo)
+                if (item is WeiXinMPConfigInFo)
                 {
-                    string appid = (i as WeiXinMPConfigInFo).AppID;
+                    string appid = (item as WeiXinMPConfigInFo).AppID;
                     param.AppID += appid;
                     param.AppID += ",";
                 }
@@ -1049,10 +1048,10 @@ namespace MineTec.CommunicationModule.MassInvent
             List<object> userList = new List<object>();
             // Splitting an empty UserID gives one empty ID, which matches no user, so nothing is
             // added.
-            string[] userIDArry = param.UserID.Split(new char[] { ',' });
-            for (int i = 0; i < userIDArry.Length; i++)
+            string[] userIDs = param.UserID.Split(new char[] { ',' });
+            for (int i = 0; i < userIDs.Length; i++)
             {
-                string id = userIDArry[i];
+                string id = userIDs[i];
                 UserInFo user = ShellBllGlobal.AllUserList.Find(x => x.UserID == id);
                 if (user != null)
                 {
@@ -1081,10 +1080,10 @@ namespace MineTec.CommunicationModule.MassInvent
             else
             {
                 List<object> tagList = new List<object>();
-                string[] tagIDArry = param.TagID.Split(new char[] { ',' });
-                for (int i = 0; i < tagIDArry.Length; i++)
+                string[] tagIDs = param.TagID.Split(new char[] { ',' });
+                for (int i = 0; i < tagIDs.Length; i++)
                 {
-                    string id = tagIDArry[i];
+                    string id = tagIDs[i];
                     // The session tag list is fetched again for each ID.
                     GuestTagInFo tag = ConversationSettingManager.GetSessionTagList().Find(x => x.ID == id);
                     if (tag != null)
@@ -1108,10 +1107,10 @@ namespace MineTec.CommunicationModule.MassInvent
             }
 
             List<object> appList = new List<object>();
-            string[] appIDArry = param.AppID.Split(new char[] { ',' });
-            for (int i = 0; i < appIDArry.Length; i++)
+            string[] appIDs = param.AppID.Split(new char[] { ',' });
+            for (int i = 0; i < appIDs.Length; i++)
             {
-                string id = appIDArry[i];
+                string id = appIDs[i];
                 // Only accounts with finished authorization that are not of type 代公众号 are
                 // restored, a narrower set than getDefaultAppID accepts.
                 WeiXinMPConfigInFo app = WeiXinInfoManager.CreateInstance().WeiXinAppInfoList.Find(x => x.AppID == id && x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown);
