@@ -118,7 +118,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
         private CustomMassTaskInFo CreateTask()
         {
-            var task = new CustomMassTaskInFo()
+            return new CustomMassTaskInFo()
             {
                 TickTime = 0,
                 Title = Txb_Title.Text,
@@ -131,7 +131,6 @@ namespace MineTec.CommunicationModule.MassInvent
                 AppID = _editResult.MediaAppID,
                 MsgType = CompanyMsgTypeOption.Template
             };
-            return task;
         }
 
         private void CreateTasks(Dictionary<string, int> appList)
@@ -161,7 +160,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
             //创建子任务
             List<CustomWeiXinMassMessageInFo> tasks = new List<CustomWeiXinMassMessageInFo>();
-            foreach (var appId in appList)
+            foreach (var app in appList)
             {
                 MsgTypeOption msgType = default(MsgTypeOption);
                 var message = new CustomWeiXinMassMessageInFo
@@ -169,15 +168,15 @@ namespace MineTec.CommunicationModule.MassInvent
                     MassID = _task.ID,
                     FilterValue = _task.FilterValue,
                     Status = SendMassStatusOption.Wait,
-                    TotalCount = appId.Value,
+                    TotalCount = app.Value,
                 };
                 InvokeOnMainThread(() =>
                 {
-                    message.MessageContent = GetMessageContent(appId.Key, out msgType);
+                    message.MessageContent = GetMessageContent(app.Key, out msgType);
                 });
 
                 message.MsgType = msgType;
-                message.AppID = appId.Key;
+                message.AppID = app.Key;
                 message.StartTime = DateTime.Now;
 
                 tasks.Add(message);
@@ -189,8 +188,8 @@ namespace MineTec.CommunicationModule.MassInvent
             {
                 foreach (var task in tasks)
                 {
-                    var rst = _massMessageManager.SendMassMessage(task);
-                    if (!rst)
+                    var sent = _massMessageManager.SendMassMessage(task);
+                    if (!sent)
                     {
                         task.Status = SendMassStatusOption.Loser;
                         _massMessageManager.SetWeiXinTask(task);
@@ -250,65 +249,65 @@ namespace MineTec.CommunicationModule.MassInvent
                     messageContent = rst.ToEncode();
                     break;
                 case MessageEditResultType.Material:
-                    WeiXinMaterialInFo game = _editResult.MediaInfo;
-                    if (game == null)
+                    WeiXinMaterialInFo material = _editResult.MediaInfo;
+                    if (material == null)
                     {
-                        game = _editResult.MediaInfos[0];
+                        material = _editResult.MediaInfos[0];
                     }
 
-                    switch (game.MaterialType)
+                    switch (material.MaterialType)
                     {
                         case MaterialTypeOption.news:
-                            string imgurl;
+                            string imagePath;
                             if (appid == MsgEditor.AppID)
                             {
-                                rst = new UploadMediaReturn { FilePath = game.MaterialUrl, Key = game.MaterialUrl, Content = game.MediaID };
+                                rst = new UploadMediaReturn { FilePath = material.MaterialUrl, Key = material.MaterialUrl, Content = material.MediaID };
                             }
                             else
                             {
-                                imgurl = DownloadManager.GetImgByKey(_editResult.MediaAppID, game.MaterialUrl);
-                                rst = UploadMedia(imgurl, appid);
+                                imagePath = DownloadManager.GetImgByKey(_editResult.MediaAppID, material.MaterialUrl);
+                                rst = UploadMedia(imagePath, appid);
                             }
                             messageContent = rst.ToEncode();
                             msgType = MsgTypeOption.image;
                             break;
                         case MaterialTypeOption.voice:
-                            string audUrl = DownloadManager.GetVoiceByKey(_editResult.MediaAppID, game.MaterialUrl);
-                            rst = UploadMedia(audUrl, appid);
+                            string voicePath = DownloadManager.GetVoiceByKey(_editResult.MediaAppID, material.MaterialUrl);
+                            rst = UploadMedia(voicePath, appid);
                             messageContent = rst.ToEncode();
                             msgType = MsgTypeOption.voice;
                             break;
                         case MaterialTypeOption.video:
-                            VideoMessageTemplateModel vedTemplate = new VideoMessageTemplateModel();
+                            VideoMessageTemplateModel videoTemplate = new VideoMessageTemplateModel();
                             if (appid == MsgEditor.AppID)
                             {
-                                vedTemplate.ToEntity(game.Content);
-                                vedTemplate.MediaID = game.MediaID;
-                                messageContent = vedTemplate.ToEncode();
+                                videoTemplate.ToEntity(material.Content);
+                                videoTemplate.MediaID = material.MediaID;
+                                messageContent = videoTemplate.ToEncode();
                             }
                             else
                             {
-                                string videourl = ShellBllGlobal.GetWeiXinMaterialPath(_editResult.MediaAppID) + game.MediaID + ".mp4";
-                                if (!File.Exists(videourl))
+                                string videoPath = ShellBllGlobal.GetWeiXinMaterialPath(_editResult.MediaAppID) + material.MediaID + ".mp4";
+                                if (!File.Exists(videoPath))
                                 {
-                                    vedTemplate = new VideoMessageTemplateModel();
-                                    vedTemplate.ToEntity(game.Content);
-                                    HttpHelper.DownloadFile(vedTemplate.VideoID, videourl, 0);
+                                    videoTemplate = new VideoMessageTemplateModel();
+                                    videoTemplate.ToEntity(material.Content);
+                                    HttpHelper.DownloadFile(videoTemplate.VideoID, videoPath, 0);
                                 }
-                                rst = UploadMedia(videourl, appid);
-                                VideoMessageTemplateModel vtop2 = new VideoMessageTemplateModel();
-                                vtop2.ToEntity(rst.Content);
-                                messageContent = vtop2.ToEncode();
+                                rst = UploadMedia(videoPath, appid);
+                                VideoMessageTemplateModel uploadedTemplate = new VideoMessageTemplateModel();
+                                uploadedTemplate.ToEntity(rst.Content);
+                                messageContent = uploadedTemplate.ToEncode();
                             }
 
                             msgType = MsgTypeOption.video;
                             break;
                         case MaterialTypeOption.Cards:
-                            messageContent = game.Content;
+                            messageContent = material.Content;
                             msgType = MsgTypeOption.wxcard;
                             break;
                         case MaterialTypeOption.MiniprogramPage:
-                            messageContent = game.Content;
+                            messageContent = material.Content;
                             msgType = MsgTypeOption.miniprogrampage;
                             break;
                         default:
@@ -368,9 +367,9 @@ namespace MineTec.CommunicationModule.MassInvent
             AppTable.Columns.Add("Status");
 
             //不能选择哪一个
-            var disItem = new MassInventAppItem();
-            disItem.BackColor = ColorTranslator.FromHtml("#F5F7FB");
-            Fpan_App.Controls.Add(disItem);
+            var headerItem = new MassInventAppItem();
+            headerItem.BackColor = ColorTranslator.FromHtml("#F5F7FB");
+            Fpan_App.Controls.Add(headerItem);
 
             for (int i = 0; i < appList.Rows.Count; i++)
             {
@@ -379,12 +378,12 @@ namespace MineTec.CommunicationModule.MassInvent
                 string appId = Convert.ToString(appRow["AppID"]);
                 string appName = WeiXinInfoManager.CreateInstance().GetAppNameById(appId);
 
-                int GuestTotalCount = Convert.ToInt32(appRow["GuestTotalCount"]);
+                int guestTotalCount = Convert.ToInt32(appRow["GuestTotalCount"]);
                 string status = "准备";
 
                 MassInventAppItem item = new MassInventAppItem();
                 item.CheckedChanged += Item_CheckedChanged;
-                item.SetValue(appId, appName, GuestTotalCount, status);
+                item.SetValue(appId, appName, guestTotalCount, status);
                 Fpan_App.Controls.Add(item);
 
                 if (i % 2 == 1)
