@@ -257,7 +257,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
 
-            var models = Material.ArticleBase.MakeSignles();
+            var models = Material.ArticleBase.MakeSingles();
             if (models.Count == 0)
             {
                 DZMessageBox.Show("请至少选择一个图文");

@@ -4,7 +4,7 @@
  * Every card shares one static splitting flag and one static ordered list of picked cards, so
  * picks made in any number of containers form a single sequence. While splitting, a left click
  * toggles IsSelected, which adds or removes the card and renumbers Index. Combin then packs the
- * picked articles into one multi-article material in pick order, and MakeSignles makes one
+ * picked articles into one multi-article material in pick order, and MakeSingles makes one
  * single-article material per pick.
  */
 using System;
@@ -332,7 +332,7 @@ namespace MineTec.CommunicationModule.Material
         /// the current time. Returns an empty list when nothing is picked and leaves the shared
         /// list as it is.
         /// </summary>
-        public static List<WeiXinMaterialInFo> MakeSignles()
+        public static List<WeiXinMaterialInFo> MakeSingles()
         {
             List<WeiXinMaterialInFo> infoList = new List<WeiXinMaterialInFo>();
             for (int i = 0; i < selectedArticles.Count; i++)
