@@ -237,7 +237,7 @@ namespace MineTec.CommunicationModule
 
         private void Btn_Combin_Click(object sender, EventArgs e)
         {
-            var model = Material.ArticleBase.Combin();
+            var model = Material.ArticleBase.Combine();
             if (model == null)
             {
                 DZMessageBox.Show("请至少选择一个图文");

@@ -3,7 +3,7 @@
  * id and a scaled thumbnail, offers a right-click preview, and draws a blue border when picked.
  * Every card shares one static splitting flag and one static ordered list of picked cards, so
  * picks made in any number of containers form a single sequence. While splitting, a left click
- * toggles IsSelected, which adds or removes the card and renumbers Index. Combin then packs the
+ * toggles IsSelected, which adds or removes the card and renumbers Index. Combine then packs the
  * picked articles into one multi-article material in pick order, and MakeSingles makes one
  * single-article material per pick.
  */
@@ -39,7 +39,7 @@ namespace MineTec.CommunicationModule.Material
         private Color borderColor = ColorTranslator.FromHtml("#00a8ff");
         /// <summary>
         /// Cards picked in splitting mode, in the order they were picked; this order gives each
-        /// card its Index and gives Combin its article order. Being static, it outlives any one
+        /// card its Index and gives Combine its article order. Being static, it outlives any one
         /// container and is emptied only by deselecting cards or by ClearSelect.
         /// </summary>
         private static List<ArticleBase> selectedArticles = new List<ArticleBase>();
@@ -306,7 +306,7 @@ namespace MineTec.CommunicationModule.Material
         /// Builds one material of the self-made news type holding every picked article in pick
         /// order, with a fresh NewsID and the current time. Returns null when nothing is picked.
         /// </summary>
-        public static WeiXinMaterialInFo Combin()
+        public static WeiXinMaterialInFo Combine()
         {
             if (selectedArticles.Count == 0)
             {
