@@ -121,19 +121,19 @@ namespace MineTec.CommunicationModule.Material
         /// </summary>
         private void creatArticles()
         {
-            NewsMessageTemplateModel Content = new NewsMessageTemplateModel();
-            Content.ToEntity(_model.Content);
-            for (int i = 0; i < Content.Articles.Count; i++)
+            NewsMessageTemplateModel news = new NewsMessageTemplateModel();
+            news.ToEntity(_model.Content);
+            for (int i = 0; i < news.Articles.Count; i++)
             {
                 ArticleBase current;
                 if (i == 0)//大图
                 {
-                    current = new ArticleBig(Content.Articles[i],_model.CreateTime, appID);
+                    current = new ArticleBig(news.Articles[i],_model.CreateTime, appID);
                     current.Margin = new Padding(0, 0, 0, 0);
                 }
                 else
                 {
-                    current = new ArticleSmall(Content.Articles[i], _model.CreateTime, appID);
+                    current = new ArticleSmall(news.Articles[i], _model.CreateTime, appID);
                     current.Margin = new Padding(0, 1, 0, 0);
                 }
                 current.MouseClick += Article_MouseClick;
@@ -143,7 +143,7 @@ namespace MineTec.CommunicationModule.Material
             // The first card is 157 high and each further row is 46 high plus a 1 pixel top
             // margin, and the border adds 1 pixel above and below. For example, three articles
             // give 157 + 2 * 47 + 2 = 253.
-            this.Height = 157 + (Content.Articles.Count - 1) * 47 + 2;
+            this.Height = 157 + (news.Articles.Count - 1) * 47 + 2;
         }
 
         /// <summary>
