@@ -128,17 +128,17 @@ namespace MineTec.CommunicationModule.Material
                 System.IO.FileInfo info = new System.IO.FileInfo(_path);
                 Lab_Name.Text = info.Name;
                 long length = _path.GetFileLength();
-                double leninKB = length.ToKB();
+                double lengthInKB = length.ToKB();
                 // Sizes under 1000 by ToKB are shown in KB; larger ones are converted with ToMB.
                 // Both numbers are printed with default formatting.
-                if (leninKB < 1000)
+                if (lengthInKB < 1000)
                 {
-                    Lab_Length.Text = string.Format("{0}KB", leninKB);
+                    Lab_Length.Text = string.Format("{0}KB", lengthInKB);
                 }
                 else
                 {
-                    double leninMB = length.ToMB();
-                    Lab_Length.Text = string.Format("{0}MB", leninMB);
+                    double lengthInMB = length.ToMB();
+                    Lab_Length.Text = string.Format("{0}MB", lengthInMB);
                 } 
             }
             else
@@ -147,15 +147,15 @@ namespace MineTec.CommunicationModule.Material
                 // MaterialLength as the size.
                 Lab_Name.Text = _info.Name + _info.MaterialFormat;
                 long length = _info.MaterialLength;
-                double leninKB = length.ToKB();
-                if (leninKB < 1000)
+                double lengthInKB = length.ToKB();
+                if (lengthInKB < 1000)
                 {
-                    Lab_Length.Text = string.Format("{0}KB", leninKB);
+                    Lab_Length.Text = string.Format("{0}KB", lengthInKB);
                 }
                 else
                 {
-                    double leninMB = length.ToMB();
-                    Lab_Length.Text = string.Format("{0}MB", leninMB);
+                    double lengthInMB = length.ToMB();
+                    Lab_Length.Text = string.Format("{0}MB", lengthInMB);
                 } 
             }
         }
@@ -167,8 +167,8 @@ namespace MineTec.CommunicationModule.Material
         {
             // Path extensions are lower-cased before matching, but MaterialFormat is matched as
             // stored. So a material format of ".DOCX" gets the generic icon.
-            string extend = string.IsNullOrEmpty(_path) ? _info.MaterialFormat : System.IO.Path.GetExtension(_path).ToLower();
-            switch (extend)
+            string extension = string.IsNullOrEmpty(_path) ? _info.MaterialFormat : System.IO.Path.GetExtension(_path).ToLower();
+            switch (extension)
             {
                 case ".ppt":
                 case ".pptx":
