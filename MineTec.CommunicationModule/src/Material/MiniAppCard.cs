@@ -73,7 +73,7 @@ namespace MineTec.CommunicationModule.Material
             this.Pic_Select.Visible = canSelect;
             this._appid = appid;
             this.Model = model;
-            this.Load += this.ImageCard_Load;
+            this.Load += this.MiniAppCard_Load;
             this.Lab.Click += Img_Click;
             this.Pic.Click += Img_Click;
             this.Click += Img_Click;
@@ -87,14 +87,14 @@ namespace MineTec.CommunicationModule.Material
             this.Pan.BorderColor = ColorTranslator.FromHtml("#e2e2e2");
         }
 
-        private void ImageCard_Load(object sender, EventArgs e)
+        private void MiniAppCard_Load(object sender, EventArgs e)
         {
-            MiniprogramPageTemplateModel minModel = new MiniprogramPageTemplateModel();
+            MiniprogramPageTemplateModel pageModel = new MiniprogramPageTemplateModel();
             // The title, app id and thumbnail url used below all come from this parsed Content.
-            minModel.ToEntity(Model.Content);
-            this.Lab2.Text = minModel.Title;
-            this.Lab1.Text = WeiXinInfoManager.CreateInstance().GetAppNameById(minModel.AppId);
-            // The cache path uses the card's _appid, not minModel.AppId, plus the MediaID, so
+            pageModel.ToEntity(Model.Content);
+            this.Lab2.Text = pageModel.Title;
+            this.Lab1.Text = WeiXinInfoManager.CreateInstance().GetAppNameById(pageModel.AppId);
+            // The cache path uses the card's _appid, not pageModel.AppId, plus the MediaID, so
             // MediaID "m1" gives the material folder followed by "m1.jpg".
             string path =ShellBllGlobal.GetWeiXinMaterialPath(this._appid)+Model.MediaID+ ".jpg";
             if (System.IO.File.Exists(path))
@@ -107,7 +107,7 @@ namespace MineTec.CommunicationModule.Material
                 // RunOnControlThread because a control must be changed on the thread that owns it.
                 Task.DoAsyncTask(() =>
                  {
-                     HttpHelper.DownloadFile(minModel.ThumbUrl, path, 0);
+                     HttpHelper.DownloadFile(pageModel.ThumbUrl, path, 0);
                      Task.RunOnControlThread(this, () => { Pic.ImageLocation = path; });
                  },
                      null,"   加载中，请稍候...");
