@@ -249,11 +249,11 @@ namespace MineTec.CommunicationModule.MultiInvent
 
         void setCount()
         {
-            int count = _clientInfos.FindAll(n=>n.SubscribeBroadcast).Count;
-            int count1 = _clientInfos.Count - count;
-            Lab_State.Text = string.Format("共邀请 {0} 人", count);
-            Btn_CanInvent.Text += string.Format("({0})", count);
-            Btn_CanNotInvent.Text += string.Format("({0})", count1);
+            int canInventCount = _clientInfos.FindAll(n=>n.SubscribeBroadcast).Count;
+            int canNotInventCount = _clientInfos.Count - canInventCount;
+            Lab_State.Text = string.Format("共邀请 {0} 人", canInventCount);
+            Btn_CanInvent.Text += string.Format("({0})", canInventCount);
+            Btn_CanNotInvent.Text += string.Format("({0})", canNotInventCount);
         }
 
         protected override void Dispose(bool disposing)
