@@ -81,10 +81,10 @@ namespace MineTec.CommunicationModule.NotifyForms
 
         private static void showNotifyForm(BaseNotifyForm form)
         {
-            var x = Screen.PrimaryScreen.WorkingArea.Width;
-            var y = Screen.PrimaryScreen.WorkingArea.Height;
+            var screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
+            var screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
 
-            int left = x - form.Width;
+            int left = screenWidth - form.Width;
             int top;
             var setting = ShellBLL.ShellBllGlobal.GetUserSetting();
 
@@ -110,7 +110,7 @@ namespace MineTec.CommunicationModule.NotifyForms
             // With a working area 1040 high and two open 100-pixel notices, the offset is
             // 10+102+102=214, so a new 100-pixel notice gets top 1040-100-214=726. Notices already
             // shown are not moved.
-            top = y - form.Height - getCurrentHeight();
+            top = screenHeight - form.Height - getCurrentHeight();
             form.Top = top;
             form.Left = left;
             form.ShowNotify();
@@ -126,10 +126,10 @@ namespace MineTec.CommunicationModule.NotifyForms
         private static int getCurrentHeight()
         {
             int result = 10;
-            var y = Screen.PrimaryScreen.WorkingArea.Height;
+            var screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
             for (int i = 0; i < _notifyForms.Count; i++)
             {
-                result = Math.Max(result, y - _notifyForms[i].Top + 2);
+                result = Math.Max(result, screenHeight - _notifyForms[i].Top + 2);
             }
             return result;
         }
