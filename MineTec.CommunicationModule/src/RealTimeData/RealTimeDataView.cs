@@ -542,13 +542,13 @@ namespace MineTec.CommunicationModule.RealTimeData
 
             // Splits the panel width into five equal slots, one per summary card. At 770 px each
             // card is 154 px wide, placed at -1, 153, 307, 461 and 615.
-            int m = this.Pan_Summary.Width / 5;
+            int cardWidth = this.Pan_Summary.Width / 5;
             // Cards are placed in collection order, the same index setSummaryUI uses when it gives
             // card i the i-th summary value.
             for (int i = 0; i < this.Pan_Summary.Controls.Count; i++)
             {
-                this.Pan_Summary.Controls[i].Width = m;
-                this.Pan_Summary.Controls[i].Left = (i) * m - 1;
+                this.Pan_Summary.Controls[i].Width = cardWidth;
+                this.Pan_Summary.Controls[i].Left = (i) * cardWidth - 1;
             }
 
             this.Pan_Summary.ResumeLayout();
@@ -1408,9 +1408,8 @@ namespace MineTec.CommunicationModule.RealTimeData
         {
             try
             {
-                Color c9 = Color.Transparent;
                 ControlPaint.DrawBorder(e.Graphics, DGV_Data.ClientRectangle, Color.Transparent, 1, ButtonBorderStyle.None, //左边
-                            c9, 1, ButtonBorderStyle.None,//上边
+                            Color.Transparent, 1, ButtonBorderStyle.None,//上边
                             Color.Transparent, 1, ButtonBorderStyle.None,//右边
                             Color.Transparent, 1, ButtonBorderStyle.None);//底边
             }
@@ -1421,23 +1420,22 @@ namespace MineTec.CommunicationModule.RealTimeData
         }
         string getDisplayTime(long second)
         {
-            long sec = second;
             // Zero seconds is drawn as a blank cell, not as 0秒.
-            if (sec == 0)
+            if (second == 0)
             {
                 return string.Empty;
             }
             // Values below 60 show as seconds only, for example 45秒; a negative value also lands
             // here.
-            if (sec < 60)
+            if (second < 60)
             {
-                return string.Format("{0}秒", sec);
+                return string.Format("{0}秒", second);
             }
             else
             {
                 // From 60 seconds up, shows whole minutes and the remaining seconds; for example,
                 // 135 becomes 2分15秒 and 3600 becomes 60分0秒, since there is no hour unit.
-                return string.Format("{0}分{1}秒", sec / 60, sec % 60);
+                return string.Format("{0}分{1}秒", second / 60, second % 60);
             }
         }
         #endregion
