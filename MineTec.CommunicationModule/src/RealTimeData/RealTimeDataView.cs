@@ -676,14 +676,14 @@ namespace MineTec.CommunicationModule.RealTimeData
             switch (_currentViewType)
             {
                 case 0:
-                    // Views 0 and 2 get the same hourly series from creatDataForGrahpUI and differ
+                    // Views 0 and 2 get the same hourly series from creatDataForGraphUI and differ
                     // only in their title.
                     Web_Trend.Document.InvokeScript("SetTitle", new object[] { "公众号统计" });
-                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGrahpUI() });
+                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGraphUI() });
                     break;
                 case 2:
                     Web_Trend.Document.InvokeScript("SetTitle", new object[] { "渠道统计" });
-                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGrahpUI() });
+                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGraphUI() });
                     break;
                 case 1:
                     // 动态计算宽度
@@ -695,7 +695,7 @@ namespace MineTec.CommunicationModule.RealTimeData
                     Web_Trend.Document.InvokeScript("SetSize", new object[] { JsonConvert.SerializeObject(size) });
                     // The bar chart page receives a header row plus one row per agent whose name
                     // matches the keyword.
-                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGrahpUI() });
+                    Web_Trend.Document.InvokeScript("SetData", new object[] { creatDataForGraphUI() });
                     break;
             }
         }
@@ -756,7 +756,7 @@ namespace MineTec.CommunicationModule.RealTimeData
                     {
                         // With isNew, the bar chart already in the browser gets fresh data through
                         // SetNewData, and no navigation happens.
-                        this.Web_Trend.Document.InvokeScript("SetNewData", new object[] { creatDataForGrahpUI() });
+                        this.Web_Trend.Document.InvokeScript("SetNewData", new object[] { creatDataForGraphUI() });
                     }
                     else
                     {
@@ -1148,7 +1148,7 @@ namespace MineTec.CommunicationModule.RealTimeData
         /// 走势图数据项
         /// </summary>
         /// <returns></returns>
-        private string creatDataForGrahpUI()
+        private string creatDataForGraphUI()
         {
             string jsonData = string.Empty;
             switch (_currentViewType)
