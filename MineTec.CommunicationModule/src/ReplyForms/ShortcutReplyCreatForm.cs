@@ -162,15 +162,15 @@ namespace MineTec.CommunicationModule.ReplyForms
         {
             if (sender is FaceSelectForm)
             {
-                var obj = sender as FaceSelectForm;
-                if (!string.IsNullOrEmpty(obj.FacePath))
+                var faceForm = sender as FaceSelectForm;
+                if (!string.IsNullOrEmpty(faceForm.FacePath))
                 {
-                    var path = obj.FacePath;
-                    obj.FacePath = string.Empty;
+                    var path = faceForm.FacePath;
+                    faceForm.FacePath = string.Empty;
                     Txb_Content.InsertImg(path);
                     Txb_Content.SetInputFocus();
                 }
-                obj.Hide();
+                faceForm.Hide();
             }
         }
 
