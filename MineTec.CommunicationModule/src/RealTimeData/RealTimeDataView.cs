@@ -92,7 +92,7 @@ namespace MineTec.CommunicationModule.RealTimeData
         /// <summary>
         /// 定时刷新定时器
         /// </summary>
-        private System.Timers.Timer _refreahTimer = new System.Timers.Timer();
+        private System.Timers.Timer _refreshTimer = new System.Timers.Timer();
         /// <summary>
         /// 空数据提示
         /// </summary>
@@ -219,9 +219,9 @@ namespace MineTec.CommunicationModule.RealTimeData
             // A System.Timers.Timer has no synchronizing object here, so Elapsed fires on a
             // thread-pool thread; the timer is first started by Btn_Auto1_Click when the Load
             // handler runs.
-            _refreahTimer.Elapsed += Timer_Elapsed;
+            _refreshTimer.Elapsed += Timer_Elapsed;
             // Starts at 2000 ms to match the 2s button that the Load handler selects.
-            _refreahTimer.Interval = 2000;
+            _refreshTimer.Interval = 2000;
         }
 
         /// <summary>
@@ -282,21 +282,21 @@ namespace MineTec.CommunicationModule.RealTimeData
             {
                 // Setting Interval alone does not start the timer; the Start call in the else
                 // branch does that for all three timed modes, including when leaving manual mode.
-                _refreahTimer.Interval = 2000;
+                _refreshTimer.Interval = 2000;
             }
             if (sender == Btn_Auto2)
             {
-                _refreahTimer.Interval = 10 * 1000;
+                _refreshTimer.Interval = 10 * 1000;
             }
             if (sender == Btn_Auto3)
             {
-                _refreahTimer.Interval = 30 * 1000;
+                _refreshTimer.Interval = 30 * 1000;
             }
             if (sender == Btn_Manual)
             {
                 // Manual mode stops timed refresh and redraws at once without checking _hasNewData
                 // or the shell's current view, so each click shows the latest merged records.
-                _refreahTimer.Stop();
+                _refreshTimer.Stop();
                 Task.RunOnControlThread(this, () =>
                 {
                     setSummaryUI();
@@ -309,7 +309,7 @@ namespace MineTec.CommunicationModule.RealTimeData
             }
             else
             {
-                _refreahTimer.Start();
+                _refreshTimer.Start();
             }
         }
 
@@ -1181,8 +1181,8 @@ namespace MineTec.CommunicationModule.RealTimeData
                         int newSubscribeUserCount = 0;
                         int unsubscribeCustomerCount = 0;
                         int realVisitCount = 0;
-                        int totalVisitCont = 0;
-                        int validVisitCont = 0;
+                        int totalVisitCount = 0;
+                        int validVisitCount = 0;
                         foreach (var item in items)
                         {
                             // Each record is wrapped in a ChannelDataItem just to read its five
@@ -1192,14 +1192,14 @@ namespace MineTec.CommunicationModule.RealTimeData
                             newSubscribeUserCount += itemData.TodaySubscribeCount;
                             unsubscribeCustomerCount += itemData.TodayUnSubscribeCount;
                             realVisitCount += itemData.TodayVisitCount;
-                            totalVisitCont += itemData.TodayTotalVisitCount;
-                            validVisitCont += itemData.TodayValidCount;
+                            totalVisitCount += itemData.TodayTotalVisitCount;
+                            validVisitCount += itemData.TodayValidCount;
                         }
                         subscribeCount.Add(newSubscribeUserCount);
                         unsubscribeCount.Add(unsubscribeCustomerCount);
                         visitCount.Add(realVisitCount);
-                        totalCount.Add(totalVisitCont);
-                        validCount.Add(validVisitCont);
+                        totalCount.Add(totalVisitCount);
+                        validCount.Add(validVisitCount);
                     }
                     // Serialised as five arrays of 24 integers in the order subscribe,
                     // unsubscribe, visit, total, converted, for example
