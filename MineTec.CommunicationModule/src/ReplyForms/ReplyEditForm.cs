@@ -116,19 +116,19 @@ namespace MineTec.CommunicationModule.ReplyForms
                 string[] rows=data[i];
                 if(rows.Length>=3)
                 {
-                    string groupTile=rows[0];
+                    string groupTitle=rows[0];
 
                     string replyTitle=rows[1];
                     string replyContent=rows[2];
-                    if(newGroups.Exists(n => n.Title==groupTile))
+                    if(newGroups.Exists(n => n.Title==groupTitle))
                     {
-                        var group=newGroups.Find(n => n.Title==groupTile);
+                        var group=newGroups.Find(n => n.Title==groupTitle);
                         var reply=creatNewReply(replyTitle,replyContent,group.ShortcutReplyList.Count,group.ID);
                         group.ShortcutReplyList.Add(reply);
                     }
                     else
                     {
-                        var group=creatNewGroup(groupTile,index);
+                        var group=creatNewGroup(groupTitle,index);
                         newGroups.Add(group);
                         var reply=creatNewReply(replyTitle,replyContent,group.ShortcutReplyList.Count,group.ID);
                         group.ShortcutReplyList.Add(reply);
