@@ -109,53 +109,52 @@ namespace MineTec.CommunicationModule.Controls
 			this.Lab_Title.Text = this.Model.Title;
 			this.Lab_Date.Text = this._date;
 			string text = this.Model.Format;
-			global::System.Collections.Generic.List<dataFlag> list = new global::System.Collections.Generic.List<dataFlag>();
-			foreach (TemplateMessageDataValue current in this.Model.Data)
+			global::System.Collections.Generic.List<dataFlag> flags = new global::System.Collections.Generic.List<dataFlag>();
+			foreach (TemplateMessageDataValue field in this.Model.Data)
 			{
 				// Placeholders are tried first with ".DATA", then with ".Data".
-				string text2 = "{{" + current.Name + ".DATA}}";
+				string placeholder = "{{" + field.Name + ".DATA}}";
 				// The position is taken in text where earlier fields are already replaced; e.g.
 				// "Hi {{a.DATA}}!" with a = "Bob" gives index 3, length 3, and the final "Hi Bob!"
 				// colours "Bob".
-				int index = text.IndexOf(text2);
+				int index = text.IndexOf(placeholder);
 				if (index < 0)
 				{
-					text2 = "{{" + current.Name + ".Data}}";
-					index = text.IndexOf(text2);
+					placeholder = "{{" + field.Name + ".Data}}";
+					index = text.IndexOf(placeholder);
 					if (index < 0)
 					{
 						continue;
 					}
 				}
-				int delta = current.Value.Length - text2.Length;
-				for (int i = 0; i < list.Count; i++)
+				int delta = field.Value.Length - placeholder.Length;
+				for (int i = 0; i < flags.Count; i++)
 				{
-					dataFlag flag = list[i];
+					dataFlag flag = flags[i];
 					int shift = 0;
-					for (int p = text.IndexOf(text2); p >= 0 && p < flag.Index; p = text.IndexOf(text2, p + text2.Length))
+					for (int p = text.IndexOf(placeholder); p >= 0 && p < flag.Index; p = text.IndexOf(placeholder, p + placeholder.Length))
 					{
 						shift += delta;
 					}
 					flag.Index += shift;
-					list[i] = flag;
+					flags[i] = flag;
 				}
-				int length = current.Value.Length;
-				list.Add(new dataFlag
+				flags.Add(new dataFlag
 				{
-					Data = current,
+					Data = field,
 					Index = index,
-					Length = length
+					Length = field.Value.Length
 				});
 				// Replace swaps every occurrence, but only the first is recorded for colouring.
-				text = text.Replace(text2, current.Value);
+				text = text.Replace(placeholder, field.Value);
 			}
 			this._rtxb.Text = text;
-			foreach (dataFlag current2 in list)
+			foreach (dataFlag fieldFlag in flags)
 			{
 				// Colours are applied only after Text is assigned, since assigning Text replaces
 				// any earlier formatting.
-				this._rtxb.Select(current2.Index, current2.Length);
-				this._rtxb.SelectionColor = ColorTranslator.FromHtml(current2.Data.Color);
+				this._rtxb.Select(fieldFlag.Index, fieldFlag.Length);
+				this._rtxb.SelectionColor = ColorTranslator.FromHtml(fieldFlag.Data.Color);
 			}
 		}
 	}
