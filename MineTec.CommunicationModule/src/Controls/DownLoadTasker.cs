@@ -53,14 +53,14 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         private void ShowWaitingBar(Control control)
         {
-            PlainBackgroundPainter painter = new PlainBackgroundPainter();
-            PlainBorderPainter painter2 = new PlainBorderPainter();
-            MetalProgressPainter painter3 = new MetalProgressPainter();
-            painter2.Style = PlainBorderPainter.PlainBorderStyle.Sunken;
-            painter3.Color = Color.SkyBlue;
-            this.bar.BackgroundPainter = painter;
-            this.bar.BorderPainter = painter2;
-            this.bar.ProgressPainter = painter3;
+            PlainBackgroundPainter backgroundPainter = new PlainBackgroundPainter();
+            PlainBorderPainter borderPainter = new PlainBorderPainter();
+            MetalProgressPainter progressPainter = new MetalProgressPainter();
+            borderPainter.Style = PlainBorderPainter.PlainBorderStyle.Sunken;
+            progressPainter.Color = Color.SkyBlue;
+            this.bar.BackgroundPainter = backgroundPainter;
+            this.bar.BorderPainter = borderPainter;
+            this.bar.ProgressPainter = progressPainter;
             this.bar.ProgressType = ProgressType.Smooth;
             this.bar.MarqueeSpeed = 10;
             this.bar.MarqueeStep = 1;
