@@ -86,7 +86,7 @@ namespace MineTec.CommunicationModule.Controls
         /// Width of the right-hand panel, recorded when the visitor info or booking tab is
         /// selected, just before the splitter is moved.
         /// </summary>
-        private int spldis;
+        private int rightPanelWidth;
 
         /// <summary>
         /// Browser for the track tab; ShowTrack docks it into TabP_Track and UpdateTrack fills its
@@ -613,7 +613,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             if (Tab_ChatExtand.SelectedTab.Text == "访客信息" || Tab_ChatExtand.SelectedTab.Text == "预约邀请")
             {
-                this.spldis = this.Spl_ChatOther.Width - this.Spl_ChatOther.SplitterDistance;
+                this.rightPanelWidth = this.Spl_ChatOther.Width - this.Spl_ChatOther.SplitterDistance;
                 this.Spl_ChatOther.SplitterDistance = this.Spl_ChatOther.Width - 268;
                 this.Spl_ChatOther.IsSplitterFixed = true;
             }
@@ -1141,11 +1141,11 @@ namespace MineTec.CommunicationModule.Controls
             try
             {
                 LockManage.LockFlagEnter(lockflag);
-                string h = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat");
-                string b = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat");
-                string c = h + html + b;
+                string header = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat");
+                string footer = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat");
+                string page = header + html + footer;
                 string filepath = FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), _contentFileName);
-                File.WriteAllText(filepath, c);
+                File.WriteAllText(filepath, page);
                 path = new Uri(filepath).ToString();
             }
             catch (Exception c) 
@@ -1391,9 +1391,9 @@ namespace MineTec.CommunicationModule.Controls
                     // Any exception, for example while reading the image size, shows the error
                     // image at a fixed 150×100.
                     int imgwidth = 150;
-                    int imgheigth = 100;
+                    int imgheight = 100;
                     string errorpath = AppDomain.CurrentDomain.BaseDirectory + "img\\ImgError.jpg";
-                    object[] paras = new object[] { key, errorpath, imgwidth, imgheigth};
+                    object[] paras = new object[] { key, errorpath, imgwidth, imgheight};
                     object[] parasLink = new object[] { key + "Link", path };
                     Task.RunOnControlThread(this, () => { Web_ChatContent.Document?.InvokeScript("setImgSrc", paras);
                                                           Web_ChatContent.Document?.InvokeScript("setLink", parasLink); 
@@ -2029,10 +2029,10 @@ namespace MineTec.CommunicationModule.Controls
                 if (transform.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
                     string targetid = transform.TargetID;
-                    string reason1 = transform.Reason;
+                    string transferReason = transform.Reason;
                     Task.DoAsyncTask(() =>
                     {
-                        _conversation.Transfer(targetid, reason1);
+                        _conversation.Transfer(targetid, transferReason);
                     });
                     if (NeedClose != null)
                     {
@@ -2233,10 +2233,10 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     _conversation.SetTag(form.SelectedTagList);
                 }
-                List<GuestTagInFo> tagList1 = margeTag(form.SelectedTagList);
-                if (tagList1 != null)
+                List<GuestTagInFo> mergedTags = margeTag(form.SelectedTagList);
+                if (mergedTags != null)
                 {
-                    WeiXinInfoManager.CreateInstance().SetWeixinTagID(_conversation.ClientID, _conversation.AppID, tagList1);
+                    WeiXinInfoManager.CreateInstance().SetWeixinTagID(_conversation.ClientID, _conversation.AppID, mergedTags);
                 }
             }
         }
