@@ -357,19 +357,19 @@ namespace MineTec.CommunicationModule.Controls
 
                 // One drop creates at most one new group, so only the first TickTime 0 entry is
                 // inserted and everything left is treated as an update.
-                ShortcutReplyGroupInFo vri = null;
+                ShortcutReplyGroupInFo newGroup = null;
                 foreach (ShortcutReplyGroupInFo ri in lists)
                 {
                     if (ri.TickTime ==0)
                     {
-                        vri = ri;
+                        newGroup = ri;
                         break;
                     }
                 }
-                if (vri != null)
+                if (newGroup != null)
                 {
-                    lists.Remove(vri);
-                    ShortcutReplyGroupInFo stored = manager.AddReplyGroup(vri);
+                    lists.Remove(newGroup);
+                    ShortcutReplyGroupInFo stored = manager.AddReplyGroup(newGroup);
                     if (stored != null && !string.IsNullOrEmpty(stored.ID))
                     {
                         dragNode.Tag = stored;
@@ -388,7 +388,7 @@ namespace MineTec.CommunicationModule.Controls
             }
             else if (dragNode.Level == 2)//回复的拖拽
             {
-                List<ShortcutReplyInFo> nrlist = new List<ShortcutReplyInFo>();
+                List<ShortcutReplyInFo> changedReplies = new List<ShortcutReplyInFo>();
                 // Roots are compared by Text. A reply dropped on a group under the other root is
                 // therefore copied there as a new reply, and the source reply stays put.
                 if ((dropNode.Parent != null) && (dropNode.Level == 1) && (dragNode.Parent.Parent.Text != dropNode.Parent.Text))
@@ -440,14 +440,14 @@ namespace MineTec.CommunicationModule.Controls
                 // (reorder).
                 if (dropNode.Parent != dragNode && dropNode.Level == 2)
                 {
-                    ShortcutReplyInFo drinared = dragNode.Tag as ShortcutReplyInFo;
-                    ShortcutReplyInFo drinattar = dropNode.Tag as ShortcutReplyInFo;
-                    ShortcutReplyGroupInFo taggroup = dropNode.Parent.Tag as ShortcutReplyGroupInFo;
-                    ShortcutReplyGroupInFo ragroup = dragNode.Parent.Tag as ShortcutReplyGroupInFo;
-                    TreeNode tragnode = dragNode.Parent;
+                    ShortcutReplyInFo draggedReply = dragNode.Tag as ShortcutReplyInFo;
+                    ShortcutReplyInFo targetReply = dropNode.Tag as ShortcutReplyInFo;
+                    ShortcutReplyGroupInFo targetGroup = dropNode.Parent.Tag as ShortcutReplyGroupInFo;
+                    ShortcutReplyGroupInFo draggedGroup = dragNode.Parent.Tag as ShortcutReplyGroupInFo;
+                    TreeNode oldGroupNode = dragNode.Parent;
                     // Whether the reply changes group is decided by comparing the dragged reply's
                     // GroupID with the ID of the group that holds the target reply.
-                    if (drinared.GroupID != taggroup.ID)
+                    if (draggedReply.GroupID != targetGroup.ID)
                     {
                         if (dragNode.Parent.Parent.Text != dropNode.Parent.Parent.Text)
                         {
@@ -455,23 +455,23 @@ namespace MineTec.CommunicationModule.Controls
                             // target's position, with the current user as creator.
                             dragNode = (TreeNode)dragNode.Clone();
                             dropNode.Parent.Nodes.Insert(dropNode.Index, dragNode);
-                            drinared.TickTime = 0;
-                            drinared.GroupID = taggroup.ID;
-                            drinared.ShowIndex = dragNode.Index;
-                            drinared.CreateUserID = ShellBllGlobal.User.UserID;
-                            nrlist.Add(drinared);
+                            draggedReply.TickTime = 0;
+                            draggedReply.GroupID = targetGroup.ID;
+                            draggedReply.ShowIndex = dragNode.Index;
+                            draggedReply.CreateUserID = ShellBllGlobal.User.UserID;
+                            changedReplies.Add(draggedReply);
 
                             // Renumbers the target group's replies. The dragged reply is skipped
-                            // because its index was already written and it sits in nrlist as the
+                            // because its index was already written and it sits in changedReplies as the
                             // new record.
                             foreach (TreeNode node in dropNode.Parent.Nodes)
                             {
                                 ShortcutReplyInFo rinfo = node.Tag as ShortcutReplyInFo;
-                                if ((rinfo != null) && (rinfo != drinared) && (rinfo.ShowIndex != node.Index))
+                                if ((rinfo != null) && (rinfo != draggedReply) && (rinfo.ShowIndex != node.Index))
                                 {
                                     rinfo.ShowIndex = node.Index;
                                     rinfo.TickTime = 1;
-                                    nrlist.Add(rinfo);
+                                    changedReplies.Add(rinfo);
                                 }
                             }
                         }
@@ -481,32 +481,32 @@ namespace MineTec.CommunicationModule.Controls
                             // which is updated with the new GroupID and position.
                             dragNode.Parent.Nodes.Remove(dragNode);
                             dropNode.Parent.Nodes.Insert(dropNode.Index, dragNode);
-                            drinared.TickTime = 1;
-                            drinared.GroupID = taggroup.ID;
-                            drinared.ShowIndex = dragNode.Index;
-                            nrlist.Add(drinared);
+                            draggedReply.TickTime = 1;
+                            draggedReply.GroupID = targetGroup.ID;
+                            draggedReply.ShowIndex = dragNode.Index;
+                            changedReplies.Add(draggedReply);
                             foreach (TreeNode node in dropNode.Parent.Nodes)
                             {
                                 ShortcutReplyInFo rinfo = node.Tag as ShortcutReplyInFo;
-                                if ((rinfo != null) && (rinfo != drinared) && (rinfo.ShowIndex != node.Index))
+                                if ((rinfo != null) && (rinfo != draggedReply) && (rinfo.ShowIndex != node.Index))
                                 {
                                     rinfo.ShowIndex = node.Index;
                                     rinfo.TickTime = 1;
-                                    nrlist.Add(rinfo);
+                                    changedReplies.Add(rinfo);
                                 }
                             }
 
-                            // tragnode, saved before the move, is the old group, and its remaining
+                            // oldGroupNode, saved before the move, is the old group, and its remaining
                             // replies close the gap. Example: the old group holds P(0), Q(1),
                             // R(2); dragging Q away leaves R at index 1, so R alone is queued.
-                            foreach (TreeNode node in tragnode.Nodes)
+                            foreach (TreeNode node in oldGroupNode.Nodes)
                             {
                                 ShortcutReplyInFo rinfo = node.Tag as ShortcutReplyInFo;
                                 if ((rinfo != null) && (rinfo.ShowIndex != node.Index))
                                 {
                                     rinfo.ShowIndex = node.Index;
                                     rinfo.TickTime = 1;
-                                    nrlist.Add(rinfo);
+                                    changedReplies.Add(rinfo);
                                 }
                             }
                         }
@@ -526,31 +526,31 @@ namespace MineTec.CommunicationModule.Controls
                             {
                                 rinfo.ShowIndex = node.Index;
                                 rinfo.TickTime = 1;
-                                nrlist.Add(rinfo);
+                                changedReplies.Add(rinfo);
                             }
                         }
                     }
                 }
                 // As for groups, the first TickTime 0 entry is the single copied reply and goes to
                 // AddReply, and the rest go to the manager as one batch update.
-                ShortcutReplyInFo rva = null;
-                foreach (ShortcutReplyInFo ri in nrlist)
+                ShortcutReplyInFo newReply = null;
+                foreach (ShortcutReplyInFo ri in changedReplies)
                 {
                     if (ri.TickTime == 0)
                     {
-                        rva = ri;
+                        newReply = ri;
                         break;
                     }
                 }
 
-                if (rva !=null)
+                if (newReply !=null)
                 {
-                    nrlist.Remove(rva);
-                    manager.AddReply(rva);
+                    changedReplies.Remove(newReply);
+                    manager.AddReply(newReply);
                 }
-                if ((nrlist != null) && (nrlist.Count != 0))
+                if ((changedReplies != null) && (changedReplies.Count != 0))
                 {
-                    manager.UpdateReply(nrlist);
+                    manager.UpdateReply(changedReplies);
                 }
 
             }
@@ -766,21 +766,21 @@ namespace MineTec.CommunicationModule.Controls
             {
                 if (this.Tree_Reply.SelectedNode.Level == 1)
                 {
-                    ShortcutReplyGroupInFo CGI = this.Tree_Reply.SelectedNode.Tag as ShortcutReplyGroupInFo;
+                    ShortcutReplyGroupInFo selectedGroup = this.Tree_Reply.SelectedNode.Tag as ShortcutReplyGroupInFo;
 
                     //【判断权限】
-                    if (!CanDeleteOrEditNode(this.Tree_Reply.SelectedNode, CGI.CreateUserID))
+                    if (!CanDeleteOrEditNode(this.Tree_Reply.SelectedNode, selectedGroup.CreateUserID))
                     {
                         DZMessageBox.Show("您没有权限删除该分组", "提示", MessageBoxButtons.OK, false);
                         return;
                     }
 
-                    DialogResult dr = DZMessageBox.Show("是否确认删除分组 " + CGI.Title + " ?", "删除分组确认", MessageBoxButtons.OKCancel, false);
+                    DialogResult dr = DZMessageBox.Show("是否确认删除分组 " + selectedGroup.Title + " ?", "删除分组确认", MessageBoxButtons.OKCancel, false);
                     if (dr == DialogResult.OK)
                     {
                         // The node is removed only after the manager reports success, and then the
                         // other panels reload, while this panel just drops the node.
-                        if (manager.DelGroup(CGI))
+                        if (manager.DelGroup(selectedGroup))
                         {
                             this.Tree_Reply.SelectedNode.Parent.Nodes.Remove(this.Tree_Reply.SelectedNode);
                             ReplyPanel.InstanceManager.RefreshExcept(this);
@@ -789,19 +789,19 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 else if (this.Tree_Reply.SelectedNode.Level == 2)
                 {
-                    ShortcutReplyInFo CRI = this.Tree_Reply.SelectedNode.Tag as ShortcutReplyInFo;
+                    ShortcutReplyInFo selectedReply = this.Tree_Reply.SelectedNode.Tag as ShortcutReplyInFo;
 
                     //【判断权限】
-                    if (!CanDeleteOrEditNode(this.Tree_Reply.SelectedNode, CRI.CreateUserID))
+                    if (!CanDeleteOrEditNode(this.Tree_Reply.SelectedNode, selectedReply.CreateUserID))
                     {
                         DZMessageBox.Show("您没有权限删除该快捷回复", "提示", MessageBoxButtons.OK, false);
                         return;
                     }
 
-                    DialogResult dr = DZMessageBox.Show("是否确认删除快捷回复 " + CRI.Title + " ?", "删除分组确认", MessageBoxButtons.OKCancel, false);
+                    DialogResult dr = DZMessageBox.Show("是否确认删除快捷回复 " + selectedReply.Title + " ?", "删除分组确认", MessageBoxButtons.OKCancel, false);
                     if (dr == DialogResult.OK)
                     {
-                        if (manager.DelReply(CRI))
+                        if (manager.DelReply(selectedReply))
                         {
                             this.Tree_Reply.SelectedNode.Parent.Nodes.Remove(this.Tree_Reply.SelectedNode);
                             ReplyPanel.InstanceManager.RefreshExcept(this);
