@@ -78,7 +78,7 @@ namespace MineTec.CommunicationModule.Controls
                     if (className.ToString().ToLower() == "internet explorer_server")
                     {
                         //屏蔽F5刷新
-                        if (((int)msg.WParam & 0xffff) == 116)
+                        if (((int)msg.WParam & 0xffff) == (int)Keys.F5)
                         {
                             return true;
                         }
@@ -86,7 +86,7 @@ namespace MineTec.CommunicationModule.Controls
                         if (Control.ModifierKeys == Keys.Control)
                         {
                             //Ctrl+V很特殊，要判断剪贴板的类型
-                            if (((int)msg.WParam & 0xffff) == 86)
+                            if (((int)msg.WParam & 0xffff) == (int)Keys.V)
                             {
                                 // The image check comes first, so a clipboard holding both an
                                 // image and a file list is treated as an image paste.
@@ -327,7 +327,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <summary>
         /// 对替换的链接关系
         /// </summary>
-        Dictionary<string, string> HtmlTagDIc = new Dictionary<string, string>();
+        Dictionary<string, string> HtmlTagDic = new Dictionary<string, string>();
         /// <summary>
         /// Hides Control.Text. The getter works on a copy of InnerHtml: emoticon images become
         /// minimal IMG tags, ReplaceWXFace converts the result, and each link tag is swapped for a
@@ -354,24 +354,24 @@ namespace MineTec.CommunicationModule.Controls
 
                     }
                     string convertedText = ConvertWeiXinMessage.ReplaceWXFace(htmltext);
-                    Dictionary<string, string> sss = new Dictionary<string, string>();
+                    Dictionary<string, string> linkTags = new Dictionary<string, string>();
 
                     // GUID placeholders are plain text, so they survive the conversion to
                     // OuterText while the anchor markup itself would be dropped.
-                    foreach (string tag in GetTagA())
+                    foreach (string tag in GetLinkTags())
                     {
                         string key = Guid.NewGuid().ToString();
                         convertedText = convertedText.Replace(tag, key);
                         // HtmlDecode turns entities in the stored tag, such as &amp; in an href,
                         // back into characters.
-                        sss.Add(key, System.Web.HttpUtility.HtmlDecode(tag));
+                        linkTags.Add(key, System.Web.HttpUtility.HtmlDecode(tag));
                     }
 
                     // The live body renders the text, so each read of Text reassigns InnerHtml
                     // twice.
                     wb.Document.Body.InnerHtml = convertedText;
                     string text = wb.Document.Body.OuterText;
-                    foreach (var kv in sss)
+                    foreach (var kv in linkTags)
                     {
                         // Only <A and </A> are lowered; attribute names keep the case the browser
                         // serialized.
@@ -480,7 +480,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <summary>
         /// Returns each link's exact OuterHtml, which Text then looks up verbatim inside InnerHtml.
         /// </summary>
-        List<string> GetTagA()
+        List<string> GetLinkTags()
         {
             List<string> ResultList = new List<string>();
             if (wb.Document != null && wb.Document.Body != null)
@@ -639,10 +639,10 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         public void Clear()
         {
-            // HtmlTagDIc is emptied only when the body exists.
+            // HtmlTagDic is emptied only when the body exists.
             if (wb.Document != null && wb.Document.Body != null)
             {
-                HtmlTagDIc.Clear();
+                HtmlTagDic.Clear();
                 wb.Document.Body.InnerHtml = string.Empty;
             }
             else
