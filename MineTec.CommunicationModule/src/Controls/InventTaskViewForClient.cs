@@ -97,9 +97,9 @@ namespace MineTec.CommunicationModule.Controls
             // straight away.
             Task.RunOnControlThread(this, () => setUI());        
         }
-        public void SetData(MineTec.WeiXinModel.ClientModel.WeiXinClientInFo clietnInfo, WeiXinMPConfigInFo appInfo, bool isFromSession = false)
+        public void SetData(MineTec.WeiXinModel.ClientModel.WeiXinClientInFo clientInfo, WeiXinMPConfigInFo appInfo, bool isFromSession = false)
         {
-            _clientInfo = clietnInfo;
+            _clientInfo = clientInfo;
             _appInfo = appInfo;
 
             if (isFromSession)
