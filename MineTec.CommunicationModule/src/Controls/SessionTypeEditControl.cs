@@ -21,10 +21,10 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         protected class ListBoxItem
         {
-            public ListBoxItem(string text, SessionTypeConfig sessioinTypeConfig)
+            public ListBoxItem(string text, SessionTypeConfig sessionTypeConfig)
             {
                 this.Text = text;
-                this.Item = sessioinTypeConfig;
+                this.Item = sessionTypeConfig;
             }
             public string Text { get; set; }
 
@@ -333,7 +333,7 @@ namespace MineTec.CommunicationModule.Controls
             System.Drawing.SizeF sizeF = g.MeasureString(item, font);
 
             // Centres the text vertically; a 30-pixel row with 20-pixel text gives an offset of 5.
-            int jus = (e.Bounds.Height - (int)sizeF.Height) / 2;
+            int textOffset = (e.Bounds.Height - (int)sizeF.Height) / 2;
 
             var color = (e.State & DrawItemState.Selected) == DrawItemState.Selected ?
                             System.Drawing.Color.White : System.Drawing.ColorTranslator.FromHtml("#666");
@@ -365,7 +365,7 @@ namespace MineTec.CommunicationModule.Controls
             g.DrawImage(block, 10, (e.Bounds.Height - block.Height) / 2 + e.Bounds.Y);
 
             using (var textBrush = new System.Drawing.SolidBrush(color))
-                g.DrawString(item, font, textBrush, 15 + block.Width, e.Bounds.Y + jus);
+                g.DrawString(item, font, textBrush, 15 + block.Width, e.Bounds.Y + textOffset);
             block.Dispose();
             font.Dispose();
         }
@@ -381,15 +381,15 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         private System.Drawing.Image CreateRectangle(System.Drawing.Color color, System.Drawing.Size size)
         {
-            System.Drawing.Bitmap bt = new System.Drawing.Bitmap(size.Width, size.Height);
-            using (var g = System.Drawing.Graphics.FromImage(bt))
+            System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(size.Width, size.Height);
+            using (var g = System.Drawing.Graphics.FromImage(bitmap))
             {
                 using (var brush = new System.Drawing.SolidBrush(color))
                     g.FillRectangle(brush, 0, 0, size.Width, size.Height);
                 g.Save();
             }
              
-            return bt;
+            return bitmap;
         }
         /// <summary>
         /// Starts from 0, so it returns 0 for an empty list or for one with only negative values.
