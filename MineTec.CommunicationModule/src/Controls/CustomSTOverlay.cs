@@ -35,10 +35,10 @@ namespace MineTec.CommunicationModule.Controls
             this.BackColor = Color.White;
             this.ClientSize = new Size(330, 180);
 
-            this.Num_MinReceive = creatNumber(config.MinReceiveMessageCount, new Point(110, 15));
-            this.Num_MaxReceive = creatNumber(config.MaxReceiveMessageCount, new Point(220, 15));
-            this.Num_MinSend = creatNumber(config.MinSendMessageCount, new Point(110, 50));
-            this.Num_MaxSend = creatNumber(config.MaxSendMessageCount, new Point(220, 50));
+            this.Num_MinReceive = createNumber(config.MinReceiveMessageCount, new Point(110, 15));
+            this.Num_MaxReceive = createNumber(config.MaxReceiveMessageCount, new Point(220, 15));
+            this.Num_MinSend = createNumber(config.MinSendMessageCount, new Point(110, 50));
+            this.Num_MaxSend = createNumber(config.MaxSendMessageCount, new Point(220, 50));
             this.Controls.Add(new Label { Text = "访客消息数", AutoSize = true, Location = new Point(15, 18) });
             this.Controls.Add(new Label { Text = "到", AutoSize = true, Location = new Point(196, 18) });
             this.Controls.Add(new Label { Text = "客服消息数", AutoSize = true, Location = new Point(15, 53) });
@@ -57,7 +57,7 @@ namespace MineTec.CommunicationModule.Controls
             this.Btn_OK.Click += Btn_OK_Click;
         }
 
-        private NumericUpDown creatNumber(int value, Point location)
+        private NumericUpDown createNumber(int value, Point location)
         {
             NumericUpDown num = new NumericUpDown();
             num.Minimum = -1;
