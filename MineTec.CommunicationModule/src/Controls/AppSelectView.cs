@@ -141,7 +141,7 @@ namespace MineTec.CommunicationModule.Controls {
                 appListInType.Sort((x, y) => x.StartTime == y.StartTime ? 0 : x.StartTime > y.StartTime ? 1 : -1);
                 var appCardList = new List<AppCard>();
                 foreach (WeiXinMPConfigInFo app in appListInType) {
-                    AppCard appCard = creatTAppCard(app);
+                    AppCard appCard = createAppCard(app);
                     fpanel.Controls.Add(appCard);
                     appCardList.Add(appCard);
                     // Marks the card when its AppID appears anywhere inside the saved string, for
@@ -158,7 +158,7 @@ namespace MineTec.CommunicationModule.Controls {
             fpanel.ResumeLayout();
         }
 
-        private AppCard creatTAppCard(WeiXinMPConfigInFo app) {
+        private AppCard createAppCard(WeiXinMPConfigInFo app) {
             AppCard appCard = new AppCard(app);
             appCard.Click += Card_Click;
             return appCard;
