@@ -64,7 +64,7 @@ namespace MineTec.CommunicationModule.Controls
         public string GroupUserID;
         /// <summary>
         /// When false, notifyNewContact returns at once, so AddContact raises no pop-up. The shell
-        /// command in nofifyForShell is not gated by this flag.
+        /// command in notifyForShell is not gated by this flag.
         /// </summary>
         public bool IsDealNotify = false;
 
@@ -697,7 +697,7 @@ namespace MineTec.CommunicationModule.Controls
         /// 通知shell新消息
         /// </summary>
         /// <param name="conversation"></param>
-        private void nofifyForShell(Conversation conversation)
+        private void notifyForShell(Conversation conversation)
         {
             // Only ConversationState.Waitting and ConversationState.Doing cards queue the shell's module
             // alert; other states raise none.
@@ -900,7 +900,7 @@ namespace MineTec.CommunicationModule.Controls
             // command for waiting or active conversations, and the message watcher for
             // ConversationState.Doing.
             notifyNewContact(conversation);
-            nofifyForShell(conversation);
+            notifyForShell(conversation);
             monitorConversationMessage(conversation);
             // Subscribers get the new card in Card with IsAdd set to true.
             var eventArgs = new CardChangeEventArgs {IsAdd = true, Card = item};
