@@ -1135,8 +1135,8 @@ namespace MineTec.CommunicationModule.Controls
                 DZMessageBox.Show(string.Format("您选中的文件[{0}]不存在，请重试", path), "", MessageBoxButtons.OK, false);
                 return false;
             }
-            var fileLenth = FileHelper.GetFileLength(path);
-            if (is2MFile(path) && LenghtExtend.ToMB(fileLenth) > 10)
+            var fileLength = FileHelper.GetFileLength(path);
+            if (is2MFile(path) && LenghtExtend.ToMB(fileLength) > 10)
             {
                 var fileExtension = Path.GetExtension(path);
                 if (fileExtension.ToLower() == ".jpg" || fileExtension.ToLower() == ".png")
@@ -1150,7 +1150,7 @@ namespace MineTec.CommunicationModule.Controls
                 }
                 return false;
             }
-            else if (LenghtExtend.ToMB(fileLenth) > 10)
+            else if (LenghtExtend.ToMB(fileLength) > 10)
             {
                 DZMessageBox.Show(string.Format("您选中的文件[{0}]超过10M，无法发送", path), "", MessageBoxButtons.OK, false);
                 return false;
