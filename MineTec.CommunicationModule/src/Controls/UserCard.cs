@@ -82,10 +82,10 @@ namespace MineTec.CommunicationModule.Controls
         #region 绘制分割线
         private void drawLine(System.Windows.Forms.PaintEventArgs e)
         {
-            using (SolidBrush bush = new SolidBrush(ColorTranslator.FromHtml("#e1e1e1")))
+            using (SolidBrush brush = new SolidBrush(ColorTranslator.FromHtml("#e1e1e1")))
             {
-                e.Graphics.DrawLine(new Pen(bush), 1, 0, 1, this.Height);
-                e.Graphics.DrawLine(new Pen(bush), 1, this.Height - 1, this.Width, this.Height - 1);
+                e.Graphics.DrawLine(new Pen(brush), 1, 0, 1, this.Height);
+                e.Graphics.DrawLine(new Pen(brush), 1, this.Height - 1, this.Width, this.Height - 1);
             }
         } 
         #endregion
