@@ -221,9 +221,9 @@ namespace MineTec.CommunicationModule.Controls
             // The event is raised only when a handler is attached.
             if (CardAction != null)
             {
-                CardEventArgs e1 = new CardEventArgs();
-                e1.Action = TaskAction.Do;
-                CardAction(this, e1);
+                CardEventArgs args = new CardEventArgs();
+                args.Action = TaskAction.Do;
+                CardAction(this, args);
             }
         }
 
