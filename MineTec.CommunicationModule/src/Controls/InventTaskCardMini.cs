@@ -27,7 +27,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <summary>
         /// 邀请任务
         /// </summary>
-        public AutoInviteGuestTaskInFo TaskIInfo { get; private set; }
+        public AutoInviteGuestTaskInFo TaskInfo { get; private set; }
 
         /// <summary>
         /// 访客最后一次会话的时间
@@ -102,7 +102,7 @@ namespace MineTec.CommunicationModule.Controls
         /// </summary>
         public void Updata(AutoInviteGuestTaskInFo task)
         {
-            this.TaskIInfo = task;
+            this.TaskInfo = task;
             this.Lab_CallTime.Text = task.CallTime.ToString("yyyy-MM-dd HH:mm");
             this.Lab_Remark.Text = task.Remark;
             switch (task.Status)

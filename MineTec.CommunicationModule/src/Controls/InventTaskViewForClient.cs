@@ -187,7 +187,7 @@ namespace MineTec.CommunicationModule.Controls
                      OpenCard.IsOpen = false;
                  }
 
-                 _inventTaskContentView.Update(taskCard.TaskIInfo, taskCard.LastTime);
+                 _inventTaskContentView.Update(taskCard.TaskInfo, taskCard.LastTime);
                  // With cards A, B and C at 0, 1 and 2, opening B gives index 1, and the view is
                  // moved to 2, giving A, B, view, C.
                  int index = Fpan_List.Controls.IndexOf(taskCard);

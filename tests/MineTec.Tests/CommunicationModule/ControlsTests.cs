@@ -224,7 +224,7 @@ namespace MineTec.Tests.CommunicationModule
 
                 AutoInviteGuestTaskInFo edited = new AutoInviteGuestTaskInFo { Remark = "改期", Status = AutoInviteGuestStatusOption.Ok };
                 card.Updata(edited);
-                Assert.Same(edited, card.TaskIInfo);
+                Assert.Same(edited, card.TaskInfo);
             }
         }
 
