@@ -49,9 +49,9 @@ namespace MineTec.CommunicationModule.Controls
 
         private System.ComponentModel.IContainer components;
         public System.Windows.Forms.ContextMenuStrip CardMenu;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem MenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem MenuItem_Remove;
+        private System.Windows.Forms.ToolStripMenuItem MenuItem_RemoveAllProxied;
+        private System.Windows.Forms.ToolStripMenuItem MenuItem_Top;
         private Image _clientTagImg;
         #endregion
 
@@ -808,26 +808,26 @@ namespace MineTec.CommunicationModule.Controls
         {
             this.components = new System.ComponentModel.Container();
             this.CardMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.MenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.MenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_Remove = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_RemoveAllProxied = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_Top = new System.Windows.Forms.ToolStripMenuItem();
             this.CardMenu.SuspendLayout();
             this.SuspendLayout();
             this.CardMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.MenuItem1,
-            this.MenuItem2,
-            this.MenuItem3});
+            this.MenuItem_Remove,
+            this.MenuItem_RemoveAllProxied,
+            this.MenuItem_Top});
             this.CardMenu.Name = "CardMenu";
             this.CardMenu.Size = new System.Drawing.Size(185, 70);
-            this.MenuItem1.Name = "MenuItem1";
-            this.MenuItem1.Size = new System.Drawing.Size(184, 22);
-            this.MenuItem1.Text = "删除此联系人";
-            this.MenuItem2.Name = "MenuItem2";
-            this.MenuItem2.Size = new System.Drawing.Size(184, 22);
-            this.MenuItem2.Text = "删除所有代接联系人";
-            this.MenuItem3.Name = "MenuItem3";
-            this.MenuItem3.Size = new System.Drawing.Size(184, 22);
-            this.MenuItem3.Text = "置顶";
+            this.MenuItem_Remove.Name = "MenuItem_Remove";
+            this.MenuItem_Remove.Size = new System.Drawing.Size(184, 22);
+            this.MenuItem_Remove.Text = "删除此联系人";
+            this.MenuItem_RemoveAllProxied.Name = "MenuItem_RemoveAllProxied";
+            this.MenuItem_RemoveAllProxied.Size = new System.Drawing.Size(184, 22);
+            this.MenuItem_RemoveAllProxied.Text = "删除所有代接联系人";
+            this.MenuItem_Top.Name = "MenuItem_Top";
+            this.MenuItem_Top.Size = new System.Drawing.Size(184, 22);
+            this.MenuItem_Top.Text = "置顶";
             this.CardMenu.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -83,8 +83,8 @@ namespace MineTec.CommunicationModule.Controls
         private ToolStripMenuItem 移除ToolStripMenuItem;
         public ContextMenuStrip CardMenuHistory;
         public ContextMenuStrip CardMenu_RecentContact;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private ToolStripMenuItem toolStripMenuItem2;
+        private ToolStripMenuItem MenuItem_Remove;
+        private ToolStripMenuItem MenuItem_RemoveAllProxied;
         private ToolStripMenuItem 隐藏公共联系人ToolStripMenuItem;
 
         public ContactCardCore(Conversation conversation)
@@ -457,8 +457,8 @@ namespace MineTec.CommunicationModule.Controls
             this.Lab_ContactWords = new Minetec.BaseUI.BaseControl.DZLable();
             this.Lab_ContactName = new Minetec.BaseUI.BaseControl.DZLable();
             this.CardMenu_RecentContact = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_Remove = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenuItem_RemoveAllProxied = new System.Windows.Forms.ToolStripMenuItem();
             this.隐藏公共联系人ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Tag)).BeginInit();
@@ -613,23 +613,23 @@ namespace MineTec.CommunicationModule.Controls
             // CardMenu_RecentContact
             // 
             this.CardMenu_RecentContact.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
+            this.MenuItem_Remove,
+            this.MenuItem_RemoveAllProxied,
             this.隐藏公共联系人ToolStripMenuItem});
             this.CardMenu_RecentContact.Name = "CardMenu";
             this.CardMenu_RecentContact.Size = new System.Drawing.Size(185, 70);
             // 
-            // toolStripMenuItem1
+            // MenuItem_Remove
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(184, 22);
-            this.toolStripMenuItem1.Text = "删除此联系人";
+            this.MenuItem_Remove.Name = "MenuItem_Remove";
+            this.MenuItem_Remove.Size = new System.Drawing.Size(184, 22);
+            this.MenuItem_Remove.Text = "删除此联系人";
             // 
-            // toolStripMenuItem2
+            // MenuItem_RemoveAllProxied
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(184, 22);
-            this.toolStripMenuItem2.Text = "删除所有代接联系人";
+            this.MenuItem_RemoveAllProxied.Name = "MenuItem_RemoveAllProxied";
+            this.MenuItem_RemoveAllProxied.Size = new System.Drawing.Size(184, 22);
+            this.MenuItem_RemoveAllProxied.Text = "删除所有代接联系人";
             // 
             // 隐藏公共联系人ToolStripMenuItem
             // 
