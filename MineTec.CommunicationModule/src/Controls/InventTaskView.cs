@@ -51,7 +51,7 @@ namespace MineTec.CommunicationModule.Controls
         //页大小
         private int _pageSize = 30;
         //当前页
-        private int _cruttenPage = 1;
+        private int _currentPage = 1;
         //列表中最大页数
         private int _totalPage = 0;
         #endregion
@@ -179,7 +179,7 @@ namespace MineTec.CommunicationModule.Controls
         private void Searcher_Search(object sender, SearchBox.SearchEventArgs e)
         {
             _key = Searcher.Keyword.Trim();
-            _cruttenPage = 1;
+            _currentPage = 1;
             _startTime = Dtp_StartTime.Value;
             _endTime = Dtp_EndTime.Value;
             GetPageView();
@@ -206,11 +206,11 @@ namespace MineTec.CommunicationModule.Controls
             _selectCard = null;
             // One call returns both the page total and the encoded page content. The query uses
             // the current page, the page size of 30 and all stored filter fields.
-            PagingResult pageResult = ConversationCenter.Instance.GetInventTask(_cruttenPage, _pageSize, _key, _startTime, _endTime, _state, _isAllDate);
+            PagingResult pageResult = ConversationCenter.Instance.GetInventTask(_currentPage, _pageSize, _key, _startTime, _endTime, _state, _isAllDate);
             _totalPage = pageResult.PageTotal;
             // For example, page 2 of 5 shows "第2/5页". When there are no results, the text below
-            // replaces this with 0/0, because _cruttenPage is still 1.
-            Lab_Count.Text = string.Format("第{0}/{1}页", _cruttenPage, _totalPage);
+            // replaces this with 0/0, because _currentPage is still 1.
+            Lab_Count.Text = string.Format("第{0}/{1}页", _currentPage, _totalPage);
 
             if (_totalPage == 0)
             {
@@ -218,8 +218,8 @@ namespace MineTec.CommunicationModule.Controls
             }
 
             // On page 1, previous and first are disabled. This keeps Btn_PPage_Click from taking
-            // _cruttenPage below 1.
-            if (_cruttenPage == 1)
+            // _currentPage below 1.
+            if (_currentPage == 1)
             {
                 Btn_PPage.Enabled = false;
                 Btn_FPage.Enabled = false;
@@ -232,7 +232,7 @@ namespace MineTec.CommunicationModule.Controls
 
             // The >= also covers _totalPage == 0: page 1 >= 0 disables next and last when there
             // are no results. With 3 pages, page 3 disables them and page 2 enables them.
-            if (_cruttenPage >= _totalPage)
+            if (_currentPage >= _totalPage)
             {
                 Btn_NPage.Enabled = false;
                 Btn_LPage.Enabled = false;
@@ -514,9 +514,9 @@ namespace MineTec.CommunicationModule.Controls
 
                         //重新查询并显示
                         GetPageView();
-                        if (_cruttenPage > 1 && _cruttenPage > _totalPage)
+                        if (_currentPage > 1 && _currentPage > _totalPage)
                         {
-                            _cruttenPage = Math.Max(_totalPage, 1);
+                            _currentPage = Math.Max(_totalPage, 1);
                             GetPageView();
                         }
                     }
@@ -528,26 +528,26 @@ namespace MineTec.CommunicationModule.Controls
         private void Btn_PPage_Click(object sender, EventArgs e)
         {
             // No lower bound is checked here. The button is disabled on page 1 by GetPageView.
-            _cruttenPage--;
+            _currentPage--;
             GetPageView();
         }
 
         private void Btn_NPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage++;
+            _currentPage++;
             GetPageView();
         }
 
         private void Btn_LPage_Click(object sender, EventArgs e)
         {
             // Jumps to the page total from the last query.
-            _cruttenPage = _totalPage;
+            _currentPage = _totalPage;
             GetPageView();
         }
 
         private void Btn_FPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage = 1;
+            _currentPage = 1;
             GetPageView();
         }
 
