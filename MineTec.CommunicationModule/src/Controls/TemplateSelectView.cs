@@ -2,7 +2,7 @@
  * Lets the user pick a saved template message for the account in _appid. The group list is built
  * from the material groups plus a leading all-groups entry. Clicking a group loads page 1 of its
  * templates into contentPanel as clickable cards. The paging links reuse the selected label's
- * group ID together with curttenPage and totalPage, which are set only after a page has loaded. A
+ * group ID together with currentPage and totalPage, which are set only after a page has loaded. A
  * clicked card becomes SelectedCard, and OK, or a confirmed edit, raises SelectOver so the host
  * can read SelectedCard.
  */
@@ -42,10 +42,10 @@ namespace MineTec.CommunicationModule.Controls {
         FlowLayoutPanel groupPanel = new FlowLayoutPanel();
         FlowLayoutPanel contentPanel = new FlowLayoutPanel();
         /// <summary>
-        /// curttenPage and totalPage mirror the last loaded page, and pageSize is the number of
+        /// currentPage and totalPage mirror the last loaded page, and pageSize is the number of
         /// templates requested per page.
         /// </summary>
-        int curttenPage, totalPage, pageSize = 6, pageNum = 1;
+        int currentPage, totalPage, pageSize = 6, pageNum = 1;
         int groupID;
         public TemplateSelectView(string appid) {
             this._appid = appid;
@@ -169,10 +169,10 @@ namespace MineTec.CommunicationModule.Controls {
                 PagingResult presult = WeiXinInfoManager.CreateInstance().GetMedia(this._appid, MaterialTypeOption.TemplateMessage, page, this.pageSize, "",
                      groupID >= 0 ? groupID.ToString() : string.Empty);
                 Task.RunOnControlThread(this, delegate() {
-                    this.curttenPage = page;
+                    this.currentPage = page;
                     this.totalPage = presult.PageTotal;
                     // Shows, for example, 第2页, 共5页 for page 2 of 5.
-                    this.Lab_Count.Text = "第" + curttenPage.ToString() + "页, 共" + totalPage.ToString() + "页";
+                    this.Lab_Count.Text = "第" + currentPage.ToString() + "页, 共" + totalPage.ToString() + "页";
                     List<WeiXinMaterialInFo> infos = new List<WeiXinMaterialInFo>();
                     infos.ToEntity(presult.Content);
                     for (int i = this.contentPanel.Controls.Count - 1; i >= 0; i--) {
@@ -227,20 +227,20 @@ namespace MineTec.CommunicationModule.Controls {
         void Btn_NPage_Click(object sender, EventArgs e) {
             // Stops at the last page. For example, on page 3 of 3 nothing is loaded, while on page
             // 2 of 3 page 3 is requested.
-            if (this.curttenPage == this.totalPage) {
+            if (this.currentPage == this.totalPage) {
                 return;
             }
             int groupID = (this._selectGroup.Tag as WeiXinMaterialGroupInFo).ID;
-            this.creatTemplateCards(groupID, this.curttenPage + 1);
+            this.creatTemplateCards(groupID, this.currentPage + 1);
         }
 
         void Btn_PPage_Click(object sender, EventArgs e) {
-            // Stops at page 1; otherwise requests the page before curttenPage.
-            if (this.curttenPage <= 1) {
+            // Stops at page 1; otherwise requests the page before currentPage.
+            if (this.currentPage <= 1) {
                 return;
             }
             int groupID = (this._selectGroup.Tag as WeiXinMaterialGroupInFo).ID;
-            this.creatTemplateCards(groupID, this.curttenPage - 1);
+            this.creatTemplateCards(groupID, this.currentPage - 1);
         }
 
         void Btn_FPage_Click(object sender, EventArgs e) {
