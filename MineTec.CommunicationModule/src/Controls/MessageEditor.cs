@@ -1413,11 +1413,11 @@ namespace MineTec.CommunicationModule.Controls
 
         void tryFitHotCode()
         {
-            string orginText = RTxb_ChatInput.OriginalText;
-            if (!string.IsNullOrEmpty(orginText) && orginText.Length == 3 && orginText.StartsWith("/"))
+            string originalText = RTxb_ChatInput.OriginalText;
+            if (!string.IsNullOrEmpty(originalText) && originalText.Length == 3 && originalText.StartsWith("/"))
             {
                 int num = 0;
-                if (int.TryParse(orginText.Substring(1, 2), out num))
+                if (int.TryParse(originalText.Substring(1, 2), out num))
                 {
                     if (HotCodeFitted != null)
                     {
@@ -1425,10 +1425,10 @@ namespace MineTec.CommunicationModule.Controls
                     }
                 }
             }
-            if (!string.IsNullOrEmpty(orginText) && orginText.Length == 4 && orginText.StartsWith("//"))
+            if (!string.IsNullOrEmpty(originalText) && originalText.Length == 4 && originalText.StartsWith("//"))
             {
                 int num = 0;
-                if (int.TryParse(orginText.Substring(2, 2), out num))
+                if (int.TryParse(originalText.Substring(2, 2), out num))
                 {
                     if (HotCodeFitted != null)
                     {
