@@ -43,7 +43,7 @@ namespace MineTec.CommunicationModule.Controls
         /// Last measured width of Lab_Time, used to keep the label's right edge fixed when its text
         /// changes. It starts at 63 to match the label's designer width.
         /// </summary>
-        private int labtimeLengh = 63;
+        private int labTimeWidth = 63;
         /// <summary>
         /// Created only while a customer group is in GroupState 0 to 2, and disposed and set to
         /// null otherwise, so StartOtherUserTimer can build a fresh one later.
@@ -1301,8 +1301,8 @@ namespace MineTec.CommunicationModule.Controls
             // Keeps the label's right edge fixed: it shifts Left by the old width minus the new
             // one. For example, going from 63 to 45 pixels wide moves it 18 pixels right, and 45
             // is stored for the next change.
-            Lab_Time.Left += labtimeLengh - Lab_Time.Width;
-            labtimeLengh = Lab_Time.Width;
+            Lab_Time.Left += labTimeWidth - Lab_Time.Width;
+            labTimeWidth = Lab_Time.Width;
         }
 
         /// <summary>
@@ -1394,21 +1394,21 @@ namespace MineTec.CommunicationModule.Controls
                     if (timespan.TotalHours >= 1)
                     {
                         Lab_Time.Text = (int)timespan.TotalHours + "小时" + timespan.Minutes + "分";
-                        Lab_Time.Left += labtimeLengh - Lab_Time.Width;
-                        labtimeLengh = Lab_Time.Width;
+                        Lab_Time.Left += labTimeWidth - Lab_Time.Width;
+                        labTimeWidth = Lab_Time.Width;
                         return;
                     }
                     if (timespan.Minutes > 0)
                     {
                         Lab_Time.Text = timespan.Minutes + "分";
-                        Lab_Time.Left += labtimeLengh - Lab_Time.Width;
-                        labtimeLengh = Lab_Time.Width;
+                        Lab_Time.Left += labTimeWidth - Lab_Time.Width;
+                        labTimeWidth = Lab_Time.Width;
 
                         return;
                     }
                     Lab_Time.Text = "小于1分钟";
-                    Lab_Time.Left += labtimeLengh - Lab_Time.Width;
-                    labtimeLengh = Lab_Time.Width;
+                    Lab_Time.Left += labTimeWidth - Lab_Time.Width;
+                    labTimeWidth = Lab_Time.Width;
                 });
             }
         }
