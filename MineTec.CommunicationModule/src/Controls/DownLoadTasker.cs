@@ -1,7 +1,7 @@
 /*
  * Shows one download task as a name label, a percentage label and a ProgressODoom bar. The
  * constructor stores the ID and name. The Load handler fills the name label and builds the bar
- * inside Pan_Processer. After that, each write to TaskProcess updates both the percentage text and
+ * inside Pan_Progress. After that, each write to TaskProcess updates both the percentage text and
  * the bar value.
  */
 namespace MineTec.CommunicationModule.Controls
@@ -17,7 +17,7 @@ namespace MineTec.CommunicationModule.Controls
     {
         /// <summary>
         /// Created together with the control, but ShowWaitingBar styles it and places it into
-        /// Pan_Processer only during Load, so it cannot be seen before then.
+        /// Pan_Progress only during Load, so it cannot be seen before then.
         /// </summary>
         private ProgressBarEx bar = new ProgressBarEx();
         public string TaskName { get; private set; }
@@ -28,7 +28,7 @@ namespace MineTec.CommunicationModule.Controls
         /// a percent sign, for example 45 becomes "45%".
         /// </summary>
         public int TaskProcess { set {
-                Lab_Percnet.Text = value.ToString()+"%";
+                Lab_Percent.Text = value.ToString()+"%";
                 lastProcess = value;
                 bar.Value = value;
             } }
@@ -44,7 +44,7 @@ namespace MineTec.CommunicationModule.Controls
         private void DownLoadTasker_Load(object sender, EventArgs e)
         {
             this.Lab_Name.Text = this.TaskName;
-            this.ShowWaitingBar(this.Pan_Processer);
+            this.ShowWaitingBar(this.Pan_Progress);
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace MineTec.CommunicationModule.Controls
         }
 
         private IContainer components;
-        private Panel Pan_Processer;
-        private DZLable Lab_Percnet;
+        private Panel Pan_Progress;
+        private DZLable Lab_Percent;
         private DZLable Lab_Name;
 
         protected override void Dispose(bool disposing)
@@ -91,31 +91,31 @@ namespace MineTec.CommunicationModule.Controls
 
         private void InitializeComponent()
         {
-            this.Pan_Processer = new Panel();
+            this.Pan_Progress = new Panel();
             this.Lab_Name = new DZLable();
-            this.Lab_Percnet = new DZLable();
+            this.Lab_Percent = new DZLable();
             base.SuspendLayout();
-            this.Pan_Processer.Location = new Point(8, 6);
-            this.Pan_Processer.Name = "Pan_Processer";
-            this.Pan_Processer.Size = new Size(200, 20);
-            this.Pan_Processer.TabIndex = 0;
+            this.Pan_Progress.Location = new Point(8, 6);
+            this.Pan_Progress.Name = "Pan_Progress";
+            this.Pan_Progress.Size = new Size(200, 20);
+            this.Pan_Progress.TabIndex = 0;
             this.Lab_Name.AutoSize = true;
             this.Lab_Name.Font = new Font("微软雅黑", 9f);
             this.Lab_Name.Location = new Point(5, 30);
             this.Lab_Name.Name = "Lab_Name";
             this.Lab_Name.Size = new Size(0, 0x11);
             this.Lab_Name.TabIndex = 2;
-            this.Lab_Percnet.AutoSize = true;
-            this.Lab_Percnet.Font = new Font("微软雅黑", 9f);
-            this.Lab_Percnet.Location = new Point(0xd5, 7);
-            this.Lab_Percnet.Name = "Lab_Percnet";
-            this.Lab_Percnet.Size = new Size(0x1a, 0x11);
-            this.Lab_Percnet.TabIndex = 1;
-            this.Lab_Percnet.Text = "0%";
+            this.Lab_Percent.AutoSize = true;
+            this.Lab_Percent.Font = new Font("微软雅黑", 9f);
+            this.Lab_Percent.Location = new Point(0xd5, 7);
+            this.Lab_Percent.Name = "Lab_Percent";
+            this.Lab_Percent.Size = new Size(0x1a, 0x11);
+            this.Lab_Percent.TabIndex = 1;
+            this.Lab_Percent.Text = "0%";
             base.AutoScaleMode = AutoScaleMode.None;
             base.Controls.Add(this.Lab_Name);
-            base.Controls.Add(this.Lab_Percnet);
-            base.Controls.Add(this.Pan_Processer);
+            base.Controls.Add(this.Lab_Percent);
+            base.Controls.Add(this.Pan_Progress);
             base.Name = "DownLoadTasker";
             base.Size = new Size(0xfc, 0x34);
             base.ResumeLayout(false);
