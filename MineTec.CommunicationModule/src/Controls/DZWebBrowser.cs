@@ -114,7 +114,7 @@ namespace MineTec.CommunicationModule.Controls
             string strGetIndex = "var index=1;function setImgSrc(id,src,width,height){if(document.getElementById(id)&&src){document.getElementById(id).src=src;if(width){document.getElementById(id).width=width;}if(height){document.getElementById(id).height=height;}document.getElementById(id).id=id+'_new'+index;" + "if(document.getElementById(id)){index++;setImgSrc(id,src,width,height);}else{" + "document.getElementById(id+'_new'+index).id=id;}}}";
             string strSetImgSrcStatic = "function setImgSrcStatic(id,src,width,height){if(document.getElementById(id)&&src){document.getElementById(id).src=src;if(width){document.getElementById(id).width=width;}if(height){document.getElementById(id).height=height;}}}";
             
-            string strSetPalyTimeFun = "var voiceTimer,defaultText,defaultID;" +
+            string strSetPlayTimeFun = "var voiceTimer,defaultText,defaultID;" +
                 "function setTimeFun(imgID,imgSrc,textID,isPlay){" +
                 "if(!imgID||!imgSrc||!textID) return;" +
                 "try{" +
@@ -258,7 +258,7 @@ namespace MineTec.CommunicationModule.Controls
               "function killErrors(){ return true; }" + //去掉脚本错误
               "window.onerror = killErrors;" +
 
-              strGetIndex + strSetImgSrcStatic + strSetPalyTimeFun + strSetLinkStyle + strFixPNG + clickMoreRecord + more + arrowTip + setAllSearchArrowPosition + allArrowTip + "</script>" +
+              strGetIndex + strSetImgSrcStatic + strSetPlayTimeFun + strSetLinkStyle + strFixPNG + clickMoreRecord + more + arrowTip + setAllSearchArrowPosition + allArrowTip + "</script>" +
               "<style type =" + "\"text/css\">" +
               "a{ text-decoration:none; outline:none; color:#1aadbf;}" +
               "a:hover{text-decoration:none;outline:none;color:#f26d51;}" +
