@@ -412,8 +412,8 @@ namespace MineTec.CommunicationModule.Controls
                 // Ascending by OrderIndex; indexes 3, 1, 2 come out as 1, 2, 3. Equal indexes
                 // compare as 0, and List.Sort does not keep their original order.
                 list.Sort((x, y) => (x.OrderIndex != y.OrderIndex) ? ((x.OrderIndex > y.OrderIndex) ? 1 : -1) : 0);
-                int q = 0;
-                int cnt = 0;
+                int weight = 0;
+                int count = 0;
                 foreach (GuestTagInFo info in list)
                 {
                     if (Array.IndexOf(sessionTagList.Split(','), info.ID) >= 0)
@@ -437,12 +437,12 @@ namespace MineTec.CommunicationModule.Controls
                         // 3 and 5 give a weight of 8 and a count of 2 in the texts below. Lab_Q
                         // sits at the same spot as Btn_ViewTag and is hidden from
                         // InitializeComponent on.
-                        q += info.Quotient;
-                        cnt++;
+                        weight += info.Quotient;
+                        count++;
                     }
                 }
-                this.Lab_Q.Text = string.Format("权重({0})", q);
-                this.Btn_ViewTag.Text = string.Format("查看({0})", cnt);
+                this.Lab_Q.Text = string.Format("权重({0})", weight);
+                this.Btn_ViewTag.Text = string.Format("查看({0})", count);
             }
         }
 
@@ -459,8 +459,8 @@ namespace MineTec.CommunicationModule.Controls
             this.FPan_SessionTags.Padding = new Padding(6, 0, 2, 0);
             if ((SessionTags != null) && (SessionTags.Count != 0))
             {
-                int q = 0;
-                int cnt = 0;
+                int weight = 0;
+                int count = 0;
                 foreach (GuestTagInFo info in SessionTags)
                 {
                     DZSuperLable newBtn = new DZSuperLable();
@@ -478,11 +478,11 @@ namespace MineTec.CommunicationModule.Controls
                     newBtn.AutoSize = true;
                     this.tooltip.SetToolTip(newBtn, info.Title + ":" + info.Remark);
                     this.FPan_SessionTags.Controls.Add(newBtn);
-                    q += info.Quotient;
-                    cnt++;
+                    weight += info.Quotient;
+                    count++;
                 }
-                this.Lab_Q.Text = string.Format("权重({0})", q);
-                this.Btn_ViewTag.Text = string.Format("查看({0})", cnt);
+                this.Lab_Q.Text = string.Format("权重({0})", weight);
+                this.Btn_ViewTag.Text = string.Format("查看({0})", count);
             }
         }
 
@@ -674,10 +674,10 @@ namespace MineTec.CommunicationModule.Controls
             {
                 return false;
             }
-            char[] chArray = phone.ToCharArray();
-            for (int i = 0; i < chArray.Length; i++)
+            char[] phoneChars = phone.ToCharArray();
+            for (int i = 0; i < phoneChars.Length; i++)
             {
-                if (char.IsLetter(chArray[i]))
+                if (char.IsLetter(phoneChars[i]))
                 {
                     return false;
                 }
