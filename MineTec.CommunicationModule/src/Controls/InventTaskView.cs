@@ -422,8 +422,8 @@ namespace MineTec.CommunicationModule.Controls
                     }
                     else
                     {
-                        WeiXinMaterialInFo v = new WeiXinMaterialInFo() { MediaID = vResult.FilePath, Content = vResult.Content, MaterialUrl = vResult.Key, MaterialType = MaterialTypeOption.voice };
-                        Msg_Content.AddMediaToEditor(v);
+                        WeiXinMaterialInFo voice = new WeiXinMaterialInFo() { MediaID = vResult.FilePath, Content = vResult.Content, MaterialUrl = vResult.Key, MaterialType = MaterialTypeOption.voice };
+                        Msg_Content.AddMediaToEditor(voice);
                     }
                     #endregion
                     break;
