@@ -916,26 +916,26 @@ namespace MineTec.WeiXinModel.ClientModel
         {
             get
             {
-                string Return = string.Empty;
+                string ShowName = string.Empty;
                 try
                 {
                     if (!string.IsNullOrEmpty(Remark))
                     {
                         if (!Remark.Trim().Equals(NickName.Trim()) && !string.IsNullOrEmpty(NickName.Trim())&& !NickName.StartsWith("微信访客") && !NickName.StartsWith("[小程序]") && !NickName.StartsWith("[互动]"))
                         {
-                            Return = Remark.Trim() + "[" + NickName.Trim() + "]";
+                            ShowName = Remark.Trim() + "[" + NickName.Trim() + "]";
                         }
                         else
-                            Return = Remark.Trim();
+                            ShowName = Remark.Trim();
                     }
                     else
-                        Return = NickName;
+                        ShowName = NickName;
                 }
                 catch (Exception Error)
                 {
                     MyException.Record(Error);
                 }
-                return Return;
+                return ShowName;
             }
         }
 
@@ -965,13 +965,13 @@ namespace MineTec.WeiXinModel.ClientModel
         /// <returns>返回值</returns>
         public string GetFormID()
         {
-            string Return = string.Empty;
+            string FormID = string.Empty;
             try
             {
                 List<string> IDList = new List<string>(FormIDList.ToSplit(','));
                 if (IDList.Count > 0)
                 {
-                    Return = IDList[0];
+                    FormID = IDList[0];
                     IDList.RemoveAt(0);
                     FormIDList = string.Join(",", IDList.ToArray());
                 }
@@ -980,7 +980,7 @@ namespace MineTec.WeiXinModel.ClientModel
             {
                 MyException.Record(Error);
             }
-            return Return;
+            return FormID;
         }
         /// <summary>
         /// 设置FormID
