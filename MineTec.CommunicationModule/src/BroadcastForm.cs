@@ -77,7 +77,7 @@ namespace MineTec.CommunicationModule
             this.Btn_In.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.Btn_All.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.btype = SendBroadcastTypeOption.Unsubscribe;
-            SetWebConent();
+            SetWebContent();
         }
 
         void Btn_In_Click(object sender, EventArgs e)
@@ -86,7 +86,7 @@ namespace MineTec.CommunicationModule
             this.Btn_In.BackColor = ColorTranslator.FromHtml("#e9eafd");
             this.Btn_All.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.btype = SendBroadcastTypeOption.Subscribe;
-            SetWebConent();
+            SetWebContent();
         }
 
         void Btn_All_Click(object sender, EventArgs e)
@@ -95,10 +95,10 @@ namespace MineTec.CommunicationModule
             this.Btn_In.BackColor = ColorTranslator.FromHtml("#f7f7f7");
             this.Btn_All.BackColor = ColorTranslator.FromHtml("#e9eafd");
             this.btype = SendBroadcastTypeOption.All;
-            SetWebConent();
+            SetWebContent();
         }
 
-        private void SetWebConent()
+        private void SetWebContent()
         {
             List<BroadcastMessageInFo> list = BroadcastManager.Instance.GetBroadcastHistory(appid);
             list = list.FindAll(n => n.SendType == SendBroadcastTypeOption.All || n.SendType == btype);
@@ -117,7 +117,7 @@ namespace MineTec.CommunicationModule
             BroadcastManager.Instance.GetBroadcastHistory(appid);
             isLoadHistory = true;
             
-            SetWebConent();
+            SetWebContent();
         }
 
         private void SetUI()
