@@ -143,7 +143,7 @@ namespace MineTec.CommunicationModule
         private string playingMediaKey = string.Empty;
 
 
-        public static void ShowWinodw()
+        public static void ShowWindow()
         {
             if (form == null)
             {

@@ -170,7 +170,7 @@ namespace MineTec.CommunicationModule
 
         void Btn_Broadcast_Click(object sender, EventArgs e)
         {
-            BroadcastForm.ShowWinodw();
+            BroadcastForm.ShowWindow();
         }
 
         #endregion
