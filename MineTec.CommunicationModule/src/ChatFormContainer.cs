@@ -164,19 +164,19 @@ namespace MineTec.CommunicationModule
 
         public static void OpenChatForm(Conversation conversation)
         {
-            string UserID = conversation.UserID;
+            string userID = conversation.UserID;
             ChatFormContainer chatFormContainer;
 
             string userName = conversation.UserName;
 
-            if (!_chatFormContainers.Exists(n => n.IsExsit(UserID)))
+            if (!_chatFormContainers.Exists(n => n.IsExist(userID)))
             {
-                chatFormContainer = new ChatFormContainer(UserID, userName);
+                chatFormContainer = new ChatFormContainer(userID, userName);
                 _chatFormContainers.Add(chatFormContainer);
             }
             else
             {
-                chatFormContainer = _chatFormContainers.Find(n => n.IsExsit(UserID));
+                chatFormContainer = _chatFormContainers.Find(n => n.IsExist(userID));
             }
             chatFormContainer.WindowState = FormWindowState.Normal;
             chatFormContainer.Show();
@@ -320,9 +320,9 @@ namespace MineTec.CommunicationModule
                 return false;
             }
 
-            if (_chatFormContainers.Exists(n => n.IsExsit(userID)))
+            if (_chatFormContainers.Exists(n => n.IsExist(userID)))
             {
-                ChatFormContainer chatFormContainer = _chatFormContainers.Find(n => n.IsExsit(userID));
+                ChatFormContainer chatFormContainer = _chatFormContainers.Find(n => n.IsExist(userID));
                 if (chatFormContainer._miniCards.Exists(n => n.Conversation.ClientID == contactID))
                 {
                     if (Environment.OSVersion.Platform == PlatformID.Win32NT && (chatFormContainer.WindowState == FormWindowState.Minimized || GetActiveWindow() != chatFormContainer.Handle))
@@ -342,7 +342,7 @@ namespace MineTec.CommunicationModule
             }
         }
 
-        public bool IsExsit(string userID)
+        public bool IsExist(string userID)
         {
             if (this.UserID == userID)
             {
