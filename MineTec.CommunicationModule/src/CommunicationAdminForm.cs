@@ -67,7 +67,7 @@ namespace MineTec.CommunicationModule
         {
             InitializeComponent();
 
-            this.Load += new EventHandler(CommunicationForm_Load);
+            this.Load += new EventHandler(CommunicationAdminForm_Load);
             this.Pan_POtherContact.SizeChanged += new EventHandler(Pan_POtherContact_SizeChanged);
             this.Pan_OtherContact.SizeChanged += new EventHandler(Pan_OtherContact_SizeChanged);
             
@@ -257,7 +257,7 @@ namespace MineTec.CommunicationModule
             _stateFilter.Location = new Point(p.X + 114, p.Y + 44);
         }
 
-        void CommunicationForm_Load(object sender, EventArgs e)
+        void CommunicationAdminForm_Load(object sender, EventArgs e)
         {
             foreach (var cclist in OtherContactCardList)
             {
@@ -438,8 +438,8 @@ namespace MineTec.CommunicationModule
                 parameter is string &&
                 (!string.IsNullOrEmpty(parameter as string)))
             {
-                string test = (string)parameter;
-                ContactCard card = this.FindContactCardByID(test);
+                string contactId = (string)parameter;
+                ContactCard card = this.FindContactCardByID(contactId);
                 if (card != null)
                 {
                     this.OpenChatForm(card);
