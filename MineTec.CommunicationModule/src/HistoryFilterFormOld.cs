@@ -153,7 +153,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    this.Num_MinClientMsg.Value = (decimal)config.MinReceiveMessageCount;
+                    this.Num_MinClientMsg.Value = config.MinReceiveMessageCount;
                 }
                 
                 if (config.MaxReceiveMessageCount == -1)
@@ -162,7 +162,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    this.Num_MaxClientMsg.Value = (decimal)config.MaxReceiveMessageCount;
+                    this.Num_MaxClientMsg.Value = config.MaxReceiveMessageCount;
                 }
                 if (config.MinSendMessageCount == -1)
                 {
@@ -170,7 +170,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    this.Num_MinUserMsg.Value = (decimal)config.MinSendMessageCount;
+                    this.Num_MinUserMsg.Value = config.MinSendMessageCount;
                 }
                 if (config.MaxSendMessageCount == -1)
                 {
@@ -178,7 +178,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    this.Num_MaxUserMsg.Value = (decimal)config.MaxSendMessageCount;
+                    this.Num_MaxUserMsg.Value = config.MaxSendMessageCount;
                 }
 
                 this.Cbh_IsPhone.Checked = config.IsPhone;
@@ -299,7 +299,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MinClientMsg.Value = (decimal)HistoryFilter.MinReceiveMessageCount;
+                this.Num_MinClientMsg.Value = HistoryFilter.MinReceiveMessageCount;
             }
 
             if (HistoryFilter.MaxReceiveMessageCount == -1)
@@ -308,7 +308,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MaxClientMsg.Value = (decimal)HistoryFilter.MaxReceiveMessageCount;
+                this.Num_MaxClientMsg.Value = HistoryFilter.MaxReceiveMessageCount;
             }
             if (HistoryFilter.MinSendMessageCount == -1)
             {
@@ -316,7 +316,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MinUserMsg.Value = (decimal)HistoryFilter.MinSendMessageCount;
+                this.Num_MinUserMsg.Value = HistoryFilter.MinSendMessageCount;
             }
             if (HistoryFilter.MaxSendMessageCount == -1)
             {
@@ -324,7 +324,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MaxUserMsg.Value = (decimal)HistoryFilter.MaxSendMessageCount;
+                this.Num_MaxUserMsg.Value = HistoryFilter.MaxSendMessageCount;
             }
             if (HistoryFilter.MinSessionCount == -1)
             {
@@ -332,7 +332,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MinVisitCount.Value = (decimal)HistoryFilter.MinSessionCount;
+                this.Num_MinVisitCount.Value = HistoryFilter.MinSessionCount;
             }
             if (HistoryFilter.MaxSessionCount == -1)
             {
@@ -340,7 +340,7 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Num_MaxVisitCount.Value = (decimal)HistoryFilter.MaxSessionCount;
+                this.Num_MaxVisitCount.Value = HistoryFilter.MaxSessionCount;
             }
 
 
