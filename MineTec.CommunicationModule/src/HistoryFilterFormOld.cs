@@ -451,51 +451,51 @@ namespace MineTec.CommunicationModule
         private void Btn_SetSessionType_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_SessionType;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //会话等级
         private void Btn_MsgCount_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_MsgCount;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //访客属性
         private void Btn_ClientInfo_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_ClientInfo;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //侧滑管理分组
         private void Btn_Group_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_Group;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //侧滑管理来源
         private void Btn_Source_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_Source;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //侧滑管理公众号
         private void Btn_App_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_App;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
         //侧滑管理客服
         private void Btn_User_Click(object sender, EventArgs e)
         {
             this.Tab_FilterDetail.SelectedTab = TabP_User;
-            SettButton(sender as DZButton);
+            HighlightButton(sender as DZButton);
         }
 
         //左边按钮变色
-        private void SettButton(DZButton button)
+        private void HighlightButton(DZButton button)
         {
-            foreach(DZButton button2 in this.ButtonList)
+            foreach(DZButton sideButton in this.ButtonList)
             {
-                button2.BackColor = SystemColors.Control;
+                sideButton.BackColor = SystemColors.Control;
             }
 
             button.BackColor = Color.SkyBlue;
