@@ -160,10 +160,10 @@ namespace MineTec.CommunicationModule
             Msg_Content.CanSendFile = true;
             Msg_Content.AppID = _appid;
             DZScroll.Content = Fpan;
-            this.loadOrderInvetnTemplate((DateTime.Now - this._lastTime).TotalHours > 48);
+            this.loadOrderInventTemplate((DateTime.Now - this._lastTime).TotalHours > 48);
         }
 
-        private void loadOrderInvetnTemplate(bool isOnlyTemplate = false)
+        private void loadOrderInventTemplate(bool isOnlyTemplate = false)
         {
             Fpan.Controls.Clear();
             List<AutoInviteTemplateInfo> templateList = ConversationSettingManager.GetOrderInventTemplate();
@@ -216,10 +216,10 @@ namespace MineTec.CommunicationModule
             {
                 Dtp_Data.Value = DateTime.Now.AddHours(info.InviteTime);
             }
-            this.loadConent(info);
+            this.loadContent(info);
         }
 
-        private void loadConent(AutoInviteTemplateInfo oitInfo)
+        private void loadContent(AutoInviteTemplateInfo oitInfo)
         {
             switch (oitInfo.MsgType)
             {
