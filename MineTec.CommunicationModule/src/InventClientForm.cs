@@ -224,8 +224,7 @@ namespace MineTec.CommunicationModule
             switch (oitInfo.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    string _text = ConvertWeiXinMessage.ReplaceWXSymbol(oitInfo.Content);
-                    Msg_Content.HtmlText = _text;
+                    Msg_Content.HtmlText = ConvertWeiXinMessage.ReplaceWXSymbol(oitInfo.Content);
                     break;
                 case CompanyMsgTypeOption.Image:
                     UploadMediaReturn _model = new UploadMediaReturn();
@@ -390,8 +389,7 @@ namespace MineTec.CommunicationModule
             switch (Task.MsgType)
             {
                 case CompanyMsgTypeOption.Text:
-                    string _text = ConvertWeiXinMessage.ReplaceWXSymbol(Task.Content);
-                    Msg_Content.HtmlText = _text;
+                    Msg_Content.HtmlText = ConvertWeiXinMessage.ReplaceWXSymbol(Task.Content);
                     break;
                 case CompanyMsgTypeOption.Image:
                     UploadMediaReturn _i_model = new UploadMediaReturn();
@@ -409,13 +407,13 @@ namespace MineTec.CommunicationModule
                     }
                     else
                     {
-                        WeiXinMaterialInFo _m = new WeiXinMaterialInFo()
+                        WeiXinMaterialInFo _image_material = new WeiXinMaterialInFo()
                         {
                             MediaID = _i_model.FilePath,
                             MaterialUrl = _i_model.Key,
                             MaterialType = MaterialTypeOption.image
                         };
-                        Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _m });
+                        Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _image_material });
                     }
                     break;
                 case CompanyMsgTypeOption.Voice:
@@ -458,12 +456,12 @@ namespace MineTec.CommunicationModule
                     Msg_Content.SetEditResult(new MessageEditResult { Type = MessageEditResultType.Material, MediaAppID = Task.AppID, MediaInfo = _media });
                     break;
                 case CompanyMsgTypeOption.File:
-                    WeiXinMaterialInFo _l_model = new WeiXinMaterialInFo()
+                    WeiXinMaterialInFo _file_model = new WeiXinMaterialInFo()
                     {
                         Content = Task.Content,
                         MaterialType = MaterialTypeOption.other
                     };
-                    Msg_Content.AddMediaToEditor(_l_model);
+                    Msg_Content.AddMediaToEditor(_file_model);
                     break;
             }
 
@@ -571,16 +569,15 @@ namespace MineTec.CommunicationModule
                     {
                         _fPath = Msg_Content.EditResult.Paths[0];
                     }
-                    UploadMediaReturn _fImage = WeiXinInfoManager.CreateInstance().UploadMedia(_fPath, Task.AppID);
+                    UploadMediaReturn _fMedia = WeiXinInfoManager.CreateInstance().UploadMedia(_fPath, Task.AppID);
                     string mediaUrl = FileHelper.UrlCombine(TokenManager.GetWeiXinWebAPIDomain(
                     WeiXinInfoManager.CreateInstance().GetWeixinDomainCode(Task.AppID)),
-                    "/API/FileDataAPI/GetMediaFile?Key=" + _fImage.Key).Replace("#ActionMediaUrl#", "");
+                    "/API/FileDataAPI/GetMediaFile?Key=" + _fMedia.Key).Replace("#ActionMediaUrl#", "");
                     string fileName = Path.GetFileNameWithoutExtension(_fPath);
                     string fileFormat = Path.GetExtension(_fPath);
                     string fileDesc = fileName;
                     long fileLen = FileHelper.GetFileLength(_fPath);
-                    string _fContent = getSendFileContent(fileName, fileDesc, fileFormat, fileLen, mediaUrl);
-                    Task.Content = _fContent;
+                    Task.Content = getSendFileContent(fileName, fileDesc, fileFormat, fileLen, mediaUrl);
                     Task.MsgType = CompanyMsgTypeOption.File;
                     break;
                 case MessageEditResultType.Template:
