@@ -143,9 +143,9 @@ namespace MineTec.CommunicationModule
             {
                 try
                 {
-                    System.Drawing.Image imag = System.Drawing.Image.FromFile(headPath);
-                    this._headImg = new System.Drawing.Bitmap(imag, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
-                    imag.Dispose();
+                    System.Drawing.Image image = System.Drawing.Image.FromFile(headPath);
+                    this._headImg = new System.Drawing.Bitmap(image, HEAD_IMAGE_WIDTH, HEAD_IMAGE_WIDTH);
+                    image.Dispose();
                     MineTec.ShellBLL.Task.RunOnControlThread(this, delegate()
                     {
                         showPhoto();
@@ -223,13 +223,13 @@ namespace MineTec.CommunicationModule
                 this.Pic_Sex.Visible = true;
             }
             this.Pic_ContactTag.Image = this.getClientTagImage(_clientInfo, this._appID);
-            setFormClient();
+            setFromClient();
             if (_isShowPhoto)
             {
                 this.setClientPhoto(this._appID, this._clientInfo);
             }
         }
-        private void setFormClient()
+        private void setFromClient()
         {
             if (string.IsNullOrEmpty(_clientInfo.RelationOpenID))
             {
