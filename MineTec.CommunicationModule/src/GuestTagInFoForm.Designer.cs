@@ -26,7 +26,7 @@ namespace MineTec.CommunicationModule
             this.dzLable5 = new Minetec.BaseUI.BaseControl.DZLable();
             this.dzLable3 = new Minetec.BaseUI.BaseControl.DZLable();
             this.colorDialog = new System.Windows.Forms.ColorDialog();
-            this.dzLable4 = new Minetec.BaseUI.BaseControl.DZLable();
+            this.Lab_Color = new Minetec.BaseUI.BaseControl.DZLable();
             this.Btn_SelectColor = new Minetec.BaseUI.BaseControl.DZButton();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -53,7 +53,7 @@ namespace MineTec.CommunicationModule
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.panel1.Controls.Add(this.Btn_SelectColor);
-            this.panel1.Controls.Add(this.dzLable4);
+            this.panel1.Controls.Add(this.Lab_Color);
             this.panel1.Controls.Add(this.dzLable3);
             this.panel1.Controls.Add(this.dzTextBox2);
             this.panel1.Controls.Add(this.dzLable5);
@@ -163,14 +163,14 @@ namespace MineTec.CommunicationModule
             this.dzLable3.TabIndex = 8;
             this.dzLable3.Text = "标签颜色:";
             // 
-            // dzLable4
+            // Lab_Color
             // 
-            this.dzLable4.BackColor = System.Drawing.Color.Lime;
-            this.dzLable4.Font = new System.Drawing.Font("微软雅黑", 9F);
-            this.dzLable4.Location = new System.Drawing.Point(273, 264);
-            this.dzLable4.Name = "dzLable4";
-            this.dzLable4.Size = new System.Drawing.Size(23, 23);
-            this.dzLable4.TabIndex = 9;
+            this.Lab_Color.BackColor = System.Drawing.Color.Lime;
+            this.Lab_Color.Font = new System.Drawing.Font("微软雅黑", 9F);
+            this.Lab_Color.Location = new System.Drawing.Point(273, 264);
+            this.Lab_Color.Name = "Lab_Color";
+            this.Lab_Color.Size = new System.Drawing.Size(23, 23);
+            this.Lab_Color.TabIndex = 9;
             // 
             // Btn_SelectColor
             // 
@@ -220,7 +220,7 @@ namespace MineTec.CommunicationModule
         private Minetec.BaseUI.BaseControl.DZLable dzLable5;
         private Minetec.BaseUI.BaseControl.DZLable dzLable3;
         private System.Windows.Forms.ColorDialog colorDialog;
-        private Minetec.BaseUI.BaseControl.DZLable dzLable4;
+        private Minetec.BaseUI.BaseControl.DZLable Lab_Color;
         private Minetec.BaseUI.BaseControl.DZButton Btn_SelectColor;
     }
 }

@@ -42,7 +42,7 @@ namespace MineTec.CommunicationModule
         {
             if (colorDialog.ShowDialog(this) == DialogResult.OK)
             {
-                dzLable4.BackColor = colorDialog.Color;
+                Lab_Color.BackColor = colorDialog.Color;
             }
         }
 
