@@ -761,7 +761,7 @@ namespace MineTec.CommunicationModule
 
                 Graphics graphics = e.Graphics;
 
-                float fw = 0;
+                float totalTitleWidth = 0;
                 foreach (var TagID in str.Split(','))
                 {
                     GuestTagInFo eachTag = this.CacheTagList.Find(x => x.ID == TagID);
@@ -777,14 +777,14 @@ namespace MineTec.CommunicationModule
                         //计算文本的宽度
                         SizeF newSize = graphics.MeasureString(eachTag.Title, _tagFont);
 
-                        fw += newSize.Width;
+                        totalTitleWidth += newSize.Width;
                     }
                 }
                 if (tag.Count > 0)
                 {
                     cell.ToolTipText = sb.ToString();
                     Rectangle r = e.CellBounds;
-                    int h = r.Width / tag.Count - 1;
+                    int tagWidth = r.Width / tag.Count - 1;
 
                     r.Height = 22;
                     r.Y += 3;
@@ -804,32 +804,32 @@ namespace MineTec.CommunicationModule
                         SizeF w4 = graphics.MeasureString("我们的爱...", _tagFont);//测量文本
                         string titleStr = string.Empty;
                         //文字总宽度小于绘制宽度时,显示全部
-                        if (fw < r.Width)
+                        if (totalTitleWidth < r.Width)
                         {
                             r.Width = (int)newSize.Width;
                             titleStr = item.Title;
                         }
-                        else if (newSize.Width < h)
+                        else if (newSize.Width < tagWidth)
                         {
                             r.Width = (int)newSize.Width;
                             titleStr = item.Title;
                         }
                         else
                         {
-                            r.Width = h;
-                            if (h < w1.Width)
+                            r.Width = tagWidth;
+                            if (tagWidth < w1.Width)
                             {
                                 titleStr = string.Empty;
                             }
-                            else if (h >= w1.Width && h <= w2.Width)
+                            else if (tagWidth >= w1.Width && tagWidth <= w2.Width)
                             {
                                 titleStr = item.Title.Substring(0, 1) + "...";
                             }
-                            else if (h > w2.Width && h <= w3.Width)
+                            else if (tagWidth > w2.Width && tagWidth <= w3.Width)
                             {
                                 titleStr = item.Title.Substring(0, 2) + "...";
                             }
-                            else if (h > w3.Width && h <= w4.Width)
+                            else if (tagWidth > w3.Width && tagWidth <= w4.Width)
                             {
                                 titleStr = item.Title.Substring(0, 3) + "...";
                             }
@@ -1827,9 +1827,9 @@ namespace MineTec.CommunicationModule
             }
             if (e.ExtandName == "wav")
             {
-                string path2 = AppDomain.CurrentDomain.BaseDirectory + @"img\stop.png";
+                string stopIconPath = AppDomain.CurrentDomain.BaseDirectory + @"img\stop.png";
 
-                object[] objects = new object[] { e.key, path2, e.key + "Text", true };
+                object[] objects = new object[] { e.key, stopIconPath, e.key + "Text", true };
 
                 Task.RunOnControlThread(this, () =>
                 {
