@@ -113,8 +113,8 @@ namespace MineTec.CommunicationModule
         {
             if (Btn_Fav.Text == "删除收藏")
             {
-                FilterConfigInFo o = Cmb_Favorite.SelectedItem as FilterConfigInFo;
-                if (_filterManager.DeleteSearchFilter(o.ID))
+                FilterConfigInFo favorite = Cmb_Favorite.SelectedItem as FilterConfigInFo;
+                if (_filterManager.DeleteSearchFilter(favorite.ID))
                 {
                     DZMessageBox.Show("删除收藏成功", "", MessageBoxButtons.OK, false);
                     LoadSearchFilters();
@@ -531,9 +531,9 @@ namespace MineTec.CommunicationModule
                     filter.GuestType = 0;
                     if (Sel_QrCode.SelectedItem != null && Sel_QrCode.SelectedItem is QrcodeInFo)
                     {
-                        QrcodeInFo o = Sel_QrCode.SelectedItem as QrcodeInFo;
-                        filter.QrcodeID = o.SceneID;
-                        filter.QrcodeTitle = o.Title;
+                        QrcodeInFo qrcode = Sel_QrCode.SelectedItem as QrcodeInFo;
+                        filter.QrcodeID = qrcode.SceneID;
+                        filter.QrcodeTitle = qrcode.Title;
                     }
                     break;
                 case "按来源名称查询":
@@ -1192,23 +1192,23 @@ namespace MineTec.CommunicationModule
             }
             else if (Cmb_Time.SelectedItem.ToString() == "本周")
             {
-                int ndat = (int)date.DayOfWeek;
-                if (ndat == 0)
+                int dayOfWeek = (int)date.DayOfWeek;
+                if (dayOfWeek == 0)
                 {
-                    ndat = 7;
+                    dayOfWeek = 7;
                 }
-                setStartTime(date.AddDays(1 - ndat));
+                setStartTime(date.AddDays(1 - dayOfWeek));
                 setEndTime(date.AddDays(1));
             }
             else if (Cmb_Time.SelectedItem.ToString() == "上周")
             {
-                int ndat = (int)date.DayOfWeek;
-                if (ndat == 0)
+                int dayOfWeek = (int)date.DayOfWeek;
+                if (dayOfWeek == 0)
                 {
-                    ndat = 7;
+                    dayOfWeek = 7;
                 }
-                setStartTime(date.AddDays(1 - ndat - 7));
-                setEndTime(date.AddDays(1 - ndat));
+                setStartTime(date.AddDays(1 - dayOfWeek - 7));
+                setEndTime(date.AddDays(1 - dayOfWeek));
             }
             else if (Cmb_Time.SelectedItem.ToString() == "上月")
             {
@@ -1583,8 +1583,8 @@ namespace MineTec.CommunicationModule
                     list = ConversationCenter.Instance.GetGuestInfo(param,
                             i, out totalRows, out pageTotal, 50);
 
-                    DataTable d = SetDatatable(list);
-                    foreach (DataRow row in d.Rows)
+                    DataTable pageTable = SetDatatable(list);
+                    foreach (DataRow row in pageTable.Rows)
                     {
                         try
                         {
