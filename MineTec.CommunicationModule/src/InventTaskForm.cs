@@ -58,7 +58,7 @@ namespace MineTec.CommunicationModule
         /// <summary>
         /// 当前页
         /// </summary>
-        private int _cruttenPage = 1;
+        private int _currentPage = 1;
 
         /// <summary>
         /// 总页数
@@ -120,7 +120,7 @@ namespace MineTec.CommunicationModule
         private void Searcher_Search(object sender, MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs e)
         {
             _key = Searcher.Keyword.Trim();
-            _cruttenPage = 1;
+            _currentPage = 1;
             _startTime = this.Dtp_StartTime.Value;
             _endTime = this.Dtp_EndTime.Value;
 
@@ -142,13 +142,13 @@ namespace MineTec.CommunicationModule
             }
             Fpan_List.Controls.Clear();
 
-            PagingResult pageModel = ConversationCenter.Instance.GetInventTask(_cruttenPage,
+            PagingResult pageModel = ConversationCenter.Instance.GetInventTask(_currentPage,
                  _pageSize, _key, _startTime, _endTime, _state, _isAllDate);
 
             _totalPage = pageModel.PageTotal;
-            Lab_Count.Text = string.Format("第{0}/{1}页", _cruttenPage, _totalPage);
+            Lab_Count.Text = string.Format("第{0}/{1}页", _currentPage, _totalPage);
 
-            if (_cruttenPage == 1)
+            if (_currentPage == 1)
             {
                 Btn_PPage.Enabled = false;
                 Btn_FPage.Enabled = false;
@@ -158,7 +158,7 @@ namespace MineTec.CommunicationModule
                 Btn_PPage.Enabled = true;
                 Btn_FPage.Enabled = true;
             }
-            if (_cruttenPage >= _totalPage)
+            if (_currentPage >= _totalPage)
             {
                 Btn_NPage.Enabled = false;
                 Btn_LPage.Enabled = false;
@@ -298,7 +298,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         void Btn_PPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage = _cruttenPage - 1;
+            _currentPage = _currentPage - 1;
             GetPageView();
         }
 
@@ -307,7 +307,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         void Btn_NPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage = _cruttenPage + 1;
+            _currentPage = _currentPage + 1;
             GetPageView();
         }
 
@@ -316,7 +316,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         void Btn_LPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage = _totalPage;
+            _currentPage = _totalPage;
             GetPageView();
         }
 
@@ -325,7 +325,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         void Btn_FPage_Click(object sender, EventArgs e)
         {
-            _cruttenPage = 1;
+            _currentPage = 1;
             GetPageView();
         }
 
@@ -372,23 +372,23 @@ namespace MineTec.CommunicationModule
             }
             else if (Cmb_Time.SelectedItem.ToString() == "本周") //本周
             {
-                int currterm = (int)tempTime.DayOfWeek; //获取现在是一周的第几天
-                if (currterm == 0)
+                int dayOfWeek = (int)tempTime.DayOfWeek; //获取现在是一周的第几天
+                if (dayOfWeek == 0)
                 {
-                    currterm = 7; //加上周天
+                    dayOfWeek = 7; //加上周天
                 }
-                Dtp_StartTime.Value = tempTime.AddDays(1 - currterm);
+                Dtp_StartTime.Value = tempTime.AddDays(1 - dayOfWeek);
                 Dtp_EndTime.Value = tempTime.AddDays(1);
             }
             else if (Cmb_Time.SelectedItem.ToString() == "上周") //上周
             {
-                int currterm = (int)tempTime.DayOfWeek; //获取现在是一周的第几天
-                if (currterm == 0)
+                int dayOfWeek = (int)tempTime.DayOfWeek; //获取现在是一周的第几天
+                if (dayOfWeek == 0)
                 {
-                    currterm = 7; //加上周天
+                    dayOfWeek = 7; //加上周天
                 }
-                Dtp_StartTime.Value = tempTime.AddDays(1 - currterm - 7);
-                Dtp_EndTime.Value = tempTime.AddDays(1 - currterm);
+                Dtp_StartTime.Value = tempTime.AddDays(1 - dayOfWeek - 7);
+                Dtp_EndTime.Value = tempTime.AddDays(1 - dayOfWeek);
             }
             else if (Cmb_Time.SelectedItem.ToString() == "上月") //上月
             {
