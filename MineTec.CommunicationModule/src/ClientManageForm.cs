@@ -68,9 +68,9 @@ namespace MineTec.CommunicationModule
         //聊天记录条件查询数据
         GuestFileterParam FilterParam = new GuestFileterParam() { GuestSubscribe = 5 };
 
-        MineTec.WeiXinModel.ClientModel.WeiXinClientInFo _cruttenClientInfo = null;
+        MineTec.WeiXinModel.ClientModel.WeiXinClientInFo _currentClientInfo = null;
 
-        MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo _cruttenHistoryInfo = null;
+        MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo _currentHistoryInfo = null;
 
         MineTec.CommunicationModule.Controls.InventTaskViewForClient inventTaskView = new Controls.InventTaskViewForClient();
         // 全选状态
@@ -1711,15 +1711,15 @@ namespace MineTec.CommunicationModule
                 Task.DoAsyncTask(() =>
                 {
                     MineTec.CommunicationModule.Controls.DZWebBrowser webBrowser = this.Web_ChatContent;
-                    _cruttenHistoryInfo = MineTec.CommunicationBLL.Manage.HistoryManager.GetWeiXinSessionByID(AppID, SessionID, clientID,false);
-                    string htmlToShow = this.historyManager.GetSessionHtml(_cruttenHistoryInfo, false);
+                    _currentHistoryInfo = MineTec.CommunicationBLL.Manage.HistoryManager.GetWeiXinSessionByID(AppID, SessionID, clientID,false);
+                    string htmlToShow = this.historyManager.GetSessionHtml(_currentHistoryInfo, false);
 
                     Task.RunOnControlThread(this, () =>
                     {
                         webBrowser.HtmlContent = htmlToShow;
                     });
 
-                    this.TabP_ChatContent.Tag = _cruttenHistoryInfo;
+                    this.TabP_ChatContent.Tag = _currentHistoryInfo;
                 }, this.TabP_ChatContent, "   加载中，请稍候...");
             }
         }
@@ -1735,10 +1735,10 @@ namespace MineTec.CommunicationModule
                 string AppID = this.DGV_Main.SelectedRows[0].Cells[appNum].Value.ToString();
 
                 this.weixinInfoManager.GetWeixinDomainCode(AppID);
-                _cruttenClientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(clientID, AppID,false);
+                _currentClientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(clientID, AppID,false);
 
-                UpdateWeiXinInfo(_cruttenClientInfo,AppID);
-                this.TabP_ClientInfo.Tag = _cruttenClientInfo;
+                UpdateWeiXinInfo(_currentClientInfo,AppID);
+                this.TabP_ClientInfo.Tag = _currentClientInfo;
             }
         }
 
@@ -1755,7 +1755,7 @@ namespace MineTec.CommunicationModule
 
             //重新获取最新的访客资料
             weixinInfoManager.GetWeixinDomainCode(appid);
-            _cruttenClientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(clientid, appid,false);
+            _currentClientInfo = WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(clientid, appid,false);
 
             var appInfo = MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeixinInfo(appid);
             if (appInfo != null)
@@ -1964,9 +1964,9 @@ namespace MineTec.CommunicationModule
                     WeiXinHistorySessionInFo sessionInfo = MineTec.CommunicationBLL.Manage.HistoryManager.GetWeiXinSessionByID(iAppID, sessionid, clientid,false);
                     string htmlToShow = this.historyManager.GetSessionHtml(sessionInfo,false);
 
-                    if (sessionInfo.ClientID == _cruttenHistoryInfo.ClientID)
+                    if (sessionInfo.ClientID == _currentHistoryInfo.ClientID)
                     {
-                        _cruttenHistoryInfo.MessageList.AddRange(sessionInfo.MessageList);
+                        _currentHistoryInfo.MessageList.AddRange(sessionInfo.MessageList);
                         Task.RunOnControlThread(this, () =>
                         {
                             this.Web_ChatContent.Document.InvokeScript("displayCont");
@@ -2034,7 +2034,7 @@ namespace MineTec.CommunicationModule
                     .Replace("#Log", log).Replace("#Lat", lat).Replace("#Address", location);
 
                 string path = FileHelper.PathCombine(ShellBllGlobal.GetMinetecDataPath(),
-                "\\" + ShellBllGlobal.CompanyInfo.ID + "\\" + _cruttenHistoryInfo.AppID + "\\History\\" + _cruttenHistoryInfo.StartTime.Year.ToString() + "\\" + _cruttenHistoryInfo.StartTime.Month.ToString() + "\\MediaData\\");
+                "\\" + ShellBllGlobal.CompanyInfo.ID + "\\" + _currentHistoryInfo.AppID + "\\History\\" + _currentHistoryInfo.StartTime.Year.ToString() + "\\" + _currentHistoryInfo.StartTime.Month.ToString() + "\\MediaData\\");
                 path = FileHelper.PathCombine(path, "\\Map\\" + log + "+" + lat + ".html");
                 if (!File.Exists(path))
                 {
@@ -2067,7 +2067,7 @@ namespace MineTec.CommunicationModule
                 .Replace("#Log", log).Replace("#Lat", lat).Replace("#Address", location);
 
             string path = FileHelper.PathCombine(ShellBllGlobal.GetMinetecDataPath(),
-            "\\" + ShellBllGlobal.CompanyInfo.ID + "\\" + _cruttenHistoryInfo.AppID + "\\History\\" + _cruttenHistoryInfo.StartTime.Year.ToString() + "\\" + _cruttenHistoryInfo.StartTime.Month.ToString() + "\\MediaData\\");
+            "\\" + ShellBllGlobal.CompanyInfo.ID + "\\" + _currentHistoryInfo.AppID + "\\History\\" + _currentHistoryInfo.StartTime.Year.ToString() + "\\" + _currentHistoryInfo.StartTime.Month.ToString() + "\\MediaData\\");
             path = FileHelper.PathCombine(path, "\\Map\\" + log + "+" + lat + ".html");
             //每次都覆盖
             FileHelper.SaveNewFile(path, strContent);
@@ -2093,11 +2093,11 @@ namespace MineTec.CommunicationModule
         void ShowQRCodeDetail(string qrcodeID,bool isPerpetual)
         {
             //本地缓存，避免重复查询
-            string key = _cruttenHistoryInfo.AppID + "|" + qrcodeID;
+            string key = _currentHistoryInfo.AppID + "|" + qrcodeID;
             QrcodeInFo qrCodeInfo = CacheContainerManage.GetCache<QrcodeInFo>(key);
             if (qrCodeInfo != null)
             {
-                QRCodeDetailForm qrForm = new QRCodeDetailForm(qrcodeID, _cruttenHistoryInfo.AppID);
+                QRCodeDetailForm qrForm = new QRCodeDetailForm(qrcodeID, _currentHistoryInfo.AppID);
 
                 qrForm.ShowDialog(this);
                 return;
@@ -2106,7 +2106,7 @@ namespace MineTec.CommunicationModule
             {
                 //加载二维码详情
                 WeiXinServiceProxy wxProxy = WeiXinServiceProxy.Instance;
-                RequestResultParam rrparam = wxProxy.Post("/API/QrcodeDataAPI/Find", qrcodeID, _cruttenHistoryInfo.AppID);
+                RequestResultParam rrparam = wxProxy.Post("/API/QrcodeDataAPI/Find", qrcodeID, _currentHistoryInfo.AppID);
                 if (rrparam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
                     qrCodeInfo = new QrcodeInFo();
@@ -2115,7 +2115,7 @@ namespace MineTec.CommunicationModule
                     Task.RunOnControlThread(this, () =>
                     {
 
-                        QRCodeDetailForm qrForm = new QRCodeDetailForm(qrcodeID, _cruttenHistoryInfo.AppID);
+                        QRCodeDetailForm qrForm = new QRCodeDetailForm(qrcodeID, _currentHistoryInfo.AppID);
 
                         qrForm.ShowDialog(this);
                     }
@@ -2124,7 +2124,7 @@ namespace MineTec.CommunicationModule
                 else//二维码未找到，弹出创建窗口
                     Task.RunOnControlThread(this, () =>
                     {
-                        var newForm=new QRCodeCreatForm(_cruttenHistoryInfo.AppID, qrcodeID, isPerpetual);
+                        var newForm=new QRCodeCreatForm(_currentHistoryInfo.AppID, qrcodeID, isPerpetual);
                         newForm.ShowDialog(this);
                     });
             }, null, "   加载中，请稍候...");
@@ -2150,7 +2150,7 @@ namespace MineTec.CommunicationModule
                 {
                     this.Web_ChatContent.Document.InvokeScript("setImgSrc", objects);
                 });
-                this.historyManager.GetVoice(_cruttenHistoryInfo, key.Replace(".voice", ""), _cruttenHistoryInfo.AppID);
+                this.historyManager.GetVoice(_currentHistoryInfo, key.Replace(".voice", ""), _currentHistoryInfo.AppID);
 
                 PlayingMediaKey = key;
 
@@ -2158,8 +2158,8 @@ namespace MineTec.CommunicationModule
             }
             if (key.EndsWith(".video"))
             {
-                PlayerForm.ShowVideoWaiting(key, String.Format("来自[{0}]的视频", _cruttenHistoryInfo.ClientName));
-                this.historyManager.GetVideo(_cruttenHistoryInfo, key.Replace(".video", ""), _cruttenHistoryInfo.AppID);
+                PlayerForm.ShowVideoWaiting(key, String.Format("来自[{0}]的视频", _currentHistoryInfo.ClientName));
+                this.historyManager.GetVideo(_currentHistoryInfo, key.Replace(".video", ""), _currentHistoryInfo.AppID);
 
                 PlayingMediaKey = key;
             }
