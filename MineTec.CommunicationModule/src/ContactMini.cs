@@ -120,15 +120,15 @@ namespace MineTec.CommunicationModule
 
 
             //搜索联系人
-            var ccl1 = new ContactCardList();
-            ccl1.Width = Pan_SearchContact.Width;
-            ccl1.Anchor = AnchorStyles.Bottom | AnchorStyles.Top;
-            ccl1.HideHeader();
-            ccl1.Left = 0;
-            SearchContactCardList.Add(ccl1);
-            ccl1.Card_Click += Cclist_Card_Click;
-            Pan_SearchContact.Controls.Add(ccl1);
-            ccl1.Top = 0;
+            var searchCardList = new ContactCardList();
+            searchCardList.Width = Pan_SearchContact.Width;
+            searchCardList.Anchor = AnchorStyles.Bottom | AnchorStyles.Top;
+            searchCardList.HideHeader();
+            searchCardList.Left = 0;
+            SearchContactCardList.Add(searchCardList);
+            searchCardList.Card_Click += Cclist_Card_Click;
+            Pan_SearchContact.Controls.Add(searchCardList);
+            searchCardList.Top = 0;
         }
 
         bool _hisContactLoaded = false;
