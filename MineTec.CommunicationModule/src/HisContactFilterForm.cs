@@ -137,13 +137,13 @@ namespace MineTec.CommunicationModule
                 return;
             }
             var weixinManager = WeiXinInfoManager.CreateInstance();
-            var paginResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword, string.Empty);
-            if (paginResult != null)
+            var pagingResult = weixinManager.GetCode(app.AppID, WeiXinModel.MaterialTypeOption.Qrcode, e.Page, e.PageSize, e.Keyword, string.Empty);
+            if (pagingResult != null)
             {
-                e.TotalCount = paginResult.TotalCount;
-                e.TotalPage = paginResult.PageTotal;
+                e.TotalCount = pagingResult.TotalCount;
+                e.TotalPage = pagingResult.PageTotal;
                 List<QrcodeInFo> datas = new List<QrcodeInFo>();
-                datas.ToEntity(paginResult.Content);
+                datas.ToEntity(pagingResult.Content);
                 e.DataSource = datas;
             }
         }
@@ -1235,8 +1235,8 @@ namespace MineTec.CommunicationModule
                     filter.TickTime = 0;
                     filter.Title = Txb_Title.Text;
                     filter.Remark = Lab_SelectedFilter.Text;
-                    GuestFileterParam fileter = GetValueFromUI();
-                    filter.Content = EncodeFilter(fileter);                    
+                    GuestFileterParam filterParam = GetValueFromUI();
+                    filter.Content = EncodeFilter(filterParam);                    
                     FilterConfigInFo temp = _filterManager.SetSearchFilter(filter);
                     if (temp != null)
                     {
@@ -1263,8 +1263,8 @@ namespace MineTec.CommunicationModule
                     FilterConfigInFo filter = Cmb_Favorite.SelectedItem as FilterConfigInFo;
                     if (filter == null) 
                         return;
-                    GuestFileterParam fileter = GetValueFromUI();
-                    string content = EncodeFilter(fileter);
+                    GuestFileterParam filterParam = GetValueFromUI();
+                    string content = EncodeFilter(filterParam);
                     filter.Title = Txb_Title.Text;
                     filter.Content = content;
                     filter.TickTime = 1;
