@@ -8,7 +8,7 @@ namespace MineTec.CommunicationModule
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(HisContactFilterForm));
             this.dzAutoSaveCombox1 = new Minetec.BaseUI.BaseControl.DZAutoSaveCombox();
-            this.panel1 = new Minetec.BaseUI.BaseControl.BorderPanel();
+            this.Pan_Main = new Minetec.BaseUI.BaseControl.BorderPanel();
             this.Txb_Title = new Minetec.BaseUI.BaseControl.DZTextBox();
             this.Cbx_Share = new Minetec.BaseUI.BaseControl.DZCheckbox();
             this.Lab_Hint = new System.Windows.Forms.Label();
@@ -44,7 +44,7 @@ namespace MineTec.CommunicationModule
             this.Btn_AddFavorite = new Minetec.BaseUI.BaseControl.DZButton();
             this.Cmb_Favorite = new Minetec.BaseUI.BaseControl.Cmb.ComboBoxEx();
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Icon)).BeginInit();
-            this.panel1.SuspendLayout();
+            this.Pan_Main.SuspendLayout();
             this.panel2.SuspendLayout();
             this.Pan_Controls.SuspendLayout();
             this.panel3.SuspendLayout();
@@ -79,33 +79,33 @@ namespace MineTec.CommunicationModule
             this.dzAutoSaveCombox1.Size = new System.Drawing.Size(213, 26);
             this.dzAutoSaveCombox1.TabIndex = 5;
             // 
-            // panel1
+            // Pan_Main
             // 
-            this.panel1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.Pan_Main.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.BackgroundColor = System.Drawing.Color.Empty;
-            this.panel1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
-            this.panel1.BorderThicknessString = "1, 1, 1, 1";
-            this.panel1.Controls.Add(this.Txb_Title);
-            this.panel1.Controls.Add(this.Cbx_Share);
-            this.panel1.Controls.Add(this.Lab_Hint);
-            this.panel1.Controls.Add(this.panel2);
-            this.panel1.Controls.Add(this.Cmb_GuestType);
-            this.panel1.Controls.Add(this.Pan_Controls);
-            this.panel1.Controls.Add(this.Btn_EditFavorite);
-            this.panel1.Controls.Add(this.label2);
-            this.panel1.Controls.Add(this.Btn_DelFavorite);
-            this.panel1.Controls.Add(this.Btn_Search);
-            this.panel1.Controls.Add(this.Btn_AddFavorite);
-            this.panel1.Controls.Add(this.Cmb_Favorite);
-            this.panel1.Location = new System.Drawing.Point(0, 29);
-            this.panel1.Margin = new System.Windows.Forms.Padding(0);
-            this.panel1.Name = "panel1";
-            this.panel1.Padding = new System.Windows.Forms.Padding(1);
-            this.panel1.Size = new System.Drawing.Size(570, 419);
-            this.panel1.TabIndex = 6;
+            this.Pan_Main.BackColor = System.Drawing.Color.White;
+            this.Pan_Main.BackgroundColor = System.Drawing.Color.Empty;
+            this.Pan_Main.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(226)))), ((int)(((byte)(226)))), ((int)(((byte)(226)))));
+            this.Pan_Main.BorderThicknessString = "1, 1, 1, 1";
+            this.Pan_Main.Controls.Add(this.Txb_Title);
+            this.Pan_Main.Controls.Add(this.Cbx_Share);
+            this.Pan_Main.Controls.Add(this.Lab_Hint);
+            this.Pan_Main.Controls.Add(this.panel2);
+            this.Pan_Main.Controls.Add(this.Cmb_GuestType);
+            this.Pan_Main.Controls.Add(this.Pan_Controls);
+            this.Pan_Main.Controls.Add(this.Btn_EditFavorite);
+            this.Pan_Main.Controls.Add(this.label2);
+            this.Pan_Main.Controls.Add(this.Btn_DelFavorite);
+            this.Pan_Main.Controls.Add(this.Btn_Search);
+            this.Pan_Main.Controls.Add(this.Btn_AddFavorite);
+            this.Pan_Main.Controls.Add(this.Cmb_Favorite);
+            this.Pan_Main.Location = new System.Drawing.Point(0, 29);
+            this.Pan_Main.Margin = new System.Windows.Forms.Padding(0);
+            this.Pan_Main.Name = "Pan_Main";
+            this.Pan_Main.Padding = new System.Windows.Forms.Padding(1);
+            this.Pan_Main.Size = new System.Drawing.Size(570, 419);
+            this.Pan_Main.TabIndex = 6;
             // 
             // Txb_Title
             // 
@@ -816,7 +816,7 @@ namespace MineTec.CommunicationModule
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(62)))), ((int)(((byte)(64)))));
             this.ClientSize = new System.Drawing.Size(570, 450);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.Pan_Main);
             this.Controls.Add(this.dzAutoSaveCombox1);
             this.DZStyle = Minetec.BaseUI.BaseForm.DZFormStyle.OnlyClose;
             this.DZTitle = "历史访客筛选条件";
@@ -826,15 +826,15 @@ namespace MineTec.CommunicationModule
             this.ShowInTaskbar = false;
             this.Text = "";
             this.Controls.SetChildIndex(this.dzAutoSaveCombox1, 0);
-            this.Controls.SetChildIndex(this.panel1, 0);
+            this.Controls.SetChildIndex(this.Pan_Main, 0);
             this.Controls.SetChildIndex(this.Pic_Icon, 0);
             this.Controls.SetChildIndex(this.Lab_Title, 0);
             this.Controls.SetChildIndex(this.Btn_Min, 0);
             this.Controls.SetChildIndex(this.Btn_Max, 0);
             this.Controls.SetChildIndex(this.Btn_Close, 0);
             ((System.ComponentModel.ISupportInitialize)(this.Pic_Icon)).EndInit();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.Pan_Main.ResumeLayout(false);
+            this.Pan_Main.PerformLayout();
             this.panel2.ResumeLayout(false);
             this.Pan_Controls.ResumeLayout(false);
             this.Pan_Controls.PerformLayout();
@@ -845,7 +845,7 @@ namespace MineTec.CommunicationModule
         }
 
         private Minetec.BaseUI.BaseControl.DZAutoSaveCombox dzAutoSaveCombox1;
-        private Minetec.BaseUI.BaseControl.BorderPanel panel1;
+        private Minetec.BaseUI.BaseControl.BorderPanel Pan_Main;
         private Minetec.BaseUI.BaseControl.DZButton Btn_Search;
         private Minetec.BaseUI.BaseControl.DZButton Btn_AddFavorite;
         private Minetec.BaseUI.BaseControl.DZButton Btn_DelFavorite;

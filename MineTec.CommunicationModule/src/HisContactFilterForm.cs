@@ -354,7 +354,7 @@ namespace MineTec.CommunicationModule
                     Cmb_TimeType.SelectedItemChanged += Cmb_TimeType_SelectedItemChanged;
                     UpdateFilterText();
                 });
-            }), panel1, "   加载中，请稍候...");
+            }), Pan_Main, "   加载中，请稍候...");
            
         }
         /// <summary>
