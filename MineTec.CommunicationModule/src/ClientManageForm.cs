@@ -1858,9 +1858,9 @@ namespace MineTec.CommunicationModule
                 return;
             if (PlayingMediaKey.EndsWith(".voice"))
             {
-                string playpath2 = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
+                string playIconPath = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
 
-                object[] objects = new object[] { PlayingMediaKey.Replace(".voice", ""), playpath2, PlayingMediaKey.Replace(".voice", "") + "Text", false };
+                object[] objects = new object[] { PlayingMediaKey.Replace(".voice", ""), playIconPath, PlayingMediaKey.Replace(".voice", "") + "Text", false };
 
                 Task.RunOnControlThread(this, () =>
                 {
@@ -1888,9 +1888,9 @@ namespace MineTec.CommunicationModule
             {
                 if (PlayingMediaKey.EndsWith(".voice"))
                 {
-                    string playpath2 = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
+                    string playIconPath = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
 
-                    object[] objects = new object[] { PlayingMediaKey.Replace(".voice", ""), playpath2, PlayingMediaKey.Replace(".voice", "") + "Text", false };
+                    object[] objects = new object[] { PlayingMediaKey.Replace(".voice", ""), playIconPath, PlayingMediaKey.Replace(".voice", "") + "Text", false };
 
                     Task.RunOnControlThread(this, () =>
                     {
@@ -2169,9 +2169,9 @@ namespace MineTec.CommunicationModule
             if (string.IsNullOrEmpty(key)) return;
             if (key.EndsWith(".voice"))
             {
-                string playpath2 = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
+                string playIconPath = AppDomain.CurrentDomain.BaseDirectory + @"img\play.png";
 
-                object[] tempobjects = new object[] { PlayingMediaKey.Replace(".voice", ""), playpath2, PlayingMediaKey.Replace(".voice", "") + "Text", false };
+                object[] tempobjects = new object[] { PlayingMediaKey.Replace(".voice", ""), playIconPath, PlayingMediaKey.Replace(".voice", "") + "Text", false };
 
                 Task.RunOnControlThread(this, () =>
                 {
