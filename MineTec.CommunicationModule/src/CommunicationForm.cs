@@ -165,21 +165,21 @@ namespace MineTec.CommunicationModule
                 },null,"   加载中，请稍候...");
                 #region temppanel component
 
-                ContactCardList conversating = new ContactCardList();
-                conversating.Top =  MyContactGroupList.Count * 30 ;
-                conversating.Left = 0;
-                conversating.Width = this.Pan_MyContact.Width;
-                conversating.Height = 30;
-                conversating.MaximumSize = new System.Drawing.Size(280, 192);
-                MyContactGroupList.Add(conversating);
-                conversating.Btn_TitleClick += MyContactSubTitle_Btn_TitleClick;
-                conversating.Card_Click += Cclist_Card_Click;
-                conversating.Btn_ContactTitle.Text = "等待接待";
-                conversating.Lab_ContactCount.ForeColor = ColorTranslator.FromHtml("#f63030");
-                conversating.Pic_State.Visible = true;
-                conversating.GroupType = ConversationState.Waitting;
-                conversating.GroupUserID = string.Empty;
-                conversating.IsDealNotify = true;
+                ContactCardList waitingGuest = new ContactCardList();
+                waitingGuest.Top =  MyContactGroupList.Count * 30 ;
+                waitingGuest.Left = 0;
+                waitingGuest.Width = this.Pan_MyContact.Width;
+                waitingGuest.Height = 30;
+                waitingGuest.MaximumSize = new System.Drawing.Size(280, 192);
+                MyContactGroupList.Add(waitingGuest);
+                waitingGuest.Btn_TitleClick += MyContactSubTitle_Btn_TitleClick;
+                waitingGuest.Card_Click += Cclist_Card_Click;
+                waitingGuest.Btn_ContactTitle.Text = "等待接待";
+                waitingGuest.Lab_ContactCount.ForeColor = ColorTranslator.FromHtml("#f63030");
+                waitingGuest.Pic_State.Visible = true;
+                waitingGuest.GroupType = ConversationState.Waitting;
+                waitingGuest.GroupUserID = string.Empty;
+                waitingGuest.IsDealNotify = true;
                 
                 ContactCardList opened = new ContactCardList();
                 opened.Width = this.Pan_MyContact.Width;
@@ -228,9 +228,9 @@ namespace MineTec.CommunicationModule
                 temppanel.Controls.Add(leaveMessageContact);
                 temppanel.Controls.Add(onlineGuest);
                 Pan_MyContact.Controls.Add(temppanel);
-                Pan_MyContact.Controls.Add(conversating);
+                Pan_MyContact.Controls.Add(waitingGuest);
                
-                conversating.Dock = DockStyle.Top;
+                waitingGuest.Dock = DockStyle.Top;
                 temppanel.Dock = DockStyle.Fill;
                 #endregion
 
@@ -526,8 +526,8 @@ namespace MineTec.CommunicationModule
         private void showTeamworkContact() {
             Lab_NoResult.Hide();
             HistoryContactCardList[0].RemoveAll();
-            List<Conversation> cos = ConversationCenter.Instance.GetAllRecentContact().FindAll(n => !string.IsNullOrEmpty(n.UserIDList));
-            HistoryContactCardList[0].AddContacts(cos);
+            List<Conversation> teamworkContacts = ConversationCenter.Instance.GetAllRecentContact().FindAll(n => !string.IsNullOrEmpty(n.UserIDList));
+            HistoryContactCardList[0].AddContacts(teamworkContacts);
             HistoryContactCardList[0].ShowContent(this.Pan_HistoryContact.Height - 35 - 45, false);
         }
 
@@ -1272,17 +1272,17 @@ namespace MineTec.CommunicationModule
                     guest.SourceKey = clientWeiXin.SubscribeKey;
                     guest.SourceRemark = clientWeiXin.SubscribeKeyRemark;
                     guest.LastReceiveTime = clientWeiXin.LastReceiveTime;
-                    GuestSubscribeTypeOption gst = GuestSubscribeTypeOption.NoSubscribe;
+                    GuestSubscribeTypeOption subscribeType = GuestSubscribeTypeOption.NoSubscribe;
                     if (guest.Status) {
-                        gst = GuestSubscribeTypeOption.GuestSubscribe;
+                        subscribeType = GuestSubscribeTypeOption.GuestSubscribe;
                     }
                     else {
-                        gst = GuestSubscribeTypeOption.NoSubscribe;
+                        subscribeType = GuestSubscribeTypeOption.NoSubscribe;
                     }
                     if (Enum.IsDefined(typeof(GuestSubscribeTypeOption), clientWeiXin.SubscribeGuest)) {
-                        gst = (GuestSubscribeTypeOption)Enum.Parse(typeof(GuestSubscribeTypeOption), clientWeiXin.SubscribeGuest.ToString());
+                        subscribeType = (GuestSubscribeTypeOption)Enum.Parse(typeof(GuestSubscribeTypeOption), clientWeiXin.SubscribeGuest.ToString());
                     }
-                    guest.Subscribe = gst;
+                    guest.Subscribe = subscribeType;
 
                     ContactInfo info = new ContactInfo();
                     info.AppID = guest.AppID;
