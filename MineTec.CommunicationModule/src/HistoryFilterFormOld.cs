@@ -35,7 +35,7 @@ namespace MineTec.CommunicationModule
             this.HistoryManager = HistoryManager;
             this.InitializeComponent();
 
-            this.Load += new EventHandler(HistoryFilterForm_Load);
+            this.Load += new EventHandler(HistoryFilterFormOld_Load);
 
             this.Btn_User.Click += new EventHandler(Btn_User_Click);
             this.Btn_App.Click += new EventHandler(Btn_App_Click);
@@ -64,7 +64,7 @@ namespace MineTec.CommunicationModule
         }
 
         //窗体加载
-        private void HistoryFilterForm_Load(object sender, EventArgs e)
+        private void HistoryFilterFormOld_Load(object sender, EventArgs e)
         {
             Pan_Title.BringToFront();
             this.dzButton8.BringToFront();//通过排序 从而可以使标题栏可以拖拽
