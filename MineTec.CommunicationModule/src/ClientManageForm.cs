@@ -199,7 +199,7 @@ namespace MineTec.CommunicationModule
             #region 设置标签栏操作
 
             //add the event handle for the client information button and setclient button     
-            Spl_Main.SplitterMoved += new SplitterEventHandler(SplitContainer1_SplitterMoved);
+            Spl_Main.SplitterMoved += new SplitterEventHandler(Spl_Main_SplitterMoved);
             Spl_Main.SplitterDistance=Spl_Main.Width - _clientInfoWidth;
 
             Btn_SetTag.Click += new EventHandler(Btn_SetTag_Click);
@@ -1659,7 +1659,7 @@ namespace MineTec.CommunicationModule
             ReportServiceProxy.Instance.Post("API/GuestDataAPI/SetGuestStatus", param);
         }
 
-        void SplitContainer1_SplitterMoved(object sender, SplitterEventArgs e)
+        void Spl_Main_SplitterMoved(object sender, SplitterEventArgs e)
         {
             this._splitterDistance = this.Spl_Main.SplitterDistance;
         }
@@ -1669,8 +1669,8 @@ namespace MineTec.CommunicationModule
         {
             if (this.Tab_Info.SelectedTab == this.TabP_ClientInfo)
             {
-                this.Spl_Main.SplitterMoved -= SplitContainer1_SplitterMoved;
-                this.Spl_Main.SplitterMoved += SplitContainer1_SplitterMoved;
+                this.Spl_Main.SplitterMoved -= Spl_Main_SplitterMoved;
+                this.Spl_Main.SplitterMoved += Spl_Main_SplitterMoved;
                 this.Spl_Main.IsSplitterFixed = true;
                 if (this.Spl_Main.SplitterDistance != this.Spl_Main.Width - this._clientInfoWidth)
                     this.Spl_Main.SplitterDistance = this.Spl_Main.Width - this._clientInfoWidth;
@@ -1686,9 +1686,9 @@ namespace MineTec.CommunicationModule
             }
             else
             {
-                this.Spl_Main.SplitterMoved -= SplitContainer1_SplitterMoved;
+                this.Spl_Main.SplitterMoved -= Spl_Main_SplitterMoved;
                 this.Spl_Main.SplitterDistance = this.Spl_Main.Width - this._clientInfoWidth;
-                this.Spl_Main.SplitterMoved += SplitContainer1_SplitterMoved;
+                this.Spl_Main.SplitterMoved += Spl_Main_SplitterMoved;
                 this.Spl_Main.IsSplitterFixed = true;
                 SetOrderInvent();
             }
