@@ -684,12 +684,12 @@ namespace MineTec.CommunicationModule
                 Task.DoAsyncTask(delegate
                 {
                     string picpath = AppDomain.CurrentDomain.BaseDirectory + "img\\stop.png";
-                    object[] objects1 = new object[] { key.Replace(".voice", ""), picpath, key.Replace(".voice", "") + "Text", true };
+                    object[] stopObjects = new object[] { key.Replace(".voice", ""), picpath, key.Replace(".voice", "") + "Text", true };
                     string voicePath = DownloadManager.GetVoiceByKey(appid, "BroadcastHost", downloadKey);
                     Task.RunOnControlThread(this, delegate
                       {
                           PlayerForm.Play(voicePath, key, false);
-                          this.Web_ChatContent.Document.InvokeScript("setTimeFun", objects1);
+                          this.Web_ChatContent.Document.InvokeScript("setTimeFun", stopObjects);
                       });
                 });
 
