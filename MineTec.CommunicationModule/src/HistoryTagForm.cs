@@ -2,7 +2,7 @@
  * Edits the tag list of one history session, then merges the new tags into the client's own tags.
  * The constructor fills tagSelectView1 from the session's SessionTagID. On OK, getTagIDs joins the
  * selected IDs, and they are posted with the unchanged remark to SetHistorySession. After that
- * post succeeds, the session is updated and DialogResult is set to OK. margeTag then builds the
+ * post succeeds, the session is updated and DialogResult is set to OK. mergeTag then builds the
  * client's new tag list, and SetWeixinTagID saves it only when the list is not null. On failure
  * the dialog stays open with the server's message.
  */
@@ -64,7 +64,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         /// <param name="sessionTags"></param>
         /// <returns></returns>
-        private List<GuestTagInFo> margeTag(List<GuestTagInFo> sessionTags)
+        private List<GuestTagInFo> mergeTag(List<GuestTagInFo> sessionTags)
         {
             // Returns null to mean "nothing to save for the client", either because the client
             // info is missing or because the merge changes nothing. With no client tags, the
@@ -143,7 +143,7 @@ namespace MineTec.CommunicationModule
                 this.DialogResult = System.Windows.Forms.DialogResult.OK;
                 // The client merge runs only after the session save succeeded. Its outcome does
                 // not affect DialogResult, which is already OK.
-                List<GuestTagInFo> newTags = margeTag(lstTags);
+                List<GuestTagInFo> newTags = mergeTag(lstTags);
                 if (newTags != null)
                 {
                     WeiXinInfoManager.CreateInstance().SetWeixinTagID(this._hisSession.ClientID, this._hisSession.AppID, newTags);
