@@ -2,7 +2,7 @@
  * Shows a borderless, topmost popup with two pages for one conversation: a remark editor and a tag
  * picker, switched by the two header buttons. Confirming writes a changed remark to the
  * conversation. If tags were picked, it also saves them on the conversation and merges them into
- * the visitor's social-messaging tags through margeTag. Confirming happens through the OK button,
+ * the visitor's social-messaging tags through mergeTag. Confirming happens through the OK button,
  * or by answering OK when the popup loses focus with pending edits. Losing focus always ends in
  * Close.
  */
@@ -80,9 +80,9 @@ namespace MineTec.CommunicationModule
                 Task.DoAsyncTask(() =>
                 {
                     _conversation.SetTag(_tagView.SelectedTagList);
-                    // margeTag returns null when there is nothing to write, so the profile call is
+                    // mergeTag returns null when there is nothing to write, so the profile call is
                     // skipped.
-                    var sessionTags = this.margeTag(_tagView.SelectedTagList);
+                    var sessionTags = this.mergeTag(_tagView.SelectedTagList);
                     if (sessionTags != null)
                         WeiXinInfoManager.CreateInstance().SetWeixinTagID(_conversation.ClientID, _conversation.AppID, sessionTags);
                 }, null, "   加载中，请稍候...");
@@ -94,7 +94,7 @@ namespace MineTec.CommunicationModule
         /// <summary>
         /// 是否取并集
         /// </summary>
-        private List<GuestTagInFo> margeTag(List<GuestTagInFo> sessionTags)
+        private List<GuestTagInFo> mergeTag(List<GuestTagInFo> sessionTags)
         {
             // ClientTagID holds comma-separated tag IDs, and a known tag counts as already on the
             // profile when its ID is one of them.

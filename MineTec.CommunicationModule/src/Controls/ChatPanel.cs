@@ -2221,7 +2221,7 @@ namespace MineTec.CommunicationModule.Controls
 
         /// <summary>
         /// Sets the session tags when the dialog returns OK. It then merges the form's selected
-        /// tags into the visitor's tags and writes them only when margeTag reports a change.
+        /// tags into the visitor's tags and writes them only when mergeTag reports a change.
         /// </summary>
         private void Btn_SessionTag_Click(object sender, EventArgs e)
         {
@@ -2233,7 +2233,7 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     _conversation.SetTag(form.SelectedTagList);
                 }
-                List<GuestTagInFo> mergedTags = margeTag(form.SelectedTagList);
+                List<GuestTagInFo> mergedTags = mergeTag(form.SelectedTagList);
                 if (mergedTags != null)
                 {
                     WeiXinInfoManager.CreateInstance().SetWeixinTagID(_conversation.ClientID, _conversation.AppID, mergedTags);
@@ -2245,7 +2245,7 @@ namespace MineTec.CommunicationModule.Controls
         /// Merges session tags into the visitor's stored tags; when none are stored, the session
         /// tags are returned as they are. A missing visitor record is logged and gives null.
         /// </summary>
-        private List<GuestTagInFo> margeTag(List<GuestTagInFo> sessionTags)
+        private List<GuestTagInFo> mergeTag(List<GuestTagInFo> sessionTags)
         {
             WeiXinClientInFo weixinInfo = MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetClientWeiXinInfo(_conversation.ClientID, _conversation.AppID, false);
             if (weixinInfo!=null)
