@@ -149,7 +149,7 @@ namespace MineTec.CommunicationModule
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        private int GetBigestValue(IList<int> list)
+        private int GetBiggestValue(IList<int> list)
         {
             // Starts at 0, so an empty list or one holding only negative values yields 0; for
             // example, keys {3, 5} give 5.
@@ -183,7 +183,7 @@ namespace MineTec.CommunicationModule
                 // collides and becomes 3.
                 if (tmpList.ContainsKey(x.OrderIndex))
                 {
-                    x.OrderIndex = GetBigestValue(tmpList.Keys) + 1;
+                    x.OrderIndex = GetBiggestValue(tmpList.Keys) + 1;
                 }
 
                 tmpList.Add(x.OrderIndex, x);

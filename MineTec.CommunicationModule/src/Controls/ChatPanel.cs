@@ -2096,7 +2096,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <summary>
         /// Largest value, floored at 0: an empty list or all-negative values give 0.
         /// </summary>
-        private int GetBigestValue(IList<int> list)
+        private int GetBiggestValue(IList<int> list)
         {
             int i = 0;
             foreach (var item in list)
@@ -2194,7 +2194,7 @@ namespace MineTec.CommunicationModule.Controls
                 // checked, so the result depends on list order.
                 if (pos.ContainsKey(item.OrderIndex))//如果存在相同的索引值
                 {
-                    item.OrderIndex = GetBigestValue(pos.Keys) + 1;
+                    item.OrderIndex = GetBiggestValue(pos.Keys) + 1;
                 }
                 pos.Add(item.OrderIndex, item);
             }

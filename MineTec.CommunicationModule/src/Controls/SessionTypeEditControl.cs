@@ -312,7 +312,7 @@ namespace MineTec.CommunicationModule.Controls
             List<int> indexes = new List<int>();
             foreach (ListBoxItem o in dataSource)
                 indexes.Add(o.Item.OrderIndex);
-            config.OrderIndex = GetBigestValue(indexes) + 1;
+            config.OrderIndex = GetBiggestValue(indexes) + 1;
             config.TickTime = 0;
 
             // The row starts with empty text and is not Changed. Selecting it loads its values
@@ -394,7 +394,7 @@ namespace MineTec.CommunicationModule.Controls
         /// <summary>
         /// Starts from 0, so it returns 0 for an empty list or for one with only negative values.
         /// </summary>
-        private int GetBigestValue(IList<int> list)
+        private int GetBiggestValue(IList<int> list)
         {
             int biget = 0;
             foreach (int value in list)
@@ -418,7 +418,7 @@ namespace MineTec.CommunicationModule.Controls
             {
                 if (list.ContainsKey(config.OrderIndex))
                 {
-                    config.OrderIndex = GetBigestValue(list.Keys) + 1;
+                    config.OrderIndex = GetBiggestValue(list.Keys) + 1;
                 }
                 list.Add(config.OrderIndex, new ListBoxItem(config.Title, config));
             }
