@@ -543,7 +543,7 @@ namespace MineTec.CommunicationModule.ClientManage
                 // Only admins may reassign the agent. This overrides whatever setEditState set for
                 // Cmb_Users.
                 Cmb_Users.Enabled = ShellBllGlobal.IsAdmin();
-                setFormClient();
+                setFromClient();
                 updateTag(_clientInfo.ClientTagID);
             }
         }
@@ -619,7 +619,7 @@ namespace MineTec.CommunicationModule.ClientManage
         /// When the client has a RelationOpenID, a load of that related client's info is started in
         /// the background.
         /// </summary>
-        private void setFormClient()
+        private void setFromClient()
         {
             if (!string.IsNullOrEmpty(_clientInfo.RelationOpenID))
             {
