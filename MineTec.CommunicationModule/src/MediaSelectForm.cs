@@ -61,7 +61,7 @@ namespace MineTec.CommunicationModule
 
         private int pageSize = 14;
 
-        private int curttenPage;
+        private int currentPage;
         private int totalPage;
 
         private int curttenPageImg;
@@ -427,7 +427,7 @@ namespace MineTec.CommunicationModule
                 }
                 else
                 {
-                    Lab_Count.Text = "第" + curttenPage.ToString() + "页, 共" + totalPage.ToString() + "页";
+                    Lab_Count.Text = "第" + currentPage.ToString() + "页, 共" + totalPage.ToString() + "页";
                 }
                 setArticleMode(false);
                 Btn_Split.Visible = true;
@@ -794,9 +794,9 @@ namespace MineTec.CommunicationModule
                     Material.ArticleBase.ClearSelect();
                     setArticleMode(false);
 
-                    curttenPage = pageNum;
+                    currentPage = pageNum;
                     totalPage = presult.PageTotal;
-                    this.Lab_Count.Text = "第" + curttenPage.ToString() + "页, 共" + totalPage.ToString() + "页";
+                    this.Lab_Count.Text = "第" + currentPage.ToString() + "页, 共" + totalPage.ToString() + "页";
 
                     var clist = new List<WeiXinMaterialInFo>();
                     XmlExtend.ToEntity(clist, presult.Content);
@@ -1509,7 +1509,7 @@ namespace MineTec.CommunicationModule
         {
             if (Tab_Main.SelectedTab.Text == "图文")
             {
-                if (curttenPage < totalPage) ShowArticle(curttenPage + 1);
+                if (currentPage < totalPage) ShowArticle(currentPage + 1);
             }
             if (Tab_Main.SelectedTab.Text == "图片")
             {
@@ -1542,7 +1542,7 @@ namespace MineTec.CommunicationModule
         {
             if (Tab_Main.SelectedTab.Text == "图文")
             {
-                if (curttenPage > 1) ShowArticle(curttenPage - 1);
+                if (currentPage > 1) ShowArticle(currentPage - 1);
             }
             if (Tab_Main.SelectedTab.Text == "图片")
             {

@@ -40,7 +40,7 @@ namespace MineTec.CommunicationModule
         public List<UserInFo> SelectedUserInfos = new List<UserInFo>();
         private int _pageSize = 11;
         private int _total = ShellBllGlobal.UserFriendList.Count;
-        private int _curttenPage = 1;
+        private int _currentPage = 1;
         private string _searchKey = string.Empty;
         private bool _isMutiSelect;
         private int _totalPage;
@@ -103,7 +103,7 @@ namespace MineTec.CommunicationModule
 
             #endregion
 
-            this.ToPageView(this._curttenPage, this._searchKey);
+            this.ToPageView(this._currentPage, this._searchKey);
         }
 
         #region 初始化已选中人
