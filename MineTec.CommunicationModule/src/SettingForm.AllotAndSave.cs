@@ -989,7 +989,7 @@ namespace MineTec.CommunicationModule
             }
 
             Cmb_Time.SelectedItem = info.InviteTime;
-            loadConent(info);
+            loadContent(info);
         }
         #endregion
     }

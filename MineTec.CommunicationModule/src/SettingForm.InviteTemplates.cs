@@ -171,7 +171,7 @@ namespace MineTec.CommunicationModule
         /// 加载模板的消息内容
         /// </summary>
         /// <param name="oitInfo"></param>
-        private void loadConent(AutoInviteTemplateInfo oitInfo)
+        private void loadContent(AutoInviteTemplateInfo oitInfo)
         {
             Msg_Content.Clear();
             switch (oitInfo.MsgType)
