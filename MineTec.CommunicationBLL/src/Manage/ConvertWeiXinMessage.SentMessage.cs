@@ -138,7 +138,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         /// <param name="Keyword"></param>
         /// <returns></returns>
-        private string getWebSorcekeyword(string keyword)
+        private string getWebSourceKeyword(string keyword)
         {
             if (keyword.StartsWith("C_"))
             {

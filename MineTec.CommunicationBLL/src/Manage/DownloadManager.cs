@@ -506,7 +506,7 @@ namespace MineTec.CommunicationBLL.Manage
                         info = getImgFromWXServer(appid, openid, key);
                         break;
                     case ImageDownloadType.DZServer:
-                        info = getImgFormDZServer(appid, openid, key);
+                        info = getImgFromDZServer(appid, openid, key);
                         break;
                     case ImageDownloadType.InteractionPlatform:
                         info = getImgFromInteractionPlatform(appid, openid, key);
@@ -537,10 +537,10 @@ namespace MineTec.CommunicationBLL.Manage
                             case ImageDownloadType.WeixinServer:
                                 //若连接微信服务器，对url的处理
                                 var index = info.Url.LastIndexOf("/0");
-                                if (!doDowonloadFormWX(info.Url.Substring(0, index) + "/640" + info.Url.Substring(index + 2, info.Url.Length - index - 2), info.Path) || FileHelper.GetFileLength(info.Path) < 250)
+                                if (!doDownloadFromWX(info.Url.Substring(0, index) + "/640" + info.Url.Substring(index + 2, info.Url.Length - index - 2), info.Path) || FileHelper.GetFileLength(info.Path) < 250)
                                 {
 
-                                    info = getImgFormDZServer(appid, openid, info.Key);
+                                    info = getImgFromDZServer(appid, openid, info.Key);
                                     var rst = HttpHelper.Get(info.Url + @"&Percent=0.2");
                                     File.WriteAllBytes(info.Path, rst.ResultByte);
                                 }
@@ -571,7 +571,7 @@ namespace MineTec.CommunicationBLL.Manage
             }
         }
 
-        private static bool doDowonloadFormWX(string url, string path)
+        private static bool doDownloadFromWX(string url, string path)
         {
             int i = 0;
             var rst = HttpHelper.DownloadFile(url, path, 180000);
@@ -629,7 +629,7 @@ namespace MineTec.CommunicationBLL.Manage
             return ImageDownloadType.DZServer;
         }
 
-        private static ImageDownloadInfo getImgFormDZServer(string appid, string openid, string key)
+        private static ImageDownloadInfo getImgFromDZServer(string appid, string openid, string key)
         {
             var info = new ImageDownloadInfo();
             var param = key.Replace(@".videoImg", "").ToDecode<GetMediaFileParam>();

@@ -1064,7 +1064,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (!AppInventLeftDic.ContainsKey(appID))
             {
-                int ire = requestInvetnLeft(appID);
+                int ire = requestInviteLeft(appID);
                 if (ire == 0)
                 {
                     return ire;
@@ -1096,7 +1096,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         /// <param name="appID"></param>
         /// <returns></returns>
-        private int requestInvetnLeft(string appID)
+        private int requestInviteLeft(string appID)
         {
             string result = string.Empty;
             RequestResultParam resultParam = WeiXinServiceProxy.Instance.Post("/API/MessageAPI/GetInviteRecord", "Record", appID);

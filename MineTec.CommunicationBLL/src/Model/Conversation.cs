@@ -33,7 +33,7 @@ namespace MineTec.CommunicationBLL.Model
         private string _lastWord;
         private string _content;
         private readonly object _contentLock = new object();
-        private bool isSessonConversation = false;
+        private bool isSessionConversation = false;
         private string _oldUserList;
         private MessageEditResult draft;
 
@@ -335,7 +335,7 @@ namespace MineTec.CommunicationBLL.Model
         {
             get
             {
-                if (ConversationState == ConversationState.History && !isSessonConversation)
+                if (ConversationState == ConversationState.History && !isSessionConversation)
                 {
                     if ( IsRecentContact || this.isLeaveMessageContact)
                     {
@@ -1260,7 +1260,7 @@ namespace MineTec.CommunicationBLL.Model
 
         private void set(CompanySessionParam companySession)
         {
-            isSessonConversation = true;
+            isSessionConversation = true;
             AppID = companySession.AppID;
             AppName = companySession.AppName;
             ClientHeadImgUrl = companySession.ClientHeadImgUrl;
