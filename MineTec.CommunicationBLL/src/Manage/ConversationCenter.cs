@@ -419,11 +419,11 @@ namespace MineTec.CommunicationBLL.Manage
             ConversationEventArg conversationEventArg = new ConversationEventArg();
             foreach (CompanySessionParam companySession in companysessions)
             {
-                int civ = RecentContacts.FindIndex(n => n.ClientID == companySession.ClientID);
-                if (civ >= 0)
+                int index = RecentContacts.FindIndex(n => n.ClientID == companySession.ClientID);
+                if (index >= 0)
                 {
-                    RecentContacts[civ].Update(companySession);
-                    conversationEventArg.Conversations.Add(RecentContacts[civ]);
+                    RecentContacts[index].Update(companySession);
+                    conversationEventArg.Conversations.Add(RecentContacts[index]);
                 }
             }
             if (RecentContactChanged != null && conversationEventArg.Conversations.Count > 0)

@@ -57,40 +57,40 @@ namespace MineTec.CommunicationBLL.Manage
 
                             foreach (Match m in matches)
                             {
-                                var ms = Regex.Matches(m.Value, @"\<a.+\>(.+\d.+)\</a\>");
+                                var linkMatches = Regex.Matches(m.Value, @"\<a.+\>(.+\d.+)\</a\>");
                                 //文本不是链接
-                                if (ms.Count == 0)
+                                if (linkMatches.Count == 0)
                                 {
                                     //获取文本中的手机号码并高亮
-                                    var at = Regex.Matches(m.Value, @"[1]+[3-9]+\d{9}");
-                                    foreach (Match atm in at)
+                                    var phoneMatches = Regex.Matches(m.Value, @"[1]+[3-9]+\d{9}");
+                                    foreach (Match phoneMatch in phoneMatches)
                                     {
-                                        string replaceTo = "<label style=font-size:16px;color:#00a8ff>" + atm.Value + "</label>";
-                                        msgContent = msgContent.Replace(atm.Value, replaceTo);
+                                        string replaceTo = "<label style=font-size:16px;color:#00a8ff>" + phoneMatch.Value + "</label>";
+                                        msgContent = msgContent.Replace(phoneMatch.Value, replaceTo);
                                     }
                                 }
                                 else
                                 {
                                     //a链接里面的文本
-                                    string aLink = ms[0].Groups[1].Value;
+                                    string aLink = linkMatches[0].Groups[1].Value;
                                     //整个a链接
-                                    string urlLink = ms[0].Groups[0].Value;
+                                    string urlLink = linkMatches[0].Groups[0].Value;
                                     //a链接文本的索引
-                                    int aLinkIndex = ms[0].Groups[1].Index;
+                                    int aLinkIndex = linkMatches[0].Groups[1].Index;
                                     //a链接文本的长度
-                                    int aLinkLength = ms[0].Groups[1].Length;
+                                    int aLinkLength = linkMatches[0].Groups[1].Length;
                                     //a链接里面是否有电话号码(验证文本不是链接)
                                     Regex.Matches(aLink, @"[1]+[3-9]+\d{9}");
 
                                     //替换掉a里面的号码
-                                    var aval = Regex.Replace(aLink, @"[1]+[3-9]+\d{9}", x => "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>");
+                                    var highlightedText = Regex.Replace(aLink, @"[1]+[3-9]+\d{9}", x => "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>");
                                     //截取掉a(插到开始到a之间的内容)
-                                    string inser = urlLink.Substring(0, aLinkIndex);
+                                    string beforeText = urlLink.Substring(0, aLinkIndex);
                                     //截取掉a(截取a之后的内容)
-                                    string conts = urlLink.Substring(aLinkIndex + aLinkLength);
+                                    string afterText = urlLink.Substring(aLinkIndex + aLinkLength);
                                     //插入截取之后的内容
-                                    var wCont = inser + aval + conts;
-                                    msgContent = msgContent.Replace(urlLink, wCont);
+                                    var newLink = beforeText + highlightedText + afterText;
+                                    msgContent = msgContent.Replace(urlLink, newLink);
 
                                 }
                             }
@@ -606,7 +606,7 @@ namespace MineTec.CommunicationBLL.Manage
                             var titleLabel2 = "渠道二维码：";
 
                             //把二维码信息传输到前台
-                            var title11 = "";
+                            var qrcodeTitle = "";
                             var QrcodeID = "";
                             if (!string.IsNullOrEmpty(Message.Content))
                             {
@@ -651,13 +651,13 @@ namespace MineTec.CommunicationBLL.Manage
                                     var imgUrl = AppDomain.CurrentDomain.BaseDirectory + "img\\defaultQRCode.png";
                                     imgUrl = new Uri(imgUrl).ToString();
 
-                                    title11 = dataV11.Title;
+                                    qrcodeTitle = dataV11.Title;
                                     var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.QR_SCENE ? "" : ".perpetual";
                                     QrcodeID = dataV11.QrcodeID + perpetualMarck;
                                     titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
 
 
-                                    if (title11.Contains("[扫码]未知"))
+                                    if (qrcodeTitle.Contains("[扫码]未知"))
                                     {
                                         titleLabel2 = "未知二维码 : ";
                                     }
@@ -665,30 +665,30 @@ namespace MineTec.CommunicationBLL.Manage
                                     if (!string.IsNullOrEmpty(imgUrl))
                                     {
 
-                                        var tit = dataV11.Title;
-                                        var tit1 = dataV11.RelationGroupID;
-                                        var tit2 = dataV11.RelationUserID;
+                                        var shownTitle = dataV11.Title;
+                                        var shownGroupID = dataV11.RelationGroupID;
+                                        var shownUserID = dataV11.RelationUserID;
 
-                                        if (string.IsNullOrEmpty(tit) || "" == tit)
+                                        if (string.IsNullOrEmpty(shownTitle) || "" == shownTitle)
                                         {
-                                            tit = "无";
+                                            shownTitle = "无";
                                         }
 
-                                        if (string.IsNullOrEmpty(tit1) || "" == tit1)
+                                        if (string.IsNullOrEmpty(shownGroupID) || "" == shownGroupID)
                                         {
-                                            tit1 = "无";
+                                            shownGroupID = "无";
                                         }
 
-                                        if (string.IsNullOrEmpty(tit2) || "" == tit2)
+                                        if (string.IsNullOrEmpty(shownUserID) || "" == shownUserID)
                                         {
-                                            tit2 = "无";
+                                            shownUserID = "无";
                                         }
 
 
-                                        var widthLong = Math.Ceiling(System.Text.Encoding.Unicode.GetBytes(tit).Length / 2.0) + 5;
-                                        double widthLong1 = System.Text.Encoding.Unicode.GetBytes(tit1).Length / 2;
+                                        var widthLong = Math.Ceiling(System.Text.Encoding.Unicode.GetBytes(shownTitle).Length / 2.0) + 5;
+                                        double widthLong1 = System.Text.Encoding.Unicode.GetBytes(shownGroupID).Length / 2;
                                         widthLong1 = Math.Ceiling(widthLong1) + 5;
-                                        double widthLong2 = System.Text.Encoding.Unicode.GetBytes(tit2).Length / 2;
+                                        double widthLong2 = System.Text.Encoding.Unicode.GetBytes(shownUserID).Length / 2;
                                         widthLong2 = Math.Ceiling(widthLong2) + 5;
 
                                         var widthUnitLong = Math.Max(Math.Max(widthLong, widthLong1), widthLong2);
@@ -702,10 +702,10 @@ namespace MineTec.CommunicationBLL.Manage
                                             widthUnitLong = 19;
                                         }
 
-                                        var hmengt = widthUnitLong * 12.5;
-                                        var widthContLong = hmengt + 72;
+                                        var textBoxWidth = widthUnitLong * 12.5;
+                                        var widthContLong = textBoxWidth + 72;
 
-                                        titleLabel = "<div style=\"margin-top:15px;margin-bottom:10px;text-align:center;\"><div style=\"text-align:left;font-size:12px;background:#e0eafa;padding:10px ;color:#8b8e93;width:" + widthContLong + "px;margin:0 auto;border:1px solid #e2e2e2;\"><a href='" + QrcodeID + ".qrcode'><img src='" + imgUrl + "' width='40' height='40' style=\"float:left;display:inline-block;margin-right:3px;\"/></a><div style=\"width:" + hmengt + "px;float:right;overflow:hidden;text-align:left;\"><p style=\"width:" + hmengt + "px;text-overflow:ellipsis;overflow:hidden;margin:0 0 5px 0;white-space:nowrap;font-size:12px;\"><span style=\"color:#5aabe4;\">" + titleLabel2 + "</span><span>" + title11 + "</span></p><p style=\"width:" + hmengt + "px;text-overflow:ellipsis;overflow:hidden;margin:0;white-space:nowrap;font-size:12px;\">所属客服：<span>" + tit2 + "</span></p></div></div><div style=\"text-align:left;font-size:12px;background:#ffffff;padding:5px 10px;color:#999999;width:" + widthContLong + "px;margin:0 auto;border:1px solid #e2e2e2;border-top:none;position:relative;\"><p style=\"white-space:nowrap;font-size:12px;display:inline;\">" + titleLabel + "<span>" + Message.MessageTime.ToString("HH:mm:ss") + "</span></p><a href=\"" + QrcodeID + ".qrcode\" style=\"color:00a8ff;position:absolute;right: 10px;\">查看更多</a></div></div><div style='clear:both;'></div>";
+                                        titleLabel = "<div style=\"margin-top:15px;margin-bottom:10px;text-align:center;\"><div style=\"text-align:left;font-size:12px;background:#e0eafa;padding:10px ;color:#8b8e93;width:" + widthContLong + "px;margin:0 auto;border:1px solid #e2e2e2;\"><a href='" + QrcodeID + ".qrcode'><img src='" + imgUrl + "' width='40' height='40' style=\"float:left;display:inline-block;margin-right:3px;\"/></a><div style=\"width:" + textBoxWidth + "px;float:right;overflow:hidden;text-align:left;\"><p style=\"width:" + textBoxWidth + "px;text-overflow:ellipsis;overflow:hidden;margin:0 0 5px 0;white-space:nowrap;font-size:12px;\"><span style=\"color:#5aabe4;\">" + titleLabel2 + "</span><span>" + qrcodeTitle + "</span></p><p style=\"width:" + textBoxWidth + "px;text-overflow:ellipsis;overflow:hidden;margin:0;white-space:nowrap;font-size:12px;\">所属客服：<span>" + shownUserID + "</span></p></div></div><div style=\"text-align:left;font-size:12px;background:#ffffff;padding:5px 10px;color:#999999;width:" + widthContLong + "px;margin:0 auto;border:1px solid #e2e2e2;border-top:none;position:relative;\"><p style=\"white-space:nowrap;font-size:12px;display:inline;\">" + titleLabel + "<span>" + Message.MessageTime.ToString("HH:mm:ss") + "</span></p><a href=\"" + QrcodeID + ".qrcode\" style=\"color:00a8ff;position:absolute;right: 10px;\">查看更多</a></div></div><div style='clear:both;'></div>";
 
                                     }
                                     else

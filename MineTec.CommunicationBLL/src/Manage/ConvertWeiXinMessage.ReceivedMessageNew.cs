@@ -95,11 +95,11 @@ namespace MineTec.CommunicationBLL.Manage
                                                          return "<label style=font-size:16px;color:#00a8ff>" + x.Value + "</label>";
                                                      });
 
-                                string a = allStr.Substring(0, startIndex);
-                                string b = allStr.Substring(startIndex + matchCount);
+                                string beforeText = allStr.Substring(0, startIndex);
+                                string afterText = allStr.Substring(startIndex + matchCount);
 
-                                string rv = a + replaceValue + b;
-                                msgStr = msgStr.Replace(allStr, rv);
+                                string newLink = beforeText + replaceValue + afterText;
+                                msgStr = msgStr.Replace(allStr, newLink);
                             }
                             sb_html.Append(msgStr.Replace("\r\n", "<br/>").Replace("\n", "<br/>"));
                             break;

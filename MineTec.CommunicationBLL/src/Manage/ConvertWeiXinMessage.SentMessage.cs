@@ -322,15 +322,15 @@ namespace MineTec.CommunicationBLL.Manage
                 return "";
             }
             string prefixhref = new System.Uri(AppDomain.CurrentDomain.BaseDirectory + "img/Face/1.gif").ToString().Replace("1.gif", "");
-            Regex R = new Regex(("<IMG border = 0 src =\"" + prefixhref + "[0-9]{1,3}.gif\" height=24>").Replace("(", @"\(").Replace(")", @"\)"));
-            MatchCollection Matches = R.Matches(txt);
-            if (Matches.Count > 0)
+            Regex faceRegex = new Regex(("<IMG border = 0 src =\"" + prefixhref + "[0-9]{1,3}.gif\" height=24>").Replace("(", @"\(").Replace(")", @"\)"));
+            MatchCollection matches = faceRegex.Matches(txt);
+            if (matches.Count > 0)
             {
-                for (int i = 0; i < Matches.Count; i++)
+                for (int i = 0; i < matches.Count; i++)
                 {
-                    string W = Matches[i].Value;
-                    string K = W.Replace("<IMG border = 0 src =\"" + prefixhref, "").Replace(".gif\" height=24>", "");
-                    txt = txt.Replace(W, MsgHtmlConverter.HtmlConvert(WXFace[int.Parse(K)].ToString()));
+                    string faceImgTag = matches[i].Value;
+                    string faceIndex = faceImgTag.Replace("<IMG border = 0 src =\"" + prefixhref, "").Replace(".gif\" height=24>", "");
+                    txt = txt.Replace(faceImgTag, MsgHtmlConverter.HtmlConvert(WXFace[int.Parse(faceIndex)].ToString()));
                 }
             }
             return txt;
@@ -349,12 +349,12 @@ namespace MineTec.CommunicationBLL.Manage
             }
             txt = txt.Replace("</script>", "&lt;/script&gt;");
             txt = txt.Replace("\r\n", "<br/>");
-            foreach (DictionaryEntry D in WXFace)
+            foreach (DictionaryEntry face in WXFace)
             {
                 string prefixhref = AppDomain.CurrentDomain.BaseDirectory + "img/Face/1.gif";
                 Uri uri = new Uri(prefixhref);
-                txt = txt.Replace(D.Value.ToString(), "<IMG border=0 src =\"" + uri.ToString().Replace("1.gif", "") + D.Key.ToString() + ".gif\" height=24>");
-                txt = txt.Replace(MsgHtmlConverter.HtmlConvert(D.Value.ToString()), "<IMG border=0 src =\"" + uri.ToString().Replace("1.gif", "") + D.Key.ToString() + ".gif\" height=24>");
+                txt = txt.Replace(face.Value.ToString(), "<IMG border=0 src =\"" + uri.ToString().Replace("1.gif", "") + face.Key.ToString() + ".gif\" height=24>");
+                txt = txt.Replace(MsgHtmlConverter.HtmlConvert(face.Value.ToString()), "<IMG border=0 src =\"" + uri.ToString().Replace("1.gif", "") + face.Key.ToString() + ".gif\" height=24>");
             }
             return txt;
         }
@@ -363,32 +363,32 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 判断是否是整型（为空返回0）
         /// </summary>
-        public static int Check_Int(Object _o)
+        public static int Check_Int(Object value)
         {
-            if (_o == null)
+            if (value == null)
             {
                 return 0;
             }
             else
             {
-                Type T = _o.GetType();
-                if (T == typeof(int))
+                Type type = value.GetType();
+                if (type == typeof(int))
                 {
-                    return (int)_o;
+                    return (int)value;
                 }
                 else
                 {
-                    string _s = _o.ToString();
-                    if (string.IsNullOrEmpty(_s))
+                    string text = value.ToString();
+                    if (string.IsNullOrEmpty(text))
                     {
                         return 0;
                     }
                     else
                     {
-                        int _i;
-                        if (int.TryParse(_s, out _i))
+                        int number;
+                        if (int.TryParse(text, out number))
                         {
-                            return _i;
+                            return number;
                         }
                         else
                             return 0;

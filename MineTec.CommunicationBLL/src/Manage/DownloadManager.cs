@@ -324,10 +324,10 @@ namespace MineTec.CommunicationBLL.Manage
             }
             else
             {
-                string odlPath = MediaMsgManager.GetLocalFile(appid, openid, key.Replace(@"#ActionMediaUrl#", string.Empty));
-                if (!string.IsNullOrEmpty(odlPath))
+                string oldPath = MediaMsgManager.GetLocalFile(appid, openid, key.Replace(@"#ActionMediaUrl#", string.Empty));
+                if (!string.IsNullOrEmpty(oldPath))
                 {
-                    return odlPath;
+                    return oldPath;
                 }
             }
 

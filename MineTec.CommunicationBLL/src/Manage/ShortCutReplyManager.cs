@@ -91,10 +91,10 @@ namespace MineTec.CommunicationBLL.Manage
 
             foreach (var item in cacheList)
             {
-                var re = item.ShortcutReplyList.Find(n => n.Hotkey == code);
-                if (re != null)
+                var reply = item.ShortcutReplyList.Find(n => n.Hotkey == code);
+                if (reply != null)
                 {
-                    return re;
+                    return reply;
                 }
             }
 

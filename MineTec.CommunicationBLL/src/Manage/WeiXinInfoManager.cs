@@ -1064,12 +1064,12 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (!AppInventLeftDic.ContainsKey(appID))
             {
-                int ire = requestInviteLeft(appID);
-                if (ire == 0)
+                int inviteLeft = requestInviteLeft(appID);
+                if (inviteLeft == 0)
                 {
-                    return ire;
+                    return inviteLeft;
                 }
-                AppInventLeftDic.Add(appID, ire);
+                AppInventLeftDic.Add(appID, inviteLeft);
             }
             return AppInventLeftDic[appID];
         }
@@ -1087,8 +1087,8 @@ namespace MineTec.CommunicationBLL.Manage
                     return;
                 }
                 MsgIDList.Add(msgID);
-                int ware = AppInventLeftDic[appID] - 1;
-                AppInventLeftDic[appID] = ware;
+                int inviteLeft = AppInventLeftDic[appID] - 1;
+                AppInventLeftDic[appID] = inviteLeft;
             }
         }
         /// <summary>
@@ -1112,12 +1112,12 @@ namespace MineTec.CommunicationBLL.Manage
                 MyLog.Record("weixininfomanager", resultParam.Msg);
             }
 
-            int ireturn = 0;
-            if (!int.TryParse(result, out ireturn))
+            int inviteLeft = 0;
+            if (!int.TryParse(result, out inviteLeft))
             {
                 MyLog.Record("获取强制邀请失败", result);
             }
-            return ireturn;
+            return inviteLeft;
         }
     }
 }

@@ -318,15 +318,15 @@ namespace MineTec.CommunicationBLL.Model
                     }
                 }
 
-                string drftSting = tryGetDraftString();
+                string draftString = tryGetDraftString();
 
-                if (string.IsNullOrEmpty(drftSting))
+                if (string.IsNullOrEmpty(draftString))
                 {
                     return getLastWord();
                 }
                 else
                 {
-                    return drftSting;
+                    return draftString;
                 }
             }
         }
