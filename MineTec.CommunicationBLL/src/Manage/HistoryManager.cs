@@ -296,8 +296,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// <returns>返回创建的要在筛选器上显示的筛选条件</returns>
         public string CreatDisplaySearchStr(MineTec.ReportModel.FilterParam.WeiXinHistoryFilterParam filter)
         {
-            string displaySearchStr = string.Empty;
-            return displaySearchStr;
+            return string.Empty;
         }
 
         #region 辅助函数

@@ -138,8 +138,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         public static string DownloadMedia(MsgTypeOption type, string url)
         {
-            string filepath = string.Empty;
-            return filepath;
+            return string.Empty;
         }
 
         /// <summary>

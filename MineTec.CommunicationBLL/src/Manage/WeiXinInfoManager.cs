@@ -278,8 +278,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("Age", age.ToString());
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientAge", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
-            return result;
+            return WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientAge", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 设置备注
@@ -295,8 +294,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("Comment", Comment);
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientComment", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
-            return result;
+            return WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientComment", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 设置备注(姓名)
@@ -334,8 +332,7 @@ namespace MineTec.CommunicationBLL.Manage
             param.Add("WeiXinCode", WeixinID);
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
-            var result = WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientWeiXinCode", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
-            return result;
+            return WeiXinServiceProxy.Instance.Post("/API/WeiXinClientDataAPI/SetClientWeiXinCode", param, appid).ResultCodeRefer == RequestResultCodeRefer.Ok;
         }
         /// <summary>
         /// 获取微信访客的所有分组

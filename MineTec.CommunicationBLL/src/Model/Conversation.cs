@@ -1835,15 +1835,12 @@ namespace MineTec.CommunicationBLL.Model
                 WeiXinHistoryMessageInFo chatclient = MessageList[index];
                 if (chatclient.ActionType == ActionTypeOption.ReceiveMessage || chatclient.ActionType == ActionTypeOption.SendMessage)
                 {
-                    int indexex = MessageList.Count - 1;
-                    WeiXinHistoryMessageInFo chatclientex = MessageList[indexex];
-
                     htmlContent = Manage.MsgHtmlConverter.WeiXinHtml.ToSessionHtml(ShellBllGlobal.GetUserSetting().IsNewView, 
                                                                                    companySession,
                                                                                    isNewConversation, 
-                                                                                   chatclientex.ActionType, 
-                                                                                   chatclientex.MessageTime,
-                                                                                   chatclientex.UserID,
+                                                                                   chatclient.ActionType, 
+                                                                                   chatclient.MessageTime,
+                                                                                   chatclient.UserID,
                                                                                    isInCache);
                 }
                 else
