@@ -199,14 +199,14 @@ namespace MineTec.HomeInfoModule
 			Btn_Today.ForeColor = ColorTranslator.FromHtml("#666");
 			Btn_Today.BackColor = Color.Transparent;
 			this.IsYesterday = true;
-			UserDataChangeEventargs e1 = this.manager.GetYesterdayData();
+			UserDataChangeEventargs yesterdayData = this.manager.GetYesterdayData();
 			foreach (DZDataRow dr in this._drRangeList)
 			{
 				Pan_Range.Controls.Remove(dr);
 			}
 			this._drRangeList.Clear();
 
-			SetUI(e1);
+			SetUI(yesterdayData);
 		}
 
 		void Btn_Today_Click(object sender, EventArgs e)
@@ -222,7 +222,7 @@ namespace MineTec.HomeInfoModule
 			Btn_Yesterday.BackColor = Color.Transparent;
 			this.IsYesterday = false;
 
-			UserDataChangeEventargs d = new UserDataChangeEventargs
+			UserDataChangeEventargs todayData = new UserDataChangeEventargs
 			{
 				MyRecord = MyDataModel,
 				TotalRecord = TotalDataModel,
@@ -234,7 +234,7 @@ namespace MineTec.HomeInfoModule
 			}
 			this._drRangeList.Clear();
 
-			SetUI(d);
+			SetUI(todayData);
 		}
 
 
