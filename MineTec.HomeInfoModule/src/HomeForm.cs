@@ -919,7 +919,7 @@ namespace MineTec.HomeInfoModule
 		{
 			foreach (ContactGroupInfo user in e.GroupList)
 			{
-				if ((int)user.GroupState >= 0 && (int)user.GroupState < 3)
+				if (user.GroupState >= 0 && user.GroupState < 3)
 				{
 					if (!OnlineUserList.Contains(user.ID))
 					{
