@@ -64,7 +64,7 @@ namespace MineTec.HomeInfoModule
 			this.Btn_Today = new Minetec.BaseUI.BaseControl.DZButton();
 			this.Pan2 = new Minetec.BaseUI.BaseControl.BorderPanel();
 			this.Btn_Yesterday = new Minetec.BaseUI.BaseControl.DZButton();
-			this.Lab_Waiting2222 = new Minetec.BaseUI.BaseControl.DZLable();
+			this.Lab_WaitingText = new Minetec.BaseUI.BaseControl.DZLable();
 			this.Lab_OnlineCount = new Minetec.BaseUI.BaseControl.DZLable();
 			this.Lab_WaitingCount = new Minetec.BaseUI.BaseControl.DZLable();
 			this.dzLable8 = new Minetec.BaseUI.BaseControl.DZLable();
@@ -527,7 +527,7 @@ namespace MineTec.HomeInfoModule
 			this.Pan_Title.Controls.Add(this.Lab_OrderText);
 			this.Pan_Title.Controls.Add(this.Pan1);
 			this.Pan_Title.Controls.Add(this.Pan2);
-			this.Pan_Title.Controls.Add(this.Lab_Waiting2222);
+			this.Pan_Title.Controls.Add(this.Lab_WaitingText);
 			this.Pan_Title.Controls.Add(this.Lab_OnlineCount);
 			this.Pan_Title.Controls.Add(this.Lab_WaitingCount);
 			this.Pan_Title.Controls.Add(this.dzLable8);
@@ -673,19 +673,19 @@ namespace MineTec.HomeInfoModule
 			this.Btn_Yesterday.TextAlign = System.Drawing.ContentAlignment.TopCenter;
 			this.Btn_Yesterday.UseVisualStyleBackColor = false;
 			// 
-			// Lab_Waiting2222
+			// Lab_WaitingText
 			// 
-			this.Lab_Waiting2222.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-			this.Lab_Waiting2222.AutoSize = true;
-			this.Lab_Waiting2222.BorderColor = System.Drawing.Color.Empty;
-			this.Lab_Waiting2222.Font = new System.Drawing.Font("微软雅黑", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			this.Lab_Waiting2222.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
-			this.Lab_Waiting2222.IsRight = false;
-			this.Lab_Waiting2222.Location = new System.Drawing.Point(303, 25);
-			this.Lab_Waiting2222.Name = "Lab_Waiting2222";
-			this.Lab_Waiting2222.Size = new System.Drawing.Size(48, 16);
-			this.Lab_Waiting2222.TabIndex = 4;
-			this.Lab_Waiting2222.Text = "排队人数";
+			this.Lab_WaitingText.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.Lab_WaitingText.AutoSize = true;
+			this.Lab_WaitingText.BorderColor = System.Drawing.Color.Empty;
+			this.Lab_WaitingText.Font = new System.Drawing.Font("微软雅黑", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			this.Lab_WaitingText.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(102)))), ((int)(((byte)(102)))));
+			this.Lab_WaitingText.IsRight = false;
+			this.Lab_WaitingText.Location = new System.Drawing.Point(303, 25);
+			this.Lab_WaitingText.Name = "Lab_WaitingText";
+			this.Lab_WaitingText.Size = new System.Drawing.Size(48, 16);
+			this.Lab_WaitingText.TabIndex = 4;
+			this.Lab_WaitingText.Text = "排队人数";
 			// 
 			// Lab_OnlineCount
 			// 
@@ -997,7 +997,7 @@ namespace MineTec.HomeInfoModule
 		private Minetec.BaseUI.BaseControl.DZButton Btn_Today;
 		private Minetec.BaseUI.BaseControl.BorderPanel Pan2;
 		private Minetec.BaseUI.BaseControl.DZButton Btn_Yesterday;
-		private Minetec.BaseUI.BaseControl.DZLable Lab_Waiting2222;
+		private Minetec.BaseUI.BaseControl.DZLable Lab_WaitingText;
 		private Minetec.BaseUI.BaseControl.DZLable Lab_OnlineCount;
 		private Minetec.BaseUI.BaseControl.DZLable Lab_WaitingCount;
 		private Minetec.BaseUI.BaseControl.DZLable dzLable8;
