@@ -69,11 +69,11 @@ namespace MineTec.HomeInfoBLL.Manage
 						_top3List = AllUserList;
 					}
 
-					UserDataChangeEventargs e1 = new UserDataChangeEventargs() { TotalRecord = GetTotal(), Top3List = GetTop3(),MyRecord=GetMine() };
+					UserDataChangeEventargs args = new UserDataChangeEventargs() { TotalRecord = GetTotal(), Top3List = GetTop3(),MyRecord=GetMine() };
 
 					if (UserDataChanged != null)
 					{
-						UserDataChanged(this, e1);
+						UserDataChanged(this, args);
 					}
 				}
 				catch (Exception ex)
@@ -162,8 +162,8 @@ namespace MineTec.HomeInfoBLL.Manage
 				UserSessionStatisticsFilterParam param = new UserSessionStatisticsFilterParam();
 				param.StartDay = int.Parse(DateTime.Now.AddDays(-1).ToString("yyyyMMdd"));
 				param.EndDay = int.Parse(DateTime.Now.ToString("yyyyMMdd"));
-				string s = CodingExtend.ToEncode(param, CodingTypeOption.XML);
-				RequestResultParam result = ReportServiceProxy.Instance.Post("/API/ReportDataAPI/GetUserSessionStatistics", s);
+				string postContent = CodingExtend.ToEncode(param, CodingTypeOption.XML);
+				RequestResultParam result = ReportServiceProxy.Instance.Post("/API/ReportDataAPI/GetUserSessionStatistics", postContent);
 
 				if (result.ResultCodeRefer == RequestResultCodeRefer.Ok)
 				{
@@ -175,7 +175,7 @@ namespace MineTec.HomeInfoBLL.Manage
 
 					UserDataModel myRecord = new UserDataModel();
 					UserDataModel totalRecord = new UserDataModel();
-					List<UserDataModel> fourList = new List<UserDataModel>();
+					List<UserDataModel> top3List = new List<UserDataModel>();
 					List<UserDataModel> totalList = new List<UserDataModel>();
 					foreach (var item in modelList)
 					{
@@ -220,8 +220,8 @@ namespace MineTec.HomeInfoBLL.Manage
 					myRecord.Range = totalList.FindIndex(n => n.UserID == ShellBllGlobal.User.UserID) + 1;
 
 					int count = totalList.Count > 3 ? 3 : totalList.Count;
-					fourList = totalList.GetRange(0, count);
-					_yesterdayData = new UserDataChangeEventargs() { MyRecord = myRecord, Top3List = fourList, TotalRecord = totalRecord };
+					top3List = totalList.GetRange(0, count);
+					_yesterdayData = new UserDataChangeEventargs() { MyRecord = myRecord, Top3List = top3List, TotalRecord = totalRecord };
 					_yesterdayDataDate = requestDay;
 				}
 			}
