@@ -211,11 +211,11 @@ namespace MineTec.CommunicationBLL.Manage
                                     {
                                         body.Append("<div class=\"dialoguePart\"><p class=\"" + className + "\">" + WebUtility.HtmlEncode(SessionInfo.ClientName) + "&nbsp;" + inFo.MessageTime.ToString("HH:mm:ss") + "</p><div class=\"dialogueCont\">" + messageContentHtml + "</div></div><div style='clear:both;'></div>");
                                     }
-                                    else if ((Int64)inFo.MsgType == 1013 || (Int64)inFo.MsgType == 1015 || (Int64)inFo.MsgType == 1012 || (Int64)inFo.MsgType == 1014 || (Int64)inFo.MsgType == 1010 || (Int64)inFo.MsgType == 1011 || (Int64)inFo.MsgType == 1007 || (Int64)inFo.MsgType == 1008 || (Int64)inFo.MsgType == 1009 || (Int64)inFo.MsgType == 1006 || (Int64)inFo.MsgType == 1005 || (Int64)inFo.MsgType == 1003 || (Int64)inFo.MsgType == 1004)
+                                    else if (inFo.MsgType == MsgTypeOption.Menu_Pic_Photo_OR_Album || inFo.MsgType == MsgTypeOption.Menu_Location_Select || inFo.MsgType == MsgTypeOption.Menu_Pic_SysPhoto || inFo.MsgType == MsgTypeOption.Menu_Pic_WeiXin || inFo.MsgType == MsgTypeOption.Menu_ScanCode_Push || inFo.MsgType == MsgTypeOption.Menu_ScanCode_WaitMsg || inFo.MsgType == MsgTypeOption.Menu_TextKey || inFo.MsgType == MsgTypeOption.Menu_ClickEvent || inFo.MsgType == MsgTypeOption.Menu_ViewEvent || inFo.MsgType == MsgTypeOption.LocationEvent || inFo.MsgType == MsgTypeOption.ScanEvent || inFo.MsgType == MsgTypeOption.SubscribeEvent || inFo.MsgType == MsgTypeOption.UnSubscribeEvent)
                                     {
                                         body.Append("<div class=\"dialoguePart\">" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                     }
-                                    else if ((Int64)inFo.MsgType == 1020)
+                                    else if (inFo.MsgType == MsgTypeOption.EnterTempSession)
                                     {
                                         body.Append("<div class=\"dialoguePart\">" + messageContentHtml + "</div><div style='clear:both;'></div>");
                                     }
