@@ -106,9 +106,9 @@ namespace MineTec.CommunicationBLL.Manage
         private void dealConversation(List<CompanySessionParam> companySessionList)
         {
             ConversationEventArg conversationEventArg = new ConversationEventArg();
-            ConversationEventArg conversationEventArg1 = new ConversationEventArg();
-            ConversationEventArg conversationEventArg2 = new ConversationEventArg();
-            ConversationEventArg conversationEventArg3 = new ConversationEventArg();
+            ConversationEventArg removedEventArg = new ConversationEventArg();
+            ConversationEventArg stateChangedEventArg = new ConversationEventArg();
+            ConversationEventArg transferEventArg = new ConversationEventArg();
 
             foreach (CompanySessionParam companySession in companySessionList)
             {
@@ -119,10 +119,10 @@ namespace MineTec.CommunicationBLL.Manage
                     conversation = new Conversation(companySession);
                     if (conversation.ConversationState != ConversationState.History)
                     {
-                        Conversation conversation1 = dealConversationForLeaveMessageContact(companySession);
-                        if (conversation1 != null)
+                        Conversation leaveMessageConversation = dealConversationForLeaveMessageContact(companySession);
+                        if (leaveMessageConversation != null)
                         {
-                            conversation = conversation1;
+                            conversation = leaveMessageConversation;
                         }
                         _conversations.Add(conversation);
                         conversationEventArg.Conversations.Add(conversation);
@@ -142,19 +142,19 @@ namespace MineTec.CommunicationBLL.Manage
                     }
                     if (conversation.IsNewRemoveFromTeamwork)
                     {
-                        conversationEventArg1.Conversations.Add(conversation);
+                        removedEventArg.Conversations.Add(conversation);
                     }
                     if (conversation.ConversationState == ConversationState.History)
                     {
                         _conversations.Remove(conversation);
-                        conversationEventArg1.Conversations.Add(conversation);
+                        removedEventArg.Conversations.Add(conversation);
                     }
                     if (conversation.OldState != conversation.ConversationState)
                     {
-                        conversationEventArg2.Conversations.Add(conversation);
+                        stateChangedEventArg.Conversations.Add(conversation);
                         if (conversation.ConversationState == ConversationState.Transfer && conversation.UserID.Contains(ShellBllGlobal.User.UserID))
                         {
-                            conversationEventArg3.Conversations.Add(conversation);
+                            transferEventArg.Conversations.Add(conversation);
                         }
                     }
                 }
@@ -164,18 +164,18 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 this.ConversationAdded.Invoke(this, conversationEventArg);
             }
-            if (this.ConversationRemoved != null && conversationEventArg1.Conversations.Count > 0)
+            if (this.ConversationRemoved != null && removedEventArg.Conversations.Count > 0)
             {
-                updateClientInfo(conversationEventArg1.Conversations);
-                this.ConversationRemoved.Invoke(this, conversationEventArg1);
+                updateClientInfo(removedEventArg.Conversations);
+                this.ConversationRemoved.Invoke(this, removedEventArg);
             }
-            if (this.ConversationStateChanged != null && conversationEventArg2.Conversations.Count > 0)
+            if (this.ConversationStateChanged != null && stateChangedEventArg.Conversations.Count > 0)
             {
-                this.ConversationStateChanged.Invoke(this, conversationEventArg2);
+                this.ConversationStateChanged.Invoke(this, stateChangedEventArg);
             }
-            if (this.GotNewTransferConversation != null && conversationEventArg3.Conversations.Count > 0)
+            if (this.GotNewTransferConversation != null && transferEventArg.Conversations.Count > 0)
             {
-                this.GotNewTransferConversation.Invoke(this, conversationEventArg3);
+                this.GotNewTransferConversation.Invoke(this, transferEventArg);
             }
 
             dealConversationForRecentContact(companySessionList);
@@ -492,8 +492,8 @@ namespace MineTec.CommunicationBLL.Manage
             }
 
             ConversationEventArg conversationEventArg = new ConversationEventArg();
-            ConversationEventArg conversationEventArg1 = new ConversationEventArg();
-            ConversationEventArg conversationEventArg2 = new ConversationEventArg();
+            ConversationEventArg removedEventArg = new ConversationEventArg();
+            ConversationEventArg changedEventArg = new ConversationEventArg();
 
             foreach (RecentContactInfo recentContact in recentContactList)
             {
@@ -507,7 +507,7 @@ namespace MineTec.CommunicationBLL.Manage
                         {
                             oldConversation.IsRecentContact = false;
                             RecentContacts.Remove(oldConversation);
-                            conversationEventArg1.Conversations.Add(oldConversation);
+                            removedEventArg.Conversations.Add(oldConversation);
                         }
                     }
                     else
@@ -518,7 +518,7 @@ namespace MineTec.CommunicationBLL.Manage
                             if (!isInCache(recentContact))
                             {
                                 oldConversation.Update(recentContact);
-                                conversationEventArg2.Conversations.Add(oldConversation);
+                                changedEventArg.Conversations.Add(oldConversation);
                             }
                         }
                         else
@@ -540,7 +540,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         tempConversation.IsRecentContact = false;
                         RecentContacts.Remove(tempConversation);
-                        conversationEventArg1.Conversations.Add(tempConversation);
+                        removedEventArg.Conversations.Add(tempConversation);
                     }
                 }
             }
@@ -549,13 +549,13 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 RecentContactAdded.Invoke(this, conversationEventArg);
             }
-            if (RecentContactRemoved != null && conversationEventArg1.Conversations.Count > 0)
+            if (RecentContactRemoved != null && removedEventArg.Conversations.Count > 0)
             {
-                RecentContactRemoved.Invoke(this, conversationEventArg1);
+                RecentContactRemoved.Invoke(this, removedEventArg);
             }
-            if (RecentContactChanged != null && conversationEventArg2.Conversations.Count > 0)
+            if (RecentContactChanged != null && changedEventArg.Conversations.Count > 0)
             {
-                RecentContactChanged.Invoke(this, conversationEventArg2);
+                RecentContactChanged.Invoke(this, changedEventArg);
             }
         }
 
@@ -567,8 +567,8 @@ namespace MineTec.CommunicationBLL.Manage
             }
 
             ConversationEventArg conversationEventArg = new ConversationEventArg();
-            ConversationEventArg conversationEventArg1 = new ConversationEventArg();
-            ConversationEventArg conversationEventArg2 = new ConversationEventArg();
+            ConversationEventArg removedEventArg = new ConversationEventArg();
+            ConversationEventArg changedEventArg = new ConversationEventArg();
 
             foreach (RecentContactInfo recentContact in recentContactList)
             {
@@ -581,7 +581,7 @@ namespace MineTec.CommunicationBLL.Manage
                             Conversation oldConversation = LeaveMessageContacts.Find(n => n.ClientID == recentContact.GuestID);
                             LeaveMessageContacts.Remove(oldConversation);
 
-                            conversationEventArg1.Conversations.Add(oldConversation);
+                            removedEventArg.Conversations.Add(oldConversation);
                         }
                     }
                     else
@@ -591,7 +591,7 @@ namespace MineTec.CommunicationBLL.Manage
                             Conversation oldConversation = LeaveMessageContacts.Find(n => n.ClientID == recentContact.GuestID);
                             if (recentContact.UserIDList.Contains(ShellBllGlobal.User.UserID) || recentContact.UserID == string.Empty)
                             {
-                                conversationEventArg2.Conversations.Add(oldConversation);
+                                changedEventArg.Conversations.Add(oldConversation);
                             }
                         }
                         else
@@ -629,7 +629,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         Conversation tempConversation = LeaveMessageContacts.Find(n => n.ClientID == recentContact.GuestID);
                         LeaveMessageContacts.Remove(tempConversation);
-                        conversationEventArg1.Conversations.Add(tempConversation);
+                        removedEventArg.Conversations.Add(tempConversation);
                     }
                 }
             }
@@ -638,13 +638,13 @@ namespace MineTec.CommunicationBLL.Manage
             {
                 LeaveMessageContactAdded.Invoke(this, conversationEventArg);
             }
-            if (LeaveMessageContactRemoved != null && conversationEventArg1.Conversations.Count > 0)
+            if (LeaveMessageContactRemoved != null && removedEventArg.Conversations.Count > 0)
             {
-                LeaveMessageContactRemoved.Invoke(this, conversationEventArg1);
+                LeaveMessageContactRemoved.Invoke(this, removedEventArg);
             }
-            if (LeaveMessageContactChanged != null && conversationEventArg2.Conversations.Count > 0)
+            if (LeaveMessageContactChanged != null && changedEventArg.Conversations.Count > 0)
             {
-                LeaveMessageContactChanged.Invoke(this, conversationEventArg2);
+                LeaveMessageContactChanged.Invoke(this, changedEventArg);
             }
         }
 
