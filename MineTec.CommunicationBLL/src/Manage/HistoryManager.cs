@@ -468,15 +468,15 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 通过指定的WeiXinHistorySessionInFo对象、消息ID和公众号AppID获取指定的会话消息中包含的语音文件
         /// </summary>
-        /// <param name="CruttenSession">指定的WeiXinHistorySessionInFo对象</param>
+        /// <param name="currentSession">指定的WeiXinHistorySessionInFo对象</param>
         /// <param name="msgid">消息ID</param>
         /// <param name="appid">公众号AppID</param>
-        public void GetVoice(MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo CruttenSession, string msgid, string appid)
+        public void GetVoice(MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo currentSession, string msgid, string appid)
         {
             string domaincode = weixininfoManager.GetWeixinDomainCode(appid);
-            MineTec.WeiXinModel.MessageModel.VoiceMessageRecord voice = ConvertEntity.JsonExtend.ToEntity<MineTec.WeiXinModel.MessageModel.VoiceMessageRecord>(CruttenSession.MessageList.Find((n) => { return (n.ID == msgid); }).Content);
+            MineTec.WeiXinModel.MessageModel.VoiceMessageRecord voice = ConvertEntity.JsonExtend.ToEntity<MineTec.WeiXinModel.MessageModel.VoiceMessageRecord>(currentSession.MessageList.Find((n) => { return (n.ID == msgid); }).Content);
             string key = voice.VoiceID;
-            string localfile = MediaMsgManager.GetLocalFile(appid, CruttenSession.ClientID, key.Replace("#ActionMediaUrl#", ""));
+            string localfile = MediaMsgManager.GetLocalFile(appid, currentSession.ClientID, key.Replace("#ActionMediaUrl#", ""));
             if (!string.IsNullOrEmpty(localfile))
             {
                 FileDownloadedEventArgs le = new FileDownloadedEventArgs();
@@ -498,7 +498,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         MineTec.WeiXinModel.ParamModel.GetMediaFileParam param = key.ToDecode<WeiXinModel.ParamModel.GetMediaFileParam>();
                         string url = WeldeRio.Utility.FileHelper.UrlCombine(webdomain, "/API/FileDataAPI/DownloadMediaFIle?Key=" + key.Replace("#ActionMediaUrl#", ""));
-                        string localpath = ShellBLL.ShellBllGlobal.GetWeiXinClientDataPath(appid, CruttenSession.ClientID);
+                        string localpath = ShellBLL.ShellBllGlobal.GetWeiXinClientDataPath(appid, currentSession.ClientID);
                         localpath = WeldeRio.Utility.FileHelper.PathCombine(localpath, @"\" + param.MediaID + param.MediaFormat);
                         Utility.Util.HttpDownloadUtil hdUtil = new Utility.Util.HttpDownloadUtil(url, localpath);
                         hdUtil.Token = ShellBLL.TokenManager.GetWeiXinToken(appid,domaincode);
@@ -537,15 +537,15 @@ namespace MineTec.CommunicationBLL.Manage
         /// <summary>
         /// 通过指定的WeiXinHistorySessionInFo对象、消息ID和公众号AppID获取指定的会话消息中包含的视频文件
         /// </summary>
-        /// <param name="CruttenSession">指定的WeiXinHistorySessionInFo对象</param>
+        /// <param name="currentSession">指定的WeiXinHistorySessionInFo对象</param>
         /// <param name="msgid">消息ID</param>
         /// <param name="appid">公众号AppID</param>
-        public void GetVideo(MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo CruttenSession, string msgid, string appid)
+        public void GetVideo(MineTec.WeiXinModel.MessageModel.WeiXinHistorySessionInFo currentSession, string msgid, string appid)
         {
             string domaincode = weixininfoManager.GetWeixinDomainCode(appid);
-            MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel video = ConvertEntity.JsonExtend.ToEntity<MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel>(CruttenSession.MessageList.Find((n) => { return (n.ID == msgid); }).Content);
+            MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel video = ConvertEntity.JsonExtend.ToEntity<MineTec.WeiXinModel.MessageModel.ReceiveMessageModel.ReceiveVideoMessageRecordModel>(currentSession.MessageList.Find((n) => { return (n.ID == msgid); }).Content);
             string key = video.VideoID;
-            string localfile = MediaMsgManager.GetLocalFile(appid, CruttenSession.ClientID, key.Replace("#ActionMediaUrl#", ""));
+            string localfile = MediaMsgManager.GetLocalFile(appid, currentSession.ClientID, key.Replace("#ActionMediaUrl#", ""));
             if (!string.IsNullOrEmpty(localfile))
             {
                 FileDownloadedEventArgs le = new FileDownloadedEventArgs();
@@ -567,7 +567,7 @@ namespace MineTec.CommunicationBLL.Manage
                     {
                         MineTec.WeiXinModel.ParamModel.GetMediaFileParam param = key.ToDecode<WeiXinModel.ParamModel.GetMediaFileParam>();
                         string url = WeldeRio.Utility.FileHelper.UrlCombine(webdomain, "/API/FileDataAPI/DownloadMediaFIle?Key=" + key.Replace("#ActionMediaUrl#", ""));
-                        string localpath = ShellBLL.ShellBllGlobal.GetWeiXinClientDataPath(appid, CruttenSession.ClientID);
+                        string localpath = ShellBLL.ShellBllGlobal.GetWeiXinClientDataPath(appid, currentSession.ClientID);
                         localpath = WeldeRio.Utility.FileHelper.PathCombine(localpath, @"\" + param.MediaID + param.MediaFormat);
                         Utility.Util.HttpDownloadUtil hdUtil = new Utility.Util.HttpDownloadUtil(url, localpath);
                         hdUtil.Token = ShellBLL.TokenManager.GetWeiXinToken(appid,domaincode);

@@ -382,17 +382,17 @@ namespace MineTec.CommunicationBLL.Manage
         /// <param name="isAttend"></param>
         public void SetWeixinSubscribe(string openid, string appid, bool isAttend)
         {
-            GuestSubscribeTypeOption gst;
+            GuestSubscribeTypeOption subscribeType;
             if (isAttend)
             {
-                gst = GuestSubscribeTypeOption.All;
+                subscribeType = GuestSubscribeTypeOption.All;
             }
             else
             {
-                gst = GuestSubscribeTypeOption.NotSubscribe;
+                subscribeType = GuestSubscribeTypeOption.NotSubscribe;
             }
             Dictionary<string, string> param = new Dictionary<string, string>();
-            param.Add("Subscribe", gst.ToString());
+            param.Add("Subscribe", subscribeType.ToString());
             param.Add("OpenID", openid);
             param.Add("UserID", ShellBllGlobal.User.UserID);
             param.Add("UserName", ShellBllGlobal.User.UserName);
