@@ -610,29 +610,29 @@ namespace MineTec.CommunicationBLL.Manage
                             var QrcodeID = "";
                             if (!string.IsNullOrEmpty(Message.Content))
                             {
-                                QrcodeMessageTemplateModel dataV11 = new QrcodeMessageTemplateModel();
-                                dataV11.ToEntity<QrcodeMessageTemplateModel>(Message.Content);
+                                QrcodeMessageTemplateModel qrcodeData = new QrcodeMessageTemplateModel();
+                                qrcodeData.ToEntity<QrcodeMessageTemplateModel>(Message.Content);
 
-                                if (dataV11.QrcodeID == "subscribe")
+                                if (qrcodeData.QrcodeID == "subscribe")
                                 {
                                     titleLabel = "<div style=\"text-align:center;margin-top:15px;margin-bottom:10px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:5px 10px;color:#333333;\"><span style=\"color:#5aabe4;\">访客关注</span>&nbsp;&nbsp;<span>搜索公众号或蓝色字关注</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
                                 }
-                                else if (dataV11.QrcodeID == "scansubscribe")
+                                else if (qrcodeData.QrcodeID == "scansubscribe")
                                 {
                                     //根据是否关注
-                                    titleLabel = dataV11.IsSubscribe ? "扫码关注" : "扫码进入";
+                                    titleLabel = qrcodeData.IsSubscribe ? "扫码关注" : "扫码进入";
 
                                     //二维码地址
-                                    var imgUrl = dataV11.QrcodeUrl;
+                                    var imgUrl = qrcodeData.QrcodeUrl;
 
-                                    var strPathImg = ShellBllGlobal.GetTempDataPath() + Message.AppID + dataV11.QrcodeID + ".jpg";
+                                    var strPathImg = ShellBllGlobal.GetTempDataPath() + Message.AppID + qrcodeData.QrcodeID + ".jpg";
                                     if (!string.IsNullOrEmpty(strPathImg) && FileHelper.GetFileLength(strPathImg) != 0)
                                     {
                                         imgUrl = new Uri(strPathImg).ToString();
                                     }
                                     else
                                     {
-                                        HttpHelper.DownloadFile(dataV11.QrcodeUrl, strPathImg);
+                                        HttpHelper.DownloadFile(qrcodeData.QrcodeUrl, strPathImg);
                                         if (!string.IsNullOrEmpty(strPathImg) && FileHelper.GetFileLength(strPathImg) != 0)
                                         {
                                             imgUrl = new Uri(strPathImg).ToString();
@@ -646,15 +646,15 @@ namespace MineTec.CommunicationBLL.Manage
                                 }
                                 else
                                 {
-                                    titleLabel = dataV11.IsSubscribe ? "扫码关注：" : "扫码进入：";
+                                    titleLabel = qrcodeData.IsSubscribe ? "扫码关注：" : "扫码进入：";
                                     //获取图片路径
                                     var imgUrl = AppDomain.CurrentDomain.BaseDirectory + "img\\defaultQRCode.png";
                                     imgUrl = new Uri(imgUrl).ToString();
 
-                                    qrcodeTitle = dataV11.Title;
-                                    var perpetualMarck = dataV11.QrcodeType == QrcodeTypeOption.QR_SCENE ? "" : ".perpetual";
-                                    QrcodeID = dataV11.QrcodeID + perpetualMarck;
-                                    titleLabel2 = dataV11.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
+                                    qrcodeTitle = qrcodeData.Title;
+                                    var perpetualMarck = qrcodeData.QrcodeType == QrcodeTypeOption.QR_SCENE ? "" : ".perpetual";
+                                    QrcodeID = qrcodeData.QrcodeID + perpetualMarck;
+                                    titleLabel2 = qrcodeData.RelationType == QrcodeRelationTypeOption.Default ? "渠道二维码：" : "粉丝二维码：";
 
 
                                     if (qrcodeTitle.Contains("[扫码]未知"))
@@ -665,9 +665,9 @@ namespace MineTec.CommunicationBLL.Manage
                                     if (!string.IsNullOrEmpty(imgUrl))
                                     {
 
-                                        var shownTitle = dataV11.Title;
-                                        var shownGroupID = dataV11.RelationGroupID;
-                                        var shownUserID = dataV11.RelationUserID;
+                                        var shownTitle = qrcodeData.Title;
+                                        var shownGroupID = qrcodeData.RelationGroupID;
+                                        var shownUserID = qrcodeData.RelationUserID;
 
                                         if (string.IsNullOrEmpty(shownTitle) || "" == shownTitle)
                                         {
@@ -710,7 +710,7 @@ namespace MineTec.CommunicationBLL.Manage
                                     }
                                     else
                                     {
-                                        titleLabel = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:10px;color:#333333;\"><span style=\"color:#5aabe4;\">" + titleLabel2 + "</span>&nbsp;&nbsp;<span>" + dataV11.Title + "</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
+                                        titleLabel = "<div style=\"text-align:center;margin-top:15px;\"><p style=\"font-size:12px;background:#e0eafa;display:inline;padding:10px;color:#333333;\"><span style=\"color:#5aabe4;\">" + titleLabel2 + "</span>&nbsp;&nbsp;<span>" + qrcodeData.Title + "</span>&nbsp;&nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + "</p></div><div style='clear:both;'></div>";
 
                                     }
                                 }
