@@ -946,7 +946,7 @@ namespace MineTec.HomeInfoModule
 		{
 			int allonline = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Online).Count;
 			int alldoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing || n.ConversationState == ConversationState.Others).Count;
-			int waitting = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Waitting).Count;
+			int waiting = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Waitting).Count;
 			int myonline = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Online && n.UserID == ShellBllGlobal.User.UserID).Count;
 			int mydoing = ConversationCenter.Instance.Conversations.FindAll(n => n.ConversationState == ConversationState.Doing).Count;
 			List<Conversation> leaveContacts = ConversationCenter.Instance.LeaveMessageContacts ?? new List<Conversation>();
@@ -959,12 +959,12 @@ namespace MineTec.HomeInfoModule
 				Lab_DoingMine.Text = mydoing.ToString();
 				Lab_OnlineAll.Text = allonline.ToString();
 				Lab_OnlineMine.Text = myonline.ToString();
-				Lab_Waitting.Text = waitting.ToString();
-				Lab_WaitingCount.Text = waitting.ToString();
+				Lab_Waitting.Text = waiting.ToString();
+				Lab_WaitingCount.Text = waiting.ToString();
 				Lab_LeaveMessageAll.Text = leave.ToString();
 				Lab_LeaveMessageMine.Text = leaveMine.ToString();
 
-				Lab_All.Text = string.Format("总访问量（{0}）", (allonline + alldoing + waitting).ToString());
+				Lab_All.Text = string.Format("总访问量（{0}）", (allonline + alldoing + waiting).ToString());
 				Lab_Mine.Text = string.Format("我的访问量（{0}）", (myonline + mydoing).ToString());
 			});
 		}
