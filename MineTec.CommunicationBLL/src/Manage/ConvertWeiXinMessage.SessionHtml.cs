@@ -404,10 +404,10 @@ namespace MineTec.CommunicationBLL.Manage
                                 if (!string.IsNullOrEmpty(KefuSendMsg.UserID))
                                 {
                                     UserInFo userinfo = ShellBllGlobal.AllUserList.Find(delegate(UserInFo u1) { return u1.UserID.Equals(KefuSendMsg.UserID); });
-                                    string userOrz = KefuSendMsg.UserName;
-                                    if (userinfo != null && userOrz != userinfo.UserName)
+                                    string senderName = KefuSendMsg.UserName;
+                                    if (userinfo != null && senderName != userinfo.UserName)
                                     {
-                                        userOrz = string.Format("{0}({1})", userOrz, userinfo.UserName);
+                                        senderName = string.Format("{0}({1})", senderName, userinfo.UserName);
                                     }
 
                                     if (!KefuSendMsg.Status)
@@ -424,11 +424,11 @@ namespace MineTec.CommunicationBLL.Manage
                                         string path = AppDomain.CurrentDomain.BaseDirectory + @"img\error.png";
                                         if (KefuSendMsg.MsgType == MsgTypeOption.text)
                                         {
-                                            sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + path + "\"/>" + body + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + KefuSendMsg.ResultContent + "</span></div></div><div style='clear:both;'></div>");
+                                            sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + senderName + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + path + "\"/>" + body + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + KefuSendMsg.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                         }
                                         else
                                         {
-                                            sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + path + "\"/>" + body + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + KefuSendMsg.ResultContent + "</span></div></div><div style='clear:both;'></div>");
+                                            sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + senderName + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\"><img style='cursor:pointer;float:left;margin-top:5px;margin-right:2px;' src=\"" + path + "\"/>" + body + "<span style =\"margin-left:15px;color:#b3b3b3;font-size:12px;\">" + KefuSendMsg.ResultContent + "</span></div></div><div style='clear:both;'></div>");
                                         }
                                     }
                                     else
@@ -459,11 +459,11 @@ namespace MineTec.CommunicationBLL.Manage
                                         {
                                             if (KefuSendMsg.MsgType == MsgTypeOption.TemplateMessage)
                                             {
-                                                sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p>" + body + "</div><div style='clear:both;'></div>");
+                                                sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + senderName + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p>" + body + "</div><div style='clear:both;'></div>");
                                             }
                                             else
                                             {
-                                                sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + userOrz + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\">" + body + "</div></div><div style='clear:both;'></div>");
+                                                sb.Append("<div class=\"" + dialoguePart2 + "\"><p class=\"" + dialogueClass2 + "\">" + senderName + " &nbsp;" + Message.MessageTime.ToString("HH:mm:ss") + imgHtml + "</p><div class=\"dialogueCont\">" + body + "</div></div><div style='clear:both;'></div>");
                                             }
                                         }
                                         lastMsgType = KefuSendMsg.ActionType;
