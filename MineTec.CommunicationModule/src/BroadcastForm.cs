@@ -102,7 +102,7 @@ namespace MineTec.CommunicationModule
         {
             List<BroadcastMessageInFo> list = BroadcastManager.Instance.GetBroadcastHistory(appid);
             list = list.FindAll(n => n.SendType == SendBroadcastTypeOption.All || n.SendType == btype);
-            htmlcontent= MsgHtmlConverter.WeiXinHtml.ConvertBorcadcastView(list);
+            htmlcontent= MsgHtmlConverter.WeiXinHtml.ConvertBroadcastView(list);
             this.Web_ChatContent.HtmlContent = htmlcontent;
             TryGetImg(list);
         }
@@ -158,7 +158,7 @@ namespace MineTec.CommunicationModule
         {
             if (isLoadHistory)
             {
-                string html = MineTec.CommunicationBLL.Manage.MsgHtmlConverter.WeiXinHtml.ConvertBorcadcastView(e.BroadcastMsgs.FindAll(n => n.SendType == btype));
+                string html = MineTec.CommunicationBLL.Manage.MsgHtmlConverter.WeiXinHtml.ConvertBroadcastView(e.BroadcastMsgs.FindAll(n => n.SendType == btype));
                 htmlcontent += html;
 
                 if (this.IsHandleCreated)

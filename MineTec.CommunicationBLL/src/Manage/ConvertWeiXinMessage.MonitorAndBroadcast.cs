@@ -59,7 +59,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         /// <param name="list"></param>
         /// <returns></returns>
-        public string ConvertBorcadcastView(List<BroadcastMessageInFo> list)
+        public string ConvertBroadcastView(List<BroadcastMessageInFo> list)
         {
             StringBuilder sb = new StringBuilder();
             foreach (var item in list)

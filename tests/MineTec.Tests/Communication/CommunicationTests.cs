@@ -308,7 +308,7 @@ namespace MineTec.Tests.Communication
                 MessageContent = new MineTec.WeiXinModel.ParamModel.WeiXinMessageParam { MsgType = MsgTypeOption.text, MessageContent = "今晚八点上新" }.ToEncode(CodingTypeOption.Json)
             };
 
-            Assert.Contains("今晚八点上新", MsgHtmlConverter.WeiXinHtml.ConvertBorcadcastView(new List<BroadcastMessageInFo> { broadcast }));
+            Assert.Contains("今晚八点上新", MsgHtmlConverter.WeiXinHtml.ConvertBroadcastView(new List<BroadcastMessageInFo> { broadcast }));
         }
     }
 }
