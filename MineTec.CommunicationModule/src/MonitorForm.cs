@@ -852,7 +852,7 @@ namespace MineTec.CommunicationModule
             //3.缓存消息
             if (newWeiXinMsgs.Count > 0)
             {
-                string html = MsgHtmlConverter.WeiXinHtml.ConvertMonitroView(newWeiXinMsgs);
+                string html = MsgHtmlConverter.WeiXinHtml.ConvertMonitorView(newWeiXinMsgs);
                 this.CacheMsgList.AddRange(newWeiXinMsgs);
                 WeiXinHistoryMessageInFo lastMsg = newWeiXinMsgs[newWeiXinMsgs.Count - 1];
 

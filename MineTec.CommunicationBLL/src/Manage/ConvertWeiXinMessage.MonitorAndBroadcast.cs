@@ -25,7 +25,7 @@ namespace MineTec.CommunicationBLL.Manage
         /// </summary>
         /// <param name="msgList"></param>
         /// <returns></returns>
-        public string ConvertMonitroView(List<WeiXinHistoryMessageInFo> msgList)
+        public string ConvertMonitorView(List<WeiXinHistoryMessageInFo> msgList)
         {
             StringBuilder sb = new StringBuilder();
             for (int i = 0; i < msgList.Count; i++)
