@@ -1410,7 +1410,7 @@ namespace MineTec.ShellBLL
         /// 获取当前用户本地账号目录
         /// </summary>
         /// <returns></returns>
-        public static string GetCurttenUserDataPath()
+        public static string GetCurrentUserDataPath()
         {
             string datapath = GetMinetecDataPath() + CompanyInfo.ID + "\\" + User.UserID + "\\";
             FileHelper.CreateFolder(datapath);
@@ -1805,7 +1805,7 @@ namespace MineTec.ShellBLL
 
         public static void loadServerSetting(UserSettingInfo userSettingInfo)
         {
-            if (!File.Exists(GetCurttenUserDataPath() + "setting.dat"))
+            if (!File.Exists(GetCurrentUserDataPath() + "setting.dat"))
             {
                 if (userSettingInfo != null)
                 {
@@ -1831,7 +1831,7 @@ namespace MineTec.ShellBLL
             if (_userSetting == null)
             {
                 _userSetting = new UserSetting();
-                string filePath = GetCurttenUserDataPath() + "setting.dat";
+                string filePath = GetCurrentUserDataPath() + "setting.dat";
                 if (File.Exists(filePath))
                 {
                     string dataJson = FileHelper.ReadFile(filePath);
@@ -1851,7 +1851,7 @@ namespace MineTec.ShellBLL
         {
             _userSetting = userSetting;
             var dataJson = CodingExtend.ToEncode(_userSetting);
-            FileHelper.SaveNewFile(GetCurttenUserDataPath() + "setting.dat", dataJson);
+            FileHelper.SaveNewFile(GetCurrentUserDataPath() + "setting.dat", dataJson);
 
             if (UserSettingChanged != null)
             {

@@ -54,7 +54,7 @@ namespace MineTec.ShellBLL.Model
 
         private void Submit()
         {
-            string filepath = ShellBllGlobal.GetCurttenUserDataPath() + "environment.dat";
+            string filepath = ShellBllGlobal.GetCurrentUserDataPath() + "environment.dat";
             if (File.Exists(filepath))
             {
                 var oldStr = FileHelper.ReadFile(filepath);
