@@ -1428,7 +1428,7 @@ namespace MineTec.ShellBLL
         /// 获取当前用户模版目录
         /// </summary>
         /// <returns></returns>
-        public static string GetCurttenUserTemplateDataPath()
+        public static string GetCurrentUserTemplateDataPath()
         {
             string datapath = GetMinetecDataPath() + CompanyInfo.ID + "\\" + User.UserID + "\\Template\\";
             FileHelper.CreateFolder(datapath);

@@ -292,14 +292,14 @@ namespace MineTec.CommunicationModule.ClientManage
                 // overwrites the same currentHisContent.html file.
                 LockManage.LockFlagEnter(lockFlag);
 
-                string headerContent = System.IO.File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat");
-                string bottomContent = System.IO.File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat");
+                string headerContent = System.IO.File.ReadAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "ConversationHeader0815.dat");
+                string bottomContent = System.IO.File.ReadAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "Conversationbottom0815.dat");
 
                 // The transcript fragment is wrapped between the header and footer templates,
                 // which are read from the current user's template data folder.
                 string content = headerContent + html + bottomContent;
 
-                filePath = FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), "currentHisContent.html");
+                filePath = FileHelper.PathCombine(ShellBllGlobal.GetCurrentUserTemplateDataPath(), "currentHisContent.html");
                 System.IO.File.WriteAllText(filePath, content);
 
                 filePath = new Uri(filePath).ToString();

@@ -272,7 +272,7 @@ namespace MineTec.CommunicationModule.Controls
                 Web_ChatContent.Document.Body.InnerHtml = string.Empty;
             }
             Web_ChatContent.Dispose();
-            try { File.Delete(FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), _contentFileName)); } catch { }
+            try { File.Delete(FileHelper.PathCombine(ShellBllGlobal.GetCurrentUserTemplateDataPath(), _contentFileName)); } catch { }
             if (_headImg != null)
             {
                 _headImg.Dispose();
@@ -1141,10 +1141,10 @@ namespace MineTec.CommunicationModule.Controls
             try
             {
                 LockManage.LockFlagEnter(lockflag);
-                string header = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat");
-                string footer = File.ReadAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat");
+                string header = File.ReadAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "ConversationHeader0815.dat");
+                string footer = File.ReadAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "Conversationbottom0815.dat");
                 string page = header + html + footer;
-                string filepath = FileHelper.PathCombine(ShellBllGlobal.GetCurttenUserTemplateDataPath(), _contentFileName);
+                string filepath = FileHelper.PathCombine(ShellBllGlobal.GetCurrentUserTemplateDataPath(), _contentFileName);
                 File.WriteAllText(filepath, page);
                 path = new Uri(filepath).ToString();
             }

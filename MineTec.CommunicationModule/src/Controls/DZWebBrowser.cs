@@ -297,10 +297,10 @@ namespace MineTec.CommunicationModule.Controls
 
             try
             {
-                if (!File.Exists(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat"))
+                if (!File.Exists(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "ConversationHeader0815.dat"))
                 {
-                    File.WriteAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "ConversationHeader0815.dat", htmlHead.Trim().Replace("</body></html>", ""));
-                    File.WriteAllText(ShellBllGlobal.GetCurttenUserTemplateDataPath() + "Conversationbottom0815.dat", htmlEnd);
+                    File.WriteAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "ConversationHeader0815.dat", htmlHead.Trim().Replace("</body></html>", ""));
+                    File.WriteAllText(ShellBllGlobal.GetCurrentUserTemplateDataPath() + "Conversationbottom0815.dat", htmlEnd);
                 }
             }
             catch
