@@ -124,7 +124,7 @@ namespace MineTec.CommunicationModule
         {
             Btn_All_Click(null, null);
 
-            List<WeiXinMPConfigInFo> list = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            List<WeiXinMPConfigInFo> list = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             this.Cmb_App.DataSource = list;
             this.Cmb_App.DisplayMember = "Name";
             this.Cmb_App.SelectedIndex = 0;

@@ -990,7 +990,7 @@ namespace MineTec.CommunicationModule
                 GuestInFo guestinfo = list[i];
                 string appName = "未知公众号";
                 //获取公众号名字，如果用户没有查询某个公众号的权限，也得显示公众号名字
-                WeiXinMPConfigInFo mpinfo = this.weixinInfoManager.GetWeinMPInfoList().Find(n => n.AppID == guestinfo.AppID);
+                WeiXinMPConfigInFo mpinfo = this.weixinInfoManager.GetWeiXinMPInfoList().Find(n => n.AppID == guestinfo.AppID);
 
                 if (mpinfo != null)
                     appName = mpinfo.Name;

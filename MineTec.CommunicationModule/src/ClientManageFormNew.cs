@@ -1018,7 +1018,7 @@ namespace MineTec.CommunicationModule
             {
                 _tagList = ConversationSettingManager.GetSessionTagList();
                 List<GuestTagGroupInFo> tagGroupList = ConversationSettingManager.GetSessionTagGroupList();
-                _appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+                _appList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
                 _filterManager.GetSearchFilters();
                 MineTec.ShellBLL.Task.RunOnControlThread(this, () =>
                 {
@@ -1469,7 +1469,7 @@ namespace MineTec.CommunicationModule
             {
                 GuestInFo guestinfo = list[i];
                 string appname = "未知公众号";
-                WeiXinMPConfigInFo appinfo = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Find(n => n.AppID == guestinfo.AppID);
+                WeiXinMPConfigInFo appinfo = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Find(n => n.AppID == guestinfo.AppID);
                 if (appinfo != null)
                 {
                     appname = appinfo.Name;

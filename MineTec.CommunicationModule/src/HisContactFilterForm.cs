@@ -278,7 +278,7 @@ namespace MineTec.CommunicationModule
             {
                 _tagList = ConversationSettingManager.GetSessionTagList();
                 List<GuestTagGroupInFo> tagGroupList = ConversationSettingManager.GetSessionTagGroupList();
-                _appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+                _appList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
                 var tempList = _filterManager.GetSearchFilters();
                 Task.RunOnControlThread(this, delegate
                 {

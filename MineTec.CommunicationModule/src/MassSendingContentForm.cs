@@ -66,7 +66,7 @@ namespace MineTec.CommunicationModule
             Btn_Cancel.Click += Btn_Cancel_Click;
             this.Load += new EventHandler(MassSendingContentForm_Load);
 
-            List<WeiXinMPConfigInFo> lstWeiXinMpConfigInfo = MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            List<WeiXinMPConfigInFo> lstWeiXinMpConfigInfo = MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             Cmb_MediaSource.DataSource = lstWeiXinMpConfigInfo;
             Cmb_MediaSource.DisplayMember = "Name";
             Cmb_MediaSource.SelectedIndex = 0;
@@ -123,7 +123,7 @@ namespace MineTec.CommunicationModule
         private void SetDefaultAppID(string appID)
         {
             string selectedAppID = appID.Contains(",") ? appID.Split(',')[0] : appID;
-            var wxInfo = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            var wxInfo = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             int selectIndex = wxInfo.FindIndex(n => n.AppID == selectedAppID);
             if (selectIndex < 0) { selectIndex = 0; }
             Cmb_MediaSource.SelectedIndex = selectIndex;

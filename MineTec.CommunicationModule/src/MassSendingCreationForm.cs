@@ -81,7 +81,7 @@ namespace MineTec.CommunicationModule
             {
                 var appId = Convert.ToString(row["AppID"]);
                 if (string.IsNullOrEmpty(appId)) continue;
-                var mp = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Find(x => x.AppID == appId);
+                var mp = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Find(x => x.AppID == appId);
                 if (mp == null) continue;
                 var cnt = Convert.ToInt32(row["GuestTotalCount"]);
                 dataSource.Rows.Add(false, appId, mp.Name, cnt, "准备");

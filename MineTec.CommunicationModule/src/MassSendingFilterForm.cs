@@ -526,7 +526,7 @@ namespace MineTec.CommunicationModule
             this.Cmb_Gender.SelectedIndex = 0;
 
             this.Cmb_Apps.DisplayMember = "Name";
-            var appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x => x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin);
+            var appList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().FindAll(x => x.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open && x.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin);
             this.Cmb_Apps.DataSource = appList;
             this.Cmb_Apps.HintText = "公众号";
 

@@ -191,7 +191,7 @@ namespace MineTec.CommunicationModule
             var weixinInfo = Manager.GetWeixinInfo(_appid);
 
             List<WeiXinMPConfigInFo> list = new List<WeiXinMPConfigInFo>();
-            List<WeiXinMPConfigInFo> wxList = Manager.GetWeinMPInfoList();
+            List<WeiXinMPConfigInFo> wxList = Manager.GetWeiXinMPInfoList();
             if (weixinInfo != null)
             {
                 // 如果当前选中的是应用门户，则只能发送应用门户的消息
@@ -751,7 +751,7 @@ namespace MineTec.CommunicationModule
 
         private bool IsServerType()
         {
-            if(Manager.GetWeinMPInfoList().Exists(n=>n.AppID == _appid&& 
+            if(Manager.GetWeiXinMPInfoList().Exists(n=>n.AppID == _appid&& 
                 (n.WeiXinMPType == WeiXinMPConfigTypeOption.Serve || n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified)))
             {
                 return true;

@@ -454,7 +454,7 @@ namespace MineTec.CommunicationModule
             TaskInvoker tif = () =>
             {
                 //应用列表
-                List<WeiXinMPConfigInFo> appList = _weixinManager.GetWeinMPInfoList();
+                List<WeiXinMPConfigInFo> appList = _weixinManager.GetWeiXinMPInfoList();
 
                 //会话类型
                 _sessionTypeList = _historyManager.GetSessionTypeConfit();

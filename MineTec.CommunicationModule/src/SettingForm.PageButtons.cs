@@ -431,7 +431,7 @@ namespace MineTec.CommunicationModule
                     }
                     CitiesList.Add(province);
                 } 
-                appList = weixininfoManager.GetWeinMPInfoList().FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.Stop);
+                appList = weixininfoManager.GetWeiXinMPInfoList().FindAll(n => n.WeiXinMPStatus != WeiXinMPStatusConfigOption.Stop);
                 foreach (WeiXinMPConfigInFo appInfo in appList)
                 {
                     Lbx_WeiXinUnselected.Items.Add(new ListBoxItem { Text = appInfo.Name, Id = appInfo.AppID });

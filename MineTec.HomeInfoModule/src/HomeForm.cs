@@ -140,7 +140,7 @@ namespace MineTec.HomeInfoModule
 				Lab_RespondTime.Text = MyDataModel.RespandTime > 0 ? string.Format("{0}\"", MyDataModel.RespandTime) : "-";
 			}
 			Instance_ConversationChanged(this, null);
-			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Count == 0)
+			if (ShellBllGlobal.IsAdmin() && WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Count == 0)
 			{
 				System.Diagnostics.Process.Start(ShellBllGlobal.GetWebManagerSite(ServiceTypeOption.WXW, AppNameOption.WeiXinWeb));
 			}

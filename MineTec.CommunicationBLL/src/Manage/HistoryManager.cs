@@ -88,7 +88,7 @@ namespace MineTec.CommunicationBLL.Manage
                         string AppID = dt.Rows[Index]["AppID"].ToString();
                         if (dt.Columns.Contains("AppName"))
                         {
-                            MineTec.CompanyModel.ParamModel.WeiXinMPConfigInFo app = weixininfoManager.GetWeinMPInfoList().Find(((n) => { return (n.AppID == AppID); }));
+                            MineTec.CompanyModel.ParamModel.WeiXinMPConfigInFo app = weixininfoManager.GetWeiXinMPInfoList().Find(((n) => { return (n.AppID == AppID); }));
                             if (app != null) { dt.Rows[Index]["AppName"] = app.Name; }
                             else { dt.Rows[Index]["AppName"] = "未知公众号"; }
                         }

@@ -61,7 +61,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         public event EventHandler<ClientUserChangedEventArgs> ClientUserChangedEvent;
 
-        public List<WeiXinMPConfigInFo> GetWeinMPInfoList()
+        public List<WeiXinMPConfigInFo> GetWeiXinMPInfoList()
         {
             if (WeiXinAppInfoList.Count == 0)
             {
@@ -73,7 +73,7 @@ namespace MineTec.CommunicationBLL.Manage
 
         public List<WeiXinMPConfigInFo> GetAllServerApp(bool valid = false)
         {
-            List<WeiXinMPConfigInFo> RetList = GetWeinMPInfoList();
+            List<WeiXinMPConfigInFo> RetList = GetWeiXinMPInfoList();
             if (valid)
             {
                 RetList = RetList.FindAll(n => n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open);
@@ -100,7 +100,7 @@ namespace MineTec.CommunicationBLL.Manage
         {
             if (_weixinMPDic.Count == 0)
             {
-                foreach (var wem in GetWeinMPInfoList())
+                foreach (var wem in GetWeiXinMPInfoList())
                 {
                     try
                     {
@@ -156,13 +156,13 @@ namespace MineTec.CommunicationBLL.Manage
         public string GetWeixinDomainCode(string appid)
         {
             string domaincode = string.Empty;
-            if (!GetWeinMPInfoList().Exists(n => n.AppID == appid))
+            if (!GetWeiXinMPInfoList().Exists(n => n.AppID == appid))
             {
                 GetAppInfo();
             }
-            if (GetWeinMPInfoList().Exists(n => n.AppID == appid))
+            if (GetWeiXinMPInfoList().Exists(n => n.AppID == appid))
             {
-                domaincode = GetWeinMPInfoList().Find(n => n.AppID == appid).DomainCode;
+                domaincode = GetWeiXinMPInfoList().Find(n => n.AppID == appid).DomainCode;
             }
             return domaincode;
         }

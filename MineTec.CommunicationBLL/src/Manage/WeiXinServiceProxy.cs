@@ -75,12 +75,12 @@ namespace MineTec.CommunicationBLL.Manage
                 // If the account list lacks appId, GetAppInfo reloads it before searching again;
                 // if appId is still absent, Find returns null and the method returns an empty
                 // string.
-                if (WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Exists(x => x.AppID == appId) == false)
+                if (WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Exists(x => x.AppID == appId) == false)
                 {
                     WeiXinInfoManager.CreateInstance().GetAppInfo();
                 }
 
-                WeiXinMPConfigInFo weixinInfo = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Find(x => x.AppID == appId);
+                WeiXinMPConfigInFo weixinInfo = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Find(x => x.AppID == appId);
 
                 if (weixinInfo != null)
                 {

@@ -130,7 +130,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
             Msg_Content.CanSendFile = false;
             Msg_Content.IsSingleMaterial = true;
 
-            appList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            appList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             appList.Insert(0, new WeiXinMPConfigInFo() { AppID = "", Name = "全部公众号" });
             this.Cmb_App.DataSource = appList;
             this.Cmb_App.DisplayMember = "Name";

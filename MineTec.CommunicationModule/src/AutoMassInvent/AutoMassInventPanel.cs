@@ -282,7 +282,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 Name = "全部公众号",
                 AppID = "0",
             });
-            accountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
+            accountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
             this.Cmb_App.DataSource = accountList;
             this.Cmb_App.DisplayMember = "Name";
 
@@ -292,7 +292,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                 Name = "全部公众号",
                 AppID = "0",
             });
-            resultAccountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown));
+            resultAccountList.AddRange(WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown));
             this.Cmb_AppForResult.DataSource = resultAccountList;
             this.Cmb_AppForResult.DisplayMember = "Name";
             this.Cmb_AppForResult.Text = "全部公众号";

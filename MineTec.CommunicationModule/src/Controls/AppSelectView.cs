@@ -41,10 +41,10 @@ namespace MineTec.CommunicationModule.Controls {
         private ToolTip tooltip = new ToolTip();
         public AppSelectView() {
             InitializeComponent();
-            this.AppList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            this.AppList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             // Keeps only accounts with Normal status and drops the 小程序 type, so that type's header
             // never gets cards and is never added to the panel.
-            this.AppList = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(x=>x.WeiXinMPStatus==WeiXinMPStatusConfigOption.Open&&x.WeiXinMPType!=WeiXinMPConfigTypeOption.SmallApp);
+            this.AppList = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().FindAll(x=>x.WeiXinMPStatus==WeiXinMPStatusConfigOption.Open&&x.WeiXinMPType!=WeiXinMPConfigTypeOption.SmallApp);
             this.Load += AppSelectView_Load;
             this.searchBox.Search += SearchBox_Search;
             this.Btn_ViewChange.Click += Btn_ViewChange_Click;

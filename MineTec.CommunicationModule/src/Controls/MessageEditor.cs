@@ -1306,7 +1306,7 @@ namespace MineTec.CommunicationModule.Controls
 
         bool IsServerType()
         {
-            if (WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().Exists(n => n.AppID == AppID && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.SubscribeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseWeiXin)))
+            if (WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().Exists(n => n.AppID == AppID && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.SubscribeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseWeiXin)))
             {
                 return true;
             }
@@ -1540,7 +1540,7 @@ namespace MineTec.CommunicationModule.Controls
         {
             if (string.IsNullOrEmpty(AppID))
             {
-                AppID = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList()[0].AppID;
+                AppID = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList()[0].AppID;
             }
             var weiXinConfig = WeiXinInfoManager.CreateInstance().GetWeixinInfo(AppID);
             var canAttchTemplateMsg = true;

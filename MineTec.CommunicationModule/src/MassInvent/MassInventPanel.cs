@@ -208,7 +208,7 @@ namespace MineTec.CommunicationModule.MassInvent
         {
             try
             {
-                return WeiXinInfoManager.CreateInstance().GetWeinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe && n.WeiXinMPType != WeiXinMPConfigTypeOption.SubscribeCertified && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.NotActive))[0].AppID;
+                return WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList().FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Unknown && n.WeiXinMPType != WeiXinMPConfigTypeOption.Subscribe && n.WeiXinMPType != WeiXinMPConfigTypeOption.SubscribeCertified && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.NotActive))[0].AppID;
             }
             catch (Exception ex)
             { }

@@ -90,7 +90,7 @@ namespace MineTec.CommunicationModule.MassInvent
         private void initAppList()
         {
             List<WeiXinMPConfigInFo> App_List = new List<WeiXinMPConfigInFo>();
-            App_List = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();
+            App_List = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();
             if (App_List.Count > 0)
             {
                 _appid = App_List[0].AppID;
@@ -214,7 +214,7 @@ namespace MineTec.CommunicationModule.MassInvent
 
         private bool IsServerType()
         {
-            List<WeiXinMPConfigInFo> serverlist = WeiXinInfoManager.CreateInstance().GetWeinMPInfoList();//公众号类型
+            List<WeiXinMPConfigInFo> serverlist = WeiXinInfoManager.CreateInstance().GetWeiXinMPInfoList();//公众号类型
             //筛选,是否是服务号和企业号
             if (serverlist.Exists(n => n.AppID == _appid && (n.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified || n.WeiXinMPType == WeiXinMPConfigTypeOption.EnterpriseWeiXin)))
             {
