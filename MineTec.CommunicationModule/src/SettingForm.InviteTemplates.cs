@@ -53,7 +53,7 @@ namespace MineTec.CommunicationModule
             {
                 return;
             }
-            DZLB.RemoveSeclectedItem();
+            DZLB.RemoveSelectedItem();
             if (DZLB.DataSource.Count > 0)
             {
                 DZLB.SelectOne(0);

@@ -245,7 +245,7 @@ namespace Minetec.BaseUI.BaseControl.DZListBox
         /// <summary>
         /// 移除选中项
         /// </summary>
-        public void RemoveSeclectedItem()
+        public void RemoveSelectedItem()
         {
             // Removes whatever GetSelectItem returns; no other item is selected afterwards.
             var item = GetSelectItem();
