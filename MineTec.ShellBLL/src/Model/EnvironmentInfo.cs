@@ -38,7 +38,7 @@ namespace MineTec.ShellBLL.Model
                 UserID = ShellBllGlobal.User.UserID;
                 CompanyID = ShellBllGlobal.CompanyInfo.ID;
                 OSVersion = Environment.OSVersion.VersionString;
-                Memory = GetPhisicalMemory();
+                Memory = GetPhysicalMemory();
                 FrameworkVersion = GetVersionFromRegistry();
 
                 MonitorCount = System.Windows.Forms.Screen.AllScreens.Length;
@@ -141,7 +141,7 @@ namespace MineTec.ShellBLL.Model
             return retStr.ToString();
         }
 
-        public long GetPhisicalMemory()
+        public long GetPhysicalMemory()
         {
             ManagementObjectSearcher searcher = new ManagementObjectSearcher();
             searcher.Query = new SelectQuery(WindowsAPIType.Win32_PhysicalMemory.ToString(), "", new string[] { WindowsAPIKeys.Capacity.ToString() });
