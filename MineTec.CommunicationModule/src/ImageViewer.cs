@@ -98,7 +98,7 @@ namespace MineTec.CommunicationModule
                 return;
             }
             string label = parts.Length > 2 ? System.Net.WebUtility.HtmlDecode(parts[2]) : "地理位置";
-            string url = BaiduUtil.Map.GetBaiduStatuicMap(parts[1], parts[0], "18", label);
+            string url = BaiduUtil.Map.GetBaiduStaticMap(parts[1], parts[0], "18", label);
             ImageViewer.ShowImage("map", label, url);
         }
     }

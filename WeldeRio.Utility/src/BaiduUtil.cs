@@ -464,7 +464,7 @@ namespace WeldeRio.Utility
             /// <summary>
             /// 静态地图
             /// </summary>
-            public static string GetBaiduStatuicMap(string Latitude, string Longitude, string Scale = "18", string Label = "地理位置", string Width = "1024", string Height = "768")
+            public static string GetBaiduStaticMap(string Latitude, string Longitude, string Scale = "18", string Label = "地理位置", string Width = "1024", string Height = "768")
             {
                 // Placeholders: {0} width, {1} height, {2},{3} longitude,latitude (used for the
                 // center, the marker and the label), {4} zoom level and {5} label text.

@@ -394,7 +394,7 @@ namespace MineTec.CommunicationBLL.Manage
                         {
                             var location = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
 
-                            var imgPath = Map.GetBaiduStatuicMap(location.Latitude, location.Longitude, location.Scale, "访客位置", "500", "240");
+                            var imgPath = Map.GetBaiduStaticMap(location.Latitude, location.Longitude, location.Scale, "访客位置", "500", "240");
 
                             var msgContent = location.Longitude + "&" + location.Latitude + "&" + location.Label + "";
 
@@ -419,7 +419,7 @@ namespace MineTec.CommunicationBLL.Manage
                                 location.Label = "未能识别访客具体位置";
                             }
 
-                            var imgPath = Map.GetBaiduStatuicMap(location.Latitude, location.Longitude, location.Scale, "访客位置", "400", "240");
+                            var imgPath = Map.GetBaiduStaticMap(location.Latitude, location.Longitude, location.Scale, "访客位置", "400", "240");
 
                             var msgContent = location.Longitude + "&" + location.Latitude + "&" + location.Label;
 

@@ -361,7 +361,7 @@ namespace MineTec.CommunicationBLL.Manage
                     case MsgTypeOption.location:
                         {
                             ReceiveLocationMessageRecordModel wxLocation = Message.Content.ToEntity<ReceiveLocationMessageRecordModel>();
-                            string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStatuicMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "500", "240");
+                            string location_url = WeldeRio.Utility.BaiduUtil.Map.GetBaiduStaticMap(wxLocation.Latitude, wxLocation.Longitude, wxLocation.Scale, "访客位置", "500", "240");
                             string label = WebUtility.HtmlEncode(wxLocation.Label);
                             string contentId = WebUtility.HtmlEncode(Message.Content);
                             string href = WebUtility.HtmlEncode(wxLocation.Longitude + "&" + wxLocation.Latitude + "&") + label;
