@@ -205,13 +205,13 @@ namespace MineTec.CommunicationModule
                     {
                         department = ShellBllGlobal.DepartmentList.Find(n => n.ID == item.DepartmentID).Name;
                     }
-                    if (string.IsNullOrEmpty(item.DutyID) || !ShellBllGlobal.PostionList.Exists(n => n.ID == item.DutyID))
+                    if (string.IsNullOrEmpty(item.DutyID) || !ShellBllGlobal.PositionList.Exists(n => n.ID == item.DutyID))
                     {
                         post = "无职责";
                     }
                     else
                     {
-                        post = ShellBllGlobal.PostionList.Find(n => n.ID == item.DutyID).Name;
+                        post = ShellBllGlobal.PositionList.Find(n => n.ID == item.DutyID).Name;
                     }
 
                     string onlineState = string.Empty;

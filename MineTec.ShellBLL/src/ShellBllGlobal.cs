@@ -125,7 +125,7 @@ namespace MineTec.ShellBLL
         /// <summary>
         /// 当前公司职务列表
         /// </summary>
-        public static List<DutyInFo> PostionList
+        public static List<DutyInFo> PositionList
         {
             get
             {
