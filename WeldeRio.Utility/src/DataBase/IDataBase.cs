@@ -1783,7 +1783,7 @@ namespace WeldeRio.Utility.DataBase
             return Result;
         }
 
-        public bool AddQuserSQLList(string TableName, List<SQLExecuteNonQueryModel> SqlList)
+        public bool AddQuerySQLList(string TableName, List<SQLExecuteNonQueryModel> SqlList)
         {
             bool Result = false;
             try

@@ -1615,7 +1615,7 @@ namespace WeldeRio.Utility.DataBase
                 }
                 if (ErrorList != null && ErrorList.Count > 0)
                 {
-                    AddQuserSQLList(TableName, ErrorList);
+                    AddQuerySQLList(TableName, ErrorList);
                 }
             }
 
