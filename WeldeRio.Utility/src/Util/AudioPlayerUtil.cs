@@ -82,7 +82,7 @@ namespace WeldeRio.Utility.Util
         /// <summary>
         ///  音量大小（0-1000）
         /// </summary>
-        public int Valume { get; set; }
+        public int Volume { get; set; }
 
         /// <summary>
         /// 音源输出选项
@@ -247,7 +247,7 @@ namespace WeldeRio.Utility.Util
                 if (res == 0)
                 {
                     IsSuccess = true;
-                    SetValume(Valume);
+                    SetVolume(Volume);
                     if (IsSlowly)
                         SetSpeed(800);
                     else
@@ -281,7 +281,7 @@ namespace WeldeRio.Utility.Util
             bool IsSuccess = false;
             try
             {
-                SetValume(Valume);
+                SetVolume(Volume);
                 if (IsSlowly)
                     SetSpeed(800);
                 else
@@ -313,13 +313,13 @@ namespace WeldeRio.Utility.Util
         /// <summary>
         /// 设置音量大小
         /// </summary>
-        /// <param name="Valume">音量大小（0-1000）</param>
+        /// <param name="Volume">音量大小（0-1000）</param>
         /// <returns></returns>
-        public bool SetValume(int Valume)
+        public bool SetVolume(int Volume)
         {
             try
             {
-                int res = mciSendString("setaudio NOWMUSIC volume to " + Valume, null, 0, 0);
+                int res = mciSendString("setaudio NOWMUSIC volume to " + Volume, null, 0, 0);
                 if (res == 0)
                 {
                     return true;
