@@ -11,7 +11,7 @@ namespace WeldeRio.Utility
     public static class MyException
     {
         #region 常用记录方法
-        public static int ExceptoinCount = 0;
+        public static int ExceptionCount = 0;
 
         /// <summary>
         /// 异常提示声音播放标记
@@ -190,7 +190,7 @@ namespace WeldeRio.Utility
                         new System.Media.SoundPlayer(Properties.Resources.Prompt);
                     Player.Play();
                 }
-                ExceptoinCount++;
+                ExceptionCount++;
                 string FilePath = UtilityGlobal.Path.MyExceptionDirectory;
                 string FileName = "MyEx_" + DateTime.Now.ToString("yyMMdd") + "_";
                 FilePath = FileHelper.FilePathIncrBuild.Build(FilePath, FileName);
