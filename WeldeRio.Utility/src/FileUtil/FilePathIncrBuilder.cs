@@ -11,7 +11,7 @@ namespace WeldeRio.Utility.FileUtil
         /// <summary>
         /// 默认出块文件大小(默认：1MB)
         /// </summary>
-        public int DefaultFileMaxLenght { get; set; }
+        public int DefaultFileMaxLength { get; set; }
         /// <summary>
         /// 文件扩展名
         /// </summary>
@@ -21,7 +21,7 @@ namespace WeldeRio.Utility.FileUtil
         /// </summary>
         public FilePathIncrBuilder()
         {
-            DefaultFileMaxLenght = 1024;
+            DefaultFileMaxLength = 1024;
             ExtensionName = ".config";
         }
         /// <summary>
@@ -57,7 +57,7 @@ namespace WeldeRio.Utility.FileUtil
                                     Index--;
                                     filepath = FileHelper.PathCombine(FileFolder, "\\" + FileNameHead + Index.ToString() + ExtensionName);
                                     FileInfo lastFile = new FileInfo(filepath);
-                                    if (lastFile.Length < DefaultFileMaxLenght * 1000) { break; }
+                                    if (lastFile.Length < DefaultFileMaxLength * 1000) { break; }
                                     Index++;
                                     filepath = FileHelper.PathCombine(FileFolder, "\\" + FileNameHead + Index.ToString() + ExtensionName);
                                     break;
