@@ -10,7 +10,7 @@ namespace WeldeRio.Utility.FileUtil
     public class ReaderFileUtil : IDisposable
     {
         //文本文件绝对路径
-        public string DefultFilePath { get; set; }
+        public string DefaultFilePath { get; set; }
         /// <summary>
         /// 文本文件信息
         /// </summary>
@@ -29,7 +29,7 @@ namespace WeldeRio.Utility.FileUtil
         /// <param name="filePath">文件路径</param>
         public ReaderFileUtil(string filePath)
         {
-            this.DefultFilePath = filePath;
+            this.DefaultFilePath = filePath;
             Initializer();
         }
         /// <summary>
@@ -39,9 +39,9 @@ namespace WeldeRio.Utility.FileUtil
         {
             try
             {
-                if (!String.IsNullOrEmpty(this.DefultFilePath) && File.Exists(this.DefultFilePath))
+                if (!String.IsNullOrEmpty(this.DefaultFilePath) && File.Exists(this.DefaultFilePath))
                 {
-                    this.fileInFo = new FileInfo(this.DefultFilePath);
+                    this.fileInFo = new FileInfo(this.DefaultFilePath);
                     this.readerFileStream = this.fileInFo.OpenText();
                     this.FileExists = true;
                 }

@@ -12,7 +12,7 @@ namespace WeldeRio.Utility.FileUtil
         /// <summary>
         /// 默认文件路径
         /// </summary>
-        private string DefultFilePath { get; set; }
+        private string DefaultFilePath { get; set; }
         /// <summary>
         /// 文本文件信息
         /// </summary>
@@ -35,7 +35,7 @@ namespace WeldeRio.Utility.FileUtil
         /// <param name="filePath">文件路径</param>
         public WriterFileUtil(string filePath)
         {
-            this.DefultFilePath = filePath;
+            this.DefaultFilePath = filePath;
             Initializer();
         }
         /// <summary>
@@ -45,15 +45,15 @@ namespace WeldeRio.Utility.FileUtil
         {
             try
             {
-                if (File.Exists(this.DefultFilePath))
+                if (File.Exists(this.DefaultFilePath))
                 {
-                    this.fileInFo = new FileInfo(this.DefultFilePath);
+                    this.fileInFo = new FileInfo(this.DefaultFilePath);
                     this.writerFileStream = this.fileInFo.AppendText();
                     this.IsNewFile = false;
                 }
                 else
                 {
-                    this.fileInFo = new FileInfo(this.DefultFilePath);
+                    this.fileInFo = new FileInfo(this.DefaultFilePath);
                     this.writerFileStream = this.fileInFo.CreateText();
                     this.IsNewFile = true;
                 }
