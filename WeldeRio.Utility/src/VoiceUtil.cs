@@ -26,7 +26,7 @@ namespace WeldeRio.Utility
                     return false;
                 }
                 int terr = mciSendString("set movie bitspersample " + ((int)Param.Sample).ToString(), "", 0, 0); //设置样本的采样大小
-                terr |= mciSendString("set movie samplespersec " + Param.SamlesPerSec.ToString(), "", 0, 0); //设置样本的采样比率
+                terr |= mciSendString("set movie samplespersec " + Param.SamplesPerSec.ToString(), "", 0, 0); //设置样本的采样比率
                 if (Param.DoubleChannel)
                 {
                     terr |= mciSendString("set movie channels 2", "", 0, 0); //设置声道个数
@@ -221,7 +221,7 @@ namespace WeldeRio.Utility
         public RecordVoiceParam()
         {
             this.Sample = RecordVoiceBitPerSampleOpation.Sample8K;
-            this.SamlesPerSec = 2000;
+            this.SamplesPerSec = 2000;
             this.DoubleChannel = true;
             this.Format = RecordVoiceFormatOption.PCM;
         }
@@ -232,7 +232,7 @@ namespace WeldeRio.Utility
         /// <summary>
         /// 样本的采样比率
         /// </summary>
-        public int SamlesPerSec { get; set; }
+        public int SamplesPerSec { get; set; }
         /// <summary>
         /// 是否双通道
         /// </summary>
