@@ -162,7 +162,7 @@ namespace WeldeRio.Utility.DataBase
                             if (!TableParam.DefaultValueFields.Contains(Field.Key))
                             {
                                 //判断是否为整形，是则无须提供参数
-                                if (!string.IsNullOrEmpty(TableParam.IntergerFieldName) && TableParam.IntergerFieldName.Equals(Field.Key))
+                                if (!string.IsNullOrEmpty(TableParam.IntegerFieldName) && TableParam.IntegerFieldName.Equals(Field.Key))
                                 {
                                     IntergerProperty = Field.Value.Property;
                                 }

@@ -737,7 +737,7 @@ namespace WeldeRio.Utility.DataBase
                 {
                     if (!TableParam.DefaultValueFields.Contains(FieldItem.Key))
                     {
-                        if (string.IsNullOrEmpty(TableParam.IntergerFieldName) || !TableParam.IntergerFieldName.Equals(FieldItem.Key))
+                        if (string.IsNullOrEmpty(TableParam.IntegerFieldName) || !TableParam.IntegerFieldName.Equals(FieldItem.Key))
                         {
                             if (!string.IsNullOrEmpty(Comma))
                             {
@@ -757,7 +757,7 @@ namespace WeldeRio.Utility.DataBase
                 SqlCommand.Append(")");
                 ValueCommand.Append(")");
                 SqlCommand.Append(ValueCommand);
-                if (!string.IsNullOrEmpty(TableParam.IntergerFieldName))
+                if (!string.IsNullOrEmpty(TableParam.IntegerFieldName))
                 { 
                     SqlCommand.Append(IntergerQuerySQL);
                 }

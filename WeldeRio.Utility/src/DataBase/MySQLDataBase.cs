@@ -859,7 +859,7 @@ namespace WeldeRio.Utility.DataBase
                         if (CurField.Value.DefaultValue != null && CurField.Value.DefaultValue.ToUpper().Contains("IDENTITY"))
                         {
                             DefaultValue = "AUTO_INCREMENT";
-                            TableParam.IntergerFieldName = CurField.Value.Name;
+                            TableParam.IntegerFieldName = CurField.Value.Name;
                         }
                         if (CurField.Value.DefaultValue != null && CurField.Value.DefaultValue.ToUpper().Equals("DATETIMENOW"))
                         {

@@ -743,7 +743,7 @@ namespace WeldeRio.Utility.DataBase
                         String defaultV = item.Value.DefaultValue;
                         if (item.Value.DefaultValue != null && item.Value.DefaultValue.ToUpper().StartsWith("IDENTITY"))
                         {
-                            TableParam.IntergerFieldName = item.Value.Name;
+                            TableParam.IntegerFieldName = item.Value.Name;
                         }
                         if (item.Value.DefaultValue != null && item.Value.DefaultValue.ToUpper().Equals("DATETIMENOW"))
                         {

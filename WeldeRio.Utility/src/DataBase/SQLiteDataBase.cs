@@ -1049,7 +1049,7 @@ namespace WeldeRio.Utility.DataBase
                             DbType = "INTEGER";
                             FieldInfo.Value.DbType = DbType;
                             DefaultValue = string.Empty;
-                            TableParam.IntergerFieldName = FieldInfo.Value.Name;
+                            TableParam.IntegerFieldName = FieldInfo.Value.Name;
                         }
                         if (FieldInfo.Value.DefaultValue != null && FieldInfo.Value.DefaultValue.ToUpper().Equals("DATETIMENOW"))
                         {

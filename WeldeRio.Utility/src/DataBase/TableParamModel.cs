@@ -28,7 +28,7 @@ namespace WeldeRio.Utility.DataBase
             UpdateStatus = false;
             PrimaryKeyFields = new List<string>();
             DefaultValueFields = new List<string>();
-            IntergerFieldName = string.Empty;
+            IntegerFieldName = string.Empty;
             AddQuerySQL = string.Empty;
             UpdateQuerySQL = string.Empty;
             DeleteQuerySQL = string.Empty;
@@ -99,7 +99,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 是否启用Id标识
         /// </summary>
-        public string IntergerFieldName { get; set; }
+        public string IntegerFieldName { get; set; }
         #endregion
 
         #region 表查询语句
