@@ -160,7 +160,7 @@ namespace WeldeRio.Utility.DataBase
         /// 自增加Sql语名
         /// </summary>
          [Field(NotToConvert = NotToConvertOption.NotToDataBase)]
-        public string IntergerQuerySQL {get; protected set;}
+        public string IntegerQuerySQL {get; protected set;}
 
         /// <summary>
         /// 实体类类名空间
@@ -759,7 +759,7 @@ namespace WeldeRio.Utility.DataBase
                 SqlCommand.Append(ValueCommand);
                 if (!string.IsNullOrEmpty(TableParam.IntegerFieldName))
                 { 
-                    SqlCommand.Append(IntergerQuerySQL);
+                    SqlCommand.Append(IntegerQuerySQL);
                 }
 
                 TableParam.AddQuerySQL = SqlCommand.ToString();

@@ -57,7 +57,7 @@ namespace WeldeRio.Utility.DataBase
         /// </summary>
         public MySQLDataBase()
         {
-            IntergerQuerySQL = ";SELECT LAST_INSERT_ID();";
+            IntegerQuerySQL = ";SELECT LAST_INSERT_ID();";
             DataBaseType = DataBaseTypeOption.MySQL;
             DataBaseMaxSize = 10000;
             DataBaseSize = 10;
@@ -1258,7 +1258,7 @@ namespace WeldeRio.Utility.DataBase
                     {
                         MyCommand.Parameters.AddRange(ToDbParam(Parameters));
                     }
-                    if (Sql.ToUpper().IndexOf(this.IntergerQuerySQL) != -1)
+                    if (Sql.ToUpper().IndexOf(this.IntegerQuerySQL) != -1)
                     {
                         Status = Convert.ToInt32(MyCommand.ExecuteScalar());
                     }

@@ -19,7 +19,7 @@ namespace WeldeRio.Utility.DataBase
         public SQLServerDataBase()
             : base()
         {
-            this.IntergerQuerySQL = "SELECT @@IDENTITY";
+            this.IntegerQuerySQL = "SELECT @@IDENTITY";
             //----
             this.DataBaseType = DataBaseTypeOption.SQLServer;
             this.DataBaseSize = 5;
@@ -1201,7 +1201,7 @@ namespace WeldeRio.Utility.DataBase
                             command.Parameters.AddRange(this.ToDbParam(Parameters));
                         }
 
-                        if (Sql.ToUpper().IndexOf(this.IntergerQuerySQL) != -1)
+                        if (Sql.ToUpper().IndexOf(this.IntegerQuerySQL) != -1)
                         {
                             result = Convert.ToInt32(command.ExecuteScalar());
                         }

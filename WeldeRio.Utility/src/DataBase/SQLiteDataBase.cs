@@ -92,7 +92,7 @@ namespace WeldeRio.Utility.DataBase
 
         public SQLiteDataBase() : base()
         {
-            IntergerQuerySQL = ";SELECT LAST_INSERT_ROWID();";
+            IntegerQuerySQL = ";SELECT LAST_INSERT_ROWID();";
             base.DataBaseType = DataBaseTypeOption.SQLite;
             base.DataBaseMaxSize = 10000;
             base.DataBaseSize = 1;
@@ -1448,7 +1448,7 @@ namespace WeldeRio.Utility.DataBase
                         {
                             SqlCommand.Parameters.AddRange(ToDbParam(Parameters));
                         }
-                        if (Sql.ToUpper().IndexOf(IntergerQuerySQL) != -1)
+                        if (Sql.ToUpper().IndexOf(IntegerQuerySQL) != -1)
                         {
                             Result = System.Convert.ToInt32(SqlCommand.ExecuteScalar());
                         }
