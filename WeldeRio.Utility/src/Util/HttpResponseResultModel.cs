@@ -36,7 +36,7 @@ namespace WeldeRio.Utility.Util
         /// <summary>
         /// 响应状态描述
         /// </summary>
-        public string ResponsestatusDescription
+        public string ResponseStatusDescription
         {
             get { return _ResponseStatusDescription; }
             set { _ResponseStatusDescription = value; }

@@ -221,7 +221,7 @@ namespace WeldeRio.Utility.Util
             ResponseResult.RequestCookies = Response.Cookies;
             ResponseResult.Cookie = Response.Headers["Set-Cookie"];
             ResponseResult.ResponseStatusCode = Response.StatusCode;
-            ResponseResult.ResponsestatusDescription = Response.StatusDescription;
+            ResponseResult.ResponseStatusDescription = Response.StatusDescription;
         }
 
         /// <summary>
