@@ -23,7 +23,7 @@ namespace WeldeRio.Utility.DataBase
         /// <summary>
         /// 操作日志开关
         /// </summary>
-        public bool RecordOperationLogStaus { get; set; }
+        public bool RecordOperationLogStatus { get; set; }
         /// <summary>
         /// 表类型
         /// </summary>

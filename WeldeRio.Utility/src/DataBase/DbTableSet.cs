@@ -98,7 +98,7 @@ namespace WeldeRio.Utility.DataBase
                             TableParam.Alias = TableName;
                         }
                         TableParam.Versions = DbTableSetInfo.Versions;
-                        TableParam.RecordOperationLogStatus = DbTableSetInfo.RecordOperationLogStaus;
+                        TableParam.RecordOperationLogStatus = DbTableSetInfo.RecordOperationLogStatus;
                         TableParam.TableType = DbTableSetInfo.TableType;
                     }
                     else
