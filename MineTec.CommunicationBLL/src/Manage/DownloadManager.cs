@@ -554,13 +554,14 @@ namespace MineTec.CommunicationBLL.Manage
                                 break;
                         }
 
-                        if (!doWhenDownloaded(info))
+                        bool downloaded = doWhenDownloaded(info);
+                        if (!downloaded)
                         {
                             File.Delete(info.Path);
                         }
                         //清除下载标志
                         File.Delete(info.Path + ".downloading");
-                        return info.Path;
+                        return downloaded ? info.Path : string.Empty;
                     }
                 }
 

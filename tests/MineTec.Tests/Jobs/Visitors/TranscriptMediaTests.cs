@@ -167,5 +167,17 @@ namespace MineTec.Tests.Jobs.Visitors
             Assert.Contains(image, values(conversation.Content, "href"));
             Assert.DoesNotContain(key, values(conversation.Content, "id"));
         }
+
+        [Fact]
+        public void An_image_that_downloads_as_no_picture_gives_no_path()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medbad", "坏图访客");
+            Sim("POST", "message?appId=wxapp1&openId=o_medbad&nickName=o_medbad&msgType=image", new byte[] { 1, 2, 3 });
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medbad"));
+            string key = conversation.GetUnLoadImageMessage().Single();
+            // the chat panel links the transcript to the path it gets back, so a file that was not kept gives none
+            Assert.Equal("", MineTec.CommunicationBLL.Manage.DownloadManager.GetImgByKey("wxapp1", "o_medbad", key));
+        }
     }
 }
