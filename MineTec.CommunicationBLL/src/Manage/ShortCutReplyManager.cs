@@ -5,7 +5,7 @@
  * RequestResultParam. Only the OK result code counts as success; transport errors and server
  * errors both go to ServerError.RecordServerError instead. The group list lives in one static
  * field shared by all instances: GetReply fills it on first use, GetReplyWithCode reads it, and
- * most successful edits set it back to null so the next GetReply fetches again.
+ * each successful edit sets it back to null so the next GetReply fetches again.
  */
 using MineTec.CompanyModel.SessionModel;
 using MineTec.ShellBLL;
@@ -192,9 +192,8 @@ namespace MineTec.CommunicationBLL.Manage
         }
 
         /// <summary>
-        /// Posts one new reply and returns the server's decoded copy, or null on any failure.
-        /// Unlike the other edits, this leaves cacheList untouched, so an already loaded cache does
-        /// not show the new reply until it is reset.
+        /// Posts one new reply and returns the server's decoded copy, or null on any failure. The
+        /// cache is dropped on success so that the next GetReply includes the new reply.
         /// </summary>
         public ShortcutReplyInFo AddReply(ShortcutReplyInFo reply)
         {
@@ -210,6 +209,8 @@ namespace MineTec.CommunicationBLL.Manage
                 resultParam.ToEntity(httpResult.ResultString.ToDecode());
                 if (resultParam.ResultCodeRefer == RequestResultCodeRefer.Ok)
                 {
+                    cacheList = null;
+
                     ShortcutReplyInFo result = new ShortcutReplyInFo();
 
                     string resultStr = resultParam.Result;

@@ -422,6 +422,18 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void ShortCutReplyManager_AReplyAddedAfterTheListLoadedIsListedAndFoundByItsHotCode()
+        {
+            string group = Guid.NewGuid().ToString("N");
+            new ShortCutReplyManager().UpdateReplyGroup(new List<ShortcutReplyGroupInFo> {
+                new ShortcutReplyGroupInFo { ID = group, Title = "加回复", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo>() } });
+            ShortCutReplyManager.GetReply();
+            Assert.NotNull(new ShortCutReplyManager().AddReply(new ShortcutReplyInFo { GroupID = group, Title = "新加", Content = "新加的回复", Hotkey = "/77" }));
+            Assert.Equal(new[] { "新加" }, ShortCutReplyManager.GetReply().Single(g => g.ID == group).ShortcutReplyList.Select(r => r.Title));
+            Assert.Equal("新加", ShortCutReplyManager.GetReplyWithCode("/77").Title);
+        }
+
+        [Fact]
         public void ReplyForm_BackFromASearchShowsTheGroupsAgain()
         {
             using (var form = new MineTec.CommunicationModule.ReplyForms.ReplyForm())
