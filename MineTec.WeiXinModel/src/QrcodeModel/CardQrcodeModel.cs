@@ -88,11 +88,11 @@ namespace MineTec.WeiXinModel.QrcodeModel
         public CardQrcodeListCardParam()
         {
             action_name = QrcodeTypeOption.QR_MULTIPLE_CARD;
-            actioin_info = new CardQrcodeListActionParam();
+            action_info = new CardQrcodeListActionParam();
         }
 
         [Field(Name = "激活信息", Order = 2)]
-        public CardQrcodeListActionParam actioin_info { get; set; }
+        public CardQrcodeListActionParam action_info { get; set; }
     }
 
     /// <summary>

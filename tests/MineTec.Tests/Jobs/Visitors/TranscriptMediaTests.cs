@@ -132,6 +132,15 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void A_multi_card_qr_code_request_carries_its_cards_under_action_info()
+        {
+            string json = WeldeRio.Utility.ConvertEntity.JsonExtend.ToJson(new MineTec.WeiXinModel.QrcodeModel.CardQrcodeListCardParam());
+            Newtonsoft.Json.Linq.JObject request = Newtonsoft.Json.Linq.JObject.Parse(json);
+            Assert.Equal("QR_MULTIPLE_CARD", (string)request["action_name"]);
+            Assert.NotNull(request.SelectToken("action_info.multiple_card.card_list"));
+        }
+
+        [Fact]
         public void An_agents_reply_is_titled_with_his_name_not_as_an_automatic_reply()
         {
             Assert.Equal("1", StandIn.SignIn());
