@@ -224,9 +224,9 @@ namespace MineTec.HomeInfoModule
 
 			UserDataChangeEventargs todayData = new UserDataChangeEventargs
 			{
-				MyRecord = MyDataModel,
-				TotalRecord = TotalDataModel,
-				Top3List = Top3DataModelList
+				MyRecord = MyDataModel ?? new UserDataModel(),
+				TotalRecord = TotalDataModel ?? new UserDataModel(),
+				Top3List = Top3DataModelList ?? new List<UserDataModel>()
 			};
 			foreach (DZDataRow dr in this._drRangeList)
 			{

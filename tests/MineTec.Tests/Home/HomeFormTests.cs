@@ -150,6 +150,19 @@ namespace MineTec.Tests.Home
         }
 
         [Fact]
+        public void TodayBeforeTheFirstFiguresShowsZerosAfterYesterday()
+        {
+            // not disposed, as above; no package has reached this page yet
+            var form = new HomeForm();
+            form.Show();
+            Click(form, "Btn_Yesterday");
+            Click(form, "Btn_Today");
+            Assert.Equal("0", Row(form, "_drTotal", t => t[1] == "0")[1]);
+            Assert.Equal("0", Row(form, "_drMine", t => t[1] == "0")[1]);
+            form.Hide();
+        }
+
+        [Fact]
         public void TotalSessionsAreTodaysSessionsByTheTimeTheFlowChanges()
         {
             var form = Open();
