@@ -38,7 +38,7 @@ namespace WeldeRio.Utility.FileUtil
                 if (!string.IsNullOrEmpty(FileFolder))
                 {
                     int Index = 1;
-                    FileFolder = Path.GetDirectoryName(FileFolder);
+                    FileFolder = FileFolder.TrimEnd('/', '\\');
                     filepath = FileHelper.PathCombine(FileFolder, "\\" + FileNameHead + Index.ToString() + ExtensionName);
                     if (string.IsNullOrEmpty(ExtensionName)) { ExtensionName = ".config"; }
                     if (!Directory.Exists(FileFolder))

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using WeldeRio.Utility;
+using WeldeRio.Utility.FileUtil;
 using WeldeRio.Utility.MediaEncoderUtil;
 using WeldeRio.Utility.OfficeUtil;
 using Xunit;
@@ -41,6 +42,15 @@ namespace MineTec.Tests.Jobs.Visitors
         {
             string package = "{\"Sessions\":[{\"ClientName\":\"张三\",\"Content\":\"你好\"}]}";
             Assert.Equal(package, ZipUtil.Decompress(ZipUtil.Compress(package)));
+        }
+
+        [Fact]
+        public void NumberedRecordFilesGoIntoAFolderGivenWithoutATrailingSeparator()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "jobsC-records", "logs");
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Assert.Equal(Path.Combine(folder, "MyLog_1.config"), new FilePathIncrBuilder().Build(folder, "MyLog_"));
+            Assert.True(Directory.Exists(folder));
         }
 
         [Fact]
