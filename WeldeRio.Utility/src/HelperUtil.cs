@@ -372,21 +372,21 @@ namespace WeldeRio.Utility
                                         // _32 choice follows the bitness of the running process.
                                         if (IntPtr.Size == 8)
                                         {
-                                            result = OSTypeOption.Win7_64;
+                                            result = OSTypeOption.WinVista_64;
                                         }
                                         else
                                         {
-                                            result = OSTypeOption.Win7_32;
+                                            result = OSTypeOption.WinVista_32;
                                         }
                                         break;
                                     case 1:
                                         if (IntPtr.Size == 8)
                                         {
-                                            result = OSTypeOption.Win8_64;
+                                            result = OSTypeOption.Win7_64;
                                         }
                                         else
                                         {
-                                            result = OSTypeOption.Win8_32;
+                                            result = OSTypeOption.Win7_32;
                                         }
                                         break;
                                     case 2:
