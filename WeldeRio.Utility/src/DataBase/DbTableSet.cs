@@ -587,7 +587,7 @@ namespace WeldeRio.Utility.DataBase
         /// 从表格中获取数据（分页获取方式）
         /// </summary>
         /// <param name="Where">多个Where条件（不含WHERE）</param>
-        /// <param name="PageIndex">起始页码：0开始</param>
+        /// <param name="PageIndex">页码：1开始（0即第1页）</param>
         /// <param name="PageSize">每页的数量</param>
         /// <param name="Parameters">参数（若条件包含参数内容，则自行添加参数）</param>
         /// <returns>多个对象</returns>
