@@ -248,7 +248,7 @@ namespace MineTec.CommunicationModule
             this.CLB_User.Items.Clear();
             for (int i = 0; i < UserList.Count; i++)
             {
-                if (HistoryFilter.DoingUserIDList.Contains(UserList[i].UserID))
+                if (HistoryFilter.DoingUserIDList.Split(',').Contains(UserList[i].UserID))
                 {
                     this.CLB_User.Items.Add(UserList[i],true);
                 }
@@ -261,7 +261,7 @@ namespace MineTec.CommunicationModule
             this.CLB_Owner.Items.Clear();
             for (int i = 0; i < UserList.Count; i++)
             {
-                if (HistoryFilter.OwnerUserIDList.Contains(UserList[i].UserID))
+                if (HistoryFilter.OwnerUserIDList.Split(',').Contains(UserList[i].UserID))
                 {
                     this.CLB_Owner.Items.Add(UserList[i],true);
                 }
@@ -276,7 +276,7 @@ namespace MineTec.CommunicationModule
             this.CLB_App.Items.Clear();
             for (int i = 0; i < WeiXinAppInfoList.Count; i++)
             {
-                if (HistoryFilter.AppIDList.Contains(WeiXinAppInfoList[i].AppID))
+                if (HistoryFilter.AppIDList.Split(',').Contains(WeiXinAppInfoList[i].AppID))
                 {
                     this.CLB_App.Items.Add(WeiXinAppInfoList[i], true);
                 }

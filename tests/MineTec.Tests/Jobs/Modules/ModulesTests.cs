@@ -203,6 +203,24 @@ namespace MineTec.Tests.Jobs.Modules
         }
 
         [Fact]
+        public void HistoryFilterTicksTheSavedIDsAndNotTheShorterIDsTheyContain()
+        {
+            Assert.NotNull(WeiXinInfoManager.CreateInstance().GetWeixinInfo("wxapp2")); // the accounts the form lists, as the host has them loaded
+            var filter = new MineTec.ReportModel.FilterParam.WeiXinHistoryFilterParam { DoingUserIDList = "U12,U3", OwnerUserIDList = "U12,U3", AppIDList = "wxapp12,wxapp2" };
+            using (HistoryFilterFormOld form = new HistoryFilterFormOld(filter, HistoryManager.CreateNewInstance()))
+            {
+                form.Show();
+                Func<string, string[]> ticked = name => Field<CheckedListBox>(form, name).CheckedItems.Cast<object>()
+                    .Select(o => o is MineTec.CompanyModel.UserInFo ? ((MineTec.CompanyModel.UserInFo)o).UserID : ((MineTec.CompanyModel.ParamModel.WeiXinMPConfigInFo)o).AppID).ToArray();
+                Assert.Equal(new[] { "U3" }, ticked("CLB_User"));
+                Assert.Equal(new[] { "U3" }, ticked("CLB_Owner"));
+                Assert.Equal(new[] { "wxapp2" }, ticked("CLB_App"));
+                form.Close();
+                Assert.True(Until(() => !Application.OpenForms.OfType<HistoryFilterFormOld>().Any()));
+            }
+        }
+
+        [Fact]
         public void ColleagueConversationsShowAColleaguesVisitorOpenItAndFilterColleaguesByState()
         {
             Assert.True(AuthMange.CheckModuleAuth("MineTec.CommunicationModule.CommunicationAdminForm"));
