@@ -599,13 +599,17 @@ namespace MineTec.CommunicationModule
             ListImg.Clear();
             ListVideo.Clear();
             ListVoice.Clear();
+            ListFile.Clear();
+            ListMinApp.Clear();
 
             Pan_Group.Controls.Clear();
+            Pan_Article.Controls.Clear();
             pan_Img.Controls.Clear();
             pan_Video.Controls.Clear();
             Pan_VoiceList.Controls.Clear();
             pan_Code.Controls.Clear();
             pan_File.Controls.Clear();
+            pan_MinApp.Controls.Clear();
 
             TabPage pic = new TabPage();
             pic.Text = "图片";

@@ -237,6 +237,29 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void MediaSelectForm_SwitchedToTheOtherAccountListsItsGroupsOnceAndLoadsItsCardsAgain()
+        {
+            using (MediaSelectForm form = new MediaSelectForm("wxapp2"))
+            {
+                form.Show();
+                TabControl tabs = Field<TabControl>(form, "Tab_Main");
+                Control groups = Field<Control>(form, "Pan_Group");
+                Func<MiniAppCard> shownCard = () =>
+                {
+                    TabPage page = tabs.TabPages.Cast<TabPage>().Single(p => p.Text == "卡片");
+                    tabs.SelectedTab = page;
+                    for (int i = 0; i < 100 && !Descendants(page).OfType<MiniAppCard>().Any(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    return Descendants(page).OfType<MiniAppCard>().Single();
+                };
+                MiniAppCard first = shownCard();
+                int groupCount = groups.Controls.Count;
+                Call(form, "Cmb_App_SelectedItemChanged", null, new Minetec.BaseUI.BaseControl.Cmb.ComboBoxItemClickedEventArgs(WeiXinInfoManager.CreateInstance().GetWeixinInfo("wxapp1")));
+                Assert.NotSame(first, shownCard());
+                Assert.Equal(groupCount, groups.Controls.Count);
+            }
+        }
+
+        [Fact]
         public void ChatPanel_SendsAVoiceFileThatShowsItsLength()
         {
             Conversation conversation = AcceptedConversation("o_jobs23_voice");
