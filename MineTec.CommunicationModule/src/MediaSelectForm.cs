@@ -192,23 +192,20 @@ namespace MineTec.CommunicationModule
 
             List<WeiXinMPConfigInFo> list = new List<WeiXinMPConfigInFo>();
             List<WeiXinMPConfigInFo> wxList = Manager.GetWeiXinMPInfoList();
-            if (weixinInfo != null)
+            // 如果当前选中的是应用门户，则只能发送应用门户的消息
+            if (weixinInfo != null && weixinInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Business)
             {
-                // 如果当前选中的是应用门户，则只能发送应用门户的消息
-                if (weixinInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Business)
-                {
-                    list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
-                        && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
-                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus ==WeiXinMPStatusConfigOption.Open));
-                    _isSingleMode = true;
-                }
-                else
-                {
-                    list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
-                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
-                         && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
-                        && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
-                }
+                list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
+                    && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
+                    && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus ==WeiXinMPStatusConfigOption.Open));
+                _isSingleMode = true;
+            }
+            else
+            {
+                list = wxList.FindAll(n => n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
+                     && n.WeiXinMPType != WeiXinMPConfigTypeOption.Business
+                     && n.WeiXinMPType != WeiXinMPConfigTypeOption.EnterpriseWeiXin
+                    && (n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Stop || n.WeiXinMPStatus == WeiXinMPStatusConfigOption.Open));
             }
 
             this.Cmb_App.DataSource = list;
@@ -622,7 +619,7 @@ namespace MineTec.CommunicationModule
             art.Text = "图文";
             Tab_Main.TabPages.Add(art);
 
-            if (Manager.GetWeixinInfo(_originalAppID).WeiXinMPType != WeiXinMPConfigTypeOption.Business)
+            if (Manager.GetWeixinInfo(_originalAppID)?.WeiXinMPType != WeiXinMPConfigTypeOption.Business)
             {
 
                 if (_isShowFile)

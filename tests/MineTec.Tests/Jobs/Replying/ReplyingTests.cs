@@ -260,6 +260,18 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void MediaSelectForm_OpensForAnAccountThatHasNoSettingsAndOffersTheFirstAccount()
+        {
+            using (MediaSelectForm form = new MediaSelectForm("wxapp_gone"))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal("测试公众号", Field<Control>(form, "Cmb_App").Text);
+                Assert.Contains(Field<TabControl>(form, "Tab_Main").TabPages.Cast<TabPage>(), p => p.Text == "语音");
+            }
+        }
+
+        [Fact]
         public void ChatPanel_SendsAVoiceFileThatShowsItsLength()
         {
             Conversation conversation = AcceptedConversation("o_jobs23_voice");
