@@ -296,11 +296,11 @@ namespace MineTec.CommunicationModule
             if (_isMonitorEnable)
             {
                 _isMonitorEnable = false;
-                this.CacheMsgList.Clear();
                 return;
             }
             else
             {
+                this.CacheMsgList.Clear();
                 this.UpdataCountView();
                 RefreshView(true, true);
                 _isMonitorEnable = true;

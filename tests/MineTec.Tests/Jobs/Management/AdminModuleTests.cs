@@ -335,6 +335,29 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
+        [Fact]
+        public void MonitorStoppedStillPlaysAVoiceMessageThatItShows()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                string voice = Newtonsoft.Json.JsonConvert.SerializeObject(new MineTec.WeiXinModel.MessageModel.VoiceMessageRecord { VoiceID = "v_mon_stop", VoiceDuration = 2 });
+                using (WebClient client = new WebClient())
+                {
+                    client.UploadString(CompanyServer.Program.BaseUrl + "sim/message?appId=wxapp1&openId=o_mon_voice&msgType=voice&content=" + Uri.EscapeDataString(voice), "");
+                }
+                ModulesTests.PollOnce();
+                List<MineTec.WeiXinModel.MessageModel.WeiXinHistoryMessageInFo> shown = Field<List<MineTec.WeiXinModel.MessageModel.WeiXinHistoryMessageInFo>>(form, "CacheMsgList");
+                Pump(() => shown.Exists(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.voice));
+                string key = shown.Last(m => m.MsgType == MineTec.WeiXinModel.MsgTypeOption.voice).ID + ".voice";
+
+                Call(form, "Btn_StopMonitor_Click", null, EventArgs.Empty);
+                Call(form, "StartPlay", key);
+                Assert.Equal(key, Field<string>(form, "PlayingMediaKey"));
+                Sim("close", "wxapp1", "o_mon_voice");
+            }
+        }
+
         /// <summary>Plays a follower at the stand-in (sim/message, sim/close); gives the session it names.</summary>
         static string Sim(string what, string appId, string openId)
         {
