@@ -185,27 +185,36 @@ namespace MineTec.CommunicationModule.NotifyForms
             if (_conversation.Accept())
             {
                 this.Visible = false;
-                // Checks once a second, at most ten times (about 10 s), on the thread handling the
-                // click while the form is hidden, and stops early as soon as the state becomes
-                // Working.
-                for (int i = 0; i < 10;i++) 
+                // What follows the wait runs back on the thread handling the click, also when the
+                // hidden form has been closed meanwhile.
+                SynchronizationContext clickContext = new WindowsFormsSynchronizationContext();
+                Task.DoAsyncTask(() =>
                 {
-                    Thread.Sleep(1000);
-                    if (_conversation.ConversationState == ConversationState.Doing)
+                    // Checks once a second, at most ten times (about 10 s), on a background thread
+                    // while the form is hidden, and stops early as soon as the state becomes
+                    // Working.
+                    for (int i = 0; i < 10;i++) 
                     {
-                        break;
+                        Thread.Sleep(1000);
+                        if (_conversation.ConversationState == ConversationState.Doing)
+                        {
+                            break;
+                        }
                     }
-                }
-                // Checked again because the loop may end by running out of tries; in that case no
-                // card opens, but the form still closes.
-                if (_conversation.ConversationState == ConversationState.Doing)
-                {
-                    //新对话打开后在打开联系人诊断卡片
-                    ModuleManager.Instance.SendCommand("CommunicationModule",
-                    "OpenContactCard",
-                    _conversation.ClientID, true);
-                }
-                this.Close();
+                    clickContext.Post(state =>
+                    {
+                        // Checked again because the loop may end by running out of tries; in that case no
+                        // card opens, but the form still closes.
+                        if (_conversation.ConversationState == ConversationState.Doing)
+                        {
+                            //新对话打开后在打开联系人诊断卡片
+                            ModuleManager.Instance.SendCommand("CommunicationModule",
+                            "OpenContactCard",
+                            _conversation.ClientID, true);
+                        }
+                        this.Close();
+                    }, null);
+                });
             }
         } 
 

@@ -226,6 +226,30 @@ namespace MineTec.Tests.Jobs.Conversations
             Assert.Equal("UserReception", (string)back["Status"]);
         }
 
+        [Fact]
+        public void Accepting_from_the_notice_leaves_the_window_free_and_then_opens_the_card_on_its_thread()
+        {
+            Form();
+            Visit("o_ja_notice", "能接一下吗");
+            WaittingNotifyForm notice = null;
+            Assert.True(WaitFor(() => (notice = Application.OpenForms.OfType<WaittingNotifyForm>().FirstOrDefault(n => Field<Conversation>(n, "_conversation").ClientID == "o_ja_notice")) != null), "notice");
+            Thread ui = Thread.CurrentThread;
+            string opened = null;
+            EventHandler<MineTec.ShellBLL.EventArgs.ModuleCommandEventArgs> listen = (s, e) => { if (Thread.CurrentThread == ui) opened = (string)e.Parameter; };
+            ModuleManager.Instance.CommandPending += listen;
+            try
+            {
+                DateTime clicked = DateTime.Now;
+                Call(notice, "Btn_Accept_Click", null, EventArgs.Empty);
+                Assert.True(DateTime.Now - clicked < TimeSpan.FromSeconds(1), "the click returns at once");
+                Assert.True(WaitFor(() => opened == "o_ja_notice"), "the card opens");
+            }
+            finally
+            {
+                ModuleManager.Instance.CommandPending -= listen;
+            }
+        }
+
         static void Menu(ContactCard card, string item)
         {
             Call(card, "CardMenu_ItemClicked", card.CardMenu, new ToolStripItemClickedEventArgs(card.CardMenu.Items.Cast<ToolStripItem>().First(i => i.Text == item)));
