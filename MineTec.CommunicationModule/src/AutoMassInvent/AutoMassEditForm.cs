@@ -372,7 +372,7 @@ namespace MineTec.CommunicationModule.AutoMassInvent
                         videoFilePath = Msg_Content.EditResult.Paths[0];
                     }
                     UploadMediaReturn videoMediaReturn = WeiXinInfoManager.CreateInstance().UploadMedia(videoFilePath, Model.AppID);
-                    Model.MessageContent = videoMediaReturn.Content;
+                    Model.MessageContent = videoMediaReturn.Content.ToEncode(CodingTypeOption.Base64);
                     Model.MsgType = CompanyMsgTypeOption.Video;
                     break;
                 case MessageEditResultType.Template:

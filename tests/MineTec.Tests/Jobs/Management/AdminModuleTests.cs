@@ -200,6 +200,23 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void AutomaticMessageWithAVideoOfAnotherAccountOpensAgainForEditing()
+        {
+            AutoMassEditForm edit = new AutoMassEditForm();
+            edit.Show();
+            MessageEditor editor = Field<MessageEditor>(edit, "Msg_Content");
+            editor.AppID = "wxapp2";
+            // the material picker hands back wxapp1's video: the editor downloads it to upload it again as a file
+            editor.AddMediaToEditor(new List<MineTec.WeiXinModel.MaterialModel.WeiXinMaterialInFo> { CompanyServer.Store.Data.Materials.Single(m => m.MediaID == "M5") }, "wxapp1");
+            Call(edit, "Btn_OK_Click", null, EventArgs.Empty);
+            Assert.Equal(CompanyMsgTypeOption.Video, edit.Model.MsgType);
+            using (AutoMassEditForm again = new AutoMassEditForm(edit.Model))
+            {
+                Assert.Contains("M5.mp4", Field<MessageEditor>(again, "Msg_Content").EditResult.MediaInfo.Content);
+            }
+        }
+
+        [Fact]
         public void CustomAfterAFavouriteEmptiesTheSummary()
         {
             string title = "Fav" + Guid.NewGuid().ToString("N").Substring(0, 6);
