@@ -438,8 +438,8 @@ namespace MineTec.CommunicationModule.ClientManage
 
                 GuestTagGroupInFo group = tagGroups.Find((n) => n.ID == tag.GroupID);
                 // The text is the group title and the tag title separated by " : ", for example
-                // "Level : VIP".
-                paintItem.Text = string.Format("{0} : {1}", group.Title, tag.Title);
+                // "Level : VIP"; a tag whose group is not in the group list shows its title alone.
+                paintItem.Text = group == null ? tag.Title : string.Format("{0} : {1}", group.Title, tag.Title);
                 // Pixel width measured with commonFont and truncated to int; drawTags uses it for
                 // layout and drawTag for the background box.
                 paintItem.Width = (int)CreateGraphics().MeasureString(paintItem.Text, commonFont).Width;

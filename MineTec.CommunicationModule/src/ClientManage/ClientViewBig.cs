@@ -787,8 +787,9 @@ namespace MineTec.CommunicationModule.ClientManage
             label.Margin = new Padding(2, 2, 2, 2);
             label.Padding = new Padding(5, 4, 2, 5);
             label.Font = new Font("微软雅黑", 9F);
-            // Label text is "GroupTitle:TagTitle", and the tooltip is "TagTitle:Remark".
-            label.Text = string.Format("{0}:{1}", group.Title, item.Title);
+            // Label text is "GroupTitle:TagTitle" (the tag title alone when its group is not in the
+            // list), and the tooltip is "TagTitle:Remark".
+            label.Text = group == null ? item.Title : string.Format("{0}:{1}", group.Title, item.Title);
             label.IsShowBorder = true;
             label.AutoSize = true;
             _tagTooltip.SetToolTip(label, item.Title + ":" + item.Remark);

@@ -229,6 +229,28 @@ namespace MineTec.Tests.Jobs.Management
         }
 
         [Fact]
+        public void CrmCardShowsATagWhoseGroupIsGoneByItsTitle()
+        {
+            GuestTagInFo tag = new GuestTagInFo { ID = "T_lone", GroupID = "G_gone", Title = "孤标签", TagColor = "#ff8800" };
+            CompanyServer.Store.Data.Tags.Add(tag);
+            ConversationSettingManager.ClearTagData();
+            try
+            {
+                using (ClientCard card = new ClientCard())
+                {
+                    object[] args = { "T_lone", null };
+                    typeof(ClientCard).GetMethod("getTagsInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(card, args);
+                    Assert.Equal("孤标签", args[1]);
+                }
+            }
+            finally
+            {
+                CompanyServer.Store.Data.Tags.Remove(tag);
+                ConversationSettingManager.ClearTagData();
+            }
+        }
+
+        [Fact]
         public void CrmSecondBatchTagSetKeepsTheFirstsTag()
         {
             VisitorSays("o_tag27", "双标签访客", "你好");
