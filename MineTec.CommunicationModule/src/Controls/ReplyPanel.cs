@@ -21,6 +21,7 @@ using MineTec.ShellBLL;
 using MineTec.CompanyModel.SessionModel;
 using MineTec.CommunicationModule.ReplyForms;
 using MineTec.BaseUI.BaseControl;
+using WeldeRio.Utility.ConvertEntity;
 
 namespace MineTec.CommunicationModule.Controls
 {
@@ -192,13 +193,15 @@ namespace MineTec.CommunicationModule.Controls
                 if ((dropNode.Level == 0) && (dropNode != dragNode.Parent))
                 {
                     // The clone is what gets added under the target root, while the dragged node
-                    // stays where it is, so the group ends up shown in both roots.
+                    // stays where it is, so the group ends up shown in both roots. The clone gets
+                    // its own copy of the model, so the edits below leave the source group as it is.
                     dragNode = (TreeNode)dragNode.Clone();
-                    ShortcutReplyGroupInFo ginfo = dragNode.Tag as ShortcutReplyGroupInFo;
+                    ShortcutReplyGroupInFo ginfo = (dragNode.Tag as ShortcutReplyGroupInFo).MakeNewEntity();
                     if (ginfo == null)
                     {
                         return;
                     }
+                    dragNode.Tag = ginfo;
 
                     // Flips ownership: a personal group (BelongUserID set) becomes shared with
                     // null, and a shared one becomes owned by the current user. The load and
@@ -226,7 +229,7 @@ namespace MineTec.CommunicationModule.Controls
                     ginfo.ShortcutReplyList.Clear();
                     foreach (TreeNode node in dragNode.Nodes)
                     {
-                        ShortcutReplyInFo rinfo = node.Tag as ShortcutReplyInFo;
+                        ShortcutReplyInFo rinfo = (node.Tag as ShortcutReplyInFo).MakeNewEntity();
                         if (rinfo != null)
                         {
                             rinfo.GroupID = string.Empty;
@@ -269,11 +272,12 @@ namespace MineTec.CommunicationModule.Controls
                 else if ((dropNode.Level == 1) && (dropNode.Parent != dragNode.Parent))//允许拖动到其他节点，变成其他分组的
                 {
                     dragNode = (TreeNode)dragNode.Clone();
-                    ShortcutReplyGroupInFo ginfo = dragNode.Tag as ShortcutReplyGroupInFo;
+                    ShortcutReplyGroupInFo ginfo = (dragNode.Tag as ShortcutReplyGroupInFo).MakeNewEntity();
                     if (ginfo == null)
                     {
                         return;
                     }
+                    dragNode.Tag = ginfo;
 
                     if (!string.IsNullOrEmpty(ginfo.BelongUserID))
                     {
@@ -293,7 +297,7 @@ namespace MineTec.CommunicationModule.Controls
                     ginfo.ShortcutReplyList.Clear();
                     foreach (TreeNode node in dragNode.Nodes)
                     {
-                        ShortcutReplyInFo rinfo = node.Tag as ShortcutReplyInFo;
+                        ShortcutReplyInFo rinfo = (node.Tag as ShortcutReplyInFo).MakeNewEntity();
                         if (rinfo != null)
                         {
                             rinfo.GroupID = string.Empty;

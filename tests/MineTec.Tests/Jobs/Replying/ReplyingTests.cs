@@ -564,6 +564,39 @@ namespace MineTec.Tests.Jobs.Replying
             }
         }
 
+        /// <summary>A personal group with one reply, in a reply panel's tree: its node is dropped on another node, as a drag ends there.</summary>
+        static void DragInReplyPanel(string groupID, Func<TreeView, TreeNode> dragged, Func<TreeView, TreeNode> target, Action<TreeView> check)
+        {
+            new ShortCutReplyManager().UpdateReplyGroup(new List<ShortcutReplyGroupInFo> {
+                new ShortcutReplyGroupInFo { ID = groupID, Title = "拖动", BelongUserID = ShellBllGlobal.User.UserID, ShortcutReplyList = new List<ShortcutReplyInFo> {
+                    new ShortcutReplyInFo { ID = "r" + groupID, GroupID = groupID, Title = "拖", Content = "拖" } } } });
+            using (Form host = new Form { Width = 400, Height = 900 })
+            {
+                ReplyPanel panel = new ReplyPanel { Dock = DockStyle.Fill };
+                host.Controls.Add(panel);
+                host.Show();
+                panel.ExpandAllNode();
+                TreeView tree = Field<TreeView>(panel, "Tree_Reply");
+                TreeNode drop = target(tree);
+                Point at = tree.PointToScreen(new Point(drop.Bounds.X + 2, drop.Bounds.Y + drop.Bounds.Height / 2));
+                Call(panel, "Tree_Reply_DragDrop", tree, new DragEventArgs(new DataObject(dragged(tree)), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move));
+                check(tree);
+            }
+        }
+
+        [Fact]
+        public void ReplyPanel_GroupDraggedOntoTheSharedRootLeavesTheOwnGroupAsItWas()
+        {
+            string id = Guid.NewGuid().ToString("N");
+            Func<TreeView, TreeNode> own = tree => tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((ShortcutReplyGroupInFo)n.Tag).ID == id);
+            DragInReplyPanel(id, own, tree => tree.Nodes[1], tree =>
+            {
+                Assert.Contains(tree.Nodes[1].Nodes.Cast<TreeNode>(), n => n.Text == "拖动" && ((ShortcutReplyGroupInFo)n.Tag).BelongUserID == null);
+                Assert.Equal(ShellBllGlobal.User.UserID, ((ShortcutReplyGroupInFo)own(tree).Tag).BelongUserID);
+                Assert.Equal(id, ((ShortcutReplyInFo)own(tree).Nodes[0].Tag).GroupID);
+            });
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
