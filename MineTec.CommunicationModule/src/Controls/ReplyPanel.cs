@@ -399,7 +399,7 @@ namespace MineTec.CommunicationModule.Controls
                 {
                     dragNode = (TreeNode)dragNode.Clone();
                     ShortcutReplyGroupInFo ginfo = dropNode.Tag as ShortcutReplyGroupInFo;
-                    ShortcutReplyInFo rinfo = dragNode.Tag as ShortcutReplyInFo;
+                    ShortcutReplyInFo rinfo = (dragNode.Tag as ShortcutReplyInFo).MakeNewEntity();
                     if (ginfo == null || rinfo == null)
                     {
                         return;
@@ -456,8 +456,11 @@ namespace MineTec.CommunicationModule.Controls
                         if (dragNode.Parent.Parent.Text != dropNode.Parent.Parent.Text)
                         {
                             // The reply is copied into the other root as a new record at the
-                            // target's position, with the current user as creator.
+                            // target's position, with the current user as creator. The copy has
+                            // its own model, so the source reply stays as it is.
                             dragNode = (TreeNode)dragNode.Clone();
+                            draggedReply = draggedReply.MakeNewEntity();
+                            dragNode.Tag = draggedReply;
                             dropNode.Parent.Nodes.Insert(dropNode.Index, dragNode);
                             draggedReply.TickTime = 0;
                             draggedReply.GroupID = targetGroup.ID;

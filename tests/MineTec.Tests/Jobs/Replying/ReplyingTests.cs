@@ -597,6 +597,19 @@ namespace MineTec.Tests.Jobs.Replying
             });
         }
 
+        [Fact]
+        public void ReplyPanel_ReplyDraggedOntoASharedGroupLeavesTheOwnReplyInItsGroup()
+        {
+            string id = Guid.NewGuid().ToString("N");
+            Func<TreeView, TreeNode> reply = tree => tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => ((ShortcutReplyGroupInFo)n.Tag).ID == id).Nodes[0];
+            Func<TreeView, TreeNode> shared = tree => tree.Nodes[1].Nodes.Cast<TreeNode>().Single(n => ((ShortcutReplyGroupInFo)n.Tag).ID == "R1");
+            DragInReplyPanel(id, reply, shared, tree =>
+            {
+                Assert.Contains(shared(tree).Nodes.Cast<TreeNode>(), n => n.Text == "拖");
+                Assert.Equal(id, ((ShortcutReplyInFo)reply(tree).Tag).GroupID);
+            });
+        }
+
         static ConversationOptionType Pick(Conversation conversation, string button)
         {
             ConversationOptionType picked = ConversationOptionType.None;
