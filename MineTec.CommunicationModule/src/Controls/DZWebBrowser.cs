@@ -61,12 +61,15 @@ namespace MineTec.CommunicationModule.Controls
                     if (this.Document != null && this.Document.Body != null)
                     {
                         string strPrevious = this.Document.Body.InnerHtml;
-                        this.Document.Body.InnerHtml = string.Empty;
+                        if (!value.Equals(strPrevious, StringComparison.Ordinal))
+                        {
+                            this.Document.Body.InnerHtml = string.Empty;
+                        }
                         if (string.IsNullOrEmpty(strPrevious) || string.IsNullOrEmpty(value))
                         {
                             this.Document.Body.InnerHtml = value;
                         }
-                        else if (!strPrevious.Equals(value, StringComparison.OrdinalIgnoreCase))
+                        else if (!strPrevious.Equals(value, StringComparison.Ordinal))
                         {
                             this.Document.Body.InnerHtml = value;
                         }
