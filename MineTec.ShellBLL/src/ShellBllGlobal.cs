@@ -1091,11 +1091,13 @@ namespace MineTec.ShellBLL
                     else
                     {
                         ServerError.RecordServerError(reqResultParam);
+                        return string.Empty;
                     }
                 }
                 else
                 {
                     ServerError.RecordServerError(resultParam);
+                    return string.Empty;
                 }
             }
 

@@ -58,6 +58,15 @@ namespace MineTec.Tests.Shell
             poll.Stop();
         }
 
+        /// <summary>Makes the stand-in answer a route ("C:api/...") with a failure, until the action it returns is called.</summary>
+        public static Action Fail(string route)
+        {
+            var table = (System.Collections.Generic.Dictionary<string, Func<CompanyServer.Req, CompanyServer.Reply>>)typeof(CompanyServer.Routes).GetField("Table", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            var kept = table[route];
+            table[route] = r => CompanyServer.Reply.Fail("unavailable");
+            return () => table[route] = kept;
+        }
+
         /// <summary>The seeded company "test", agent1 (U2, no admin), status 1 (online); "1" when signed in.</summary>
         public static string SignIn()
         {

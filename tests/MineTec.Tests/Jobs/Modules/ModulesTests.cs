@@ -76,6 +76,22 @@ namespace MineTec.Tests.Jobs.Modules
         }
 
         [Fact]
+        public void ABackOfficeWhoseServiceTheServerDoesNotGiveHasNoAddress()
+        {
+            // what the back-office buttons of the home page ask for; they report an empty address as not found
+            ShellBllGlobal.AuthServiceInfoList.RemoveAll(n => n.ServiceType == MineTec.CompanyModel.ServiceTypeOption.CW);
+            Action restore = MineTec.Tests.Shell.StandIn.Fail("C:api/companydataapi/getauthservice");
+            try
+            {
+                Assert.Equal("", ShellBllGlobal.GetWebManagerSite(MineTec.CompanyModel.ServiceTypeOption.CW, MineTec.CompanyModel.AppNameOption.CompanyWeb));
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        [Fact]
         public void HomeShowsTheCompanyLiveCountsAndTodaysAndYesterdaysFigures()
         {
             Assert.True(AuthMange.CheckModuleAuth("MineTec.HomeInfoModule.HomeForm"));
