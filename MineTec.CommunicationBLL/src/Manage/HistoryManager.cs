@@ -992,7 +992,7 @@ namespace MineTec.CommunicationBLL.Manage
                         SessionInfo.AppID = AppID;
                         SessionInfo.SessionID = SessionID;
                         SessionInfo = dbContext.WeiXinSessionInFoDbSet.Find(SessionInfo);
-                        if (reRequest) { dbContext.WeiXinSessionInFoDbSet.Remove(SessionInfo); }
+                        if (reRequest) { dbContext.WeiXinSessionInFoDbSet.Remove(SessionInfo); SessionInfo = null; }
                         if (SessionInfo == null || reRequest)
                         {
                             string sessionid = SessionID;

@@ -238,6 +238,22 @@ namespace MineTec.Tests.Communication
         }
 
         [Fact]
+        public void ACachedSessionAskedForAgainWhileThePlatformFailsIsReadFromTheReports()
+        {
+            string sessionID = server.VisitorSays("o_refetch", "在吗");
+            Assert.NotNull(HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_refetch"));
+            Action restore = MineTec.Tests.Shell.StandIn.Fail("W:api/messageapi/getsession");
+            try
+            {
+                Assert.Equal("在吗", Assert.Single(HistoryManager.GetWeiXinSessionByID("wxapp1", sessionID, "o_refetch", true).MessageList).Content);
+            }
+            finally
+            {
+                restore();
+            }
+        }
+
+        [Fact]
         public void AWaitingSessionIsAddedBeforeTheLeaveMessageListHasLoaded()
         {
             ConversationCenter center = ConversationCenter.Instance;
