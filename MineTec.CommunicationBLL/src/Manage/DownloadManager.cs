@@ -537,7 +537,7 @@ namespace MineTec.CommunicationBLL.Manage
                             case ImageDownloadType.WeixinServer:
                                 //若连接微信服务器，对url的处理
                                 var index = info.Url.LastIndexOf("/0");
-                                if (!doDownloadFromWX(info.Url.Substring(0, index) + "/640" + info.Url.Substring(index + 2, info.Url.Length - index - 2), info.Path) || FileHelper.GetFileLength(info.Path) < 250)
+                                if (!doDownloadFromWX(index < 0 ? info.Url : info.Url.Substring(0, index) + "/640" + info.Url.Substring(index + 2, info.Url.Length - index - 2), info.Path) || FileHelper.GetFileLength(info.Path) < 250)
                                 {
 
                                     info = getImgFromDZServer(appid, openid, info.Key);

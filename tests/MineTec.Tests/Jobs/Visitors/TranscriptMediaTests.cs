@@ -7,6 +7,7 @@ using MineTec.CommunicationBLL.Model;
 using MineTec.CommunicationModule;
 using MineTec.CommunicationModule.Controls;
 using MineTec.Tests.Shell;
+using WeldeRio.Utility.ConvertEntity;
 using Xunit;
 using static MineTec.Tests.Jobs.Visitors.VisitorJobs;
 
@@ -187,6 +188,26 @@ namespace MineTec.Tests.Jobs.Visitors
             string key = conversation.GetUnLoadImageMessage().Single();
             // the chat panel links the transcript to the path it gets back, so a file that was not kept gives none
             Assert.Equal("", MineTec.CommunicationBLL.Manage.DownloadManager.GetImgByKey("wxapp1", "o_medbad", key));
+        }
+
+        [Fact]
+        public void An_image_whose_platform_address_names_no_size_is_downloaded_from_that_address()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            Conversation conversation = Served("o_medwx", "原图访客");
+            MemoryStream jpg = new MemoryStream();
+            using (Bitmap bitmap = new Bitmap(64, 48))
+            {
+                bitmap.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            Sim("POST", "message?appId=wxapp1&openId=o_medwx&nickName=o_medwx&msgType=image", jpg.ToArray());
+            conversation.Update(CompanyServer.Store.Sessions.Last(s => s.ClientID == "o_medwx"));
+            string key = conversation.GetUnLoadImageMessage().Single();
+            var param = key.ToDecode<MineTec.WeiXinModel.ParamModel.GetMediaFileParam>();
+            string domain = MineTec.ShellBLL.TokenManager.GetWeiXinWebAPIDomain(MineTec.CommunicationBLL.Manage.WeiXinInfoManager.CreateInstance().GetWeixinDomainCode("wxapp1"));
+            param.WeiXinUrl = WeldeRio.Utility.FileHelper.UrlCombine(domain, "/API/FileDataAPI/GetMediaFile?Key=" + key).ToEncode();
+            string path = MineTec.CommunicationBLL.Manage.DownloadManager.GetImgByKey("wxapp1", "o_medwx", param.ToEncode());
+            Assert.True(File.Exists(path), "path: " + path);
         }
     }
 }
