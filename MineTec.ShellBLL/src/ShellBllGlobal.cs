@@ -216,7 +216,7 @@ namespace MineTec.ShellBLL
             }
             set
             {
-                _userSetting.IsMiniMode = value;
+                GetUserSetting().IsMiniMode = value;
                 SaveUserSetting(_userSetting, false);
             }
         }
