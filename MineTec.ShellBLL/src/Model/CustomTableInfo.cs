@@ -13,6 +13,6 @@ namespace MineTec.ShellBLL.Model
         [Field(Name = "操作列表", Order = 2)]
         public List<string> Options { get; set; }
         [Field(Name = "列表名称", Order = 3)]
-        public bool Name { get; set; }
+        public string Name { get; set; }
     }
 }
