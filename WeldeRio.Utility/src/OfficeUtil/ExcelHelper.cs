@@ -69,11 +69,12 @@ namespace WeldeRio.Utility.OfficeUtil
                     {
                         HSSFSheet baseSheet = (HSSFSheet)Workbook.GetSheetAt(i);
                         ExcelSheet Sheet = new ExcelSheet(Workbook, baseSheet.Sheet, i, Workbook.GetSheetName(i));                        
-                        for (int j = 0; j < Sheet.LastRowNum; j++)
+                        for (int j = 0; j <= Sheet.LastRowNum; j++)
                         {
                             HSSFRow baseRow = (HSSFRow)Sheet.GetRow(j);
+                            int LastCellNum = baseRow.LastCellNum;//new ExcelRow 会清空共用的行记录
                             ExcelRow Row = new ExcelRow(Sheet, baseRow.RowRecord, j);
-                            for (int k = 0; k < baseRow.LastCellNum; k++)
+                            for (int k = 0; k < LastCellNum; k++)
                             {
                                 HSSFCell baseCell = (HSSFCell)baseRow.GetCell(k);
                                 ExcelCell Cell = new ExcelCell(Row, baseCell.CellValueRecord, k);

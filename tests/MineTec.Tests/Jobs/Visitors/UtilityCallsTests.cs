@@ -38,6 +38,20 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void ExcelReadsBackEveryRowOfASavedWorkbook()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "jobsC-load.xls");
+            ExcelUtil export = new ExcelUtil(path);
+            DataTable table = new DataTable("访客");
+            table.Columns.Add("姓名");
+            table.Rows.Add("张三");
+            Assert.True(export.ExportExcel(table) && export.Save());
+            ExcelUtil load = new ExcelUtil(path);
+            Assert.True(load.Load());
+            Assert.Equal("张三", load.Workbook.Sheets[0][1][0].StringCellValue);
+        }
+
+        [Fact]
         public void ZipRoundTripsThePollsPackage()
         {
             string package = "{\"Sessions\":[{\"ClientName\":\"张三\",\"Content\":\"你好\"}]}";
