@@ -192,7 +192,7 @@ namespace WeldeRio.Utility.ZIPUtil
                         {
                             CompressProgressHandler(file, ZipFileCount);
                         }
-                        CompressFile(file);
+                        if (!CompressFile(file)) return false;
                     }
                     if (CompressProgressHandler != null)
                     {

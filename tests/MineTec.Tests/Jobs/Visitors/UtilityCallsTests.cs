@@ -52,6 +52,19 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void ZipOfAFolderFailsWhenAFileCannotBeRead()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "jobsC-zip");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+            using (var zip = new WeldeRio.Utility.ZIPUtil.CompressZipFile(folder + ".zip"))
+            {
+                zip.CompressProgressHandler += (file, n) => File.Delete(file);
+                Assert.False(zip.CompressDirectory(folder));
+            }
+        }
+
+        [Fact]
         public void ZipRoundTripsThePollsPackage()
         {
             string package = "{\"Sessions\":[{\"ClientName\":\"张三\",\"Content\":\"你好\"}]}";
