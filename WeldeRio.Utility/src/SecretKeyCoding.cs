@@ -341,7 +341,7 @@ namespace WeldeRio.Utility
                     byte[] _encodeBytes = System.Text.Encoding.Unicode.GetBytes(Value.ToCharArray());
                     MD5CryptoServiceProvider _md5 = new MD5CryptoServiceProvider();
                     byte[] _decodeBytes = _md5.ComputeHash(_encodeBytes);
-                    _result = System.Text.Encoding.Unicode.GetString(_decodeBytes).ToString();
+                    _result = BitConverter.ToString(_decodeBytes);
                 }
                 catch (Exception ex)
                 {

@@ -15,6 +15,12 @@ namespace MineTec.Tests.Utility
         }
 
         [Fact]
+        public void Md5OfUnicodeTextIsItsHexDigest()
+        {
+            Assert.Equal("CE-14-73-CF-80-C6-B3-FD-A8-E3-DF-C0-06-AD-C3-15", SecretKeyCoding.MD5.Encrypt("abc"));
+        }
+
+        [Fact]
         public void MessageCryptogramRoundTripsAndChecksTheAppID()
         {
             string key = "abcdefghijklmnopqrstuvwxyz0123456789ABCDEFG";
