@@ -56,6 +56,12 @@ namespace MineTec.Tests.Models
         }
 
         [Fact]
+        public void MemberCardSendsItsPrivilegeTextUnderThePlatformsKey()
+        {
+            Assert.Contains("\"prerogative\":\"\"", new MineTec.WeiXinModel.CardModel.MemberCard.MemberCardExtendParam().ToJson());
+        }
+
+        [Fact]
         public void HistoryFiltersSurviveTheCodec()
         {
             var guest = new GuestFileterParam

@@ -162,7 +162,7 @@ namespace MineTec.WeiXinModel.CardModel.MemberCard
             this.base_info = new MemberCardBaseParam();
             this.supply_bonus = false;
             this.supply_balance = false;
-            this.pregrogative="";
+            this.prerogative="";
             this.auto_activate = false;
             this.custom_field1 = new MemberCardCustomFieldParam();
             this.activate_url = string.Empty;
@@ -189,7 +189,7 @@ namespace MineTec.WeiXinModel.CardModel.MemberCard
         /// 会员卡特权说明
         /// </summary>
         [WeldeRio.Utility.FieldAttribute(Order = 4, Name = "会员卡特权说明")]
-        public string pregrogative { get; set; }
+        public string prerogative { get; set; }
         /// <summary>
         /// 自动激活
         /// </summary>
