@@ -82,7 +82,7 @@ namespace WeldeRio.Utility.Util
         /// <summary>
         ///  音量大小（0-1000）
         /// </summary>
-        public int Volume { get; set; }
+        public int Volume { get; set; } = 1000;
 
         /// <summary>
         /// 音源输出选项
