@@ -14,6 +14,7 @@ namespace MineTec.CommunicationModule.Controls
         protected override void Dispose(bool disposing)
         {
             RTxb_ChatInput.Kill();
+            PlayerForm.PlayStopped -= PlayerForm_PlayStopped;
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -203,6 +203,20 @@ namespace MineTec.Tests.Jobs.Replying
         }
 
         [Fact]
+        public void MessageEditor_DisposedWithItsFormNoLongerHearsThePlayerStop()
+        {
+            MessageEditor editor;
+            using (Form host = new Form())
+            {
+                host.Controls.Add(editor = new MessageEditor());
+                host.Show();
+            }
+            // the handler reads the editor's window handle, which a disposed editor no longer has
+            Delegate stopped = (Delegate)typeof(PlayerForm).GetField("PlayStopped", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Assert.DoesNotContain(editor, (stopped == null ? new Delegate[0] : stopped.GetInvocationList()).Select(d => d.Target));
+        }
+
+        [Fact]
         public void MediaSelectForm_SendsTheSeededArticleFileAndCardToTheFollower()
         {
             Conversation conversation = AcceptedConversation("o_jobs23_media");
