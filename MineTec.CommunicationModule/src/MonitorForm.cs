@@ -496,7 +496,7 @@ namespace MineTec.CommunicationModule
             if (!string.IsNullOrEmpty(this._searchKey))
             {
                 newList = newList.FindAll(n => n.ClientName.Contains(this._searchKey)
-                    || n.MessageList.Exists(m => m.MessageContent.Contains(_searchKey)));
+                    || n.MessageList.Exists(m => m.MessageContent.ToDecode().Contains(_searchKey)));
             }
             //按收听广播会话
             if (_filter != null && _filter.SubscribeBroadcast)

@@ -375,6 +375,25 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
+        [Fact]
+        public void MonitorSearchFindsASessionByAWordOfItsMessages()
+        {
+            MonitorForm form;
+            using (Host(out form))
+            {
+                // the message comes coded as the project's codec codes it
+                string said = new MineTec.WeiXinModel.MessageModel.WeiXinHistoryMessageInFo { MsgType = MineTec.WeiXinModel.MsgTypeOption.text, Content = "我想退货" }.ToEncode();
+                Field<List<CompanySessionParam>>(form, "CacheSessionList").Add(new CompanySessionParam
+                {
+                    ID = "S-o_kw", AppID = "wxapp1", ClientID = "o_kw", ClientName = "访客丁", SessionStatus = SessionStatusOption.UserReception, UserID = "U2", StartTime = DateTime.Now,
+                    MessageList = new List<TickMessageParam> { new TickMessageParam { MsgActionType = MsgActionTypeOption.ReceiveMessage, MessageContent = said } }
+                });
+                Call(form, "_searcher_Search", null, new MineTec.BaseUI.BaseControl.SearchBox.SearchEventArgs("退货"));
+                DataGridView grid = Field<DataGridView>(form, "DGV");
+                Pump(() => grid.Rows.Cast<DataGridViewRow>().Any(r => ((CompanySessionParam)r.Tag).ClientID == "o_kw"));
+            }
+        }
+
         /// <summary>Plays a follower at the stand-in (sim/message, sim/close); gives the session it names.</summary>
         static string Sim(string what, string appId, string openId)
         {
