@@ -394,6 +394,24 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
+        static BroadcastMessageInFo Broadcast(string appId, MineTec.WeiXinModel.MsgTypeOption type, string content)
+        {
+            return new BroadcastMessageInFo { ID = Guid.NewGuid().ToString("N"), AppID = appId, SendStatus = SendBroadcastStatusOption.Ok,
+                MessageContent = new MineTec.WeiXinModel.ParamModel.WeiXinMessageParam { MsgType = type, MessageContent = content }.ToEncode(CodingTypeOption.Json) };
+        }
+
+        [Fact]
+        public void BroadcastViewOfSubscribersShowsANewBroadcastToAll()
+        {
+            using (BroadcastForm form = new BroadcastForm())
+            {
+                form.Show();
+                Call(form, "Btn_In_Click", null, EventArgs.Empty);
+                Call(form, "BroadcastForm_BroadcastEvent", null, new BroadcastEventArgs { BroadcastMsgs = { Broadcast("wxapp1", MineTec.WeiXinModel.MsgTypeOption.text, "周末全场八折") } });
+                Assert.Contains("周末全场八折", Field<string>(form, "htmlcontent"));
+            }
+        }
+
         /// <summary>Plays a follower at the stand-in (sim/message, sim/close); gives the session it names.</summary>
         static string Sim(string what, string appId, string openId)
         {
