@@ -695,6 +695,11 @@ namespace MineTec.CommunicationModule
 
                 playingMediaKey = key;
             }
+            else if (key.EndsWith(".video"))
+            {
+                GetVideo(key.Replace(".video", ""));
+                playingMediaKey = key;
+            }
         }
 
         private void StopPlay(string key)

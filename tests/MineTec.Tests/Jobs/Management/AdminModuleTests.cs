@@ -412,6 +412,24 @@ namespace MineTec.Tests.Jobs.Management
             }
         }
 
+        [Fact]
+        public void BroadcastVideoClickedInTheViewPlays()
+        {
+            string video = new MineTec.WeiXinModel.MessageModel.MessageTemplateModel.VideoMessageTemplateModel
+            { MediaID = "M5", VideoID = CompanyServer.Program.BaseUrl + "wx/WX-1/API/FileDataAPI/GetMediaFile?Key=M5" }.ToEncode(CodingTypeOption.Json);
+            BroadcastMessageInFo sent = Broadcast("wxapp1", MineTec.WeiXinModel.MsgTypeOption.video, video);
+            BroadcastManager.Instance.BroadcastList.Add(sent);
+            using (BroadcastForm form = new BroadcastForm())
+            {
+                form.Show();
+                Call(form, "Web_Content_ElementClickEvent", null, new ElementClickEventArgs { Url = "about:" + sent.ID + ".video" });
+                FieldInfo player = typeof(PlayerForm).GetField("_playerForm", BindingFlags.Static | BindingFlags.NonPublic);
+                Pump(() => player.GetValue(null) != null && Field<string>(player.GetValue(null), "_playKey") == sent.ID + ".video");
+                PlayerForm.Stop(sent.ID + ".video");
+            }
+            BroadcastManager.Instance.BroadcastList.Remove(sent);
+        }
+
         /// <summary>Plays a follower at the stand-in (sim/message, sim/close); gives the session it names.</summary>
         static string Sim(string what, string appId, string openId)
         {
