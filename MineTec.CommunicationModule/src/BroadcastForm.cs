@@ -158,7 +158,7 @@ namespace MineTec.CommunicationModule
         {
             if (isLoadHistory)
             {
-                string html = MineTec.CommunicationBLL.Manage.MsgHtmlConverter.WeiXinHtml.ConvertBroadcastView(e.BroadcastMsgs.FindAll(n => n.SendType == SendBroadcastTypeOption.All || n.SendType == btype));
+                string html = MineTec.CommunicationBLL.Manage.MsgHtmlConverter.WeiXinHtml.ConvertBroadcastView(e.BroadcastMsgs.FindAll(n => n.AppID == appid && (n.SendType == SendBroadcastTypeOption.All || n.SendType == btype)));
                 htmlcontent += html;
 
                 if (this.IsHandleCreated)

@@ -407,8 +407,11 @@ namespace MineTec.Tests.Jobs.Management
             {
                 form.Show();
                 Call(form, "Btn_In_Click", null, EventArgs.Empty);
-                Call(form, "BroadcastForm_BroadcastEvent", null, new BroadcastEventArgs { BroadcastMsgs = { Broadcast("wxapp1", MineTec.WeiXinModel.MsgTypeOption.text, "周末全场八折") } });
+                Call(form, "BroadcastForm_BroadcastEvent", null, new BroadcastEventArgs { BroadcastMsgs = {
+                    Broadcast("wxapp1", MineTec.WeiXinModel.MsgTypeOption.text, "周末全场八折"), Broadcast("wxapp2", MineTec.WeiXinModel.MsgTypeOption.text, "二号的广播") } });
                 Assert.Contains("周末全场八折", Field<string>(form, "htmlcontent"));
+                // the view shows the picked account (the first, wxapp1) alone
+                Assert.DoesNotContain("二号的广播", Field<string>(form, "htmlcontent"));
             }
         }
 
