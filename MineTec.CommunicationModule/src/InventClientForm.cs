@@ -140,7 +140,7 @@ namespace MineTec.CommunicationModule
             {
                 if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.SmallApp)
                 {
-                    Dtp_Data.MaxDate = this._lastTime.AddDays(3);
+                    Dtp_Data.MaxDate = this._lastTime.AddDays(3) > Dtp_Data.MinDate ? this._lastTime.AddDays(3) : Dtp_Data.MinDate;
                     this.Msg_Content.IsSmallAppMode = true;
                 }
                 else if (configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.Serve || configInfo.WeiXinMPType == WeiXinMPConfigTypeOption.ServeCertified)
@@ -152,7 +152,7 @@ namespace MineTec.CommunicationModule
                 else
                 {
                     _isServiceApp = false;
-                    Dtp_Data.MaxDate = this._lastTime.AddDays(3);
+                    Dtp_Data.MaxDate = this._lastTime.AddDays(3) > Dtp_Data.MinDate ? this._lastTime.AddDays(3) : Dtp_Data.MinDate;
                 }
             }
             //设置只能发送文件单图文
@@ -321,7 +321,7 @@ namespace MineTec.CommunicationModule
             {
                 if (Dtp_Data.Value > this._lastTime.AddDays(2))
                 {
-                    Dtp_Data.Value = this._lastTime.AddDays(2);
+                    Dtp_Data.Value = this._lastTime.AddDays(2) > Dtp_Data.MinDate ? this._lastTime.AddDays(2) : Dtp_Data.MinDate;
                 }
             }
 

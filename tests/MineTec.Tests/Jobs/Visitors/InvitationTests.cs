@@ -140,6 +140,17 @@ namespace MineTec.Tests.Jobs.Visitors
         }
 
         [Fact]
+        public void TheBookingFormOpensForAFollowerOfASubscriptionAccountLastSeenDaysAgo()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            using (var form = new InventClientForm(DateTime.Now.AddDays(-4), "访客邀请: 王五", "wxapp2", "o_wang", "王五", "", "", true, -1, true))
+            {
+                form.Show();
+                Assert.Equal(DateTime.Today, Field<DateTimePicker>(form, "Dtp_Data").Value);
+            }
+        }
+
+        [Fact]
         public void AnImageInvitationWhoseUploadFailsIsReportedAndNothingReachesTheVisitor()
         {
             Assert.Equal("1", StandIn.SignIn());
