@@ -747,28 +747,45 @@ namespace MineTec.CommunicationModule
                     UploadMediaReturn bVoice = WeiXinInfoManager.CreateInstance().UploadMedia(Msg_Content.EditResult.Path, Task.AppID);
                     if (Task.Content != bVoice.ToEncode()) return true;
                     break;
+                case MessageEditResultType.Video:
+                case MessageEditResultType.File:
+                    // a local video or file is only there when one was picked anew
+                    return true;
+                case MessageEditResultType.Template:
+                    if (Task.Content != Msg_Content.EditResult.TemplateInfo.ToEncode()) return true;
+                    break;
                 case MessageEditResultType.Material:
-                    switch (Msg_Content.EditResult.MediaInfo.MaterialType)
+                    WeiXinMaterialInFo editResultModel = Msg_Content.EditResult.MediaInfo ?? Msg_Content.EditResult.MediaInfos[0];
+                    switch (editResultModel.MaterialType)
                     {
                         case MaterialTypeOption.image:
                             UploadMediaReturn dImage = new UploadMediaReturn
                             {
-                                FilePath = Msg_Content.EditResult.MediaInfo.MediaID,
-                                Key = Msg_Content.EditResult.MediaInfo.MaterialUrl
+                                FilePath = editResultModel.MediaID,
+                                Key = editResultModel.MaterialUrl
                             };
                             if (Task.Content != dImage.ToEncode()) return true;
                             break;
                         case MaterialTypeOption.voice:
                             UploadMediaReturn dVoice = new UploadMediaReturn
                             {
-                                FilePath = Msg_Content.EditResult.MediaInfo.MediaID,
-                                Content = Msg_Content.EditResult.MediaInfo.Content,
-                                Key = Msg_Content.EditResult.MediaInfo.MaterialUrl
+                                FilePath = editResultModel.MediaID,
+                                Content = editResultModel.Content,
+                                Key = editResultModel.MaterialUrl
                             };
                             if (Task.Content != dVoice.ToEncode()) return true;
                             break;
+                        case MaterialTypeOption.video:
+                            VideoMessageTemplateModel dVideo = new VideoMessageTemplateModel();
+                            dVideo.ToEntity(editResultModel.Content);
+                            if (Task.Content != dVideo.ToEncode()) return true;
+                            break;
                         case MaterialTypeOption.other:
-                            if (Task.Content != Msg_Content.EditResult.MediaInfo.Content) return true;
+                            if (Task.Content != editResultModel.Content) return true;
+                            break;
+                        case MaterialTypeOption.File:
+                            if (Task.Content != this.getSendFileContent(editResultModel.Name, editResultModel.Content,
+                                editResultModel.MaterialFormat, editResultModel.MaterialLength, editResultModel.MaterialUrl)) return true;
                             break;
                     }
                     break;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Minetec.BaseUI.BaseControl;
@@ -6,6 +7,7 @@ using MineTec.CommunicationBLL.Manage;
 using MineTec.CommunicationBLL.Model;
 using MineTec.WeiXinModel;
 using MineTec.WeiXinModel.MaterialModel;
+using MineTec.WeiXinModel.MessageModel.TemplateMessageModel;
 using MineTec.WeiXinModel.ReturnModel;
 using WeldeRio.Utility.ConvertEntity;
 using MineTec.CommunicationModule;
@@ -148,6 +150,28 @@ namespace MineTec.Tests.Jobs.Visitors
                 form.Show();
                 Assert.Equal(DateTime.Today, Field<DateTimePicker>(form, "Dtp_Data").Value);
             }
+        }
+
+        [Fact]
+        public void AVideoOrTemplatePickedForABookedInvitationIsSaved()
+        {
+            Assert.Equal("1", StandIn.SignIn());
+            var task = new AutoInviteGuestTaskInFo { AppID = "wxapp1", GuestID = "o_inv14", GuestName = "视频邀请访客", UserID = "U1", Remark = "回访",
+                CallTime = DateTime.Today.AddDays(1).AddHours(10), MsgType = CompanyMsgTypeOption.Text, Content = "您好", Status = AutoInviteGuestStatusOption.Wait };
+            var video = new WeiXinMaterialInFo { MediaID = "M5", MaterialType = MaterialTypeOption.video, Content = "{\"MediaID\":\"M5\",\"Title\":\"使用演示\"}" };
+            // as the material picker hands them over: a list of materials, then a template
+            foreach (Action<MessageEditor> pick in new Action<MessageEditor>[] { m => m.AddMediaToEditor(new List<WeiXinMaterialInFo> { video }, "wxapp1"),
+                m => m.AddTemplateToEditor(new TemplateMessageParam { TemplateID = "TM1", Title = "订单提醒" }) })
+            {
+                using (var edit = new InventClientForm(task, DateTime.Now))
+                {
+                    edit.Show();
+                    pick(Field<MessageEditor>(edit, "Msg_Content"));
+                    Click(edit, "Btn_OK_Click");
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+            }
+            Assert.Equal(CompanyMsgTypeOption.Template, task.MsgType);
         }
 
         [Fact]
