@@ -463,6 +463,9 @@ namespace MineTec.CommunicationModule
                     };
                     Msg_Content.AddMediaToEditor(_file_model);
                     break;
+                case CompanyMsgTypeOption.Template:
+                    Msg_Content.AddTemplateToEditor(Task.Content.ToDecode<TemplateMessageParam>());
+                    break;
             }
 
             string status = string.Empty;

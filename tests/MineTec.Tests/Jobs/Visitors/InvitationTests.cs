@@ -172,6 +172,12 @@ namespace MineTec.Tests.Jobs.Visitors
                 }
             }
             Assert.Equal(CompanyMsgTypeOption.Template, task.MsgType);
+            // the booked template shows again when the task is edited
+            using (var edit = new InventClientForm(task, DateTime.Now))
+            {
+                edit.Show();
+                Assert.Equal("TM1", Field<MessageEditor>(edit, "Msg_Content").EditResult.TemplateInfo.TemplateID);
+            }
         }
 
         [Fact]
